@@ -1,0 +1,6 @@
+namespace RallaTec.TGeo.DataLibrary.DataAccess
+{
+    public partial class MSSQLTgeoDataAccess : ITGeoDataAccess
+    {
+    }
+}

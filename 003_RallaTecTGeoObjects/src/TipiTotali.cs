@@ -1,0 +1,9 @@
+namespace RallaTec.TGeo.Objects
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    public class TipiTotali
+    {
+    }
+}

@@ -1,0 +1,26 @@
+using hoops_net_wrapper;
+
+namespace hoops
+{
+    /// <summary>
+    /// Adds no behaviour: Init and Flush only call HBaseModel.
+    /// </summary>
+    public class HSimpleModel : HBaseModel
+    {
+        public HSimpleModel()
+        {
+            
+        }
+
+        public override void Init()
+        {
+            base.Init();
+
+        }
+
+        public override void Flush()
+        {
+            base.Flush();
+        }
+    }
+}

@@ -1,0 +1,180 @@
+using System;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using System.Data;
+using System.Linq;
+using System.Text;
+using System.Dynamic;
+using ICSharpCode.SharpZipLib.Zip;
+using System.Collections.Generic;
+using System.Security.Cryptography;
+using ICSharpCode.SharpZipLib.Core;
+using System.IO;
+using RallaTec.TGeo.Objects;
+using JaldaTor.TGeo.Righe.Data;
+using RallaTec.TGeo.DataLibrary;
+
+namespace JaldaTor.TGeo.Righe.Library
+{
+    public partial class Statistiche: IDisposable
+    {
+
+        private void preventivoCancellatoInternal(List<PreventivoKey> lista, StatisticheManager statman)
+        {
+
+            dynamic stats = new JArray();
+
+            var result = new List<PreventivoKey>();
+            var api = statman.Api.Replace("/api/Statistiche", "/api/StatisticheStato");
+            api = api.Replace("\\", "/").TrimEnd();
+            if (api.EndsWith("/"))
+                api = api.Substring(0, api.Length - 1);
+
+
+
+            foreach (var k in lista)
+            {
+                dynamic stat = new JObject();
+
+                stat.f_vers = 1;
+                stat.prev_id = k.PreventivoId;
+                stat.post_id = k.PostazioneId;
+                stat.stato = "Cancellato";
+                stats.Add(stat);
+
+                result.Add(new PreventivoKey(k.PreventivoId, k.PostazioneId));
+            }
+
+            dynamic res;
+
+            if (statSend(stats, api, out res))
+            {
+
+                foreach (var p in result)
+                {
+                    PreventiviTempiTable pt = new PreventiviTempiTable(this.connString, p.PreventivoId, p.PostazioneId, true);
+                    if (pt.DataTable.Rows.Count > 0)
+                    {
+                        pt.DataTable[0].flag = pt.DataTable[0].flag & ~0x10;
+                        pt.DataTable[0].flag = pt.DataTable[0].flag | 0x20;
+                        pt.Update();
+                    }
+                }
+            }
+            else
+            {
+                if (res != null)
+                {
+                    foreach (var dObj in res.prev_ok)
+                    {
+                        PreventiviTempiTable pt = new PreventiviTempiTable(this.connString, dObj.PreventivoId, dObj.PostazioneId, true);
+                        if (pt.DataTable.Rows.Count > 0)
+                        {
+                            pt.DataTable[0].flag = pt.DataTable[0].flag & ~0x10;
+                            pt.DataTable[0].flag = pt.DataTable[0].flag | 0x20;
+                            pt.Update();
+                        }
+                    }
+                }
+                else
+                {
+                    foreach (var p in result)
+                    {
+                        PreventiviTempiTable pt = new PreventiviTempiTable(this.connString, p.PreventivoId, p.PostazioneId, true);
+                        if (pt.DataTable.Rows.Count > 0)
+                        {
+                            pt.DataTable[0].flag = pt.DataTable[0].flag | 0x10;
+                            pt.Update();
+                        }
+                    }
+                }
+            }
+        }
+
+        private string zip(string str, bool unicode=true)
+        {
+            using (var output = new MemoryStream())
+            {
+                using (var stream = new MemoryStream())
+                {
+                    using (var zipStream = new ZipOutputStream(output))
+                    {
+                        zipStream.SetLevel(9);
+                        byte[] buffer;
+                        if (unicode)
+                        {
+                            buffer = Encoding.Unicode.GetBytes(str);
+                        }
+                        else
+                        {
+                            buffer = Encoding.ASCII.GetBytes(str);
+                        }
+
+                        stream.Write(buffer, 0, buffer.Length);
+                        var entry = new ZipEntry("ord");
+                        entry.DateTime = Utility.Truncate(DateTime.Now);
+                        zipStream.Password = KEY;
+                        zipStream.PutNextEntry(entry);
+                        stream.Position = 0;
+                        StreamUtils.Copy(stream, zipStream, new byte[4096]);
+                        zipStream.CloseEntry();
+                        zipStream.IsStreamOwner = false;
+                        byte[] outbuf = new Byte[output.Length];
+                        output.Position = 0;
+                        output.Read(outbuf, 0, (int)outbuf.Length);
+                        return Convert.ToBase64String(outbuf);
+                    }
+                }
+            }
+        }
+
+        private static string encryptString(string data, string sKey)
+        {
+            sKey = sKey.Substring(0, 8);
+            using (var des = new DESCryptoServiceProvider())
+            {
+                des.Key = System.Text.Encoding.ASCII.GetBytes(sKey);
+                des.IV = System.Text.Encoding.ASCII.GetBytes(sKey);
+                var memoryStream = new MemoryStream();
+                using (var cryptoStream = new CryptoStream(memoryStream, des.CreateEncryptor(), CryptoStreamMode.Write))
+                {
+                    using (var writer = new StreamWriter(cryptoStream))
+                    {
+                        writer.WriteLine(data);
+                    }
+                }
+                return Convert.ToBase64String(memoryStream.ToArray());
+            }
+        }
+
+        private static string decryptString(string data, string sKey)
+        {
+            using (var des = new DESCryptoServiceProvider())
+            {
+                sKey = sKey.Substring(0, 8);
+                des.Key = System.Text.Encoding.ASCII.GetBytes(sKey);
+                des.IV = System.Text.Encoding.ASCII.GetBytes(sKey);
+                using (var memoryStream = new MemoryStream(Convert.FromBase64String(data)))
+                {
+                    using (var cryptoStream = new CryptoStream(memoryStream, des.CreateDecryptor(), CryptoStreamMode.Read))
+                    {
+                        using (var reader = new StreamReader(cryptoStream))
+                        {
+                            return reader.ReadLine();
+                        }
+                    }
+                }
+            }
+        }
+
+
+        public void Dispose()
+        {
+            if (!in_corso && this.connection != null)
+                this.connection.Dispose();
+            this.chiusura = true;
+        }
+
+    }
+
+}
