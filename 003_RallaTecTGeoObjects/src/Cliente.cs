@@ -1,6 +1,6 @@
 using System;
 using Newtonsoft.Json;
-using RallaTec.ConfigurationLib;
+using ConfigurationLib;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.Linq;

@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
-using RallaTec.ConfigurationLib;
+using ConfigurationLib;
 
 namespace RallaTec.TGeo.Objects
 {

@@ -6,17 +6,6 @@ using System.Text.RegularExpressions;
 namespace RallaTec.TGeo.Objects
 {
     /// <summary>
-    /// License states; reset sets DaVerificare.
-    /// </summary>
-    public enum StatoLicenza
-    {
-        Valida,
-        NonValida,
-        Scaduta,
-        DaVerificare
-    }
-
-    /// <summary>
     /// License data filled from JSON; some property names differ from their JSON keys.
     /// </summary>
     public struct InfoLicenza
