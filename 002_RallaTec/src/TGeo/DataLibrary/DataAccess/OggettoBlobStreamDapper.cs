@@ -10,7 +10,6 @@ using System.IO;
 using System.IO.Compression;
 using System.Security.Cryptography;
 using RallaTec.TGeo.Objects;
-using RallaTec.TGeo.Objects.Tables.OggettiTableAdapters;
 
 
 namespace RallaTec.TGeo.DataLibrary.DataAccess

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.Common;
 using System.Data.OleDb;
 using RallaTec.TGeo.DataLibrary.Data;
+using RallaTec.TGeo.DataLibrary.Utils;
 
 namespace RallaTec.TGeo.DataLibrary.Managers
 {
