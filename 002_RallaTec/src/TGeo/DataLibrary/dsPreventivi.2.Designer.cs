@@ -290,7 +290,7 @@ namespace RallaTec.TGeo.DataLibrary {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            private void InitExpressions() {
+            internal void InitExpressions() {
                 this.contattoColumn.Expression = "IIF(TRIM(ragione_sociale) <> \'\',ragione_sociale + IIF( TRIM(cognome) <> \'\' OR TRIM(nome) <> \'\' , \' ( \' + TRIM(cognome) + \' \' + TRIM(nome) +\' )\', \'\' ) , TRIM(cognome) + \' \' + TRIM(nome) )";
             }
             

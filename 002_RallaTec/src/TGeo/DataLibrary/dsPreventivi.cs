@@ -6,12 +6,6 @@ namespace RallaTec.TGeo.DataLibrary {
     /// <summary>
     ///Represents a strongly typed in-memory cache of data.
     ///</summary>
-    [global::System.Serializable()]
-    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.ComponentModel.ToolboxItem(true)]
-    [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedDataSetSchema")]
-    [global::System.Xml.Serialization.XmlRootAttribute("dsPreventivi")]
-    [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.DataSet")]
     public partial class dsPreventivi : global::System.Data.DataSet {
         /// <summary>
         ///Represents the strongly named DataTable class.
@@ -417,7 +411,7 @@ namespace RallaTec.TGeo.DataLibrary {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            private void InitExpressions() {
+            internal void InitExpressions() {
                 // contatto is computed from the parent row reached through the relation named
                 // preventivi_fk. That relation must already exist when this runs, or setting the
                 // expression throws. A row with no parent gets DBNull here.

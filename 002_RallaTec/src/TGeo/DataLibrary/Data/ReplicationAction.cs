@@ -10,5 +10,6 @@ namespace RallaTec.TGeo.DataLibrary.Data
         Skip,
         Abort,
         CreateNew,
+        Match,
     }
 }
