@@ -11,15 +11,11 @@ using Dapper;
 
 
 using RallaTec.TGeo.DataLibrary.Data;
-using RallaTec.TGeo.DataLibrary.GeoData;
-using RallaTec.TGeo.DataLibrary.Presenter;
 
 
 using RallaTec.TGeo.DataLibrary.Utils;
-using RallaTec.TGeo.DataLibrary.Utils.Parser;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
 using RallaTec.TGeo.Objects;
-using RallaTec.TGeo.Objects.Enums;
 
 
 namespace RallaTec.TGeo.DataLibrary.DataAccess

@@ -5,19 +5,12 @@ using System.Linq;
 using System.Windows.Forms;
 using RallaTec.TGeo.Objects;
 using System.Data;
-using RallaTec.TGeo.DataLibrary.DataAccess.Model;
 using RallaTec.TGeo.DataLibrary.Data;
-using RallaTec.TGeo.Objects.DataSetExtension;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
-using RallaTec.TGeo.Objects.Extension;
 using System.Web;
-using RallaTec.TGeo.DataLibrary.DBExcepts;
 using RallaTec.TGeo.DataLibrary.Utils;
-using RallaTec.TGeo.DataLibrary.Services;
 using System.Data.Common;
 using Dapper;
-using RallaTec.TGeo.DataLibrary.Data.Db;
-using RallaTec.TGeo.DataLibrary.Log;
 
 namespace RallaTec.TGeo.DataLibrary.DataAccess
 {

@@ -1,4 +1,3 @@
-using RallaTec.TGeo.DataLibrary.Config;
 using RallaTec.TGeo.DataLibrary.Data;
 using RallaTec.TGeo.DataLibrary.dsPreventiviTableAdapters;
 using RallaTec.TGeo.DataLibrary.Utils;
@@ -11,7 +10,6 @@ using System.Data.Common;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Linq;
-using RallaTec.TGeo.DataLibrary.Utils.Dapper;
 
 namespace RallaTec.TGeo.DataLibrary.DataAccess
 {
@@ -20,7 +18,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
     /// adapter and every Dapper query shares, so all of them see the same transaction and the same
     /// session state.
     /// </summary>
-    public class MSSQLTgeoDataAccess : ITGeoDataAccess
+    public partial class MSSQLTgeoDataAccess : ITGeoDataAccess
     {
         #region campi e proprieta' privati
         OleDbConnection _Connection;
