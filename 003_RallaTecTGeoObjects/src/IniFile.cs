@@ -23,6 +23,10 @@ namespace RallaTec.TGeo.Objects
         [DllImport("kernel32.dll")]
         private static extern int GetPrivateProfileSection(string lpAppName, byte[] lpszReturnBuffer, int nSize, string lpFileName);
 
+        // The Win32 profile API exists only on Windows; elsewhere (Mono on Linux) the file is read
+        // and written directly with the same rules.
+        private static readonly bool _profileApi = Environment.OSVersion.Platform == PlatformID.Win32NT;
+
         public IniFile(String iniFilePath)
         {
             _path = iniFilePath;
@@ -30,6 +34,11 @@ namespace RallaTec.TGeo.Objects
 
         public void IniWriteValue(String section, String key, String value)
         {
+            if (!_profileApi)
+            {
+                ScriviVoce(section, key, value);
+                return;
+            }
             IniFile.WritePrivateProfileString(section, key, value, _path);
         }
 
@@ -38,6 +47,18 @@ namespace RallaTec.TGeo.Objects
         /// </summary>
         public String IniReadValue(String section, String key)
         {
+            if (!_profileApi)
+            {
+                string valore;
+                LeggiSezione(section).TryGetValue(key, out valore);
+                valore = (valore ?? String.Empty).Trim();
+                // Like the profile API, surrounding quotes are dropped and values are cut at 254 characters.
+                if (valore.Length > 1 && (valore[0] == '"' || valore[0] == '\'') && valore[valore.Length - 1] == valore[0])
+                {
+                    valore = valore.Substring(1, valore.Length - 2);
+                }
+                return valore.Length > 254 ? valore.Substring(0, 254) : valore;
+            }
             StringBuilder temp = new StringBuilder(255);
             IniFile.GetPrivateProfileString(section, key, String.Empty, temp, 255, _path);
             return temp.ToString();
@@ -100,6 +121,10 @@ namespace RallaTec.TGeo.Objects
         /// </summary>
         public List<string> GetKeys(String category)
         {
+            if (!_profileApi)
+            {
+                return LeggiSezione(category).Keys.ToList();
+            }
             byte[] buffer = new byte[10000];
 
             GetPrivateProfileSection(category, buffer, 2048, _path);
@@ -118,6 +143,73 @@ namespace RallaTec.TGeo.Objects
             }
 
             return result;
+        }
+
+        /// <summary>
+        /// Keys and values of one section, names matched without regard to case; the first of
+        /// repeated keys wins, as with the profile API.
+        /// </summary>
+        private Dictionary<string, string> LeggiSezione(string section)
+        {
+            var voci = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            if (!File.Exists(_path))
+            {
+                return voci;
+            }
+            bool inSezione = false;
+            foreach (string riga in File.ReadAllLines(_path, Encoding.Default))
+            {
+                string r = riga.Trim();
+                if (r.StartsWith("[") && r.EndsWith("]"))
+                {
+                    inSezione = string.Equals(r.Substring(1, r.Length - 2).Trim(), section, StringComparison.OrdinalIgnoreCase);
+                    continue;
+                }
+                int uguale = r.IndexOf('=');
+                if (inSezione && uguale > 0 && !r.StartsWith(";"))
+                {
+                    string chiave = r.Substring(0, uguale).Trim();
+                    if (!voci.ContainsKey(chiave))
+                    {
+                        voci.Add(chiave, r.Substring(uguale + 1));
+                    }
+                }
+            }
+            return voci;
+        }
+
+        /// <summary>
+        /// Sets a key, adding the section and the key where missing; a null value removes the key.
+        /// </summary>
+        private void ScriviVoce(string section, string key, string value)
+        {
+            var righe = File.Exists(_path) ? File.ReadAllLines(_path, Encoding.Default).ToList() : new List<string>();
+            int inizio = righe.FindIndex(r => string.Equals(r.Trim(), "[" + section + "]", StringComparison.OrdinalIgnoreCase));
+            if (inizio < 0)
+            {
+                if (value == null)
+                {
+                    return;
+                }
+                righe.Add("[" + section + "]");
+                inizio = righe.Count - 1;
+            }
+            int fine = righe.FindIndex(inizio + 1, r => r.Trim().StartsWith("["));
+            if (fine < 0)
+            {
+                fine = righe.Count;
+            }
+            int trovata = righe.FindIndex(inizio + 1, fine - inizio - 1, r => r.Contains("=") && string.Equals(r.Substring(0, r.IndexOf('=')).Trim(), key, StringComparison.OrdinalIgnoreCase));
+            if (trovata >= 0)
+            {
+                righe.RemoveAt(trovata);
+                fine--;
+            }
+            if (value != null)
+            {
+                righe.Insert(trovata >= 0 ? trovata : fine, key + "=" + value);
+            }
+            File.WriteAllLines(_path, righe, Encoding.Default);
         }
     }
 
