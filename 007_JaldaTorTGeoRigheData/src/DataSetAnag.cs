@@ -300,6 +300,11 @@ namespace JaldaTor.TGeo.Righe.Data
                 return (anag_valuteRow)NewRow();
             }
 
+            public anag_valuteRow FindByc_sigla(string c_sigla)
+            {
+                return Trova(c_sigla);
+            }
+
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
             {
                 return new anag_valuteRow(builder);

@@ -268,6 +268,11 @@ namespace JaldaTor.TGeo.Righe.Data
                 return (preventivi_allestimenti_variantiRow)NewRow();
             }
 
+            public preventivi_allestimenti_variantiRow FindBypreventivo_idpostazione_idc_allestimentoc_variante(string preventivo_id, string postazione_id, string c_allestimento, string c_variante)
+            {
+                return Trova(preventivo_id, postazione_id, c_allestimento, c_variante);
+            }
+
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
             {
                 return new preventivi_allestimenti_variantiRow(builder);
@@ -477,6 +482,7 @@ namespace JaldaTor.TGeo.Righe.Data
                 Colonna("fg_visualizza_iva", typeof(bool), false, true);
                 Colonna("sconto_riga", typeof(decimal));
                 Colonna("arrotondamento", typeof(decimal));
+                Colonna("arr_totali_righe", typeof(bool));
                 Colonna("sigla_valuta", typeof(string));
                 Colonna("ds_valuta", typeof(string));
                 Colonna("cambio_valuta", typeof(decimal));
@@ -544,6 +550,7 @@ namespace JaldaTor.TGeo.Righe.Data
             public bool fg_visualizza_iva { get { return Valore<bool>("fg_visualizza_iva"); } set { this["fg_visualizza_iva"] = value; } }
             public decimal sconto_riga { get { return Valore<decimal>("sconto_riga"); } set { this["sconto_riga"] = value; } }
             public decimal arrotondamento { get { return Valore<decimal>("arrotondamento"); } set { this["arrotondamento"] = value; } }
+            public bool arr_totali_righe { get { return Valore<bool>("arr_totali_righe"); } set { this["arr_totali_righe"] = value; } }
             public string sigla_valuta { get { return Valore<string>("sigla_valuta"); } set { this["sigla_valuta"] = value; } }
             public string ds_valuta { get { return Valore<string>("ds_valuta"); } set { this["ds_valuta"] = value; } }
             public decimal cambio_valuta { get { return Valore<decimal>("cambio_valuta"); } set { this["cambio_valuta"] = value; } }
