@@ -79,8 +79,9 @@ namespace JaldaTor.TGeo.Righe.Data
     }
 
     /// <summary>
-    /// Base of the typed rows: a null column read through its typed property throws
-    /// StrongTypingException, as in a generated DataSet.
+    /// Base of the typed rows. A null text column reads as null, as the callers expect (they test
+    /// riga_id_padre, ds_categoria, idx_gest... with IsNullOrEmpty or == null); a null number, flag
+    /// or date throws StrongTypingException, and its Is...Null method tells it apart.
     /// </summary>
     public abstract class RigaTipizzata : DataRow
     {
@@ -93,6 +94,10 @@ namespace JaldaTor.TGeo.Righe.Data
             object v = this[colonna];
             if (v is DBNull)
             {
+                if (default(T) == null)
+                {
+                    return default(T);
+                }
                 throw new StrongTypingException("Il valore della colonna '" + colonna + "' nella tabella '" + Table.TableName + "' è DBNull.", null);
             }
             return (T)v;
