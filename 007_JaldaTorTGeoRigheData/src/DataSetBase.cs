@@ -130,6 +130,15 @@ namespace JaldaTor.TGeo.Righe.Data
         /// </summary>
         protected abstract DataTable Schema();
 
+        /// <summary>
+        /// The SELECT that the Fill methods filter; an adapter whose table carries read-only
+        /// columns from other tables joins them here.
+        /// </summary>
+        protected virtual string Selezione
+        {
+            get { return "SELECT * FROM " + NomeTabella; }
+        }
+
         public bool ClearBeforeFill { get; set; }
 
         public OleDbConnection Connection
@@ -173,7 +182,7 @@ namespace JaldaTor.TGeo.Righe.Data
             {
                 dt.Clear();
             }
-            string sql = "SELECT * FROM " + NomeTabella
+            string sql = Selezione
                 + (string.IsNullOrEmpty(where) ? "" : " WHERE " + where)
                 + (string.IsNullOrEmpty(ordine) ? "" : " ORDER BY " + ordine);
             using (OleDbCommand cmd = Comando(sql, valori))

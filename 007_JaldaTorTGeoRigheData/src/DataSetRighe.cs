@@ -54,7 +54,7 @@ namespace JaldaTor.TGeo.Righe.Data
                 Colonna("fg_grafica", typeof(bool));
                 Colonna("fg_prz_nel_padre", typeof(bool), false, false);
                 Colonna("idx_gest", typeof(string));
-                // Filled for the printout only, not stored.
+                // Read from the registries (see the adapter's SELECT), not stored.
                 ColonnaCalcolata("ds_categoria", typeof(string));
                 ColonnaCalcolata("ds_fornitore", typeof(string));
                 Chiave("preventivo_id", "postazione_id", "riga_id");
@@ -643,6 +643,19 @@ namespace JaldaTor.TGeo.Righe.Data.DataSetRigheTableAdapters
         protected override string NomeTabella { get { return "preventivi_righe"; } }
 
         protected override DataTable Schema() { return new DataSetRighe.preventivi_righeDataTable(); }
+
+        /// <summary>
+        /// The lines with the names of their supplier and category, which the lines tree shows.
+        /// </summary>
+        protected override string Selezione
+        {
+            get
+            {
+                return "SELECT preventivi_righe.*, anag_fornitori.ds_fornitore, anag_categorie.ds_categoria FROM preventivi_righe"
+                    + " LEFT JOIN anag_fornitori ON anag_fornitori.c_fornitore = preventivi_righe.c_fornitore"
+                    + " LEFT JOIN anag_categorie ON anag_categorie.c_categoria = preventivi_righe.c_categoria";
+            }
+        }
 
         public int FillByPreventivo(DataSetRighe.preventivi_righeDataTable dataTable, string preventivo_id, string postazione_id)
         {
