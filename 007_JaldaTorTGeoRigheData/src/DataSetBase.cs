@@ -239,7 +239,6 @@ namespace JaldaTor.TGeo.Righe.Data
             DataTable schema = Schema();
             string[] colonne = schema.Columns.Cast<DataColumn>().Where(i => !i.ExtendedProperties.ContainsKey(TabellaTipizzata<DataRow>.Calcolata)).Select(i => i.ColumnName).ToArray();
             string[] chiavi = schema.PrimaryKey.Select(i => i.ColumnName).ToArray();
-            string[] altre = colonne.Except(chiavi).ToArray();
             string whereChiavi = string.Join(" AND ", chiavi.Select(i => "[" + i + "] = ?"));
 
             using (OleDbDataAdapter da = new OleDbDataAdapter())
@@ -274,16 +273,12 @@ namespace JaldaTor.TGeo.Righe.Data
         {
             switch (Type.GetTypeCode(tipo))
             {
-                case TypeCode.Int16: return OleDbType.SmallInt;
                 case TypeCode.Int32: return OleDbType.Integer;
-                case TypeCode.Int64: return OleDbType.BigInt;
                 case TypeCode.Decimal: return OleDbType.Decimal;
-                case TypeCode.Double: return OleDbType.Double;
                 case TypeCode.Boolean: return OleDbType.Boolean;
                 case TypeCode.DateTime: return OleDbType.DBTimeStamp;
-                case TypeCode.String: return OleDbType.VarWChar;
+                default: return OleDbType.VarWChar;
             }
-            return tipo == typeof(byte[]) ? OleDbType.VarBinary : OleDbType.Variant;
         }
     }
 }
