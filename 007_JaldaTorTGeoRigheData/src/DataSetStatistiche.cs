@@ -139,11 +139,12 @@ namespace JaldaTor.TGeo.Righe.Data.DataSetStatisticheTableAdapters
         protected override DataTable Schema() { return new DataSetStatistiche.preventivi_tempiDataTable(); }
 
         /// <summary>
-        /// The times of one API that are closed and not sent yet (bit 1 of flag clear).
+        /// The closed times of one API still to send: flag 0, or 4 when an earlier post failed.
+        /// Open times (-1), sent ones (bit 1) and those whose message could not be built (2) stay out.
         /// </summary>
         public int FillByApiNonSpediti(DataSetStatistiche.preventivi_tempiDataTable dataTable, string api)
         {
-            return Riempi(dataTable, "api = ? AND (flag & 1) = 0", "preventivo_id, postazione_id, progressivo", api);
+            return Riempi(dataTable, "api = ? AND (flag & 3) = 0", "preventivo_id, postazione_id, progressivo", api);
         }
 
         public int FillByPrevPostProg(DataSetStatistiche.preventivi_tempiDataTable dataTable, string preventivo_id, string postazione_id, int progressivo)
