@@ -94,11 +94,6 @@ namespace JaldaTor.TGeo.Righe.Data
                 Chiave("c_categoria");
             }
 
-            public anag_categorieRow Newanag_categorieRow()
-            {
-                return (anag_categorieRow)NewRow();
-            }
-
             public anag_categorieRow FindByc_categoria(string c_categoria)
             {
                 return Trova(c_categoria);
@@ -176,11 +171,6 @@ namespace JaldaTor.TGeo.Righe.Data
                 Chiave("c_sconto");
             }
 
-            public anag_scontiRow Newanag_scontiRow()
-            {
-                return (anag_scontiRow)NewRow();
-            }
-
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
             {
                 return new anag_scontiRow(builder);
@@ -213,11 +203,6 @@ namespace JaldaTor.TGeo.Righe.Data
                 Colonna("valore_iva", typeof(decimal));
                 Colonna("flag", typeof(int));
                 Chiave("c_addebito");
-            }
-
-            public anag_addebitiRow Newanag_addebitiRow()
-            {
-                return (anag_addebitiRow)NewRow();
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -256,11 +241,6 @@ namespace JaldaTor.TGeo.Righe.Data
                 Chiave("c_accredito");
             }
 
-            public anag_accreditiRow Newanag_accreditiRow()
-            {
-                return (anag_accreditiRow)NewRow();
-            }
-
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
             {
                 return new anag_accreditiRow(builder);
@@ -293,11 +273,6 @@ namespace JaldaTor.TGeo.Righe.Data
                 Colonna("cambio", typeof(decimal));
                 Colonna("valuta_listino", typeof(bool));
                 Chiave("c_sigla");
-            }
-
-            public anag_valuteRow Newanag_valuteRow()
-            {
-                return (anag_valuteRow)NewRow();
             }
 
             public anag_valuteRow FindByc_sigla(string c_sigla)

@@ -65,11 +65,6 @@ namespace JaldaTor.TGeo.Righe.Data
                 return (preventivi_righeRow)NewRow();
             }
 
-            public void Addpreventivi_righeRow(preventivi_righeRow row)
-            {
-                Rows.Add(row);
-            }
-
             public preventivi_righeRow FindBypreventivo_idpostazione_idriga_id(string preventivo_id, string postazione_id, string riga_id)
             {
                 return Trova(preventivo_id, postazione_id, riga_id);

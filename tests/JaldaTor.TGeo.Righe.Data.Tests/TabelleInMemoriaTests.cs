@@ -94,7 +94,7 @@ namespace JaldaTor.TGeo.Righe.Data.Tests
             var dt = new DataSetAnag.anag_valuteDataTable();
             foreach (var r in righe)
             {
-                var row = dt.Newanag_valuteRow();
+                var row = (DataSetAnag.anag_valuteRow)dt.NewRow();
                 row.c_sigla = r.sigla;
                 row.ds_valuta = r.ds;
                 row.cambio = r.cambio;
