@@ -281,6 +281,19 @@ namespace JaldaTor.TGeo.NetClient.TGeoService {
                 this.useDefaultCredentialsSetExplicitly = true;
             }
         }
+        
+        private bool IsLocalFileSystemWebService(string url) {
+            if (((url == null) 
+                        || (url == string.Empty))) {
+                return false;
+            }
+            System.Uri wsUri = new System.Uri(url);
+            if (((wsUri.Port >= 1024) 
+                        && (string.Compare(wsUri.Host, "localHost", System.StringComparison.OrdinalIgnoreCase) == 0))) {
+                return true;
+            }
+            return false;
+        }
 
         public event GetTipiInvioCompletedEventHandler GetTipiInvioCompleted;
         

@@ -626,5 +626,116 @@ namespace JaldaTor.TGeo.NetClient.TGeoService {
                         userId,
                         pwd}, this.SaveNoteChiarimentoOperationCompleted, userState);
         }
+        
+        private void OnSaveNoteChiarimentoOperationCompleted(object arg) {
+            if ((this.SaveNoteChiarimentoCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.SaveNoteChiarimentoCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.rallatec.com/TGeo/Service/SaveAllegatiNota", RequestNamespace="http://www.rallatec.com/TGeo/Service", ResponseNamespace="http://www.rallatec.com/TGeo/Service", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void SaveAllegatiNota([System.Xml.Serialization.XmlArrayItemAttribute("AllegatoNota")] RallaTec.TGeo.Objects.AllegatoNota[] allegati, string postazione, string userId, string pwd) {
+            this.Invoke("SaveAllegatiNota", new object[] {
+                        allegati,
+                        postazione,
+                        userId,
+                        pwd});
+        }
+        
+        /// <remarks/>
+        public void SaveAllegatiNotaAsync(RallaTec.TGeo.Objects.AllegatoNota[] allegati, string postazione, string userId, string pwd) {
+            this.SaveAllegatiNotaAsync(allegati, postazione, userId, pwd, null);
+        }
+        
+        /// <remarks/>
+        public void SaveAllegatiNotaAsync(RallaTec.TGeo.Objects.AllegatoNota[] allegati, string postazione, string userId, string pwd, object userState) {
+            if ((this.SaveAllegatiNotaOperationCompleted == null)) {
+                this.SaveAllegatiNotaOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSaveAllegatiNotaOperationCompleted);
+            }
+            this.InvokeAsync("SaveAllegatiNota", new object[] {
+                        allegati,
+                        postazione,
+                        userId,
+                        pwd}, this.SaveAllegatiNotaOperationCompleted, userState);
+        }
+        
+        private void OnSaveAllegatiNotaOperationCompleted(object arg) {
+            if ((this.SaveAllegatiNotaCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.SaveAllegatiNotaCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.rallatec.com/TGeo/Service/SaveNoteConfirmPreventivi", RequestNamespace="http://www.rallatec.com/TGeo/Service", ResponseNamespace="http://www.rallatec.com/TGeo/Service", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void SaveNoteConfirmPreventivi(System.Guid[] idNote, [System.Xml.Serialization.XmlArrayItemAttribute("PreventivoKey")] RallaTec.TGeo.Objects.PreventivoKey[] preventiviConfermaProduzione, string postazione, string userId, string pwd) {
+            this.Invoke("SaveNoteConfirmPreventivi", new object[] {
+                        idNote,
+                        preventiviConfermaProduzione,
+                        postazione,
+                        userId,
+                        pwd});
+        }
+        
+        /// <remarks/>
+        public void SaveNoteConfirmPreventiviAsync(System.Guid[] idNote, RallaTec.TGeo.Objects.PreventivoKey[] preventiviConfermaProduzione, string postazione, string userId, string pwd) {
+            this.SaveNoteConfirmPreventiviAsync(idNote, preventiviConfermaProduzione, postazione, userId, pwd, null);
+        }
+        
+        /// <remarks/>
+        public void SaveNoteConfirmPreventiviAsync(System.Guid[] idNote, RallaTec.TGeo.Objects.PreventivoKey[] preventiviConfermaProduzione, string postazione, string userId, string pwd, object userState) {
+            if ((this.SaveNoteConfirmPreventiviOperationCompleted == null)) {
+                this.SaveNoteConfirmPreventiviOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSaveNoteConfirmPreventiviOperationCompleted);
+            }
+            this.InvokeAsync("SaveNoteConfirmPreventivi", new object[] {
+                        idNote,
+                        preventiviConfermaProduzione,
+                        postazione,
+                        userId,
+                        pwd}, this.SaveNoteConfirmPreventiviOperationCompleted, userState);
+        }
+        
+        private void OnSaveNoteConfirmPreventiviOperationCompleted(object arg) {
+            if ((this.SaveNoteConfirmPreventiviCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.SaveNoteConfirmPreventiviCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.rallatec.com/TGeo/Service/PreventivoAvviaProduzione", RequestNamespace="http://www.rallatec.com/TGeo/Service", ResponseNamespace="http://www.rallatec.com/TGeo/Service", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void PreventivoAvviaProduzione(RallaTec.TGeo.Objects.PreventivoKey pk, string postazioneId, string userId, string pwd) {
+            this.Invoke("PreventivoAvviaProduzione", new object[] {
+                        pk,
+                        postazioneId,
+                        userId,
+                        pwd});
+        }
+        
+        /// <remarks/>
+        public void PreventivoAvviaProduzioneAsync(RallaTec.TGeo.Objects.PreventivoKey pk, string postazioneId, string userId, string pwd) {
+            this.PreventivoAvviaProduzioneAsync(pk, postazioneId, userId, pwd, null);
+        }
+        
+        /// <remarks/>
+        public void PreventivoAvviaProduzioneAsync(RallaTec.TGeo.Objects.PreventivoKey pk, string postazioneId, string userId, string pwd, object userState) {
+            if ((this.PreventivoAvviaProduzioneOperationCompleted == null)) {
+                this.PreventivoAvviaProduzioneOperationCompleted = new System.Threading.SendOrPostCallback(this.OnPreventivoAvviaProduzioneOperationCompleted);
+            }
+            this.InvokeAsync("PreventivoAvviaProduzione", new object[] {
+                        pk,
+                        postazioneId,
+                        userId,
+                        pwd}, this.PreventivoAvviaProduzioneOperationCompleted, userState);
+        }
+        
+        private void OnPreventivoAvviaProduzioneOperationCompleted(object arg) {
+            if ((this.PreventivoAvviaProduzioneCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.PreventivoAvviaProduzioneCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
     }
 }

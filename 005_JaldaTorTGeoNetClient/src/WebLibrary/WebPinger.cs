@@ -47,7 +47,7 @@ namespace JaldaTor.TGeo.NetClient.WebLibrary
         protected DateTime lastPingTry = new DateTime(0);
         protected string lastPingResult = string.Empty;
 
-        protected TGeoService service = null;
+        protected TGeoService.TGeoService service = null;
 
         public WebPinger(TransferManagerContext context)
         {
@@ -122,13 +122,13 @@ namespace JaldaTor.TGeo.NetClient.WebLibrary
             }
         }
 
-        protected TGeoService theService
+        protected TGeoService.TGeoService theService
         {
             get
             {
                 if (service == null)
                 {
-                    service = new TGeoService();
+                    service = new TGeoService.TGeoService();
                     service.Url = URLWS;
                     // Without credentials, the proxy keeps its default credentials.
                     if (cred != null && cred != WebServiceCredentials.Empty)
