@@ -211,7 +211,7 @@ namespace JaldaTor.TGeo.NetClient
                     }
                     else
                     {
-                        return ForceReadOnlyCustomerMode.NO;
+                        return ForceReadOnlyCustomerMode.False;
                     }
                 }
             }
@@ -1052,7 +1052,7 @@ namespace JaldaTor.TGeo.NetClient
                 }
                 else
                 {
-                    ForceReadOnlyClienti = ForceReadOnlyCustomerMode.NO;
+                    ForceReadOnlyClienti = ForceReadOnlyCustomerMode.False;
                 }
 
                 if (serverCap.ContainsKey("TipoNotificaAnnulloOrdine"))
@@ -1072,7 +1072,7 @@ namespace JaldaTor.TGeo.NetClient
                 }
                 else
                 {
-                    TipoCalcoloLeadTime = TipoCalcoloLeadTime.NONE;
+                    TipoCalcoloLeadTime = TipoCalcoloLeadTime.Nessuno;
                 }
 
                 try
@@ -1173,9 +1173,9 @@ namespace JaldaTor.TGeo.NetClient
                 UseMetronAuth = false;
                 TipiOrdinePerCliente = false;
                 EnableAggiornaControlliClient = false;
-                TipoCalcoloLeadTime = TipoCalcoloLeadTime.NONE;
+                TipoCalcoloLeadTime = TipoCalcoloLeadTime.Nessuno;
                 NotificaAnnulloOrdine = TipoNotificaAnnulloOrdine.Nessuna;
-                ForceReadOnlyClienti = ForceReadOnlyCustomerMode.NO;
+                ForceReadOnlyClienti = ForceReadOnlyCustomerMode.False;
                 EnableAggiornaComboNazioniClient = false;
                 EnableAggiornaControlliComboClient = false;
                 EnableRitornaOrdiniRivenditore = false;
@@ -1585,8 +1585,9 @@ namespace JaldaTor.TGeo.NetClient
             _successConnect = false;
             _isNewServer = null;
             // Agent writes into the shared cache, so resetting one manager also clears the agent
-            // flag cached for its base URL.
-            Agent = false;
+            // flag cached for its base URL. A manager not configured yet has none.
+            if (!string.IsNullOrEmpty(_baseURL))
+                Agent = false;
 
             EnableInvioProgetti = false;
             EnableRemoteSendCheck = false;
@@ -1852,6 +1853,11 @@ namespace JaldaTor.TGeo.NetClient
 
 
         #region Costruttore ServerManager
+
+        public ServerManager()
+            : this(null)
+        {
+        }
 
         public ServerManager(IContainer container)
         {
@@ -2169,12 +2175,12 @@ namespace JaldaTor.TGeo.NetClient
 
         /// <summary>
         /// Loads the local orders that match the server's pruning filter: all orders, orders with
-        /// an order id, or sent orders. NessunOrdine or an unknown value gives null, which ends
+        /// an order id, or sent orders. Nessuno or an unknown value gives null, which ends
         /// pruning.
         /// </summary>
         private RallaTec.TGeo.DataLibrary.dsPreventivi.preventiviSvecchiamentoDataTable GetPreventiviSvecchiamento(RallaTec.TGeo.Objects.TipoSvecchiamento tipoSvecchiamento)
         {
-            if (tipoSvecchiamento == TipoSvecchiamento.NessunOrdine)
+            if (tipoSvecchiamento == TipoSvecchiamento.Nessuno)
             {
                 return null;
             }
@@ -2185,15 +2191,15 @@ namespace JaldaTor.TGeo.NetClient
                 psTA.Connection = _dbConnection;
                 switch (tipoSvecchiamento)
                 {
-                    case TipoSvecchiamento.AnyOrdine:
+                    case TipoSvecchiamento.Tutti:
                         dt = new RallaTec.TGeo.DataLibrary.dsPreventivi.preventiviSvecchiamentoDataTable();
                         psTA.Fill(dt);
                         break;
-                    case TipoSvecchiamento.OrdineNotNull:
+                    case TipoSvecchiamento.ConOrdine:
                         dt = new RallaTec.TGeo.DataLibrary.dsPreventivi.preventiviSvecchiamentoDataTable();
                         psTA.FillByOrdineIdNotNull(dt);
                         break;
-                    case TipoSvecchiamento.OrdineInviato:
+                    case TipoSvecchiamento.Inviati:
                         dt = new RallaTec.TGeo.DataLibrary.dsPreventivi.preventiviSvecchiamentoDataTable();
                         psTA.FillByInviati(dt);
                         break;
@@ -3329,8 +3335,8 @@ namespace JaldaTor.TGeo.NetClient
 
                         foreach (var ra in ra2)
                         {
-                            if ((ra.Operazione == TipoOperazioneAllineamento.CancellaFile) ||
-                                (ra.Operazione == TipoOperazioneAllineamento.CancellaOrdine))
+                            if ((ra.Operazione == TipoOperazioneAllineamento.CancellaOggetti) ||
+                                (ra.Operazione == TipoOperazioneAllineamento.CancellaTutto))
                             {
                                 try
                                 {
@@ -3341,13 +3347,13 @@ namespace JaldaTor.TGeo.NetClient
                                     using (new TransactAdapter(o, transaction))
                                     {
                                         // Orders with blocks are never touched. Only when no block
-                                        // exists are attachments deleted, and for CancellaOrdine
+                                        // exists are attachments deleted, and for CancellaTutto
                                         // also the folder links and the order row itself.
                                         if ((int)pb.CountBlocchi(ra.PrevKey.PreventivoId, ra.PrevKey.PostazioneId) == 0)
                                         {
                                             o.DeleteAllObjects(ra.PrevKey.PostazioneId, ra.PrevKey.PreventivoId);
 
-                                            if (ra.Operazione == TipoOperazioneAllineamento.CancellaOrdine)
+                                            if (ra.Operazione == TipoOperazioneAllineamento.CancellaTutto)
                                             {
                                                 cp.Delete(ra.PrevKey.PreventivoId, ra.PrevKey.PostazioneId);
                                                 p.DeleteQuery(ra.PrevKey.PreventivoId, ra.PrevKey.PostazioneId);

@@ -8,6 +8,7 @@ using RallaTec.TGeo.Objects;
 using RallaTec.TGeo.DataLibrary;
 using ICSharpCode.SharpZipLib.Zip;
 using RallaTec.TGeo.DataLibrary.Utils;
+using DataAccess = RallaTec.TGeo.DataLibrary.DataAccess;
 using System.Windows.Forms;
 
 

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using RallaTec.TGeo.DataLibrary;
 using RallaTec.TGeo.DataLibrary.Data;
 using RallaTec.TGeo.DataLibrary.DataAccess;
-using RallaTec.TGeo.DataLibrary.Library;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
 using RallaTec.TGeo.Objects;
 

@@ -7,11 +7,8 @@ using System.Windows.Forms;
 using RallaTec.TGeo.Objects;
 using RallaTec.TGeo.DataLibrary;
 using RallaTec.TGeo.DataLibrary.Data;
-using RallaTec.TGeo.DataLibrary.Shared;
-using RallaTec.TGeo.DataLibrary.Library;
 using RallaTec.TGeo.DataLibrary.Utils;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
-using RallaTec.TGeo.DataLibrary.Exceptions;
 
 using System.Diagnostics;
 

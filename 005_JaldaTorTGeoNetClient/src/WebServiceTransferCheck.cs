@@ -6,9 +6,6 @@ using System.Web.Services.Protocols;
 using System.Windows.Forms;
 
 using RallaTec.TGeo.DataLibrary;
-using RallaTec.TGeo.DataLibrary.Data.IxteriaDBDataSetTableAdapters;
-using RallaTec.TGeo.DataLibrary.Library;
-using RallaTec.TGeo.DataLibrary.XMLSupport;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
 
 using RallaTec.TGeo.Objects;

@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using RallaTec.TGeo.Objects;
 using RallaTec.TGeo.DataLibrary;
 using RallaTec.TGeo.DataLibrary.Data;
-using RallaTec.TGeo.DataLibrary.Shared;
-using RallaTec.TGeo.DataLibrary.Library;
 using RallaTec.TGeo.DataLibrary.Utils;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
 

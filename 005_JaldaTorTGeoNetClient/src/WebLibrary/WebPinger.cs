@@ -216,12 +216,13 @@ namespace JaldaTor.TGeo.NetClient.WebLibrary
                         }
                         // Writes the new expiry times back under the lock. A failure partway
                         // through skips this step, so those quotes count as due again on the next
-                        // pass.
+                        // pass. A quote unlocked meanwhile stays unlocked.
                         lock (lockedPrevs)
                         {
                             foreach (PreventivoKey pk in wp.Keys)
                             {
-                                lockedPrevs[pk] = wp[pk];
+                                if (lockedPrevs.ContainsKey(pk))
+                                    lockedPrevs[pk] = wp[pk];
                             }
                         }
                         Thread.Sleep(100);
