@@ -1261,7 +1261,7 @@ namespace JaldaTor.TGeo.NetClient
         /// Stored in the shared cache per base URL, so every manager pointing at the same server
         /// sees the same value.
         /// </summary>
-        public bool Agent
+        public bool IsAgente
         {
             get
             {
@@ -1282,12 +1282,12 @@ namespace JaldaTor.TGeo.NetClient
 
 
         /// <summary>
-        /// Agent is cleared first, so an unconfigured or disconnected server always gives false.
+        /// IsAgente is cleared first, so an unconfigured or disconnected server always gives false.
         /// Only a successful IsAgente call can set it true.
         /// </summary>
-        public bool AmIAgent()
+        public bool GetIsAgenteFromWeb()
         {
-            Agent = false;
+            IsAgente = false;
 
             if (!string.IsNullOrEmpty(ServerURL) && !string.IsNullOrEmpty(_idPostazione))
             {
@@ -1295,7 +1295,7 @@ namespace JaldaTor.TGeo.NetClient
                 {
                     try
                     {
-                        Agent = this.WebService.IsAgente(_idPostazione);
+                        IsAgente = this.WebService.IsAgente(_idPostazione);
                     }
                     catch
                     {
@@ -1305,9 +1305,9 @@ namespace JaldaTor.TGeo.NetClient
             }
             if (_ambiente != null)
             {
-                _ambiente.IsAgente = Agent;
+                _ambiente.IsAgente = IsAgente;
             }
-            return Agent;
+            return IsAgente;
         }
 
         //indica a web di rimuovere il blocco
@@ -1584,10 +1584,10 @@ namespace JaldaTor.TGeo.NetClient
             ServicePointManager.Expect100Continue = false;
             _successConnect = false;
             _isNewServer = null;
-            // Agent writes into the shared cache, so resetting one manager also clears the agent
+            // IsAgente writes into the shared cache, so resetting one manager also clears the agent
             // flag cached for its base URL. A manager not configured yet has none.
             if (!string.IsNullOrEmpty(_baseURL))
-                Agent = false;
+                IsAgente = false;
 
             EnableInvioProgetti = false;
             EnableRemoteSendCheck = false;
@@ -1809,6 +1809,14 @@ namespace JaldaTor.TGeo.NetClient
         public bool FlagPrivacy2 { get; private set; }
 
         public bool EnableComuni { get; set; }
+
+        /// <summary>
+        /// The version of the server's list of municipalities.
+        /// </summary>
+        public int VersioneComuni()
+        {
+            return WebService.GetComuniVersione();
+        }
 
         public int CliObbEmail { get; set; }
 
@@ -2331,7 +2339,7 @@ namespace JaldaTor.TGeo.NetClient
                                 // Runs after SetServerCaps, because AmIAgent and GetIniContents
                                 // depend on the connection flag and on the capability values just
                                 // applied.
-                                AmIAgent();
+                                GetIsAgenteFromWeb();
                                 if (EnabledIniContentsDonwload)
                                     GetIniContents();
                                 // _successConnect is set only after all capability-dependent calls
