@@ -20,7 +20,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
     /// adapter and every Dapper query shares, so all of them see the same transaction and the same
     /// session state.
     /// </summary>
-    public class MSSQLTgeoDataAccess : ITGeoDataAccess
+    public partial class MSSQLTgeoDataAccess : ITGeoDataAccess
     {
         #region campi e proprieta' privati
         OleDbConnection _Connection;
