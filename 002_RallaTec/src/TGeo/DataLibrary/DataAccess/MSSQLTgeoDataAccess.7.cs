@@ -57,7 +57,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
             }
         }
 
-        private void UpdatePreventivoCampo(PreventivoKey pk, string campo, object valore)
+        private void UpdatePreventivoCampo<T>(PreventivoKey pk, string campo, T valore)
         {
             // campo is a column name from the code, never user input.
             Connection.Execute("update preventivi set " + campo + " = ? where preventivo_id = ? and postazione_id = ?",
@@ -84,7 +84,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
 
         public Oggetto GetOggetto(int oggettoid, bool conBlob)
         {
-            var o = Connection.QueryFirstOrDefault(GetQueryOggetti(conBlob) + " where oggetto_id = ?", new { oggettoid }, CurrentTransaction);
+            var o = Connection.QueryFirstOrDefault(GetQueryOggetti(false) + " where oggetto_id = ?", new { oggettoid }, CurrentTransaction);
             if (o == null)
             {
                 return null;
@@ -477,7 +477,8 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
 
         /// <summary>
         /// Exports the quote's attachments as the command "[NTFY] ESTRAI [ID] id;postazione
-        /// [TIPO] t [NOME] n [LOG] [DIR] path" asks: one file, or every match into a directory.
+        /// [TIPO] t [NOME] n [LOG] [LIST] [DIR] path" asks: one file, every match into a
+        /// directory, or the list of the attachments.
         /// </summary>
         public void Extract(PreventivoKey keyPreventivo, string inputString)
         {
@@ -511,6 +512,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
 
             bool bDir = mt.Result("${dir}").Equals("[DIR]", StringComparison.InvariantCultureIgnoreCase);
             bool bLog = mt.Result("${log}").Equals("[LOG]", StringComparison.InvariantCultureIgnoreCase);
+            bool bListaFile = mt.Result("${list}").Equals("[LIST]", StringComparison.InvariantCultureIgnoreCase);
             string id = mt.Result("${id}");
             PreventivoKey chiave = keyPreventivo;
             if (!string.IsNullOrEmpty(id))
@@ -524,19 +526,41 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
             }
 
             IEnumerable<Oggetto> oggetti = GetOggetti(chiave, false);
+            string pathDest = mt.Result("${path_file}");
+
+            // [LIST] writes the list of every attachment of the quote, one line each, instead of
+            // the files.
+            if (bListaFile)
+            {
+                using (StreamWriter lista = File.CreateText(pathDest))
+                {
+                    foreach (Oggetto o in oggetti)
+                    {
+                        lista.WriteLine(string.Format("\"{0}\" {1}, {2}, {3}, {4}, {5}, {6}",
+                            o.sFileNome, o.sFileTipo, o.bDaMetron, o.bNascosto, o.sFileDescrizione, o.iForzaInvio, o.sFileNomeInvio));
+                    }
+                }
+                if (bLog)
+                {
+                    using (ExtractionLogFile lfi = new ExtractionLogFile(Path.GetDirectoryName(pathDest)))
+                    {
+                        lfi.WriteEntry(new FileInfo(pathDest));
+                    }
+                }
+                return;
+            }
+
             string nome = mt.Result("${nome}");
             string tipo = mt.Result("${tipo}");
             if (nome != string.Empty)
             {
-                oggetti = oggetti.Where(o => o.sFileNome == nome);
+                oggetti = oggetti.Where(o => string.Equals(o.sFileNome, nome, StringComparison.OrdinalIgnoreCase));
             }
             else if (tipo != string.Empty)
             {
-                oggetti = oggetti.Where(o => (o.sFileTipo ?? string.Empty) == tipo.ToLowerInvariant());
+                oggetti = oggetti.Where(o => string.Equals(o.sFileTipo ?? string.Empty, tipo, StringComparison.OrdinalIgnoreCase));
             }
             List<Oggetto> daEstrarre = oggetti.ToList();
-
-            string pathDest = mt.Result("${path_file}");
             if (!bDir && daEstrarre.Count > 1)
             {
                 throw new Exception(string.Format("Piu' di un allegato coincide con la richiesta. Impossibile estrarre  per file\n{0}", inputString));
@@ -1208,6 +1232,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
             cli.Collezioni = loadCollezioniAbilitate(cli, transaction);
             cli.Indirizzi = loadIndirizzi(cli, transaction);
             cli.PuntiVendita = loadPuntiVendita(cli, transaction);
+            cli.ListaSettingAmbiente = GetSettingAmbiente(cli.iId).ToList();
             return cli;
         }
 
@@ -1480,11 +1505,12 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                     {
                         continue;
                     }
-                    Connection.Execute("delete from blocchi where id_blocco = ?", new { id = r["id_blocco"] }, au.Tran);
+                    int id = Convert.ToInt32(r["id_blocco"]);
+                    Connection.Execute("delete from blocchi where id_blocco = ?", new { id }, au.Tran);
                     Connection.Execute("insert into blocchi (id_blocco, preventivo_id, postazione_id, codice_blocco, descrizione_blocco, livello_blocco) values (?, ?, ?, ?, ?, ?)",
                         new
                         {
-                            id = r["id_blocco"],
+                            id,
                             prevKey.PreventivoId,
                             prevKey.PostazioneId,
                             codice = r["codice_blocco"] == DBNull.Value ? null : r["codice_blocco"].ToString(),
