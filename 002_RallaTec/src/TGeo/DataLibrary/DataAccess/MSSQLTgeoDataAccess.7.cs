@@ -77,8 +77,27 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
 
         public IEnumerable<Oggetto> GetOggetti(PreventivoKey pkey, bool conBlob)
         {
-            return Connection.Query(GetQueryOggetti(conBlob) + " where preventivo_id = ? and postazione_id = ? order by oggetto_id",
-                    new { pkey.PreventivoId, pkey.PostazioneId }, CurrentTransaction, true)
+            return GetOggetti(pkey, conBlob, string.Empty);
+        }
+
+        /// <summary>
+        /// The quote's objects, of the given type only when one is given (callers pass "" for
+        /// all).
+        /// </summary>
+        public IEnumerable<Oggetto> GetOggetti(PreventivoKey pkey, bool conBlob = false, string tipo = "")
+        {
+            string q = GetQueryOggetti(conBlob) + " where preventivo_id = ? and postazione_id = ? ";
+            object p;
+            if (string.IsNullOrEmpty(tipo))
+            {
+                p = new { pkey.PreventivoId, pkey.PostazioneId };
+            }
+            else
+            {
+                q += " and tipo = ? ";
+                p = new { pkey.PreventivoId, pkey.PostazioneId, tipo };
+            }
+            return Connection.Query(q + " order by oggetto_id", p, CurrentTransaction, true)
                 .Select(o => (Oggetto)DBConversion.ClasseDaDynamic(new Oggetto(), o)).ToList();
         }
 
@@ -883,16 +902,29 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         /// </summary>
         public IEnumerable<Preventivo> GetProgettiDaScegliere()
         {
+            return GetProgettiDaScegliere(null);
+        }
+
+        /// <summary>
+        /// The same, only of the environments listed when a list is given.
+        /// </summary>
+        public IEnumerable<Preventivo> GetProgettiDaScegliere(IEnumerable<string> ambienti)
+        {
             return Connection.Query(QueryPreventivo() + " where p.progetto = 1 and c.cartella_id <> " + Cartella.Cestino.ToString() + " order by p.data_inserimento desc", null, CurrentTransaction, true)
-                .Select(o => (Preventivo)DBConversion.PreventivoDaDynamic(o)).ToList();
+                .Select(o => (Preventivo)DBConversion.PreventivoDaDynamic(o))
+                .Where(p => ambienti == null || ambienti.Contains(p.Owner)).ToList();
         }
 
         /// <summary>
         /// Creates a new quote under the project, with the project's customer and folder and the
-        /// collection, type and owner given.
+        /// collection, type and owner given; false when the quote exists or the project does not.
         /// </summary>
         public bool CreaPreventivoSuProgetto(PreventivoKey preventivo, PreventivoKey progetto, string riferimento, string codiceCollezione, string desCollezione, string codiceTipo, string desTipo, string owner)
         {
+            if (IsPreventivoExists(preventivo))
+            {
+                return false;
+            }
             try
             {
                 using (var au = CreaTransaction())
@@ -1042,29 +1074,29 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         }
 
         /// <summary>
-        /// Brings the quote counter in infodb up to the highest number already used this year
-        /// by this database's quotes (ids such as 2024_P1_00042), so that GetPreventivoId does
-        /// not hand out an id that exists.
+        /// Brings the quote counter in infodb up to the highest number the quotes of this
+        /// database use (ids such as 2024_P1_00042), so that GetPreventivoId does not hand out
+        /// an id that exists. True when it was behind.
         /// </summary>
         public bool RestorePrevCounter(DbTransaction transaction)
         {
             DbTransaction tran = Tran(transaction);
-            string anno = DateTime.Now.Year.ToString() + "_";
             int massimo = 0;
-            foreach (string id in Connection.Query<string>("select preventivo_id from preventivi where preventivo_id like ?", new { filtro = anno + "%" }, tran))
+            foreach (string id in Connection.Query<string>("select preventivo_id from preventivi", null, tran))
             {
                 int numero;
-                int pos = id.LastIndexOf('_');
-                if (pos >= 0 && int.TryParse(id.Substring(pos + 1), out numero) && numero > massimo)
+                string[] parti = (id ?? string.Empty).Split('_');
+                if (parti.Length == 3 && int.TryParse(parti[2], out numero) && numero > massimo)
                 {
                     massimo = numero;
                 }
             }
-            if (massimo > GetNextId(tran))
+            if (massimo <= GetNextId(tran))
             {
-                return SetNextId(massimo, tran) > 0;
+                return false;
             }
-            return false;
+            SetNextId(massimo, tran);
+            return true;
         }
 
         public string GetVenditoreId(DbTransaction transaction)
