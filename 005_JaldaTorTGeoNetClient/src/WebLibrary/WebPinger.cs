@@ -47,7 +47,7 @@ namespace JaldaTor.TGeo.NetClient.WebLibrary
         protected DateTime lastPingTry = new DateTime(0);
         protected string lastPingResult = string.Empty;
 
-        protected TGeoService service = null;
+        protected TGeoService.TGeoService service = null;
 
         public WebPinger(TransferManagerContext context)
         {
@@ -122,13 +122,13 @@ namespace JaldaTor.TGeo.NetClient.WebLibrary
             }
         }
 
-        protected TGeoService theService
+        protected TGeoService.TGeoService theService
         {
             get
             {
                 if (service == null)
                 {
-                    service = new TGeoService();
+                    service = new TGeoService.TGeoService();
                     service.Url = URLWS;
                     // Without credentials, the proxy keeps its default credentials.
                     if (cred != null && cred != WebServiceCredentials.Empty)
@@ -216,12 +216,13 @@ namespace JaldaTor.TGeo.NetClient.WebLibrary
                         }
                         // Writes the new expiry times back under the lock. A failure partway
                         // through skips this step, so those quotes count as due again on the next
-                        // pass.
+                        // pass. A quote unlocked meanwhile stays unlocked.
                         lock (lockedPrevs)
                         {
                             foreach (PreventivoKey pk in wp.Keys)
                             {
-                                lockedPrevs[pk] = wp[pk];
+                                if (lockedPrevs.ContainsKey(pk))
+                                    lockedPrevs[pk] = wp[pk];
                             }
                         }
                         Thread.Sleep(100);

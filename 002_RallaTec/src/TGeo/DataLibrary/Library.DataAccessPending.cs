@@ -4,13 +4,15 @@ using RallaTec.TGeo.DataLibrary.DataAccess;
 
 namespace RallaTec.TGeo.DataLibrary
 {
-    // TEMPORARY, while MSSQLTgeoDataAccess and SQLiteTgeoDataAccess are out of the build: replaced
-    // by Library.DataAccess.cs as soon as they compile.
+    // TEMPORARY, while SQLiteTgeoDataAccess is out of the build: Library.DataAccess.cs takes its
+    // place as soon as it compiles.
     public partial class Library
     {
         private static ITGeoDataAccess CreaDataAccess(string connectionString, DatabaseType tipo, dsPreventivi ds)
         {
-            throw new NotSupportedException("Data access not in the build yet: " + tipo);
+            if (tipo == DatabaseType.SQLite)
+                throw new NotSupportedException("SQLiteTgeoDataAccess not in the build yet");
+            return new MSSQLTgeoDataAccess(connectionString, ds);
         }
     }
 }

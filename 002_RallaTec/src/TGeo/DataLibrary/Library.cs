@@ -146,7 +146,7 @@ namespace RallaTec.TGeo.DataLibrary
 
         public ReplicationManager CreaReplicationManager()
         {
-            return new ReplicationManager(this);
+            return new ReplicationManager(_tgeoDA);
         }
 
         public OggettoBlobStreamNew CreaOggettoBlobStream(int oggettoId, DbTransaction tran = null)

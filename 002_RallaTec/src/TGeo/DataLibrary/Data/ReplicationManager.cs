@@ -21,7 +21,7 @@ namespace RallaTec.TGeo.DataLibrary.Data
         /// </summary>
         public const long DimensioneAllegatoGrosso = 10L * 1024 * 1024;
 
-        private readonly Library _library;
+        private readonly ITGeoDataAccess _tgeoDA;
         private DbTransaction currentTran;
         private readonly List<string> _messaggi = new List<string>();
 
@@ -34,10 +34,10 @@ namespace RallaTec.TGeo.DataLibrary.Data
         public event EventHandler<PrevReplicateQueryEventArgs> PreventiviReplicated;
         #endregion
 
-        public ReplicationManager(Library library)
+        public ReplicationManager(ITGeoDataAccess tgeoDA)
         {
-            if (library == null) throw new ArgumentNullException("library");
-            _library = library;
+            if (tgeoDA == null) throw new ArgumentNullException("tgeoDA");
+            _tgeoDA = tgeoDA;
         }
 
         public void Dispose()
@@ -62,10 +62,10 @@ namespace RallaTec.TGeo.DataLibrary.Data
 
         private DbCommand Comando(string query, params object[] valori)
         {
-            DbCommand com = _library.TGeoDA.CreaCommand(query, currentTran ?? _library.TGeoDA.GetCurrentTransaction());
+            DbCommand com = _tgeoDA.CreaCommand(query, currentTran ?? _tgeoDA.GetCurrentTransaction());
             for (int i = 0; i < valori.Length; i++)
             {
-                com.Parameters.Add(_library.TGeoDA.CreaParameter("p" + i, valori[i] ?? DBNull.Value));
+                com.Parameters.Add(_tgeoDA.CreaParameter("p" + i, valori[i] ?? DBNull.Value));
             }
             return com;
         }
@@ -264,7 +264,7 @@ namespace RallaTec.TGeo.DataLibrary.Data
         /// </summary>
         public void UploadChanges(string destConnectionString, bool sovrascrivi, bool escludiAllegatiGrossi)
         {
-            ITGeoDataAccess sorgente = _library.TGeoDA;
+            ITGeoDataAccess sorgente = _tgeoDA;
             using (Library destinazione = new Library(destConnectionString))
             {
                 ITGeoDataAccess dest = destinazione.TGeoDA;

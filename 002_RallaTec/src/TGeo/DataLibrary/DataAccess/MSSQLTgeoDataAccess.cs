@@ -1,5 +1,6 @@
 using RallaTec.TGeo.DataLibrary.Data;
 using RallaTec.TGeo.DataLibrary.dsPreventiviTableAdapters;
+using RallaTec.TGeo.DataLibrary.Managers;
 using RallaTec.TGeo.DataLibrary.Utils;
 using RallaTec.TGeo.Objects;
 using Dapper;
