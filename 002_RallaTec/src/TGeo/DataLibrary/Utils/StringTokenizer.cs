@@ -109,6 +109,10 @@ namespace RallaTec.TGeo.DataLibrary.Utils
                         currentToken.Append(c);
                     }
                 }
+                else
+                {
+                    currentToken.Append(c);
+                }
                 //at the end of the loop, increment the position
                 this.position++;
             }
