@@ -47,7 +47,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         /// well as fill in its totals.
         /// </summary>
         void CountTotaliCospedizione(PreventivoKey pk, ref Cospedizione c, DbTransaction tran);
-        void OggettoEsporta(string folderPathName, int oggettoId, DbTransaction _transaction);
+        void OggettoEsporta(string folderPathName, int oggettoId, DbTransaction _transaction = null);
         IEnumerable<Indirizzo> GetIndirizzi(int cliente_id);
         IEnumerable<PuntoVendita> GetPuntiVendita(int cliente_id);
         int? TblAdapterAuxDataCountQuery();
@@ -105,7 +105,8 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         int TblAdapterPreventiviUpdateEstimateDateSent(DateTime? dData, string sId, string sPostazioneId);
 
 
-        IEnumerable<Oggetto> GetOggetti(PreventivoKey pkey, bool conBlob);
+        IEnumerable<Oggetto> GetOggetti(PreventivoKey pkey, bool conBlob = false);
+        IEnumerable<Oggetto> GetOggetti(PreventivoKey pkey, bool conBlob, string tipo);
         Oggetto GetOggetto(int oggettoid, bool conBlob);
         dsPreventivi.oggettiDataTable TblAdapterOggettiGetDataByPreventivoIdNoBlob(string PreventivoId, string PostazioneId);
         /// <summary>
@@ -169,14 +170,14 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
 
         IEnumerable<int> RemoveClientiSenzaPreventivi();
 
-        bool AddToCospedizione(PreventivoKey pk, Guid cosp, DbTransaction tran);
+        bool AddToCospedizione(PreventivoKey pk, Guid cosp, DbTransaction tran = null);
 
         Cospedizione SearchCospedizionePreventivo(PreventivoKey preventivoKey, DbTransaction tran);
 
 
         NotaChiarimento GetNotaChiarimento(Guid idNota, DbTransaction transaction);
         List<NotaChiarimento> loadNoteFilter(string filtro, DbTransaction transaction);
-        NotaChiarimento loadNota(Guid idNota, DbTransaction transaction);
+        NotaChiarimento loadNota(Guid idNota, DbTransaction transaction = null);
 
 
         /// <summary>
@@ -187,7 +188,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
 
         dsPreventivi.preventiviRow loadPreventivoRow(string nOrdine, DbTransaction transaction);
 
-        Preventivo CreatePreventivoFromPrevId(string preventivoId, string postazioneId, DbTransaction transaction);
+        Preventivo CreatePreventivoFromPrevId(string preventivoId, string postazioneId, DbTransaction transaction = null);
 
         bool IsPreventivoExists(PreventivoKey pkey);
         void SetAlternativaAttiva(PreventivoKey rigaPreventivoKey, bool flag);
@@ -231,9 +232,9 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         /// </summary>
         bool SetVarSetVariable(List<string> varSetCommands, List<string> campiProibiti, PreventivoKey preventivoKey, DbTransaction transaction);
 
-        void OggettoCancella(int oggettoID, DbTransaction transaction);
+        void OggettoCancella(int oggettoID, DbTransaction transaction = null);
 
-        void CancellaAllegatiTipo(PreventivoKey idPreventivo, string tipo, DbTransaction transaction);
+        void CancellaAllegatiTipo(PreventivoKey idPreventivo, string tipo, DbTransaction transaction = null);
 
         void SaveTotalePreventivo(PreventivoKey prevKey, string codiceTotale, string codiceAzienda, string valoreTotale, DbTransaction transaction);
 
@@ -253,9 +254,9 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         /// <param name="preventivokey">Chiave del preventivo associato</param>
         /// <param name="tipo">tipo dell'allegato da cercare.</param>
         /// <param name="transaction">Transazione corrente</param>
-        Oggetto GetOggettoTipo(PreventivoKey preventivokey, string tipo, bool withBlob, DbTransaction transaction);
+        Oggetto GetOggettoTipo(PreventivoKey preventivokey, string tipo, bool withBlob, DbTransaction transaction = null);
 
-        int OggettoAllega(PreventivoKey prevKey, Oggetto info, DbTransaction transaction);
+        int OggettoAllega(PreventivoKey prevKey, Oggetto info, DbTransaction transaction = null);
 
         int OggettoAllega(PreventivoKey prevKey, Oggetto info, DbTransaction transaction, bool fromFile);
 
@@ -271,13 +272,13 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
 
         bool OggettoSetCheckSum(byte[] hash, int oggettoId, DbTransaction transaction);
 
-        PreventivoData LoadDat(PreventivoKey prevKey, DbTransaction transaction);
+        PreventivoData LoadDat(PreventivoKey prevKey, DbTransaction transaction = null);
 
-        void UpdateCospedizione(Guid guid, string descrizione, DbTransaction tran);
+        void UpdateCospedizione(Guid guid, string descrizione, DbTransaction tran = null);
 
-        void SetAllegatiGraficato(PreventivoKey preventivoGraficato, bool graficato, DbTransaction transaction);
+        void SetAllegatiGraficato(PreventivoKey preventivoGraficato, bool graficato, DbTransaction transaction = null);
 
-        List<Oggetto> loadOggettiPreventivoNoBlob(PreventivoKey pkey, DbTransaction transaction);
+        List<Oggetto> loadOggettiPreventivoNoBlob(PreventivoKey pkey, DbTransaction transaction = null);
 
         void Extract(PreventivoKey keyPreventivo, string inputString);
 
@@ -285,7 +286,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
 
         void RemoveCospedizione(Guid guid, DbTransaction tran);
 
-        void InsertCospedizione(Cospedizione cosped, DbTransaction tran);
+        void InsertCospedizione(Cospedizione cosped, DbTransaction tran = null);
 
         void AllegatoNotaEsporta(string folderPathName, Guid idAllegatoNota);
 
@@ -293,7 +294,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
 
         string GetVenditoreId(DbTransaction transaction);
 
-        string GetDBGuid(DbTransaction transaction);
+        string GetDBGuid(DbTransaction transaction = null);
 
         bool IsCartellaVuota(int cartella);
 
@@ -303,16 +304,16 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
 
         int InsertClienteSimple(Cliente cliente, DbTransaction transaction);
 
-        Cliente CreateClienteFromClienteId(int clienteId, DbTransaction transaction);
+        Cliente CreateClienteFromClienteId(int clienteId, DbTransaction transaction = null);
 
         /// <summary>
         /// The noRefresh flag appears only on this insert and on UpdateCliente with a client id. It
         /// lets the caller choose whether a refresh follows.
         /// </summary>
         int InsertClienteDetailed(Cliente cliente, DbTransaction transaction, bool noRefresh);
-        bool UpdateCliente(Cliente cliente, int clienteId, DbTransaction transact, bool noRefresh);
+        bool UpdateCliente(Cliente cliente, int clienteId, DbTransaction transact, bool noRefresh = false);
 
-        Cliente loadCliente(PreventivoKey pkey, DbTransaction transaction);
+        Cliente loadCliente(PreventivoKey pkey, DbTransaction transaction = null);
 
         dsPreventivi.clientiRow loadClienteRow(dsPreventivi.preventiviRow preventivo, DbTransaction transaction);
 
@@ -334,7 +335,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         /// </summary>
         long ScriviBlob(int oggettoId, Int64 streamOffset, byte[] buffer, int offset, int count, DbTransaction transaction);
 
-        string getDatabaseVersion(DbTransaction tran);
+        string getDatabaseVersion(DbTransaction tran = null);
 
         List<Collezione> GetCollezioniCliente(int cliente_id, Ambiente amb, DbTransaction transaction);
 
@@ -371,7 +372,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         IEnumerable<CospedizioneElemento> GetAllCospedizioni();
 
         bool RestorePrevCounter(DbTransaction transaction);
-        void AggiornaNoteAperte(int idCartella, DbTransaction transaction);
+        void AggiornaNoteAperte(int idCartella, DbTransaction transaction = null);
         List<string> GetDistStanze(PreventivoKey progettoKey, DbTransaction transaction);
         void SetAllObjNoSend(PreventivoKey prevKey, DbTransaction tran);
         void SetRitDatSend(PreventivoKey prevKey, DbTransaction tran);
@@ -454,6 +455,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         /// </summary>
         IEnumerable<Preventivo> GetPreventiviDelProgetto2(PreventivoKey progettoKey, bool IncludiCancellati = false);
         IEnumerable<Preventivo> GetProgettiDaScegliere();
+        IEnumerable<Preventivo> GetProgettiDaScegliere(IEnumerable<string> ambienti);
         void TerminaTransaction();
 
         /// <summary>

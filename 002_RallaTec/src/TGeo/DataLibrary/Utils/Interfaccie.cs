@@ -28,6 +28,6 @@ namespace RallaTec.TGeo.DataLibrary.Utils
     {
         void show(string message, string title, MessageBoxButtons buttons);
         DialogResult ask(string message, string title, MessageBoxButtons buttons, MessageBoxIcon icon);
-        void showError(string message, string title, string detailedError);
+        void showError(string message, string title, string detailedError = null);
     }
 }
