@@ -42,6 +42,11 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
 
         dsPreventivi.cartelleDataTable TblAdapterCartelleGetData();
         void TblAdapterClientiCollezioniFillByClienteId(dsPreventivi.clienti_collezioniDataTable _clientiCollezioni, int cliente_id);
+        void TblAdapterIndirizziClearBeforeFill(bool value);
+        void TblAdapterIndirizziFillByClienteId(dsPreventivi.indirizziDataTable _indirizziCliente, int cliente_id);
+        void TblAdapterPuntiVenditaClearBeforeFill(bool value);
+        void TblAdapterPuntiVenditaFillByClienteId(dsPreventivi.punto_venditaDataTable _puntiVenditaCliente, int cliente_id);
+        void TblAdapterPuntiVenditaIndirizziFillByClienteId(dsPreventivi.punto_vendita_indirizzoDataTable _puntiVenditaClienteIndirizzo, int cliente_id);
         /// <summary>
         /// The Cospedizione is passed by ref, so the method can replace the caller's instance as
         /// well as fill in its totals.
