@@ -384,7 +384,7 @@ namespace DevExpress.XtraEditors
         public override string Text
         {
             get => base.Text;
-            set => EditValue = value;
+            set => EditValue = Properties.ParseEditText(value);
         }
 
         protected override void OnTextChanged(EventArgs e)
@@ -682,9 +682,11 @@ namespace DevExpress.XtraEditors
             _binding = true;
             try
             {
-                DisplayMember = Properties.DisplayMember;
-                ValueMember = Properties.ValueMember;
-                DataSource = Properties.DataSource;
+                // Only fields of the rows can be members; the others wait for a later setting.
+                var fields = ListBindingHelper.GetListItemProperties(list);
+                if (DataSource != Properties.DataSource) DataSource = Properties.DataSource;
+                DisplayMember = fields.Find(Properties.DisplayMember, true) != null ? Properties.DisplayMember : "";
+                ValueMember = fields.Find(Properties.ValueMember, true) != null ? Properties.ValueMember : "";
                 SelectValue();
             }
             finally { _binding = false; }

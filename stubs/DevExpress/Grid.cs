@@ -48,6 +48,7 @@ namespace DevExpress.XtraGrid
         public GridControl()
         {
             AutoGenerateColumns = false;
+            AllowUserToAddRows = false;
             AllowUserToResizeRows = false;
             RowHeadersWidth = 24;
             SelectionMode = DataGridViewSelectionMode.FullRowSelect;
@@ -155,14 +156,22 @@ namespace DevExpress.XtraGrid
             return null;
         }
 
+        internal bool Binding { get; private set; }
+
         private void Rebind()
         {
             if (Initializing) return;
             var list = ResolveList();
-            _bindingSource.DataSource = list ?? (object)typeof(object);
-            if (list != null && base.DataSource != _bindingSource) base.DataSource = _bindingSource;
-            if (list == null) base.DataSource = null;
-            (_mainView as GridView)?.OnDataSourceChanged();
+            Binding = true;
+            try
+            {
+                _bindingSource.DataSource = list ?? (object)typeof(object);
+                if (list != null && base.DataSource != _bindingSource) base.DataSource = _bindingSource;
+                if (list == null) base.DataSource = null;
+                (_mainView as GridView)?.OnDataSourceChanged();
+            }
+            finally { Binding = false; }
+            (_mainView as GridView)?.CheckFocusedRow();
         }
 
         public void RefreshDataSource()
@@ -537,21 +546,24 @@ namespace DevExpress.XtraGrid.Views.Grid
         private BindingSource Source => GridControl?.BindingSource;
 
         #region Rows and cells
-        public int RowCount => Grid == null ? 0 : Grid.Rows.Count - (Grid.AllowUserToAddRows ? 1 : 0);
+        /// <summary>The rows shown, in the binding source's order (sort and filter applied).</summary>
+        public int RowCount => Source?.List == null ? 0 : Source.Count;
 
+        /// <summary>The current row of the binding source, which the DataGridView follows.</summary>
         public int FocusedRowHandle
         {
             get
             {
-                var row = Grid?.CurrentCell?.RowIndex ?? -1;
-                return row >= 0 ? row : GridControl.InvalidRowHandle;
+                var p = Source?.List == null ? -1 : Source.Position;
+                return p >= 0 && p < Source.Count ? p : GridControl.InvalidRowHandle;
             }
             set
             {
-                if (Grid == null || value < 0 || value >= Grid.Rows.Count) return;
+                if (!IsValidRowHandle(value)) return;
+                Source.Position = value;
+                if (value >= Grid.Rows.Count) return;
                 var col = Grid.CurrentCell?.ColumnIndex ?? FirstVisibleColumnIndex();
-                if (col < 0) return;
-                Grid.CurrentCell = Grid.Rows[value].Cells[col];
+                if (col >= 0 && Grid.CurrentCell?.RowIndex != value) Grid.CurrentCell = Grid.Rows[value].Cells[col];
             }
         }
 
@@ -561,10 +573,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             return c?.Index ?? -1;
         }
 
-        public bool IsValidRowHandle(int rowHandle) => Grid != null && rowHandle >= 0 && rowHandle < Grid.Rows.Count;
+        public bool IsValidRowHandle(int rowHandle) => Grid != null && Source?.List != null && rowHandle >= 0 && rowHandle < Source.Count;
 
         /// <summary>The data item of a row (DataRowView for a table), or null.</summary>
-        public object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? Grid.Rows[rowHandle].DataBoundItem : null;
+        public object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? Source[rowHandle] : null;
 
         public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row;
         public object GetFocusedRow() => GetRow(FocusedRowHandle);
@@ -596,7 +608,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(FocusedRowHandle, column);
 
         private DataGridViewCell CellOf(int rowHandle, GridColumn c)
-            => IsValidRowHandle(rowHandle) && c.GridViewColumn != null && c.GridViewColumn.DataGridView == Grid
+            => IsValidRowHandle(rowHandle) && rowHandle < Grid.Rows.Count && c.GridViewColumn != null && c.GridViewColumn.DataGridView == Grid
                 ? Grid.Rows[rowHandle].Cells[c.GridViewColumn.Index] : null;
 
         public void SetRowCellValue(int rowHandle, string fieldName, object value)
@@ -604,7 +616,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             var c = Columns.ColumnByFieldName(fieldName);
             if (c != null) { SetRowCellValue(rowHandle, c, value); return; }
             SetItemValue(GetRow(rowHandle), fieldName, value);
-            Grid?.InvalidateRow(rowHandle);
+            if (rowHandle < Grid.Rows.Count) Grid.InvalidateRow(rowHandle);
         }
 
         /// <summary>Writes a value into the row's data item (and the cell being shown).</summary>
@@ -615,7 +627,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (item != null && !string.IsNullOrEmpty(column.FieldName)) SetItemValue(item, column.FieldName, value);
             else { var cell = CellOf(rowHandle, column); if (cell != null) cell.Value = value; }
             if (rowHandle == FocusedRowHandle) _rowDirty = true;
-            Grid?.InvalidateRow(rowHandle);
+            if (rowHandle < Grid.Rows.Count) Grid.InvalidateRow(rowHandle);
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
         }
 
@@ -641,10 +653,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (Source == null || Grid == null) return;
             CloseEditor();
-            Source.AddNew();
-            var handle = Source.Position;
-            if (handle >= 0 && handle < Grid.Rows.Count) FocusedRowHandle = handle;
+            var item = Source.AddNew();
             _rowDirty = true;
+            FocusedRowHandle = Source.IndexOf(item);
             InitNewRow?.Invoke(this, new InitNewRowEventArgs(FocusedRowHandle));
         }
 
@@ -851,7 +862,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             try
             {
                 col.HeaderText = c.Caption;
-                col.Width = Math.Max(c.Width, 5);
+                // Auto width shares the grid's width by the columns' widths.
+                if (OptionsView.ColumnAutoWidth) col.FillWeight = Math.Max(c.Width, 1);
+                else col.Width = Math.Max(c.Width, 5);
                 col.ReadOnly = c.OptionsColumn.ReadOnly || !c.OptionsColumn.AllowEdit || !OptionsBehavior.Editable || OptionsBehavior.ReadOnly;
                 col.Resizable = c.OptionsColumn.AllowSize ? DataGridViewTriState.True : DataGridViewTriState.False;
                 col.SortMode = c.OptionsColumn.AllowSort == DefaultBoolean.False ? DataGridViewColumnSortMode.NotSortable : DataGridViewColumnSortMode.Automatic;
@@ -886,6 +899,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             _hooked = Grid;
             if (Grid == null) return;
             Grid.CurrentCellChanged += Grid_CurrentCellChanged;
+            Source.PositionChanged += Grid_CurrentCellChanged;
             Grid.RowValidating += Grid_RowValidating;
             Grid.CellValueChanged += Grid_CellValueChanged;
             Grid.CurrentCellDirtyStateChanged += Grid_CurrentCellDirtyStateChanged;
@@ -903,6 +917,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private void Unhook(DataGridView g)
         {
             g.CurrentCellChanged -= Grid_CurrentCellChanged;
+            if (g is GridControl gc) gc.BindingSource.PositionChanged -= Grid_CurrentCellChanged;
             g.RowValidating -= Grid_RowValidating;
             g.CellValueChanged -= Grid_CellValueChanged;
             g.CurrentCellDirtyStateChanged -= Grid_CurrentCellDirtyStateChanged;
@@ -918,9 +933,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private bool IsMain => GridControl?.MainView == this;
 
-        private void Grid_CurrentCellChanged(object sender, EventArgs e)
+        private void Grid_CurrentCellChanged(object sender, EventArgs e) => CheckFocusedRow();
+
+        /// <summary>Raises FocusedRowChanged when the focused handle moved since the last check.</summary>
+        internal void CheckFocusedRow()
         {
-            if (!IsMain || _rebuilding) return;
+            if (!IsMain || _rebuilding || GridControl.Binding) return;
             var now = FocusedRowHandle;
             if (now == _focusedRow) return;
             var prev = _focusedRow;
@@ -1018,7 +1036,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void Grid_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
         {
-            if (!IsMain || _rebuilding || !(e.Column.Tag is GridColumn c)) return;
+            if (!IsMain || _rebuilding || OptionsView.ColumnAutoWidth || !(e.Column.Tag is GridColumn c)) return;
             _rebuilding = true;
             try { c.Width = e.Column.Width; }
             finally { _rebuilding = false; }

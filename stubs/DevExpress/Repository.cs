@@ -519,8 +519,10 @@ namespace DevExpress.XtraEditors.Repository
         public override string EditorTypeName => "LookUpEdit";
         public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
         public object DataSource { get => _dataSource; set { _dataSource = value; OnPropertiesChanged(); } }
-        public string DisplayMember { get; set; } = "";
-        public string ValueMember { get; set; } = "";
+        private string _displayMember = "";
+        private string _valueMember = "";
+        public string DisplayMember { get => _displayMember; set { _displayMember = value ?? ""; OnPropertiesChanged(); } }
+        public string ValueMember { get => _valueMember; set { _valueMember = value ?? ""; OnPropertiesChanged(); } }
         public bool ShowHeader { get; set; } = true;
         public bool ShowFooter { get; set; } = true;
         public int DropDownRows { get; set; } = 7;
