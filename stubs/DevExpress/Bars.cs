@@ -53,10 +53,8 @@ namespace DevExpress.XtraBars
         internal event EventHandler Changed;
         private Image _image;
         public Image Image { get => _image; set { _image = value; Changed?.Invoke(this, EventArgs.Empty); } }
-        public Image LargeImage { get; set; }
         public Image ImageChecked { get; set; }
         public int ImageIndex { get; set; } = -1;
-        public int LargeImageIndex { get; set; } = -1;
     }
 
     /// <summary>A command of a bar or menu; each link shows it as a ToolStrip item.</summary>
@@ -84,7 +82,6 @@ namespace DevExpress.XtraBars
         public int Id { get; set; }
         public Guid CategoryGuid { get; set; }
         public BarManagerCategory Category { get; set; }
-        public string Hint { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public object Tag { get; set; }
         public BarManager Manager { get; set; }
@@ -125,7 +122,7 @@ namespace DevExpress.XtraBars
             t.Visible = _visibility != BarItemVisibility.Never && _visibility != BarItemVisibility.OnlyInCustomizing;
             t.DisplayStyle = ImageOptions.Image == null || PaintStyle == BarItemPaintStyle.Caption ? ToolStripItemDisplayStyle.Text
                 : PaintStyle == BarItemPaintStyle.CaptionGlyph || t is ToolStripMenuItem ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Image;
-            t.ToolTipText = SuperTip?.ToString() ?? Hint ?? _caption;
+            t.ToolTipText = SuperTip?.ToString() ?? _caption;
             if (t is ToolStripMenuItem mi && ItemShortcut.IsExist && ShowItemShortcut != DefaultBoolean.False)
                 mi.ShortcutKeyDisplayString = string.IsNullOrEmpty(ShortcutKeyDisplayString) ? ItemShortcut.ToString() : ShortcutKeyDisplayString;
         }
@@ -140,11 +137,7 @@ namespace DevExpress.XtraBars
     {
         public BarButtonItem() { }
         public BarButtonItem(BarManager manager, string caption) { Manager = manager; Caption = caption; manager?.Items.Add(this); }
-        public BarButtonStyle ButtonStyle { get; set; }
-        public bool Down { get; set; }
     }
-
-    public enum BarButtonStyle { Default, Check, DropDown, CheckDropDown }
 
     /// <summary>A sub-menu: its links open as a drop-down.</summary>
     public class BarSubItem : BarItem
@@ -230,8 +223,6 @@ namespace DevExpress.XtraBars
         public bool DisableCustomization { get; set; }
         public bool DrawBorder { get; set; } = true;
         public bool DrawDragBorder { get; set; } = true;
-        public bool UseWholeRow { get; set; }
-        public bool MultiLine { get; set; }
     }
 
     /// <summary>A toolbar: its links shown on a ToolStrip in the manager's dock control.</summary>
@@ -342,10 +333,7 @@ namespace DevExpress.XtraBars
         public bool AllowCustomization { get; set; } = true;
         public bool AllowMoveBarOnToolbar { get; set; } = true;
         public bool AllowQuickCustomization { get; set; } = true;
-        public bool AllowShowToolbarsPopup { get; set; } = true;
         public ImageCollection Images { get; set; }
-        public Bar MainMenu { get; set; }
-        public Bar StatusBar { get; set; }
         public event ItemClickEventHandler ItemClick;
 
         public Control Form
@@ -425,7 +413,6 @@ namespace DevExpress.XtraBars
         public BarManager Manager { get; set; }
         public string Name { get; set; }
         public bool Visible { get; private set; }
-        public event EventHandler CloseUp;
 
         public void AddItem(BarItem item) => LinksPersistInfo.Add(new LinkPersistInfo(item));
 
@@ -436,12 +423,11 @@ namespace DevExpress.XtraBars
             LinksPersistInfo.Fill(strip.Items, true);
             var info = CalcLocationInfo(p);
             info.WindowSize = strip.GetPreferredSize(Size.Empty);
-            strip.Closed += (s, e) => { Visible = false; CloseUp?.Invoke(this, EventArgs.Empty); };
+            strip.Closed += (s, e) => Visible = false;
             Visible = true;
             strip.Show(info.Location);
         }
 
-        public void HidePopup() { }
 
         protected virtual LocationInfo CalcLocationInfo(Point p) => new LocationInfo(p);
     }

@@ -25,7 +25,6 @@ namespace DevExpress.XtraEditors
         internal FormIconOptions(Form form) { _form = form; }
         public Icon Icon { get => _form.Icon; set { if (value != null) _form.Icon = value; } }
         public Image Image { get; set; }
-        public bool ShowIcon { get => _form.ShowIcon; set => _form.ShowIcon = value; }
     }
 
     /// <summary>Scales sizes by the form's DPI factor.</summary>
@@ -35,7 +34,6 @@ namespace DevExpress.XtraEditors
         internal ScaleHelper(Control owner) { _owner = owner; }
         private float Factor { get { using (var g = _owner.CreateGraphics()) return g.DpiX / 96f; } }
         public int ScaleHorizontal(int value) => (int)Math.Round(value * Factor);
-        public int ScaleVertical(int value) => (int)Math.Round(value * Factor);
     }
 
     public class XtraForm : Form
@@ -87,15 +85,12 @@ namespace DevExpress.XtraEditors
     public abstract class XtraFileDialogBase : Component
     {
         public string FileName { get; set; } = "";
-        public string[] FileNames { get; protected set; } = new string[0];
         public string Filter { get; set; } = "";
         public int FilterIndex { get; set; } = 1;
         public string InitialDirectory { get; set; } = "";
         public string Title { get; set; } = "";
         public string DefaultExt { get; set; } = "";
         public bool AddExtension { get; set; } = true;
-        public bool CheckFileExists { get; set; }
-        public bool RestoreDirectory { get; set; }
 
         protected abstract FileDialog CreateDialog();
 
@@ -112,13 +107,10 @@ namespace DevExpress.XtraEditors
                 d.Title = Title;
                 d.DefaultExt = DefaultExt;
                 d.AddExtension = AddExtension;
-                d.RestoreDirectory = RestoreDirectory;
-                if (CheckFileExists) d.CheckFileExists = true;
                 var r = owner == null ? d.ShowDialog() : d.ShowDialog(owner);
                 if (r == DialogResult.OK)
                 {
                     FileName = d.FileName;
-                    FileNames = d.FileNames;
                     FilterIndex = d.FilterIndex;
                 }
                 return r;
@@ -128,8 +120,7 @@ namespace DevExpress.XtraEditors
 
     public class XtraOpenFileDialog : XtraFileDialogBase
     {
-        public bool Multiselect { get; set; }
-        protected override FileDialog CreateDialog() => new OpenFileDialog { Multiselect = Multiselect };
+        protected override FileDialog CreateDialog() => new OpenFileDialog();
     }
 
     public class XtraSaveFileDialog : XtraFileDialogBase
@@ -153,7 +144,6 @@ namespace DevExpress.XtraEditors
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public ImageOptions ImageOptions { get; } = new ImageOptions();
         public bool AllowHtmlString { get; set; }
-        public LabelControlImageAlignment ImageAlignToText { get; set; }
 
         public LabelAutoSizeMode AutoSizeMode
         {
@@ -180,8 +170,6 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public enum LabelControlImageAlignment { Default, LeftCenter, RightCenter, TopCenter, BottomCenter }
-
     public class HyperlinkLabelControl : LabelControl
     {
         public HyperlinkLabelControl()
@@ -189,20 +177,6 @@ namespace DevExpress.XtraEditors
             Cursor = Cursors.Hand;
             ForeColor = SystemColors.HotTrack;
         }
-
-        public event EventHandler<HyperlinkClickEventArgs> HyperlinkClick;
-
-        protected override void OnClick(EventArgs e)
-        {
-            base.OnClick(e);
-            HyperlinkClick?.Invoke(this, new HyperlinkClickEventArgs { Text = Text });
-        }
-    }
-
-    public class HyperlinkClickEventArgs : EventArgs
-    {
-        public string Text { get; set; }
-        public string Link { get; set; }
     }
 
     public class ImageOptions
@@ -210,7 +184,6 @@ namespace DevExpress.XtraEditors
         public Image Image { get; set; }
         public ImageLocation Location { get; set; }
         public int ImageIndex { get; set; } = -1;
-        public object ImageList { get; set; }
     }
 
     public class SimpleButtonImageOptions : ImageOptions
@@ -254,7 +227,6 @@ namespace DevExpress.XtraEditors
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public object StyleController { get; set; }
         public string ToolTip { get; set; }
-        public bool AllowFocus { get => GetStyle(ControlStyles.Selectable); set => SetStyle(ControlStyles.Selectable, value); }
     }
 
     public class PanelControl : Panel, ISupportInitialize
@@ -306,14 +278,10 @@ namespace DevExpress.XtraEditors
         public SplitGroupPanel Panel2 { get; }
         public int SplitterPosition { get => _split.SplitterDistance; set { if (value > 0) _split.SplitterDistance = value; } }
         public bool Horizontal { get => _split.Orientation == Orientation.Vertical; set => _split.Orientation = value ? Orientation.Vertical : Orientation.Horizontal; }
-        public SplitFixedPanel FixedPanel { get; set; } = SplitFixedPanel.Panel1;
-        public bool Collapsed { get => _split.Panel1Collapsed; set => _split.Panel1Collapsed = value; }
 
         public void BeginInit() { }
         public void EndInit() { }
     }
-
-    public enum SplitFixedPanel { None, Panel1, Panel2 }
 
     public class ListBoxControl : ListBox, ISupportInitialize
     {
@@ -411,7 +379,6 @@ namespace DevExpress.XtraEditors
         protected virtual void OnPropertiesChanged()
         {
             CharacterCasing = Properties.CharacterCasing;
-            if (Properties.MaxLength > 0) MaxLength = Properties.MaxLength;
             base.ReadOnly = Properties.ReadOnly;
             ApplyReadOnlyColor();
         }
@@ -813,7 +780,6 @@ namespace DevExpress.XtraEditors
     public class FormatConditionRuleExpression : FormatConditionRuleBase
     {
         public string Expression { get; set; } = "";
-        public string PredefinedName { get; set; }
 
         public override bool IsFit(DataRow row)
         {

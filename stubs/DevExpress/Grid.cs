@@ -35,7 +35,6 @@ namespace DevExpress.XtraGrid
     public class GridControl : DataGridView, ISupportInitialize
     {
         public const int InvalidRowHandle = int.MinValue;
-        public const int NewItemRowHandle = int.MinValue + 1;
 
         private readonly BindingSource _bindingSource = new BindingSource();
         private object _dataSource;
@@ -53,6 +52,8 @@ namespace DevExpress.XtraGrid
             RowHeadersWidth = 24;
             SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             BackgroundColor = SystemColors.Window;
+            // Cell tips come from the default tooltip controller's GetActiveObjectInfo.
+            ToolTipController.DefaultController.AddClientControl(this);
             _defaultView = CreateDefaultView();
             if (_defaultView != null) MainView = _defaultView;
         }
@@ -115,7 +116,6 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        public GridView FocusedView => _mainView as GridView;
 
         public BaseView GetViewAt(Point p) => ClientRectangle.Contains(p) ? _mainView : null;
 
@@ -188,7 +188,6 @@ namespace DevExpress.XtraGrid
             if (_initCount == 0) Rebind();
         }
 
-        public void ForceInitialize() => Rebind();
 
         protected override void OnDoubleClick(EventArgs e)
         {
@@ -282,11 +281,9 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public GridHitTest HitTest { get; internal set; }
         public int RowHandle { get; internal set; } = GridControl.InvalidRowHandle;
         public GridColumn Column { get; internal set; }
-        public Point HitPoint { get; internal set; }
         public bool InRow => HitTest == GridHitTest.Row || HitTest == GridHitTest.RowCell;
         public bool InRowCell => HitTest == GridHitTest.RowCell;
         public bool InColumn => HitTest == GridHitTest.Column;
-        public bool InColumnPanel => HitTest == GridHitTest.Column || HitTest == GridHitTest.ColumnPanel;
     }
 }
 
@@ -355,9 +352,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool ReadOnly { get; set; }
         public DefaultBoolean AllowAddRows { get; set; }
         public DefaultBoolean AllowDeleteRows { get; set; }
-        public bool AutoPopulateColumns { get; set; } = true;
-        public bool ImmediateUpdateRowPosition { get; set; } = true;
-        public bool AllowIncrementalSearch { get; set; }
     }
 
     /// <summary>A view of a grid control's data (the grid shows its main view).</summary>
@@ -394,7 +388,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
     public enum GridMenuType { User, Summary, Column, Group, Row }
-    public enum NewItemRowPosition { None, Top, Bottom }
 
     public class InitNewRowEventArgs : EventArgs
     {
@@ -430,63 +423,37 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ColumnAutoWidth { get => _columnAutoWidth; set { _columnAutoWidth = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public bool ShowAutoFilterRow { get; set; }
         public bool ShowGroupPanel { get; set; } = true;
-        public bool ShowIndicator { get; set; } = true;
-        public bool ShowFooter { get; set; }
-        public bool ShowColumnHeaders { get; set; } = true;
-        public bool ShowDetailButtons { get; set; } = true;
-        public bool EnableAppearanceEvenRow { get; set; }
-        public bool RowAutoHeight { get; set; }
-        public NewItemRowPosition NewItemRowPosition { get; set; }
     }
 
     public class GridOptionsBehavior : ViewOptionsBehavior
     {
-        public bool AllowFixedGroups { get; set; }
-        public bool AutoExpandAllGroups { get; set; }
     }
 
     public class GridOptionsFilter
     {
         public bool AllowFilterEditor { get; set; } = true;
-        public bool AllowColumnMRUFilterList { get; set; } = true;
-        public bool AllowMRUFilterList { get; set; } = true;
-        public DefaultBoolean AllowFilterIncrementalSearch { get; set; }
     }
 
     public class GridOptionsSelection
     {
         public bool MultiSelect { get; set; }
-        public bool EnableAppearanceFocusedCell { get; set; } = true;
-        public bool EnableAppearanceFocusedRow { get; set; } = true;
     }
 
     public class GridOptionsMenu
     {
-        public bool EnableColumnMenu { get; set; } = true;
-        public bool EnableFooterMenu { get; set; } = true;
-        public bool EnableGroupPanelMenu { get; set; } = true;
         public bool ShowConditionalFormattingItem { get; set; }
     }
 
     public class GridOptionsCustomization
     {
-        public bool AllowColumnMoving { get; set; } = true;
-        public bool AllowColumnResizing { get; set; } = true;
         public bool AllowFilter { get; set; } = true;
         public bool AllowGroup { get; set; } = true;
         public bool AllowSort { get; set; } = true;
-        public bool AllowQuickHideColumns { get; set; } = true;
     }
 
     public class GridViewAppearances
     {
         public AppearanceObject Row { get; } = new AppearanceObject();
-        public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
-        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
-        public AppearanceObject SelectedRow { get; } = new AppearanceObject();
-        public AppearanceObject EvenRow { get; } = new AppearanceObject();
-        public AppearanceObject OddRow { get; } = new AppearanceObject();
-        public AppearanceObject FooterPanel { get; } = new AppearanceObject();
     }
 
     /// <summary>
@@ -524,7 +491,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsFilter OptionsFilter { get; } = new GridOptionsFilter();
         public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
         public GridOptionsMenu OptionsMenu { get; } = new GridOptionsMenu();
-        public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
         public OptionsLayoutGrid OptionsLayout { get; } = new OptionsLayoutGrid();
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
         public string ActiveFilterString { get; private set; } = "";
@@ -536,7 +502,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event RowDeletingEventHandler RowDeleting;
         public event RowDeletedEventHandler RowDeleted;
         public event CellValueChangedEventHandler CellValueChanging;
-        public event CellValueChangedEventHandler CellValueChanged;
         public event EventHandler DoubleClick;
         public event LayoutAllowEventHandler BeforeLoadLayout;
         public event LayoutUpgradeEventHandler LayoutUpgrade;
@@ -581,7 +546,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row;
         public object GetFocusedRow() => GetRow(FocusedRowHandle);
         public DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
-        public int GetDataSourceRowIndex(int rowHandle) => GetRow(rowHandle) is object o && Source != null ? Source.IndexOf(o) : -1;
 
         public object GetRowCellValue(int rowHandle, string fieldName)
         {
@@ -602,10 +566,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             return CellOf(rowHandle, column)?.Value;
         }
 
-        public string GetRowCellDisplayText(int rowHandle, GridColumn column) => column?.RealColumnEdit.GetDisplayText(GetRowCellValue(rowHandle, column));
 
-        public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, fieldName);
-        public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(FocusedRowHandle, column);
 
         private DataGridViewCell CellOf(int rowHandle, GridColumn c)
             => IsValidRowHandle(rowHandle) && rowHandle < Grid.Rows.Count && c.GridViewColumn != null && c.GridViewColumn.DataGridView == Grid
@@ -628,7 +589,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             else { var cell = CellOf(rowHandle, column); if (cell != null) cell.Value = value; }
             if (rowHandle == FocusedRowHandle) _rowDirty = true;
             if (rowHandle < Grid.Rows.Count) Grid.InvalidateRow(rowHandle);
-            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
         }
 
         public void SetFocusedRowCellValue(string fieldName, object value) => SetRowCellValue(FocusedRowHandle, fieldName, value);
@@ -691,14 +651,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (RowCount > 0) FocusedRowHandle = RowCount - 1;
         }
 
-        public void MoveFirst()
-        {
-            if (RowCount > 0) FocusedRowHandle = 0;
-        }
-
         public bool IsEditing => Grid?.IsCurrentCellInEditMode ?? false;
 
-        public void ShowEditor() => Grid?.BeginEdit(true);
 
         public void HideEditor() => Grid?.CancelEdit();
 
@@ -802,7 +756,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal void OnDataSourceChanged()
         {
             Hook();
-            if (Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns) PopulateColumns();
+            if (Columns.Count == 0) PopulateColumns();
             BuildColumns();
             ApplySortAndFilter();
         }
@@ -880,13 +834,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (Grid == null || GridControl.MainView != this) return;
             Grid.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
-            Grid.AllowUserToAddRows = OptionsBehavior.Editable && OptionsBehavior.AllowAddRows == DefaultBoolean.True
-                || OptionsView.NewItemRowPosition != NewItemRowPosition.None;
+            Grid.AllowUserToAddRows = OptionsBehavior.Editable && OptionsBehavior.AllowAddRows == DefaultBoolean.True;
             Grid.AllowUserToDeleteRows = OptionsBehavior.Editable && OptionsBehavior.AllowDeleteRows != DefaultBoolean.False;
             Grid.MultiSelect = OptionsSelection.MultiSelect;
-            Grid.RowHeadersVisible = OptionsView.ShowIndicator;
-            Grid.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
-            Grid.AllowUserToOrderColumns = OptionsCustomization.AllowColumnMoving;
             Appearance.Row.ApplyTo(Grid.DefaultCellStyle);
         }
         #endregion
@@ -977,7 +927,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (!IsMain || _rebuilding || e.RowIndex < 0 || e.ColumnIndex < 0) return;
             _rowDirty = true;
             var c = Grid.Columns[e.ColumnIndex].Tag as GridColumn;
-            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, c, Grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value));
         }
 
         private void Grid_DefaultValuesNeeded(object sender, DataGridViewRowEventArgs e)
@@ -1079,7 +1028,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>What lies under a point of the grid control.</summary>
         public GridHitInfo CalcHitInfo(Point p)
         {
-            var info = new GridHitInfo { HitPoint = p };
+            var info = new GridHitInfo();
             if (Grid == null) return info;
             var h = Grid.HitTest(p.X, p.Y);
             var c = h.ColumnIndex >= 0 ? Grid.Columns[h.ColumnIndex].Tag as GridColumn : null;

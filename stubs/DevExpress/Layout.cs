@@ -44,8 +44,6 @@ namespace DevExpress.XtraLayout
     public class OptionsCustomizationForm
     {
         public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; }
-        public bool ShowLoadButton { get; set; } = true;
-        public bool ShowSaveButton { get; set; } = true;
     }
 
     public class OptionsPrintItem
@@ -53,7 +51,6 @@ namespace DevExpress.XtraLayout
         public AppearanceObject AppearanceItem { get; } = new AppearanceObject();
         public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
         public AppearanceObject AppearanceGroupCaption { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceItemControl { get; } = new AppearanceObject();
     }
 
     public class BaseLayoutItemOptionsToolTip
@@ -246,8 +243,6 @@ namespace DevExpress.XtraLayout
         public bool GroupBordersVisible { get; set; } = true;
         public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
         public AppearanceObject AppearanceGroup { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceTabPage { get; } = new AppearanceObject();
-        public bool ExpandButtonVisible { get; set; }
         public bool AllowHide { get; set; } = true;
         public bool AllowCustomizeChildren { get; set; } = true;
 
@@ -317,7 +312,7 @@ namespace DevExpress.XtraLayout
         public LayoutControlGroup SelectedTabPage
         {
             get => _selected ?? TabPages.OfType<LayoutControlGroup>().FirstOrDefault(p => p.Visible);
-            set { _selected = value; SelectedPageChanged?.Invoke(this, EventArgs.Empty); Owner?.LayoutItems(); }
+            set { _selected = value; Owner?.LayoutItems(); }
         }
 
         public int SelectedTabPageIndex
@@ -326,7 +321,6 @@ namespace DevExpress.XtraLayout
             set { if (value >= 0 && value < TabPages.Count) SelectedTabPage = TabPages[value] as LayoutControlGroup; }
         }
 
-        public event EventHandler SelectedPageChanged;
         internal List<Tuple<Rectangle, LayoutControlGroup>> Tabs { get; } = new List<Tuple<Rectangle, LayoutControlGroup>>();
 
         internal override void Show(bool visible)

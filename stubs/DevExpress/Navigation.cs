@@ -146,7 +146,6 @@ namespace DevExpress.XtraBars.Navigation
         public ScrollBarMode ScrollBarMode { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public event CustomDrawElementEventHandler CustomDrawElement;
-        public event EventHandler<ElementClickEventArgs> ElementClick;
 
         public void SelectElement(AccordionControlElement element)
         {
@@ -229,18 +228,11 @@ namespace DevExpress.XtraBars.Navigation
             var el = Elements.FirstOrDefault(x => x.Visible && !(x is AccordionControlSeparator) && x.HeaderBounds.Contains(p));
             if (el == null) return;
             if (AllowItemSelection) SelectElement(el);
-            ElementClick?.Invoke(this, new ElementClickEventArgs(el));
             el.PerformClick();
         }
 
         public void BeginInit() { }
         public void EndInit() => Arrange();
-    }
-
-    public class ElementClickEventArgs : EventArgs
-    {
-        public ElementClickEventArgs(AccordionControlElement element) { Element = element; }
-        public AccordionControlElement Element { get; }
     }
 
     public class NavigationPageBase : Panel
@@ -275,7 +267,6 @@ namespace DevExpress.XtraBars.Navigation
     public class TransitionAnimationProperties
     {
         public int FrameCount { get; set; }
-        public int FrameInterval { get; set; }
     }
 
     /// <summary>Holds pages one over the other and shows the selected one.</summary>
@@ -290,7 +281,6 @@ namespace DevExpress.XtraBars.Navigation
 
         public NavigationPageCollection Pages { get; }
         public TransitionAnimationProperties TransitionAnimationProperties { get; } = new TransitionAnimationProperties();
-        public event EventHandler SelectedPageChanged;
 
         public NavigationPageBase SelectedPage
         {
@@ -300,7 +290,6 @@ namespace DevExpress.XtraBars.Navigation
                 _selected = value;
                 foreach (var p in Pages) p.Visible = p == value;
                 value?.BringToFront();
-                SelectedPageChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 

@@ -21,10 +21,6 @@ namespace DevExpress.XtraEditors.Mask
         public MaskType MaskType { get; set; }
         public string EditMask { get; set; } = "";
         public bool ShowPlaceHolders { get; set; } = true;
-        public bool UseMaskAsDisplayFormat { get; set; }
-        public char PlaceHolder { get; set; } = '_';
-        public bool SaveLiteral { get; set; } = true;
-        public bool BeepOnError { get; set; }
     }
 }
 
@@ -353,7 +349,6 @@ namespace DevExpress.XtraEditors.Repository
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public BorderStyles BorderStyle { get; set; }
@@ -395,7 +390,6 @@ namespace DevExpress.XtraEditors.Repository
         private readonly Dictionary<string, object> _values = new Dictionary<string, object>();
         public void Set(string name, object value) => _values[name] = value;
         public object Get(string name) => _values.TryGetValue(name, out var v) ? v : null;
-        public string MaskExpression { get => Get("mask") as string; set => Set("mask", value); }
     }
 
     public class RepositoryItemTextEdit : RepositoryItem
@@ -404,9 +398,6 @@ namespace DevExpress.XtraEditors.Repository
         public MaskProperties Mask { get; } = new MaskProperties();
         public MaskSettings MaskSettings { get; } = new MaskSettings();
         public CharacterCasing CharacterCasing { get; set; }
-        public int MaxLength { get; set; }
-        public char PasswordChar { get; set; }
-        public bool UseSystemPasswordChar { get; set; }
         public ContextButtonOptions ContextButtonOptions { get; } = new ContextButtonOptions();
 
         /// <summary>True when a numeric mask is set, by Mask or by MaskSettings.</summary>
@@ -464,14 +455,11 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemPopupBase : RepositoryItemButtonEdit
     {
-        public bool ShowDropDown { get; set; } = true;
     }
 
     public class RepositoryItemDateEdit : RepositoryItemPopupBase
     {
         public override string EditorTypeName => "DateEdit";
-        public DateTime MinValue { get; set; } = DateTime.MinValue;
-        public DateTime MaxValue { get; set; } = DateTime.MaxValue;
     }
 
     public class RepositoryItemComboBox : RepositoryItemPopupBase
@@ -483,7 +471,6 @@ namespace DevExpress.XtraEditors.Repository
 
         public override string EditorTypeName => "ComboBoxEdit";
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
-        public int DropDownRows { get; set; } = 7;
     }
 
     public class RepositoryItemImageComboBox : RepositoryItemPopupBase
@@ -491,7 +478,6 @@ namespace DevExpress.XtraEditors.Repository
         public override string EditorTypeName => "ImageComboBoxEdit";
         public new ImageComboBoxItemCollection Items { get; } = new ImageComboBoxItemCollection();
         public object SmallImages { get; set; }
-        public object LargeImages { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
 
         public override string GetDisplayText(object value)
@@ -518,15 +504,12 @@ namespace DevExpress.XtraEditors.Repository
 
         public override string EditorTypeName => "LookUpEdit";
         public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
+        public int DropDownRows { get; set; } = 7;
         public object DataSource { get => _dataSource; set { _dataSource = value; OnPropertiesChanged(); } }
         private string _displayMember = "";
         private string _valueMember = "";
         public string DisplayMember { get => _displayMember; set { _displayMember = value ?? ""; OnPropertiesChanged(); } }
         public string ValueMember { get => _valueMember; set { _valueMember = value ?? ""; OnPropertiesChanged(); } }
-        public bool ShowHeader { get; set; } = true;
-        public bool ShowFooter { get; set; } = true;
-        public int DropDownRows { get; set; } = 7;
-        public object KeyValue { get; set; }
 
         /// <summary>The rows of the data source, as the list a grid or combo binds to.</summary>
         public IList GetList()
@@ -575,15 +558,12 @@ namespace DevExpress.XtraEditors.Repository
         public object ValueUnchecked { get; set; } = false;
         public object ValueGrayed { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
-        public int RadioGroupIndex { get; set; } = -1;
         public CheckEditImageOptions ImageOptions { get; } = new CheckEditImageOptions();
     }
 
     public class CheckEditImageOptions
     {
         public Image ImageChecked { get; set; }
-        public Image ImageUnchecked { get; set; }
-        public Image ImageGrayed { get; set; }
     }
 
     public class RepositoryItemPictureEdit : RepositoryItem
@@ -594,7 +574,6 @@ namespace DevExpress.XtraEditors.Repository
         public PictureSizeMode SizeMode { get => _sizeMode; set { _sizeMode = value; OnPropertiesChanged(); } }
         public bool ShowMenu { get; set; } = true;
         public ContextButtonOptions ContextButtonOptions { get; } = new ContextButtonOptions();
-        public bool ShowCameraMenuItem { get; set; }
     }
 
     public class RepositoryItemCollection : List<RepositoryItem>

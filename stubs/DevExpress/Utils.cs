@@ -55,7 +55,6 @@ namespace DevExpress.Utils
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; } = new TextOptions();
         public Color BackColor { get => _backColor; set { _backColor = value; Options.UseBackColor = true; OnChanged(); } }
-        public Color BackColor2 { get; set; }
         public Color ForeColor { get => _foreColor; set { _foreColor = value; Options.UseForeColor = true; OnChanged(); } }
         public Color BorderColor { get; set; }
         public Font Font { get => _font; set { _font = value; Options.UseFont = value != null; OnChanged(); } }
@@ -119,8 +118,6 @@ namespace DevExpress.Utils
     {
         public string LayoutVersion { get; set; } = "";
         public bool StoreFormatRules { get; set; }
-        public bool StoreAllOptions { get; set; }
-        public bool StoreAppearance { get; set; }
         public OptionsColumnLayout Columns { get; } = new OptionsColumnLayout();
     }
 
@@ -128,8 +125,6 @@ namespace DevExpress.Utils
     {
         public bool RemoveOldColumns { get; set; } = true;
         public bool AddNewColumns { get; set; } = true;
-        public bool StoreAllOptions { get; set; }
-        public bool StoreLayout { get; set; } = true;
     }
 
     public class KeyShortcut
@@ -175,14 +170,12 @@ namespace DevExpress.Utils
         public ImageCollection() { }
         public ImageCollection(IContainer container) { container?.Add(this); }
         public ImageList.ImageCollection Images => _list.Images;
-        public Size ImageSize { get => _list.ImageSize; set => _list.ImageSize = value; }
         private readonly ImageList _list = new ImageList { ColorDepth = ColorDepth.Depth32Bit };
         public ImageCollectionStreamer ImageStream
         {
             get => new ImageCollectionStreamer(this);
             set { if (value?.Images != null) foreach (var i in value.Images) _list.Images.Add(i); }
         }
-        public ImageList ImageList => _list;
     }
 
     /// <summary>The images of an ImageCollection as the designer stores them.</summary>
@@ -231,7 +224,6 @@ namespace DevExpress.Utils
     public class SuperToolTip
     {
         public ToolTipItemCollection Items { get; } = new ToolTipItemCollection();
-        public bool AllowHtmlText { get; set; }
 
         /// <summary>The texts of the items, one a line (title first).</summary>
         public override string ToString()
@@ -295,7 +287,6 @@ namespace DevExpress.Utils
         public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public bool AllowHtmlText { get; set; }
         public int InitialDelay { get => _tip.InitialDelay; set => _tip.InitialDelay = value; }
         public int AutoPopDelay { get => _tip.AutoPopDelay; set => _tip.AutoPopDelay = value; }
         public ToolTipType ToolTipType { get; set; }
@@ -310,7 +301,6 @@ namespace DevExpress.Utils
         public SuperToolTip GetSuperTip(Control control)
             => control != null && _superTips.TryGetValue(control, out var t) ? t : null;
 
-        public void SetToolTip(Control control, string text) => _tip.SetToolTip(control, text);
 
         /// <summary>Shows a hint at the mouse position.</summary>
         public void ShowHint(ToolTipControllerShowEventArgs e)
@@ -330,7 +320,7 @@ namespace DevExpress.Utils
         }
 
         /// <summary>Lets a control take part: on mouse moves it asks GetActiveObjectInfo for a tip.</summary>
-        public void AddClientControl(Control control)
+        internal void AddClientControl(Control control)
         {
             if (control == null || !_watched.Add(control)) return;
             control.MouseMove += (s, e) => AskActiveObject(control, e.Location);
@@ -461,18 +451,9 @@ namespace DevExpress.LookAndFeel
         public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
         public string SkinName { get; set; } = "";
         public bool UseDefaultLookAndFeel { get; set; } = true;
-        public bool UseWindowsXPTheme { get; set; }
-        public LookAndFeelStyle Style { get; set; }
-        public event EventHandler StyleChanged;
 
-        public void SetSkinStyle(string skinName)
-        {
-            SkinName = skinName;
-            StyleChanged?.Invoke(this, EventArgs.Empty);
-        }
     }
 
-    public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, WindowsXP, Skin }
 }
 
 namespace DevExpress.Skins
@@ -481,7 +462,6 @@ namespace DevExpress.Skins
     public class SkinManager
     {
         public static SkinManager Default { get; } = new SkinManager();
-        public static bool FormSkinsEnabled { get; private set; }
         public System.Collections.Generic.List<System.Reflection.Assembly> Assemblies { get; } = new System.Collections.Generic.List<System.Reflection.Assembly>();
 
         public void RegisterAssembly(System.Reflection.Assembly asm)
@@ -489,7 +469,9 @@ namespace DevExpress.Skins
             if (!Assemblies.Contains(asm)) Assemblies.Add(asm);
         }
 
-        public static void EnableFormSkins() => FormSkinsEnabled = true;
+        public static bool FormSkins { get; private set; }
+
+        public static void EnableFormSkins() => FormSkins = true;
     }
 }
 
