@@ -87,7 +87,7 @@ namespace DevExpress.XtraBars
         public BarManager Manager { get; set; }
         public event ItemClickEventHandler ItemClick;
 
-        public void PerformClick() => OnClick(null);
+        internal void PerformClick() => OnClick(null);
 
         internal void OnClick(LinkPersistInfo link)
         {

@@ -440,7 +440,7 @@ namespace DevExpress.XtraEditors
             remove => Properties.ButtonClick -= value;
         }
 
-        public void PerformClick(EditorButton button) => Properties.PerformClick(this, button);
+        internal void PerformClick(EditorButton button) => Properties.PerformClick(this, button);
 
         protected override void OnPropertiesChanged()
         {
@@ -769,7 +769,7 @@ namespace DevExpress.XtraEditors
     /// <summary>A rule that applies an appearance where an expression over the row is true.</summary>
     public abstract class FormatConditionRuleBase
     {
-        public abstract bool IsFit(DataRow row);
+        internal abstract bool IsFit(DataRow row);
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
@@ -781,7 +781,7 @@ namespace DevExpress.XtraEditors
     {
         public string Expression { get; set; } = "";
 
-        public override bool IsFit(DataRow row)
+        internal override bool IsFit(DataRow row)
         {
             if (row == null || string.IsNullOrWhiteSpace(Expression) || row.RowState == DataRowState.Deleted || row.RowState == DataRowState.Detached) return false;
             try

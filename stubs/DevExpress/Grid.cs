@@ -512,7 +512,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         #region Rows and cells
         /// <summary>The rows shown, in the binding source's order (sort and filter applied).</summary>
-        public int RowCount => Source?.List == null ? 0 : Source.Count;
+        internal int RowCount => Source?.List == null ? 0 : Source.Count;
 
         /// <summary>The current row of the binding source, which the DataGridView follows.</summary>
         public int FocusedRowHandle
@@ -538,10 +538,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             return c?.Index ?? -1;
         }
 
-        public bool IsValidRowHandle(int rowHandle) => Grid != null && Source?.List != null && rowHandle >= 0 && rowHandle < Source.Count;
+        internal bool IsValidRowHandle(int rowHandle) => Grid != null && Source?.List != null && rowHandle >= 0 && rowHandle < Source.Count;
 
         /// <summary>The data item of a row (DataRowView for a table), or null.</summary>
-        public object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? Source[rowHandle] : null;
+        internal object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? Source[rowHandle] : null;
 
         public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row;
         public object GetFocusedRow() => GetRow(FocusedRowHandle);
@@ -767,7 +767,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         /// <summary>One visible column for each field of the data source.</summary>
-        public void PopulateColumns()
+        internal void PopulateColumns()
         {
             if (Source == null || Source.List == null) return;
             var props = ListBindingHelper.GetListItemProperties(Source.List);

@@ -169,7 +169,7 @@ namespace DevExpress.XtraEditors.Controls
         public void AddRange(ImageComboBoxItem[] items) => base.AddRange(items);
 
         /// <summary>The item whose value equals the given value (numbers compared by value).</summary>
-        public ImageComboBoxItem GetItem(object value)
+        internal ImageComboBoxItem GetItem(object value)
         {
             foreach (var i in this)
                 if (SameValue(i.Value, value)) return i;
@@ -278,7 +278,7 @@ namespace DevExpress.XtraEditors.Registrator
         public Image Image { get; }
         public Type AccessibleType { get; }
 
-        public RepositoryItem CreateRepositoryItem() => (RepositoryItem)Activator.CreateInstance(PropertiesType);
+        internal RepositoryItem CreateRepositoryItem() => (RepositoryItem)Activator.CreateInstance(PropertiesType);
     }
 
     public class EditorClassInfoCollection : List<EditorClassInfo>
@@ -358,7 +358,7 @@ namespace DevExpress.XtraEditors.Repository
         public Control OwnerEdit { get; internal set; }
 
         /// <summary>The text shown for a value: display format, then CustomDisplayText.</summary>
-        public virtual string GetDisplayText(object value)
+        internal virtual string GetDisplayText(object value)
         {
             var text = value == null || value == DBNull.Value ? NullText : DisplayFormat.GetDisplayText(value);
             if (CustomDisplayText != null)
@@ -415,7 +415,7 @@ namespace DevExpress.XtraEditors.Repository
             return text;
         }
 
-        public override string GetDisplayText(object value)
+        internal override string GetDisplayText(object value)
         {
             if (value != null && value != DBNull.Value && DisplayFormat.FormatType == FormatType.None
                 && IsNumeric && !string.IsNullOrEmpty(Mask.EditMask) && value is IFormattable f)
@@ -445,7 +445,7 @@ namespace DevExpress.XtraEditors.Repository
         public event ButtonPressedEventHandler ButtonPressed;
 
         /// <summary>Raises ButtonPressed and ButtonClick for a button, from the editor or a grid cell.</summary>
-        public void PerformClick(object sender, EditorButton button)
+        internal void PerformClick(object sender, EditorButton button)
         {
             var e = new ButtonPressedEventArgs(button);
             ButtonPressed?.Invoke(sender ?? this, e);
@@ -480,14 +480,14 @@ namespace DevExpress.XtraEditors.Repository
         public object SmallImages { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
 
-        public override string GetDisplayText(object value)
+        internal override string GetDisplayText(object value)
         {
             var item = Items.GetItem(value);
             return item != null ? item.Description : base.GetDisplayText(value);
         }
 
         /// <summary>The image shown for a value, from the item's index in SmallImages.</summary>
-        public Image GetImage(object value)
+        internal Image GetImage(object value)
         {
             var item = Items.GetItem(value);
             if (item == null || item.ImageIndex < 0) return null;
@@ -512,14 +512,14 @@ namespace DevExpress.XtraEditors.Repository
         public string ValueMember { get => _valueMember; set { _valueMember = value ?? ""; OnPropertiesChanged(); } }
 
         /// <summary>The rows of the data source, as the list a grid or combo binds to.</summary>
-        public IList GetList()
+        internal IList GetList()
         {
             if (_dataSource is IListSource ls) return ls.GetList();
             return _dataSource as IList;
         }
 
         /// <summary>The row whose ValueMember equals the value, or null.</summary>
-        public object GetDataSourceRowByKeyValue(object value)
+        internal object GetDataSourceRowByKeyValue(object value)
         {
             var list = GetList();
             if (list == null || string.IsNullOrEmpty(ValueMember)) return null;
@@ -531,7 +531,7 @@ namespace DevExpress.XtraEditors.Repository
             return null;
         }
 
-        public override string GetDisplayText(object value)
+        internal override string GetDisplayText(object value)
         {
             var row = GetDataSourceRowByKeyValue(value);
             if (row != null && !string.IsNullOrEmpty(DisplayMember))

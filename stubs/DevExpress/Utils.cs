@@ -27,7 +27,7 @@ namespace DevExpress.Utils
         public Trimming Trimming { get; set; }
 
         /// <summary>The alignment as a WinForms ContentAlignment.</summary>
-        public ContentAlignment ToContentAlignment()
+        internal ContentAlignment ToContentAlignment()
         {
             int col = HAlignment == HorzAlignment.Center ? 1 : HAlignment == HorzAlignment.Far ? 2 : 0;
             int row = VAlignment == VertAlignment.Center ? 1 : VAlignment == VertAlignment.Bottom ? 2 : 0;
@@ -72,7 +72,7 @@ namespace DevExpress.Utils
         }
 
         /// <summary>Copies the colours and font that are in use onto a grid cell style.</summary>
-        public void ApplyTo(DataGridViewCellStyle style)
+        internal void ApplyTo(DataGridViewCellStyle style)
         {
             if (Options.UseBackColor && !_backColor.IsEmpty) style.BackColor = _backColor;
             if (Options.UseForeColor && !_foreColor.IsEmpty) style.ForeColor = _foreColor;
@@ -80,7 +80,7 @@ namespace DevExpress.Utils
         }
 
         /// <summary>Copies the colours and font that are in use onto a control.</summary>
-        public void ApplyTo(Control c)
+        internal void ApplyTo(Control c)
         {
             if (Options.UseBackColor && !_backColor.IsEmpty) c.BackColor = _backColor;
             if (Options.UseForeColor && !_foreColor.IsEmpty) c.ForeColor = _foreColor;
@@ -100,7 +100,7 @@ namespace DevExpress.Utils
         public FormatType FormatType { get; set; }
         public string FormatString { get; set; } = "";
 
-        public string GetDisplayText(object value)
+        internal string GetDisplayText(object value)
         {
             if (value == null || value == DBNull.Value) return "";
             if (FormatType != FormatType.None && !string.IsNullOrEmpty(FormatString) && value is IFormattable f)
@@ -143,7 +143,7 @@ namespace DevExpress.Utils
         public bool Handled { get; set; }
 
         /// <summary>Wraps plain mouse arguments as the controls hand them on.</summary>
-        public static DXMouseEventArgs GetMouseArgs(MouseEventArgs e)
+        internal static DXMouseEventArgs GetMouseArgs(MouseEventArgs e)
             => e as DXMouseEventArgs ?? new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
     }
 
