@@ -680,16 +680,25 @@ namespace DevExpress.XtraGrid.Views.Grid
             _rowDirty = false;
         }
 
-        private bool CommitRow(int rowHandle)
+        /// <summary>
+        /// Validates and commits a row. Leaving a row commits it after the grid has moved on, so
+        /// a RowUpdated handler may reload the data source.
+        /// </summary>
+        private bool CommitRow(int rowHandle, bool afterMove = false)
         {
             if (!_rowDirty && !(Grid.IsCurrentRowDirty)) return true;
             var item = GetRow(rowHandle);
             if (item == null) { _rowDirty = false; return true; }
             if (!RaiseValidateRow(rowHandle, item)) return false;
-            if (item is IEditableObject eo) eo.EndEdit();
-            Source?.EndEdit();
             _rowDirty = false;
-            RowUpdated?.Invoke(this, new RowObjectEventArgs(rowHandle, item));
+            Action commit = () =>
+            {
+                if (item is IEditableObject eo) eo.EndEdit();
+                if (!afterMove) Source?.EndEdit();
+                RowUpdated?.Invoke(this, new RowObjectEventArgs(rowHandle, item));
+            };
+            if (afterMove && Grid.IsHandleCreated) Grid.BeginInvoke(commit);
+            else commit();
             return true;
         }
 
@@ -797,7 +806,11 @@ namespace DevExpress.XtraGrid.Views.Grid
                     var col = CellColumns.Create(c.ColumnEdit);
                     col.Name = c.Name ?? c.FieldName;
                     col.Tag = c;
-                    if (!string.IsNullOrEmpty(c.FieldName) && props?[c.FieldName] != null) col.DataPropertyName = c.FieldName;
+                    if (!string.IsNullOrEmpty(c.FieldName) && props?[c.FieldName] != null)
+                    {
+                        col.DataPropertyName = c.FieldName;
+                        CellColumns.FitToField(col, props[c.FieldName].PropertyType);
+                    }
                     c.GridViewColumn = col;
                     Grid.Columns.Add(col);
                     SyncColumn(c);
@@ -861,6 +874,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             Grid.ColumnWidthChanged += Grid_ColumnWidthChanged;
             Grid.ColumnDisplayIndexChanged += Grid_ColumnDisplayIndexChanged;
             Grid.CellMouseClick += Grid_CellMouseClick;
+            Grid.CellPainting += Grid_CellPainting;
             Grid.DataError += (s, e) => e.ThrowException = false;
         }
 
@@ -879,6 +893,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.ColumnWidthChanged -= Grid_ColumnWidthChanged;
             g.ColumnDisplayIndexChanged -= Grid_ColumnDisplayIndexChanged;
             g.CellMouseClick -= Grid_CellMouseClick;
+            g.CellPainting -= Grid_CellPainting;
         }
 
         private bool IsMain => GridControl?.MainView == this;
@@ -904,7 +919,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             try
             {
                 Grid.EndEdit();
-                if (!CommitRow(e.RowIndex)) e.Cancel = true;
+                if (!CommitRow(e.RowIndex, true)) e.Cancel = true;
             }
             finally { _inValidate = false; }
         }
@@ -957,6 +972,12 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (!r.ApplyToRow && (r.ColumnApplyTo ?? r.Column) != c) continue;
                 if (r.Rule.IsFit(row)) r.Rule.Appearance.ApplyTo(e.CellStyle);
             }
+        }
+
+        private void Grid_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            if (!IsMain || e.RowIndex < 0 || e.ColumnIndex < 0) return;
+            if (Grid.Columns[e.ColumnIndex].Tag is GridColumn c) CellColumns.PaintButtonImage(c.ColumnEdit, e);
         }
 
         private void Grid_CellContentClick(object sender, DataGridViewCellEventArgs e)
