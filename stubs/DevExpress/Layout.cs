@@ -104,7 +104,7 @@ namespace DevExpress.XtraLayout
         internal virtual void Show(bool visible) { }
 
         /// <summary>Places the item in a rectangle of the layout control.</summary>
-        internal abstract void Place(LayoutControl owner, Rectangle bounds, Graphics g);
+        internal abstract void Place(LayoutControl owner, Rectangle bounds);
 
         public void BeginInit() { }
         public void EndInit() { }
@@ -136,7 +136,7 @@ namespace DevExpress.XtraLayout
             if (_control != null) _control.Visible = visible && Visible;
         }
 
-        internal override void Place(LayoutControl owner, Rectangle bounds, Graphics g)
+        internal override void Place(LayoutControl owner, Rectangle bounds)
         {
             Bounds = bounds;
             var inner = new Rectangle(bounds.X + Padding.Left, bounds.Y + Padding.Top,
@@ -145,7 +145,7 @@ namespace DevExpress.XtraLayout
             if (TextVisible && !string.IsNullOrEmpty(Text))
             {
                 var font = AppearanceItemCaption.Options.UseFont && AppearanceItemCaption.Font != null ? AppearanceItemCaption.Font : owner.Font;
-                var measured = TextRenderer.MeasureText(g, Text, font);
+                var measured = TextRenderer.MeasureText(Text, font);
                 var size = TextSize.Width > 0 && TextAlignMode != TextAlignModeItem.AutoSize ? new Size(TextSize.Width, Math.Max(TextSize.Height, measured.Height)) : measured;
                 if (TextLocation == Locations.Top)
                 {
@@ -199,14 +199,14 @@ namespace DevExpress.XtraLayout
     public class EmptySpaceItem : BaseLayoutItem
     {
         public EmptySpaceItem() { TextVisible = false; }
-        internal override void Place(LayoutControl owner, Rectangle bounds, Graphics g) { }
+        internal override void Place(LayoutControl owner, Rectangle bounds) { }
     }
 
     public class SplitterItem : BaseLayoutItem
     {
         public SplitterItem() { TextVisible = false; }
         public DefaultBoolean IsCollapsible { get; set; }
-        internal override void Place(LayoutControl owner, Rectangle bounds, Graphics g) { }
+        internal override void Place(LayoutControl owner, Rectangle bounds) { }
     }
 
     public class LayoutGroupItemCollection : List<BaseLayoutItem>
@@ -287,12 +287,12 @@ namespace DevExpress.XtraLayout
             foreach (var i in Items) i.Show(visible && Visible && i.Visible);
         }
 
-        internal override void Place(LayoutControl owner, Rectangle bounds, Graphics g)
+        internal override void Place(LayoutControl owner, Rectangle bounds)
         {
             var border = GroupBordersVisible && TextVisible ? 20 : 0;
             var content = new Rectangle(bounds.X + Padding.Left, bounds.Y + Padding.Top + border,
                 Math.Max(0, bounds.Width - Padding.Left - Padding.Right), Math.Max(0, bounds.Height - Padding.Top - Padding.Bottom - border));
-            owner.PlaceItems(this, Items, content, g);
+            owner.PlaceItems(this, Items, content);
         }
     }
 
@@ -329,18 +329,18 @@ namespace DevExpress.XtraLayout
             foreach (var p in TabPages) p.Show(visible && Visible && p == selected);
         }
 
-        internal override void Place(LayoutControl owner, Rectangle bounds, Graphics g)
+        internal override void Place(LayoutControl owner, Rectangle bounds)
         {
             Tabs.Clear();
             var x = bounds.X + 2;
             foreach (var p in TabPages.OfType<LayoutControlGroup>().Where(p => p.Visible))
             {
-                var w = TextRenderer.MeasureText(g, p.Text, owner.Font).Width + 16;
+                var w = TextRenderer.MeasureText(p.Text, owner.Font).Width + 16;
                 Tabs.Add(Tuple.Create(new Rectangle(x, bounds.Y, w, HeaderHeight), p));
                 x += w;
             }
             var page = new Rectangle(bounds.X + 4, bounds.Y + HeaderHeight + 4, Math.Max(0, bounds.Width - 8), Math.Max(0, bounds.Height - HeaderHeight - 8));
-            SelectedTabPage?.Place(owner, page, g);
+            SelectedTabPage?.Place(owner, page);
         }
 
         internal void PaintTabs(Graphics g, Font font)
@@ -415,10 +415,7 @@ namespace DevExpress.XtraLayout
         internal void LayoutItems()
         {
             if (_initCount > 0 || _root == null || !IsHandleCreatedOrSized) return;
-            using (var g = CreateGraphics())
-            {
-                _root.Place(this, ClientRectangle, g);
-            }
+            _root.Place(this, ClientRectangle);
             _root.Show(true);
             Invalidate();
         }
@@ -426,7 +423,7 @@ namespace DevExpress.XtraLayout
         private bool IsHandleCreatedOrSized => Width > 0 && Height > 0;
 
         /// <summary>Lays out a group's items in its content rectangle, scaled from their designed extent.</summary>
-        internal void PlaceItems(LayoutControlGroup group, IList<BaseLayoutItem> items, Rectangle content, Graphics g)
+        internal void PlaceItems(LayoutControlGroup group, IList<BaseLayoutItem> items, Rectangle content)
         {
             var shown = items.Where(i => i.Visible).ToList();
             if (shown.Count == 0) return;
@@ -458,7 +455,7 @@ namespace DevExpress.XtraLayout
                 var y = content.Y + MapY(i.Location.Y);
                 var bottom = content.Y + MapY(i.Location.Y + i.Size.Height);
                 var h = IsFixedHeight(i) ? i.Size.Height : Math.Max(0, bottom - y);
-                i.Place(this, new Rectangle(x, y, w, h), g);
+                i.Place(this, new Rectangle(x, y, w, h));
             }
         }
 
