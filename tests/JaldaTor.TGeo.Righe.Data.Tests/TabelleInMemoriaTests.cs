@@ -181,6 +181,26 @@ namespace JaldaTor.TGeo.Righe.Data.Tests
             }
         }
 
+        [Fact]
+        public void Allestimenti_CreaAllestimentoVuoto_AddsNoSecondEmptyFitting()
+        {
+            var dt = new DataSetRighe.preventivi_allestimentiDataTable();
+            var r = dt.Newpreventivi_allestimentiRow();
+            r.preventivo_id = "P1";
+            r.postazione_id = "POST";
+            r.c_allestimento = AllestimentiTable.COD_ALL_VUOTO;
+            dt.Addpreventivi_allestimentiRow(r);
+            dt.AcceptChanges();
+            using (var allestimenti = new AllestimentiTable("", "P1", "POST"))
+            {
+                Caricata(allestimenti, dt, new preventivi_allestimentiTableAdapter());
+
+                Assert.True(allestimenti.CreaAllestimentoVuoto());
+                Assert.Equal(1, dt.Count);
+                Assert.Null(dt.GetChanges());
+            }
+        }
+
         [Theory]
         [InlineData(6, false)]
         [InlineData(7, true)]
