@@ -2222,7 +2222,7 @@ namespace JaldaTor.TGeo.NetClient
                 // With several Metron environments, rows that do not belong to the current
                 // environment are dropped. Delete followed by AcceptChanges removes them from the
                 // table.
-                if ((MultiMetron) && (!r.doesMatch(_ambiente)))
+                if ((MultiMetron) && (!string.Equals(r.nome_ambiente, _ambiente.NomeVisibile)))
                 {
                     r.Delete();
                 }
@@ -3490,8 +3490,8 @@ namespace JaldaTor.TGeo.NetClient
                     cred = WebServiceCredentials.GetWebServiceCredentials(ServerURL, 0);
                 }
 
-                Preventivo prev = lib.TGeoDA.CreatePreventivoFromPrevId(prevKey.PreventivoId, prevKey.PostazioneId);
-                cli c = lib.TGeoDA.CreateClienteFromClienteId(prev.iClienteId);
+                Preventivo prev = lib.TGeoDA.CreatePreventivoFromPrevId(prevKey.PreventivoId, prevKey.PostazioneId, null);
+                cli c = lib.TGeoDA.CreateClienteFromClienteId(prev.iClienteId, null);
 
                 SerializableDictionary<string, object> res = null;
                 byte[] data = null;
@@ -3545,8 +3545,8 @@ namespace JaldaTor.TGeo.NetClient
             }
             else
             {
-                Preventivo prev = lib.TGeoDA.CreatePreventivoFromPrevId(prevKey.PreventivoId, prevKey.PostazioneId);
-                cli c = lib.TGeoDA.CreateClienteFromClienteId(prev.iClienteId);
+                Preventivo prev = lib.TGeoDA.CreatePreventivoFromPrevId(prevKey.PreventivoId, prevKey.PostazioneId, null);
+                cli c = lib.TGeoDA.CreateClienteFromClienteId(prev.iClienteId, null);
 
                 Oggetto dd = lib.TGeoDA.GetOggetti(prevKey, false).Where(o => o.sFileTipo.ToLower() == FuncName.ToLower()).FirstOrDefault();
                 if (dd == null)

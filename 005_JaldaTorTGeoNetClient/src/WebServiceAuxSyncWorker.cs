@@ -231,7 +231,7 @@ namespace JaldaTor.TGeo.NetClient
         private ReplicaKnowledge GetTabAuxKnwoledge(ReplicationManager rm, DbTransaction transaction)
         {
             using (new TransactAdapter(rm, transaction))
-            using (_context.Library.CreaAdapter(Library.TipoAdapter.AuxDataAdapter, transaction))
+            using (_context.Library.CreaAdapter(Library.TipoAdapter.TblAdapterAuxData, transaction))
             {
                 var k = rm.getKnowledge();
                 if (_context.Library.TGeoDA.TblAdapterAuxDataCountQuery() <= 0)

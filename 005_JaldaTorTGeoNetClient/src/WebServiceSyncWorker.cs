@@ -312,10 +312,10 @@ namespace JaldaTor.TGeo.NetClient
 										prevResult.AcceptChanges();
 										prevResult.SetAdded();
 
-										using (_context.Library.CreaAdapter(TipoAdapter.aCartellePreventivi, _context.Transaction))
+										using (_context.Library.CreaAdapter(Library.TipoAdapter.TblAdapterCartellePreventivi, _context.Transaction))
 										{
 											//inserisco il preventivo in base a prevID postazioneID
-											using (_context.Library.CreaAdapter(TipoAdapter.aPreventivi, _context.Transaction))
+											using (_context.Library.CreaAdapter(Library.TipoAdapter.TblAdapterPreventivi, _context.Transaction))
 											{
 												_context.Library.TGeoDA.TblAdapterPreventiviUpdate(prevResult);
 												//mi collego alla cartella preventivo
@@ -518,7 +518,7 @@ namespace JaldaTor.TGeo.NetClient
 			{
 				using (IxteriaDbAutoTransaction tran = _context.Library.CreaTransaction(_context.Transaction))
 				{
-					using (_context.Library.CreaAdapter(TipoAdapter.aNoteChiarimento, tran.Tran))
+					using (_context.Library.CreaAdapter(Library.TipoAdapter.TblAdapterNoteChiarimento, tran.Tran))
 					{
 						NotaChiarimento[] noteChiarimento = _context.ServerManager.WebService.GetNoteChiarimento(pv.PrevKey.PreventivoId, pv.PrevKey.PostazioneId);
 						List<NotaChiarimento> oldNote = _context.Library.TGeoDA.loadNote(pv.PrevKey, tran.Tran);

@@ -80,7 +80,7 @@ namespace JaldaTor.TGeo.NetClient
                     // midway leaves earlier notes confirmed.
                     using (IxteriaDbAutoTransaction tran = _context.library.CreaTransaction(_context.Transaction))
                     {
-                        using (_context.library.CreaAdapter(TipoAdapter.NotaChiarimento, tran.Tran))
+                        using (_context.library.CreaAdapter(Library.TipoAdapter.TblAdapterNoteChiarimento, tran.Tran))
                         {
                             // "C" marks the note as confirmed.
                             _context.library.TGeoDA.TblAdapterNoteChiarimentoUpdateStatusQuery("C", n.Id);

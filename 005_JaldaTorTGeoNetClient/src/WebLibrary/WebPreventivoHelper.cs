@@ -99,7 +99,8 @@ namespace JaldaTor.TGeo.NetClient.WebLibrary
                         {
                             parentForm.showError(
                                 TranslateManager.Traduci("Il server non risulta contattabile."),
-                                TranslateManager.Traduci("Attenzione!"));
+                                TranslateManager.Traduci("Attenzione!"),
+                                string.Empty);
                         }
                     }
                 }
