@@ -14,13 +14,13 @@ namespace JaldaTor.TGeo.NetClient.Properties
         }
 
         /// <summary>
-        /// The order server's address. It has no default: each ServerManager sets the proxy's Url
-        /// from its environment's own WebServiceUrl setting.
+        /// The order server's address until the environment's own WebServiceUrl setting replaces it:
+        /// this machine, since Mono's proxy takes no empty address.
         /// </summary>
         [System.Configuration.ApplicationScopedSetting]
         [System.Diagnostics.DebuggerNonUserCode]
         [System.Configuration.SpecialSetting(System.Configuration.SpecialSetting.WebServiceUrl)]
-        [System.Configuration.DefaultSettingValue("")]
+        [System.Configuration.DefaultSettingValue("http://localhost/TGeoService.asmx")]
         public string JaldaTor_TGeo_NetClient_TGeoService_TGeoService
         {
             get
