@@ -1,4 +1,3 @@
-using hoops_net_wrapper;
 
 namespace hoops
 {

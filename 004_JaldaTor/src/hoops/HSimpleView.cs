@@ -1,5 +1,4 @@
 using System;
-using hoops_net_wrapper;
 
 namespace hoops
 {

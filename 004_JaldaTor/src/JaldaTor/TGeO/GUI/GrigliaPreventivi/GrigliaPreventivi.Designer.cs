@@ -11,12 +11,6 @@ using BrightIdeasSoftware;
 using RallaTec.TGeo.DataLibrary;
 using JaldaTor.TGeO.GUI.CustomControls;
 using JaldaTor.TGeO.GUI.RicercaAvanzata;
-using JaldaTor.TGeO.GUI.Utility;
-using tessa;
-using TGeo.DataCenter;
-using TGeo.FilterHelpers;
-using TGeo.RicercaAvanzata;
-using TGeo.Utility;
 
 namespace JaldaTor.TGeO.GUI.GrigliaPreventivi
 {

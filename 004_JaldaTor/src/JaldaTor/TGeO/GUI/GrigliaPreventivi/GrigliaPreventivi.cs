@@ -13,10 +13,9 @@ using RallaTec.TGeo.DataLibrary.DataAccess;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
 using RallaTec.TGeo.Objects;
 using JaldaTor.TGeO.GUI;
-using JaldaTor.TGeO.GUI.Anagrafica;
 using JaldaTor.TGeO.GUI.Common;
 using JaldaTor.TGeO.GUI.Error;
-using JaldaTor.TGeO.GUI.PrezziCliente;
+using JaldaTor.TGeO.GUI.RicercaAvanzata;
 
 namespace JaldaTor.TGeO.GUI.GrigliaPreventivi
 {

@@ -12,7 +12,7 @@ using RallaTec.TGeo.Objects;
 using JaldaTor.TGeO.GUI.Error;
 using JaldaTor.TGeO.GUI.GrigliaPreventivi;
 using JaldaTor.TGeO.GUI.Properties;
-using JaldaTor.TGeO.GUI.Utils;
+using JaldaTor.TGeO.GUI.RicercaAvanzata;
 
 namespace JaldaTor.TGeO.GUI.GrigliaPreventivi
 {

@@ -38,7 +38,7 @@ namespace JaldaTor.TGeO.GUI.Hoops
                 buff.EnsureCapacity(512);
                 int key = 0;
                 HCS.Begin_Contents_Search(".", "everything");
-                while (HCS.Find_Contents(buff, ref key))
+                while (HCS.Find_Contents(buff, out key))
                     {
                     
                     // Subsegments are skipped here because the segment search below adds them as

@@ -3,6 +3,8 @@ using System.Windows.Forms;
 
 namespace JaldaTor.TGeO.GUI.Note
 {
+	public delegate void NoteGridEventHandler(object sender, NotaGridEvent e);
+
 	/// <summary>
 	/// Carries the row a grid action refers to, the cause of the action and the grid it came from.
 	/// </summary>

@@ -12,7 +12,6 @@ using RallaTec.TGeo.DataLibrary.Utils;
 using RallaTec.Metron.Win32;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
 using JaldaTor.TGeO.GUI.Hoops;
-using JaldaTor.TGeO.GUI.Utilities;
 using RallaTec.TGeo.DataLibrary.dsPreventiviTableAdapters;
 using System.Data.Common;
 using PdfiumViewer;
