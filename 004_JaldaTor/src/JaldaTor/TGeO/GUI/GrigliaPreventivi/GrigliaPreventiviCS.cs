@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Linq;
 using System.Timers;
 using System.Windows.Forms;
-using RallaTec.TGeo.DataLibrary.Configuration;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
 using RallaTec.TGeo.Objects;
 using JaldaTor.TGeO.GUI.Error;

@@ -10,16 +10,11 @@ using System.Configuration;
 using BrightIdeasSoftware;
 using RallaTec.TGeo.Objects;
 using RallaTec.TGeo.DataLibrary;
-using RallaTec.TGeo.DataLibrary.DataAccess.ModaModels;
 using RallaTec.TGeo.DataLibrary.DataAccess;
-using RallaTec.TGeo.DataLibrary.Utils.Configuration;
-using RallaTec.TGeo.DataLibrary.Utils.Cryptography;
 using JaldaTor.TGeO.GUI.Properties;
 using JaldaTor.TGeO.GUI.Note;
-using RallaTec.TGeo.DataLibrary.Preferenze.GUI;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
 using System.Xml.Linq;
-using RallaTec.TGeo.DataLibrary.Utils.Misc;
 
 namespace JaldaTor.TGeO.GUI.Preview
 {

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
 
@@ -48,6 +50,43 @@ namespace JaldaTor.TGeO.GUI.RicercaAvanzata
         public string StatoSearch
         {
             get { return comboBoxStato.Text.Trim(); }
+        }
+
+        /// <summary>
+        /// The names of the criteria that are filled in, comma separated.
+        /// </summary>
+        public string CercaIn
+        {
+            get { return string.Join(", ", Criteri().Select(c => c.Key)); }
+        }
+
+        /// <summary>
+        /// The criteria filled in must all match.
+        /// </summary>
+        public string SearchMode
+        {
+            get { return "AND"; }
+        }
+
+        /// <summary>
+        /// The values of the criteria that are filled in.
+        /// </summary>
+        public List<object> Lista
+        {
+            get { return Criteri().Select(c => (object)c.Value).ToList(); }
+        }
+
+        private IEnumerable<KeyValuePair<string, string>> Criteri()
+        {
+            var criteri = new[]
+            {
+                new KeyValuePair<string, string>(labelRiferimento.Text, RiferimentoSearch),
+                new KeyValuePair<string, string>(labelContatto.Text, ContattoSearch),
+                new KeyValuePair<string, string>(labelNumeroPreventivo.Text, NumeroPreventivoSearch),
+                new KeyValuePair<string, string>(labelNumeroOrdine.Text, NumeroOrdineSearch),
+                new KeyValuePair<string, string>(labelStato.Text, StatoSearch),
+            };
+            return criteri.Where(c => !string.IsNullOrEmpty(c.Value));
         }
     }
 }
