@@ -235,6 +235,25 @@ namespace JaldaTor.TGeO.GUI.Preview
 		#region WebBrowser2
 
 		/// <summary>
+		/// The native browser, or null while there is none. Mono has no ActiveX browser and throws
+		/// where Windows gives null.
+		/// </summary>
+		private IWebBrowser2 WebBrowser2
+		{
+			get
+			{
+				try
+				{
+					return this.ActiveXInstance as IWebBrowser2;
+				}
+				catch (NotSupportedException)
+				{
+					return null;
+				}
+			}
+		}
+
+		/// <summary>
 		/// Gets Application
 		/// </summary>
 		public object Application
@@ -243,7 +262,7 @@ namespace JaldaTor.TGeO.GUI.Preview
 			{
 				// ActiveXInstance is null until the native control exists, so this returns null
 				// early on.
-				var wb = this.ActiveXInstance as IWebBrowser2;
+				var wb = this.WebBrowser2;
 				if (wb != null)
 				{
 					return wb.Application;
@@ -262,14 +281,14 @@ namespace JaldaTor.TGeO.GUI.Preview
 		{
 			get
 			{
-				var wb = this.ActiveXInstance as IWebBrowser2;
+				var wb = this.WebBrowser2;
 				// Reads as false while there is no native browser instance.
 				return wb != null && wb.RegisterAsBrowser;
 			}
 
 			set
 			{
-				var wb = this.ActiveXInstance as IWebBrowser2;
+				var wb = this.WebBrowser2;
 				// Setting before the native browser exists is silently ignored.
 				if (wb != null)
 				{
