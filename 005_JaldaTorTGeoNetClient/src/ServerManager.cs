@@ -211,7 +211,7 @@ namespace JaldaTor.TGeo.NetClient
                     }
                     else
                     {
-                        return ForceReadOnlyCustomerMode.NO;
+                        return ForceReadOnlyCustomerMode.False;
                     }
                 }
             }
@@ -1052,7 +1052,7 @@ namespace JaldaTor.TGeo.NetClient
                 }
                 else
                 {
-                    ForceReadOnlyClienti = ForceReadOnlyCustomerMode.NO;
+                    ForceReadOnlyClienti = ForceReadOnlyCustomerMode.False;
                 }
 
                 if (serverCap.ContainsKey("TipoNotificaAnnulloOrdine"))
@@ -1072,7 +1072,7 @@ namespace JaldaTor.TGeo.NetClient
                 }
                 else
                 {
-                    TipoCalcoloLeadTime = TipoCalcoloLeadTime.NONE;
+                    TipoCalcoloLeadTime = TipoCalcoloLeadTime.Nessuno;
                 }
 
                 try
@@ -1173,9 +1173,9 @@ namespace JaldaTor.TGeo.NetClient
                 UseMetronAuth = false;
                 TipiOrdinePerCliente = false;
                 EnableAggiornaControlliClient = false;
-                TipoCalcoloLeadTime = TipoCalcoloLeadTime.NONE;
+                TipoCalcoloLeadTime = TipoCalcoloLeadTime.Nessuno;
                 NotificaAnnulloOrdine = TipoNotificaAnnulloOrdine.Nessuna;
-                ForceReadOnlyClienti = ForceReadOnlyCustomerMode.NO;
+                ForceReadOnlyClienti = ForceReadOnlyCustomerMode.False;
                 EnableAggiornaComboNazioniClient = false;
                 EnableAggiornaControlliComboClient = false;
                 EnableRitornaOrdiniRivenditore = false;
@@ -1261,7 +1261,7 @@ namespace JaldaTor.TGeo.NetClient
         /// Stored in the shared cache per base URL, so every manager pointing at the same server
         /// sees the same value.
         /// </summary>
-        public bool Agent
+        public bool IsAgente
         {
             get
             {
@@ -1282,12 +1282,12 @@ namespace JaldaTor.TGeo.NetClient
 
 
         /// <summary>
-        /// Agent is cleared first, so an unconfigured or disconnected server always gives false.
+        /// IsAgente is cleared first, so an unconfigured or disconnected server always gives false.
         /// Only a successful IsAgente call can set it true.
         /// </summary>
-        public bool AmIAgent()
+        public bool GetIsAgenteFromWeb()
         {
-            Agent = false;
+            IsAgente = false;
 
             if (!string.IsNullOrEmpty(ServerURL) && !string.IsNullOrEmpty(_idPostazione))
             {
@@ -1295,7 +1295,7 @@ namespace JaldaTor.TGeo.NetClient
                 {
                     try
                     {
-                        Agent = this.WebService.IsAgente(_idPostazione);
+                        IsAgente = this.WebService.IsAgente(_idPostazione);
                     }
                     catch
                     {
@@ -1305,9 +1305,9 @@ namespace JaldaTor.TGeo.NetClient
             }
             if (_ambiente != null)
             {
-                _ambiente.IsAgente = Agent;
+                _ambiente.IsAgente = IsAgente;
             }
-            return Agent;
+            return IsAgente;
         }
 
         //indica a web di rimuovere il blocco
@@ -1584,9 +1584,10 @@ namespace JaldaTor.TGeo.NetClient
             ServicePointManager.Expect100Continue = false;
             _successConnect = false;
             _isNewServer = null;
-            // Agent writes into the shared cache, so resetting one manager also clears the agent
-            // flag cached for its base URL.
-            Agent = false;
+            // IsAgente writes into the shared cache, so resetting one manager also clears the agent
+            // flag cached for its base URL. A manager not configured yet has none.
+            if (!string.IsNullOrEmpty(_baseURL))
+                IsAgente = false;
 
             EnableInvioProgetti = false;
             EnableRemoteSendCheck = false;
@@ -1809,6 +1810,14 @@ namespace JaldaTor.TGeo.NetClient
 
         public bool EnableComuni { get; set; }
 
+        /// <summary>
+        /// The version of the server's list of municipalities.
+        /// </summary>
+        public int VersioneComuni()
+        {
+            return WebService.GetComuniVersione();
+        }
+
         public int CliObbEmail { get; set; }
 
         public int CliObbTelefono { get; set; }
@@ -1852,6 +1861,11 @@ namespace JaldaTor.TGeo.NetClient
 
 
         #region Costruttore ServerManager
+
+        public ServerManager()
+            : this(null)
+        {
+        }
 
         public ServerManager(IContainer container)
         {
@@ -2169,12 +2183,12 @@ namespace JaldaTor.TGeo.NetClient
 
         /// <summary>
         /// Loads the local orders that match the server's pruning filter: all orders, orders with
-        /// an order id, or sent orders. NessunOrdine or an unknown value gives null, which ends
+        /// an order id, or sent orders. Nessuno or an unknown value gives null, which ends
         /// pruning.
         /// </summary>
         private RallaTec.TGeo.DataLibrary.dsPreventivi.preventiviSvecchiamentoDataTable GetPreventiviSvecchiamento(RallaTec.TGeo.Objects.TipoSvecchiamento tipoSvecchiamento)
         {
-            if (tipoSvecchiamento == TipoSvecchiamento.NessunOrdine)
+            if (tipoSvecchiamento == TipoSvecchiamento.Nessuno)
             {
                 return null;
             }
@@ -2185,15 +2199,15 @@ namespace JaldaTor.TGeo.NetClient
                 psTA.Connection = _dbConnection;
                 switch (tipoSvecchiamento)
                 {
-                    case TipoSvecchiamento.AnyOrdine:
+                    case TipoSvecchiamento.Tutti:
                         dt = new RallaTec.TGeo.DataLibrary.dsPreventivi.preventiviSvecchiamentoDataTable();
                         psTA.Fill(dt);
                         break;
-                    case TipoSvecchiamento.OrdineNotNull:
+                    case TipoSvecchiamento.ConOrdine:
                         dt = new RallaTec.TGeo.DataLibrary.dsPreventivi.preventiviSvecchiamentoDataTable();
                         psTA.FillByOrdineIdNotNull(dt);
                         break;
-                    case TipoSvecchiamento.OrdineInviato:
+                    case TipoSvecchiamento.Inviati:
                         dt = new RallaTec.TGeo.DataLibrary.dsPreventivi.preventiviSvecchiamentoDataTable();
                         psTA.FillByInviati(dt);
                         break;
@@ -2325,7 +2339,7 @@ namespace JaldaTor.TGeo.NetClient
                                 // Runs after SetServerCaps, because AmIAgent and GetIniContents
                                 // depend on the connection flag and on the capability values just
                                 // applied.
-                                AmIAgent();
+                                GetIsAgenteFromWeb();
                                 if (EnabledIniContentsDonwload)
                                     GetIniContents();
                                 // _successConnect is set only after all capability-dependent calls
@@ -3329,8 +3343,8 @@ namespace JaldaTor.TGeo.NetClient
 
                         foreach (var ra in ra2)
                         {
-                            if ((ra.Operazione == TipoOperazioneAllineamento.CancellaFile) ||
-                                (ra.Operazione == TipoOperazioneAllineamento.CancellaOrdine))
+                            if ((ra.Operazione == TipoOperazioneAllineamento.CancellaOggetti) ||
+                                (ra.Operazione == TipoOperazioneAllineamento.CancellaTutto))
                             {
                                 try
                                 {
@@ -3341,13 +3355,13 @@ namespace JaldaTor.TGeo.NetClient
                                     using (new TransactAdapter(o, transaction))
                                     {
                                         // Orders with blocks are never touched. Only when no block
-                                        // exists are attachments deleted, and for CancellaOrdine
+                                        // exists are attachments deleted, and for CancellaTutto
                                         // also the folder links and the order row itself.
                                         if ((int)pb.CountBlocchi(ra.PrevKey.PreventivoId, ra.PrevKey.PostazioneId) == 0)
                                         {
                                             o.DeleteAllObjects(ra.PrevKey.PostazioneId, ra.PrevKey.PreventivoId);
 
-                                            if (ra.Operazione == TipoOperazioneAllineamento.CancellaOrdine)
+                                            if (ra.Operazione == TipoOperazioneAllineamento.CancellaTutto)
                                             {
                                                 cp.Delete(ra.PrevKey.PreventivoId, ra.PrevKey.PostazioneId);
                                                 p.DeleteQuery(ra.PrevKey.PreventivoId, ra.PrevKey.PostazioneId);
