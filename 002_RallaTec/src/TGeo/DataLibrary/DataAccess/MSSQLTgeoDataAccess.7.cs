@@ -126,7 +126,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
             return oggetto;
         }
 
-        public Oggetto GetOggettoTipo(PreventivoKey preventivokey, string tipo, bool withBlob, DbTransaction transaction)
+        public Oggetto GetOggettoTipo(PreventivoKey preventivokey, string tipo, bool withBlob, DbTransaction transaction = null)
         {
             var o = Connection.QueryFirstOrDefault(GetQueryOggetti(withBlob) + " where preventivo_id = ? and postazione_id = ? and tipo = ? order by oggetto_id desc",
                 new { preventivokey.PreventivoId, preventivokey.PostazioneId, tipo }, Tran(transaction));
@@ -194,7 +194,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
             Connection.Execute("delete from oggetti where oggetto_id = ?", new { oggettoID }, tran);
         }
 
-        public void CancellaAllegatiTipo(PreventivoKey idPreventivo, string tipo, DbTransaction transaction)
+        public void CancellaAllegatiTipo(PreventivoKey idPreventivo, string tipo, DbTransaction transaction = null)
         {
             using (var au = CreaTransaction(transaction))
             {
@@ -231,7 +231,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                 new { PreventivoId, PostazioneId }, CurrentTransaction) > 0;
         }
 
-        public int OggettoAllega(PreventivoKey prevKey, Oggetto info, DbTransaction transaction)
+        public int OggettoAllega(PreventivoKey prevKey, Oggetto info, DbTransaction transaction = null)
         {
             return OggettoAllega(prevKey, info, transaction, false, null);
         }
@@ -1119,7 +1119,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
             return guid?.ToString();
         }
 
-        public string getDatabaseVersion(DbTransaction tran)
+        public string getDatabaseVersion(DbTransaction tran = null)
         {
             return Database.getDatabaseVersion(Connection, Tran(tran));
         }
@@ -1349,7 +1349,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
             return id;
         }
 
-        public bool UpdateCliente(Cliente cliente, int clienteId, DbTransaction transact, bool noRefresh)
+        public bool UpdateCliente(Cliente cliente, int clienteId, DbTransaction transact, bool noRefresh = false)
         {
             using (var au = CreaTransaction(transact))
             {
