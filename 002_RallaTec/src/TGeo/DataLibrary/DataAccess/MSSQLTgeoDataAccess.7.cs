@@ -805,14 +805,32 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         }
 
         /// <summary>
-        /// Refreshes the list of quotes with open notes that the folder tree counts.
+        /// Refreshes the open-note counter (note_aperte) of the folder's quotes held in the data
+        /// set: the notes neither validated, cancelled nor deleted.
         /// </summary>
         public void AggiornaNoteAperte(int idCartella, DbTransaction transaction = null)
         {
-            using (new TransactAdapter(TblAdapterPreventiviConNoteAperte, Tran(transaction)))
+            Dictionary<string, int> aperte = Connection.Query(@"select n.preventivo_id, n.postazione_id, count(*) n from note_chiarimento n
+                    join cartelle_preventivi cp on cp.preventivo_id = n.preventivo_id and cp.postazione_id = n.postazione_id
+                where cp.cartella_id = ? and n.stato_nota not in (?, ?, ?) group by n.preventivo_id, n.postazione_id",
+                new
+                {
+                    idCartella,
+                    validata = NotaChiarimento.StatoNotaChiarimento_Validata,
+                    annullata = NotaChiarimento.StatoNotaChiarimento_Annullata,
+                    cancellata = NotaChiarimento.StatoNotaChiarimento_Cancellata
+                }, Tran(transaction))
+                .ToDictionary(r => (string)r.preventivo_id + "|" + (string)r.postazione_id, r => (int)r.n);
+            foreach (DataRow riga in DsPreventivi.preventivi.Rows)
             {
-                DsPreventivi.preventiviConNoteAperte.Clear();
-                TblAdapterPreventiviConNoteAperte.Fill(DsPreventivi.preventiviConNoteAperte);
+                if (riga.RowState == DataRowState.Deleted || !idCartella.Equals(riga["cartella_id"]))
+                {
+                    continue;
+                }
+                int n;
+                aperte.TryGetValue(riga["preventivo_id"] + "|" + riga["postazione_id"], out n);
+                riga["note_aperte"] = n;
+                riga.AcceptChanges();
             }
         }
 
@@ -1580,8 +1598,8 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         #region preventivi bloccati
 
         /// <summary>
-        /// Locks the quote for the workstation and returns its status; a quote that another
-        /// workstation holds is left alone and gives null.
+        /// Locks the quote for the workstation (or refreshes its lock). Returns string.Empty when
+        /// the lock is this workstation's, or the workstation that holds it already.
         /// </summary>
         public string BloccaPreventivo(PreventivoKey pk, string IdPostazione, DbTransaction tran)
         {
@@ -1591,7 +1609,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                     new { pk.PreventivoId, pk.PostazioneId }, au.Tran);
                 if (titolare != null && titolare != IdPostazione)
                 {
-                    return null;
+                    return titolare;
                 }
                 if (titolare == null)
                 {
@@ -1603,10 +1621,8 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                     Connection.Execute("update preventivi_bloccati set data_ora_blocco = getdate() where preventivo_id = ? and postazione_id = ?",
                         new { pk.PreventivoId, pk.PostazioneId }, au.Tran);
                 }
-                string stato = Connection.QueryFirstOrDefault<string>("select stato from preventivi where preventivo_id = ? and postazione_id = ?",
-                    new { pk.PreventivoId, pk.PostazioneId }, au.Tran);
                 au.Commit();
-                return stato ?? string.Empty;
+                return string.Empty;
             }
         }
 
