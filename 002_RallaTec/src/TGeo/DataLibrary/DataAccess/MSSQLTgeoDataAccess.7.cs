@@ -834,9 +834,14 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
             }
         }
 
+        /// <summary>
+        /// First and last insertion date of the quotes of each project in the folder. The key is
+        /// the project's preventivo_id followed by its postazione_id, as the grid's project
+        /// groups carry them.
+        /// </summary>
         public IEnumerable<ProgettoDate> GetDateProgetti(int idCartella)
         {
-            return Connection.Query<ProgettoDate>(@"select p.progetto_preventivo_id + ' ' + p.progetto_postazione_id Chiave, max(p.data_inserimento) DataMax, min(p.data_inserimento) DataMin
+            return Connection.Query<ProgettoDate>(@"select p.progetto_preventivo_id + p.progetto_postazione_id Chiave, max(p.data_inserimento) DataMax, min(p.data_inserimento) DataMin
                 from preventivi p join cartelle_preventivi c on c.preventivo_id = p.preventivo_id and c.postazione_id = p.postazione_id
                 where c.cartella_id = ? and p.progetto_preventivo_id is not null and p.data_inserimento is not null
                 group by p.progetto_preventivo_id, p.progetto_postazione_id", new { idCartella }, CurrentTransaction).ToList();
