@@ -95,7 +95,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         /// </summary>
         public IEnumerable<Oggetto> GetOggetti(PreventivoKey pkey, bool conBlob = false, string tipo = "")
         {
-            string q = GetQueryOggetti(conBlob) + " where preventivo_id = ? and postazione_id = ? ";
+            string q = GetQueryOggetti(false) + " where preventivo_id = ? and postazione_id = ? ";
             object p;
             if (string.IsNullOrEmpty(tipo))
             {
@@ -106,31 +106,42 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                 q += " and tipo = ? ";
                 p = new { pkey.PreventivoId, pkey.PostazioneId, tipo };
             }
-            return Connection.Query(q + " order by oggetto_id", p, CurrentTransaction, true)
+            List<Oggetto> oggetti = Connection.Query(q + " order by oggetto_id", p, CurrentTransaction, true)
                 .Select(o => (Oggetto)DBConversion.ClasseDaDynamic(new Oggetto(), o)).ToList();
+            if (conBlob)
+            {
+                oggetti.ForEach(o => o.bFileByte = getOggettoBytesRaw(o.iId, CurrentTransaction));
+            }
+            return oggetti;
         }
 
         public Oggetto GetOggetto(int oggettoid, bool conBlob)
         {
-            var o = Connection.QueryFirstOrDefault(GetQueryOggetti(false) + " where oggetto_id = ?", new { oggettoid }, CurrentTransaction);
-            if (o == null)
-            {
-                return null;
-            }
-            Oggetto oggetto = DBConversion.ClasseDaDynamic(new Oggetto(), o);
-            // An object moved to an aux database keeps an empty blob here: read it from there.
-            if (conBlob)
-            {
-                oggetto.bFileByte = getOggettoBytesRaw(oggettoid, CurrentTransaction);
-            }
-            return oggetto;
+            return OggettoConBlob(Connection.QueryFirstOrDefault(GetQueryOggetti(false) + " where oggetto_id = ?", new { oggettoid }, CurrentTransaction), conBlob, CurrentTransaction);
         }
 
         public Oggetto GetOggettoTipo(PreventivoKey preventivokey, string tipo, bool withBlob, DbTransaction transaction = null)
         {
-            var o = Connection.QueryFirstOrDefault(GetQueryOggetti(withBlob) + " where preventivo_id = ? and postazione_id = ? and tipo = ? order by oggetto_id desc",
-                new { preventivokey.PreventivoId, preventivokey.PostazioneId, tipo }, Tran(transaction));
-            return o == null ? null : (Oggetto)DBConversion.ClasseDaDynamic(new Oggetto(), o);
+            return OggettoConBlob(Connection.QueryFirstOrDefault(GetQueryOggetti(false) + " where preventivo_id = ? and postazione_id = ? and tipo = ? order by oggetto_id desc",
+                new { preventivokey.PreventivoId, preventivokey.PostazioneId, tipo }, Tran(transaction)), withBlob, transaction);
+        }
+
+        /// <summary>
+        /// The object of the row, with its content when asked: an object moved to an aux
+        /// database keeps no blob in oggetti, so the content is read where it is.
+        /// </summary>
+        private Oggetto OggettoConBlob(dynamic riga, bool conBlob, DbTransaction transaction)
+        {
+            if (riga == null)
+            {
+                return null;
+            }
+            Oggetto oggetto = DBConversion.ClasseDaDynamic(new Oggetto(), riga);
+            if (conBlob)
+            {
+                oggetto.bFileByte = getOggettoBytesRaw(oggetto.iId, transaction);
+            }
+            return oggetto;
         }
 
         public List<Oggetto> loadOggettiPreventivoNoBlob(PreventivoKey pkey, DbTransaction transaction = null)
@@ -152,6 +163,20 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                 oggetti.Clear();
             }
             RiempiTabella(oggetti, GetQueryOggetti(withBlob) + " where preventivo_id = ? and postazione_id = ? order by oggetto_id", null, PreventivoId, PostazioneId);
+            if (!withBlob)
+            {
+                return;
+            }
+            // The objects moved to an aux database take their content from there.
+            foreach (int id in Connection.Query<int>("select r.oggetto_id from oggetti_rif r join oggetti o on o.oggetto_id = r.oggetto_id where o.preventivo_id = ? and o.postazione_id = ? and r.database_id is not null",
+                new { PreventivoId, PostazioneId }, CurrentTransaction).ToList())
+            {
+                foreach (DataRow riga in oggetti.Select("oggetto_id = " + id.ToString(CultureInfo.InvariantCulture)))
+                {
+                    riga["blob"] = (object)getOggettoBytesRaw(id, CurrentTransaction) ?? DBNull.Value;
+                    riga.AcceptChanges();
+                }
+            }
         }
 
         public int? TblAdapterOggettiContaTuttiOggetti(string PreventivoId, string PostazioneId)
@@ -225,9 +250,13 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                 new { idPreventivo.PreventivoId, idPreventivo.PostazioneId, nome }, Tran(transaction)) > 0;
         }
 
+        /// <summary>
+        /// Whether the quote carries a Txe model (types such as zip_txe_modello), which the
+        /// TPrint, TRend, TWalk and Virtuo commands open.
+        /// </summary>
         public bool HaAllegatiTxe(string PreventivoId, string PostazioneId)
         {
-            return Connection.QueryFirstOrDefault<int>("select count(*) from oggetti where preventivo_id = ? and postazione_id = ? and (tipo = 'txe' or nome like '%.txe')",
+            return Connection.QueryFirstOrDefault<int>("select count(*) from oggetti where preventivo_id = ? and postazione_id = ? and tipo like '%txe%'",
                 new { PreventivoId, PostazioneId }, CurrentTransaction) > 0;
         }
 
