@@ -209,14 +209,33 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         /// </summary>
         public void OggettoCancella(int oggettoID, DbTransaction transaction = null)
         {
+            RimuoviDaAux(oggettoID, transaction);
+            Connection.Execute("delete from oggetti where oggetto_id = ?", new { oggettoID }, Tran(transaction));
+        }
+
+        /// <summary>
+        /// Drops the copy of the object that was moved to an aux database, and the reference to
+        /// it, so that the object is read from oggetti again.
+        /// </summary>
+        private void RimuoviDaAux(int oggettoID, DbTransaction transaction)
+        {
             DbTransaction tran = Tran(transaction);
             int? databaseId = Connection.QueryFirstOrDefault<int?>("select database_id from oggetti_rif where oggetto_id = ?", new { oggettoID }, tran);
             if (databaseId != null)
             {
                 Connection.Execute("delete from " + GetPrefissoNomeDBAux(databaseId.Value) + "oggetti_aux where oggetto_id = ?", new { oggettoID }, tran);
-                Connection.Execute("delete from oggetti_rif where oggetto_id = ?", new { oggettoID }, tran);
             }
-            Connection.Execute("delete from oggetti where oggetto_id = ?", new { oggettoID }, tran);
+            Connection.Execute("delete from oggetti_rif where oggetto_id = ?", new { oggettoID }, tran);
+        }
+
+        private static byte[] Decomprimi(byte[] dati)
+        {
+            using (MemoryStream ms = new MemoryStream())
+            using (GZipStream gz = new GZipStream(new MemoryStream(dati), CompressionMode.Decompress))
+            {
+                gz.CopyTo(ms);
+                return ms.ToArray();
+            }
         }
 
         public void CancellaAllegatiTipo(PreventivoKey idPreventivo, string tipo, DbTransaction transaction = null)
@@ -308,6 +327,14 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                         }
                     }
                 }
+                else if (contenuto != null && info.CheckSum == Guid.Empty)
+                {
+                    // The checksum is the MD5 of the content as it is, uncompressed.
+                    using (MD5 md5 = MD5.Create())
+                    {
+                        hash = md5.ComputeHash(info.bFileCompresso ? Decomprimi(contenuto) : contenuto);
+                    }
+                }
 
                 int id;
                 using (var au = CreaTransaction(transaction))
@@ -379,16 +406,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         {
             byte[] dati = getOggettoBytesRaw(oggettoId, transaction);
             bool compresso = Connection.QueryFirstOrDefault<bool?>("select compresso from oggetti where oggetto_id = ?", new { oggettoId }, Tran(transaction)) ?? false;
-            if (dati == null || !compresso)
-            {
-                return dati;
-            }
-            using (MemoryStream ms = new MemoryStream())
-            using (GZipStream gz = new GZipStream(new MemoryStream(dati), CompressionMode.Decompress))
-            {
-                gz.CopyTo(ms);
-                return ms.ToArray();
-            }
+            return dati == null || !compresso ? dati : Decomprimi(dati);
         }
 
         public DbDataReader DammiReaderBlob(int oggettoId, DbTransaction transaction, out bool oggettoCompresso, out long BlobLength, out DbConnection ConnectionOggettiGrandi)
@@ -440,9 +458,11 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         {
             byte[] dati = new byte[count];
             Array.Copy(buffer, offset, dati, 0, count);
-            // The first piece replaces the blob; the next ones are appended at its end.
+            // The first piece replaces the blob (and a copy moved to an aux database); the next
+            // ones are appended at its end.
             if (streamOffset == 0)
             {
+                RimuoviDaAux(oggettoId, transaction);
                 Connection.Execute("update oggetti set blob = ? where oggetto_id = ?", new { dati, oggettoId }, Tran(transaction));
             }
             else
