@@ -329,10 +329,18 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                 }
                 else if (contenuto != null && info.CheckSum == Guid.Empty)
                 {
-                    // The checksum is the MD5 of the content as it is, uncompressed.
-                    using (MD5 md5 = MD5.Create())
+                    // The checksum is the MD5 of the content as it is, uncompressed; content
+                    // flagged as compressed that is not gzip is stored without one.
+                    try
                     {
-                        hash = md5.ComputeHash(info.bFileCompresso ? Decomprimi(contenuto) : contenuto);
+                        using (MD5 md5 = MD5.Create())
+                        {
+                            hash = md5.ComputeHash(info.bFileCompresso ? Decomprimi(contenuto) : contenuto);
+                        }
+                    }
+                    catch (InvalidDataException)
+                    {
+                        hash = null;
                     }
                 }
 
