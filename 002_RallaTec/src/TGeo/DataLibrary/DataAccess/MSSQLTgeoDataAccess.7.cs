@@ -2014,21 +2014,19 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
 
         /// <summary>
         /// Builds the insert and update commands of a table for the rows that come from the
-        /// cloud: every column is written and the update finds the row by its key.
+        /// cloud: every column is written and the update finds the row by its key. The builder
+        /// is left undisposed, since disposing it would dispose the commands it made.
         /// </summary>
         private void ComandiTabella(string tabella, DbTransaction tran, out OleDbCommand inscmd, out OleDbCommand upscmd)
         {
-            using (var cmd = new OleDbCommand("SELECT * FROM " + tabella + " WHERE 1 = 0", Connection, tran as OleDbTransaction))
-            using (var adp = new OleDbDataAdapter(cmd))
-            using (var cmdBuilder = new OleDbCommandBuilder(adp))
-            {
-                cmdBuilder.SetAllValues = true;
-                cmdBuilder.ConflictOption = ConflictOption.OverwriteChanges;
-                inscmd = cmdBuilder.GetInsertCommand(true);
-                inscmd.Transaction = tran as OleDbTransaction;
-                upscmd = cmdBuilder.GetUpdateCommand(true);
-                upscmd.Transaction = tran as OleDbTransaction;
-            }
+            var adp = new OleDbDataAdapter(new OleDbCommand("SELECT * FROM " + tabella + " WHERE 1 = 0", Connection, tran as OleDbTransaction));
+            var cmdBuilder = new OleDbCommandBuilder(adp);
+            cmdBuilder.SetAllValues = true;
+            cmdBuilder.ConflictOption = ConflictOption.OverwriteChanges;
+            inscmd = cmdBuilder.GetInsertCommand(true);
+            inscmd.Transaction = tran as OleDbTransaction;
+            upscmd = cmdBuilder.GetUpdateCommand(true);
+            upscmd.Transaction = tran as OleDbTransaction;
         }
 
         /// <summary>
