@@ -818,7 +818,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
 
         private void SpostaPreventiviDelProgetto(PreventivoKey progetto, int cartellaId)
         {
-            Connection.Execute(@"update cartelle_preventivi set cartella_id = ? 
+            Connection.Execute(@"update cp set cartella_id = ?
                 from cartelle_preventivi cp join preventivi p on p.preventivo_id = cp.preventivo_id and p.postazione_id = cp.postazione_id
                 where p.progetto_preventivo_id = ? and p.progetto_postazione_id = ?",
                 new { cartellaId, progetto.PreventivoId, progetto.PostazioneId }, CurrentTransaction);
