@@ -800,20 +800,9 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
             }
         }
 
-        /// <summary>
-        /// Moves a quote to another folder; a project takes its quotes along.
-        /// </summary>
         public void CartellaSpostaPreventivo(Preventivo rigaPreventivo, int cartelladestinazione_id)
         {
-            using (var au = CreaTransaction())
-            {
-                UpdateCartellaPreventivo(cartelladestinazione_id, rigaPreventivo.sId, rigaPreventivo.sPostazioneId);
-                if (rigaPreventivo.Progetto)
-                {
-                    SpostaPreventiviDelProgetto(rigaPreventivo.Key, cartelladestinazione_id);
-                }
-                au.Commit();
-            }
+            UpdateCartellaPreventivo(cartelladestinazione_id, rigaPreventivo.sId, rigaPreventivo.sPostazioneId);
         }
 
         private void SpostaPreventiviDelProgetto(PreventivoKey progetto, int cartellaId)
@@ -1589,8 +1578,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         }
 
         /// <summary>
-        /// Every co-shipment with each of its quotes; an empty co-shipment gives one element
-        /// without a quote.
+        /// Every quote of every co-shipment, one element each.
         /// </summary>
         public IEnumerable<CospedizioneElemento> GetAllCospedizioni()
         {
@@ -1599,8 +1587,8 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                     case when isnull(cl.ragione_sociale, '') <> '' then cl.ragione_sociale else ltrim(isnull(cl.cognome, '') + ' ' + isnull(cl.nome, '')) end Contatto,
                     p.descrizione_collezione Collezione, cl.cliente_codice CodiceCliente
                 from cospedizioni c
-                    left join cospedizioni_preventivi cp on cp.guid_cospedizione = c.guid_cospedizione
-                    left join preventivi p on p.preventivo_id = cp.preventivo_id and p.postazione_id = cp.postazione_id
+                    join cospedizioni_preventivi cp on cp.guid_cospedizione = c.guid_cospedizione
+                    join preventivi p on p.preventivo_id = cp.preventivo_id and p.postazione_id = cp.postazione_id
                     left join clienti cl on cl.cliente_id = p.cliente_id
                 order by c.data_creazione desc, c.guid_cospedizione", null, CurrentTransaction).ToList();
         }
