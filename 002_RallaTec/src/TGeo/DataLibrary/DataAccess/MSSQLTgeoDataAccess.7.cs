@@ -64,15 +64,6 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                 new { valore, pk.PreventivoId, pk.PostazioneId }, CurrentTransaction);
         }
 
-        /// <summary>
-        /// The replication manager on this data access, so that it works on this connection and
-        /// can join its transaction.
-        /// </summary>
-        private ReplicationManager CreaReplicationManager()
-        {
-            return new ReplicationManager(this);
-        }
-
         private CartellaPreventiviExt GetCartellaPreventiviExt(PreventivoKey pk)
         {
             return Connection.QueryFirstOrDefault<CartellaPreventiviExt>(
