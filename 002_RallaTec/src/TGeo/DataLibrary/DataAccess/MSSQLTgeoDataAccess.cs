@@ -1,6 +1,6 @@
-using RallaTec.TGeo.DataLibrary.Config;
 using RallaTec.TGeo.DataLibrary.Data;
 using RallaTec.TGeo.DataLibrary.dsPreventiviTableAdapters;
+using RallaTec.TGeo.DataLibrary.Managers;
 using RallaTec.TGeo.DataLibrary.Utils;
 using RallaTec.TGeo.Objects;
 using Dapper;
@@ -11,7 +11,6 @@ using System.Data.Common;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Linq;
-using RallaTec.TGeo.DataLibrary.Utils.Dapper;
 
 namespace RallaTec.TGeo.DataLibrary.DataAccess
 {
