@@ -66,7 +66,7 @@ namespace RallaTec.TGeo
             labelPreventivo.Text = string.Empty;
             if (_library != null && _preventivoKey != null && !_preventivoKey.Equals(PreventivoKey.Empty))
             {
-                Preventivo p = _library.TGeoDA.CreatePreventivoFromPrevId(_preventivoKey.PreventivoId, _preventivoKey.PostazioneId);
+                Preventivo p = _library.TGeoDA.CreatePreventivoFromPrevId(_preventivoKey.PreventivoId, _preventivoKey.PostazioneId, null);
                 if (p != null)
                     labelPreventivo.Text = string.Format(TranslateManager.Traduci("Preventivo {0} - {1}"), p.sId, p.sRiferimento);
             }
