@@ -86,7 +86,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         /// </summary>
         public IEnumerable<Oggetto> GetOggetti(PreventivoKey pkey, bool conBlob = false, string tipo = "")
         {
-            string q = GetQueryOggetti(conBlob) + " where preventivo_id = ? and postazione_id = ? ";
+            string q = GetQueryOggetti(false) + " where preventivo_id = ? and postazione_id = ? ";
             object p;
             if (string.IsNullOrEmpty(tipo))
             {
@@ -97,31 +97,42 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                 q += " and tipo = ? ";
                 p = new { pkey.PreventivoId, pkey.PostazioneId, tipo };
             }
-            return Connection.Query(q + " order by oggetto_id", p, CurrentTransaction, true)
+            List<Oggetto> oggetti = Connection.Query(q + " order by oggetto_id", p, CurrentTransaction, true)
                 .Select(o => (Oggetto)DBConversion.ClasseDaDynamic(new Oggetto(), o)).ToList();
+            if (conBlob)
+            {
+                oggetti.ForEach(o => o.bFileByte = getOggettoBytesRaw(o.iId, CurrentTransaction));
+            }
+            return oggetti;
         }
 
         public Oggetto GetOggetto(int oggettoid, bool conBlob)
         {
-            var o = Connection.QueryFirstOrDefault(GetQueryOggetti(false) + " where oggetto_id = ?", new { oggettoid }, CurrentTransaction);
-            if (o == null)
+            return OggettoConBlob(Connection.QueryFirstOrDefault(GetQueryOggetti(false) + " where oggetto_id = ?", new { oggettoid }, CurrentTransaction), conBlob, CurrentTransaction);
+        }
+
+        public Oggetto GetOggettoTipo(PreventivoKey preventivokey, string tipo, bool withBlob, DbTransaction transaction = null)
+        {
+            return OggettoConBlob(Connection.QueryFirstOrDefault(GetQueryOggetti(false) + " where preventivo_id = ? and postazione_id = ? and tipo = ? order by oggetto_id desc",
+                new { preventivokey.PreventivoId, preventivokey.PostazioneId, tipo }, Tran(transaction)), withBlob, transaction);
+        }
+
+        /// <summary>
+        /// The object of the row, with its content when asked: an object moved to an aux
+        /// database keeps no blob in oggetti, so the content is read where it is.
+        /// </summary>
+        private Oggetto OggettoConBlob(dynamic riga, bool conBlob, DbTransaction transaction)
+        {
+            if (riga == null)
             {
                 return null;
             }
-            Oggetto oggetto = DBConversion.ClasseDaDynamic(new Oggetto(), o);
-            // An object moved to an aux database keeps an empty blob here: read it from there.
+            Oggetto oggetto = DBConversion.ClasseDaDynamic(new Oggetto(), riga);
             if (conBlob)
             {
-                oggetto.bFileByte = getOggettoBytesRaw(oggettoid, CurrentTransaction);
+                oggetto.bFileByte = getOggettoBytesRaw(oggetto.iId, transaction);
             }
             return oggetto;
-        }
-
-        public Oggetto GetOggettoTipo(PreventivoKey preventivokey, string tipo, bool withBlob, DbTransaction transaction)
-        {
-            var o = Connection.QueryFirstOrDefault(GetQueryOggetti(withBlob) + " where preventivo_id = ? and postazione_id = ? and tipo = ? order by oggetto_id desc",
-                new { preventivokey.PreventivoId, preventivokey.PostazioneId, tipo }, Tran(transaction));
-            return o == null ? null : (Oggetto)DBConversion.ClasseDaDynamic(new Oggetto(), o);
         }
 
         public List<Oggetto> loadOggettiPreventivoNoBlob(PreventivoKey pkey, DbTransaction transaction = null)
@@ -143,6 +154,20 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                 oggetti.Clear();
             }
             RiempiTabella(oggetti, GetQueryOggetti(withBlob) + " where preventivo_id = ? and postazione_id = ? order by oggetto_id", null, PreventivoId, PostazioneId);
+            if (!withBlob)
+            {
+                return;
+            }
+            // The objects moved to an aux database take their content from there.
+            foreach (int id in Connection.Query<int>("select r.oggetto_id from oggetti_rif r join oggetti o on o.oggetto_id = r.oggetto_id where o.preventivo_id = ? and o.postazione_id = ? and r.database_id is not null",
+                new { PreventivoId, PostazioneId }, CurrentTransaction).ToList())
+            {
+                foreach (DataRow riga in oggetti.Select("oggetto_id = " + id.ToString(CultureInfo.InvariantCulture)))
+                {
+                    riga["blob"] = (object)getOggettoBytesRaw(id, CurrentTransaction) ?? DBNull.Value;
+                    riga.AcceptChanges();
+                }
+            }
         }
 
         public int? TblAdapterOggettiContaTuttiOggetti(string PreventivoId, string PostazioneId)
@@ -175,17 +200,36 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         /// </summary>
         public void OggettoCancella(int oggettoID, DbTransaction transaction = null)
         {
+            RimuoviDaAux(oggettoID, transaction);
+            Connection.Execute("delete from oggetti where oggetto_id = ?", new { oggettoID }, Tran(transaction));
+        }
+
+        /// <summary>
+        /// Drops the copy of the object that was moved to an aux database, and the reference to
+        /// it, so that the object is read from oggetti again.
+        /// </summary>
+        private void RimuoviDaAux(int oggettoID, DbTransaction transaction)
+        {
             DbTransaction tran = Tran(transaction);
             int? databaseId = Connection.QueryFirstOrDefault<int?>("select database_id from oggetti_rif where oggetto_id = ?", new { oggettoID }, tran);
             if (databaseId != null)
             {
                 Connection.Execute("delete from " + GetPrefissoNomeDBAux(databaseId.Value) + "oggetti_aux where oggetto_id = ?", new { oggettoID }, tran);
-                Connection.Execute("delete from oggetti_rif where oggetto_id = ?", new { oggettoID }, tran);
             }
-            Connection.Execute("delete from oggetti where oggetto_id = ?", new { oggettoID }, tran);
+            Connection.Execute("delete from oggetti_rif where oggetto_id = ?", new { oggettoID }, tran);
         }
 
-        public void CancellaAllegatiTipo(PreventivoKey idPreventivo, string tipo, DbTransaction transaction)
+        private static byte[] Decomprimi(byte[] dati)
+        {
+            using (MemoryStream ms = new MemoryStream())
+            using (GZipStream gz = new GZipStream(new MemoryStream(dati), CompressionMode.Decompress))
+            {
+                gz.CopyTo(ms);
+                return ms.ToArray();
+            }
+        }
+
+        public void CancellaAllegatiTipo(PreventivoKey idPreventivo, string tipo, DbTransaction transaction = null)
         {
             using (var au = CreaTransaction(transaction))
             {
@@ -216,13 +260,17 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                 new { idPreventivo.PreventivoId, idPreventivo.PostazioneId, nome }, Tran(transaction)) > 0;
         }
 
+        /// <summary>
+        /// Whether the quote carries a Txe model (types such as zip_txe_modello), which the
+        /// TPrint, TRend, TWalk and Virtuo commands open.
+        /// </summary>
         public bool HaAllegatiTxe(string PreventivoId, string PostazioneId)
         {
-            return Connection.QueryFirstOrDefault<int>("select count(*) from oggetti where preventivo_id = ? and postazione_id = ? and (tipo = 'txe' or nome like '%.txe')",
+            return Connection.QueryFirstOrDefault<int>("select count(*) from oggetti where preventivo_id = ? and postazione_id = ? and tipo like '%txe%'",
                 new { PreventivoId, PostazioneId }, CurrentTransaction) > 0;
         }
 
-        public int OggettoAllega(PreventivoKey prevKey, Oggetto info, DbTransaction transaction)
+        public int OggettoAllega(PreventivoKey prevKey, Oggetto info, DbTransaction transaction = null)
         {
             return OggettoAllega(prevKey, info, transaction, false, null);
         }
@@ -268,6 +316,22 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                             }
                             contenuto = ms.ToArray();
                         }
+                    }
+                }
+                else if (contenuto != null && info.CheckSum == Guid.Empty)
+                {
+                    // The checksum is the MD5 of the content as it is, uncompressed; content
+                    // flagged as compressed that is not gzip is stored without one.
+                    try
+                    {
+                        using (MD5 md5 = MD5.Create())
+                        {
+                            hash = md5.ComputeHash(info.bFileCompresso ? Decomprimi(contenuto) : contenuto);
+                        }
+                    }
+                    catch (InvalidDataException)
+                    {
+                        hash = null;
                     }
                 }
 
@@ -341,16 +405,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         {
             byte[] dati = getOggettoBytesRaw(oggettoId, transaction);
             bool compresso = Connection.QueryFirstOrDefault<bool?>("select compresso from oggetti where oggetto_id = ?", new { oggettoId }, Tran(transaction)) ?? false;
-            if (dati == null || !compresso)
-            {
-                return dati;
-            }
-            using (MemoryStream ms = new MemoryStream())
-            using (GZipStream gz = new GZipStream(new MemoryStream(dati), CompressionMode.Decompress))
-            {
-                gz.CopyTo(ms);
-                return ms.ToArray();
-            }
+            return dati == null || !compresso ? dati : Decomprimi(dati);
         }
 
         public DbDataReader DammiReaderBlob(int oggettoId, DbTransaction transaction, out bool oggettoCompresso, out long BlobLength, out DbConnection ConnectionOggettiGrandi)
@@ -402,9 +457,11 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         {
             byte[] dati = new byte[count];
             Array.Copy(buffer, offset, dati, 0, count);
-            // The first piece replaces the blob; the next ones are appended at its end.
+            // The first piece replaces the blob (and a copy moved to an aux database); the next
+            // ones are appended at its end.
             if (streamOffset == 0)
             {
+                RimuoviDaAux(oggettoId, transaction);
                 Connection.Execute("update oggetti set blob = ? where oggetto_id = ?", new { dati, oggettoId }, Tran(transaction));
             }
             else
@@ -734,25 +791,14 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
             }
         }
 
-        /// <summary>
-        /// Moves a quote to another folder; a project takes its quotes along.
-        /// </summary>
         public void CartellaSpostaPreventivo(Preventivo rigaPreventivo, int cartelladestinazione_id)
         {
-            using (var au = CreaTransaction())
-            {
-                UpdateCartellaPreventivo(cartelladestinazione_id, rigaPreventivo.sId, rigaPreventivo.sPostazioneId);
-                if (rigaPreventivo.Progetto)
-                {
-                    SpostaPreventiviDelProgetto(rigaPreventivo.Key, cartelladestinazione_id);
-                }
-                au.Commit();
-            }
+            UpdateCartellaPreventivo(cartelladestinazione_id, rigaPreventivo.sId, rigaPreventivo.sPostazioneId);
         }
 
         private void SpostaPreventiviDelProgetto(PreventivoKey progetto, int cartellaId)
         {
-            Connection.Execute(@"update cartelle_preventivi set cartella_id = ? 
+            Connection.Execute(@"update cp set cartella_id = ?
                 from cartelle_preventivi cp join preventivi p on p.preventivo_id = cp.preventivo_id and p.postazione_id = cp.postazione_id
                 where p.progetto_preventivo_id = ? and p.progetto_postazione_id = ?",
                 new { cartellaId, progetto.PreventivoId, progetto.PostazioneId }, CurrentTransaction);
@@ -796,20 +842,43 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         }
 
         /// <summary>
-        /// Refreshes the list of quotes with open notes that the folder tree counts.
+        /// Refreshes the open-note counter (note_aperte) of the folder's quotes held in the data
+        /// set: the notes neither validated, cancelled nor deleted.
         /// </summary>
         public void AggiornaNoteAperte(int idCartella, DbTransaction transaction = null)
         {
-            using (new TransactAdapter(TblAdapterPreventiviConNoteAperte, Tran(transaction)))
+            Dictionary<string, int> aperte = Connection.Query(@"select n.preventivo_id, n.postazione_id, count(*) n from note_chiarimento n
+                    join cartelle_preventivi cp on cp.preventivo_id = n.preventivo_id and cp.postazione_id = n.postazione_id
+                where cp.cartella_id = ? and n.stato_nota not in (?, ?, ?) group by n.preventivo_id, n.postazione_id",
+                new
+                {
+                    idCartella,
+                    validata = NotaChiarimento.StatoNotaChiarimento_Validata,
+                    annullata = NotaChiarimento.StatoNotaChiarimento_Annullata,
+                    cancellata = NotaChiarimento.StatoNotaChiarimento_Cancellata
+                }, Tran(transaction))
+                .ToDictionary(r => (string)r.preventivo_id + "|" + (string)r.postazione_id, r => (int)r.n);
+            foreach (DataRow riga in DsPreventivi.preventivi.Rows)
             {
-                DsPreventivi.preventiviConNoteAperte.Clear();
-                TblAdapterPreventiviConNoteAperte.Fill(DsPreventivi.preventiviConNoteAperte);
+                if (riga.RowState == DataRowState.Deleted || !idCartella.Equals(riga["cartella_id"]))
+                {
+                    continue;
+                }
+                int n;
+                aperte.TryGetValue(riga["preventivo_id"] + "|" + riga["postazione_id"], out n);
+                riga["note_aperte"] = n;
+                riga.AcceptChanges();
             }
         }
 
+        /// <summary>
+        /// First and last insertion date of the quotes of each project in the folder. The key is
+        /// the project's preventivo_id followed by its postazione_id, as the grid's project
+        /// groups carry them.
+        /// </summary>
         public IEnumerable<ProgettoDate> GetDateProgetti(int idCartella)
         {
-            return Connection.Query<ProgettoDate>(@"select p.progetto_preventivo_id + ' ' + p.progetto_postazione_id Chiave, max(p.data_inserimento) DataMax, min(p.data_inserimento) DataMin
+            return Connection.Query<ProgettoDate>(@"select p.progetto_preventivo_id + p.progetto_postazione_id Chiave, max(p.data_inserimento) DataMax, min(p.data_inserimento) DataMin
                 from preventivi p join cartelle_preventivi c on c.preventivo_id = p.preventivo_id and c.postazione_id = p.postazione_id
                 where c.cartella_id = ? and p.progetto_preventivo_id is not null and p.data_inserimento is not null
                 group by p.progetto_preventivo_id, p.progetto_postazione_id", new { idCartella }, CurrentTransaction).ToList();
@@ -1110,7 +1179,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
             return guid?.ToString();
         }
 
-        public string getDatabaseVersion(DbTransaction tran)
+        public string getDatabaseVersion(DbTransaction tran = null)
         {
             return Database.getDatabaseVersion(Connection, Tran(tran));
         }
@@ -1340,7 +1409,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
             return id;
         }
 
-        public bool UpdateCliente(Cliente cliente, int clienteId, DbTransaction transact, bool noRefresh)
+        public bool UpdateCliente(Cliente cliente, int clienteId, DbTransaction transact, bool noRefresh = false)
         {
             using (var au = CreaTransaction(transact))
             {
@@ -1500,8 +1569,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         }
 
         /// <summary>
-        /// Every co-shipment with each of its quotes; an empty co-shipment gives one element
-        /// without a quote.
+        /// Every quote of every co-shipment, one element each.
         /// </summary>
         public IEnumerable<CospedizioneElemento> GetAllCospedizioni()
         {
@@ -1510,8 +1578,8 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                     case when isnull(cl.ragione_sociale, '') <> '' then cl.ragione_sociale else ltrim(isnull(cl.cognome, '') + ' ' + isnull(cl.nome, '')) end Contatto,
                     p.descrizione_collezione Collezione, cl.cliente_codice CodiceCliente
                 from cospedizioni c
-                    left join cospedizioni_preventivi cp on cp.guid_cospedizione = c.guid_cospedizione
-                    left join preventivi p on p.preventivo_id = cp.preventivo_id and p.postazione_id = cp.postazione_id
+                    join cospedizioni_preventivi cp on cp.guid_cospedizione = c.guid_cospedizione
+                    join preventivi p on p.preventivo_id = cp.preventivo_id and p.postazione_id = cp.postazione_id
                     left join clienti cl on cl.cliente_id = p.cliente_id
                 order by c.data_creazione desc, c.guid_cospedizione", null, CurrentTransaction).ToList();
         }
@@ -1571,8 +1639,8 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         #region preventivi bloccati
 
         /// <summary>
-        /// Locks the quote for the workstation and returns its status; a quote that another
-        /// workstation holds is left alone and gives null.
+        /// Locks the quote for the workstation (or refreshes its lock). Returns string.Empty when
+        /// the lock is this workstation's, or the workstation that holds it already.
         /// </summary>
         public string BloccaPreventivo(PreventivoKey pk, string IdPostazione, DbTransaction tran)
         {
@@ -1582,7 +1650,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                     new { pk.PreventivoId, pk.PostazioneId }, au.Tran);
                 if (titolare != null && titolare != IdPostazione)
                 {
-                    return null;
+                    return titolare;
                 }
                 if (titolare == null)
                 {
@@ -1594,10 +1662,8 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                     Connection.Execute("update preventivi_bloccati set data_ora_blocco = getdate() where preventivo_id = ? and postazione_id = ?",
                         new { pk.PreventivoId, pk.PostazioneId }, au.Tran);
                 }
-                string stato = Connection.QueryFirstOrDefault<string>("select stato from preventivi where preventivo_id = ? and postazione_id = ?",
-                    new { pk.PreventivoId, pk.PostazioneId }, au.Tran);
                 au.Commit();
-                return stato ?? string.Empty;
+                return string.Empty;
             }
         }
 
@@ -1927,21 +1993,19 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
 
         /// <summary>
         /// Builds the insert and update commands of a table for the rows that come from the
-        /// cloud: every column is written and the update finds the row by its key.
+        /// cloud: every column is written and the update finds the row by its key. The builder
+        /// is left undisposed, since disposing it would dispose the commands it made.
         /// </summary>
         private void ComandiTabella(string tabella, DbTransaction tran, out OleDbCommand inscmd, out OleDbCommand upscmd)
         {
-            using (var cmd = new OleDbCommand("SELECT * FROM " + tabella + " WHERE 1 = 0", Connection, tran as OleDbTransaction))
-            using (var adp = new OleDbDataAdapter(cmd))
-            using (var cmdBuilder = new OleDbCommandBuilder(adp))
-            {
-                cmdBuilder.SetAllValues = true;
-                cmdBuilder.ConflictOption = ConflictOption.OverwriteChanges;
-                inscmd = cmdBuilder.GetInsertCommand(true);
-                inscmd.Transaction = tran as OleDbTransaction;
-                upscmd = cmdBuilder.GetUpdateCommand(true);
-                upscmd.Transaction = tran as OleDbTransaction;
-            }
+            var adp = new OleDbDataAdapter(new OleDbCommand("SELECT * FROM " + tabella + " WHERE 1 = 0", Connection, tran as OleDbTransaction));
+            var cmdBuilder = new OleDbCommandBuilder(adp);
+            cmdBuilder.SetAllValues = true;
+            cmdBuilder.ConflictOption = ConflictOption.OverwriteChanges;
+            inscmd = cmdBuilder.GetInsertCommand(true);
+            inscmd.Transaction = tran as OleDbTransaction;
+            upscmd = cmdBuilder.GetUpdateCommand(true);
+            upscmd.Transaction = tran as OleDbTransaction;
         }
 
         /// <summary>
