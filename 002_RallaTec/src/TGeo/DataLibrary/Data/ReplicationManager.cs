@@ -63,9 +63,12 @@ namespace RallaTec.TGeo.DataLibrary.Data
         private DbCommand Comando(string query, params object[] valori)
         {
             DbCommand com = _tgeoDA.CreaCommand(query, currentTran ?? _tgeoDA.GetCurrentTransaction());
-            for (int i = 0; i < valori.Length; i++)
+            // Unnamed parameters bind to the ? marks by position, with OLE DB and SQLite alike.
+            foreach (object valore in valori)
             {
-                com.Parameters.Add(_tgeoDA.CreaParameter("p" + i, valori[i] ?? DBNull.Value));
+                DbParameter parametro = com.CreateParameter();
+                parametro.Value = valore ?? DBNull.Value;
+                com.Parameters.Add(parametro);
             }
             return com;
         }
