@@ -3,6 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data.Common;
 using System.Data.OleDb;
+using System.Data.SQLite;
+using System.Linq;
 using System.Reflection;
 using System.IO;
 using System.Text.RegularExpressions;
@@ -189,6 +191,12 @@ namespace RallaTec.TGeo.DataLibrary.Data
                 case ProviderType.SQLOLEDB:
                     return DatabaseType.MicrosoftSqlServer;
             }
+
+            // SQLite: no OLE DB provider (or "SQLite") and a file as Data Source, no server catalog
+            DbConnectionStringBuilder cb = new DbConnectionStringBuilder();
+            try { cb.ConnectionString = connectionString; } catch { return DatabaseType.Unknown; }
+            if (cb.ContainsKey("Data Source") && !cb.ContainsKey("Initial Catalog") && (!cb.ContainsKey("Provider") || string.Equals(cb["Provider"].ToString(), "SQLite", StringComparison.InvariantCultureIgnoreCase)))
+                return DatabaseType.SQLite;
 
             return DatabaseType.Unknown;
         }
@@ -525,6 +533,9 @@ namespace RallaTec.TGeo.DataLibrary.Data
         /// </summary>
         public static bool IsTGeODB(string connectionString)
         {
+            if (getDBType(connectionString) == DatabaseType.SQLite)
+                using (SQLiteConnection con = new SQLiteConnection(connectionString))
+                    return con.ExecuteScalar<int>("SELECT COUNT(*) FROM sqlite_master WHERE type = 'table' AND name IN ('infodb','clienti','preventivi','cartelle_preventivi') COLLATE NOCASE") == 4;
             using (OleDbConnection oc = new OleDbConnection(connectionString))
             {
                 oc.Open();
@@ -573,9 +584,123 @@ namespace RallaTec.TGeo.DataLibrary.Data
             }
         }
 
+        /// <summary>
+        /// Creates the schema of a SQLite file, or brings an existing one up to the current
+        /// version: the tables and columns of the OleDb DDL (CreateBaseDatabase/UpdateDatabase) as
+        /// they stand at that version, the infodb row, the note states and the system folders.
+        /// Tables that are missing are created and columns that are missing are added, so it can
+        /// run on a file at any version.
+        /// </summary>
         public static void CreateBaseDatabaseSQlite(string connectionString)
         {
-           
+            const string versioneCorrente = "10.33";
+            string[] tabelle = new string[]{
+                "infodb|versione_id nvarchar(10) NOT NULL,preventivo_id int NOT NULL,venditore_id nvarchar(255) NOT NULL,versione_web nvarchar(10),flag_web bit,flag_server bit,db_guid uniqueidentifier,versione_replica nvarchar(10),tick_count int NOT NULL DEFAULT 0,flag_detach bit NOT NULL DEFAULT 0,server_detach uniqueidentifier,db_guid_aux uniqueidentifier,data_agg_clienti datetime,data_backup datetime,data_agg_ordini datetime,tick_count_cloud int DEFAULT 0,preventivo_next_id_cloud int,versione_comuni int,versione_fs int",
+                "clienti|cliente_id integer PRIMARY KEY AUTOINCREMENT,cliente_codice nvarchar(50),cliente_stato nvarchar(50),ragione_sociale nvarchar(100),cognome nvarchar(50),nome nvarchar(50),professione nvarchar(50),data_nascita datetime,email nvarchar(50),telefono_casa nvarchar(50),telefono_ufficio nvarchar(50),telefono_cellulare nvarchar(50),fax nvarchar(50),codice_fiscale nvarchar(50),partita_iva nvarchar(50),sito_web nvarchar(255)," +
+                    "indirizzo_via nvarchar(50),indirizzo_civico nvarchar(50),indirizzo_cap nvarchar(20),indirizzo_citta nvarchar(50),indirizzo_provincia nvarchar(50),indirizzo_nazione nvarchar(50),indirizzo_ztl bit,indirizzo_parcheggio bit,indirizzo_scala_agibile bit,indirizzo_ascensore bit,indirizzo_piano nvarchar(50),indirizzo_portineria bit,altro_ragione_sociale nvarchar(50),altro_cognome nvarchar(50),altro_nome nvarchar(50),altro_telefono nvarchar(50),numero_aiutanti nvarchar(50),prenotare_piattaforma bit," +
+                    "scarico_via nvarchar(50),scarico_civico nvarchar(50),scarico_cap nvarchar(20),scarico_citta nvarchar(50),scarico_provincia nvarchar(50),scarico_nazione nvarchar(50),fiscale_via nvarchar(50),fiscale_civico nvarchar(50),fiscale_cap nvarchar(20),fiscale_citta nvarchar(50),fiscale_provincia nvarchar(50),fiscale_nazione nvarchar(50),nota_logistica nvarchar(255),nota_fiscale nvarchar(255),responsabile_zona nvarchar(50),orari_consegna nvarchar(50)," +
+                    "consegna_lunedi bit,orari_lunedi nvarchar(50),nota_lunedi nvarchar(255),consegna_martedi bit,orari_martedi nvarchar(50),nota_martedi nvarchar(255),consegna_mercoledi bit,orari_mercoledi nvarchar(50),nota_mercoledi nvarchar(255),consegna_giovedi bit,orari_giovedi nvarchar(50),nota_giovedi nvarchar(255),consegna_venerdi bit,orari_venerdi nvarchar(50),nota_venerdi nvarchar(255),consegna_sabato bit,orari_sabato nvarchar(50),nota_sabato nvarchar(255)," +
+                    "dato1 nvarchar(255),dato2 nvarchar(255),dato3 nvarchar(255),dato4 nvarchar(255),dato5 nvarchar(255),trattamento_dati bit,creation_db uniqueidentifier,update_db uniqueidentifier,creation_tick int,update_tick int,registro_generale nvarchar(30),registro_di_stato nvarchar(30),indirizzo_quartiere nvarchar(30),indirizzo_tipologia nvarchar(30),fiscale_quartiere nvarchar(30),fiscale_tipologia nvarchar(30),scarico_quartiere nvarchar(30),scarico_tipologia nvarchar(30)," +
+                    "codice_listino nvarchar(10),nome_ambiente nvarchar(30),cli_guid uniqueidentifier,cloud_updated bit DEFAULT 0,guid_cloud uniqueidentifier,update_tick_server int DEFAULT 0,cod_spazio nvarchar(50)",
+                "preventivi|venditore_id nvarchar(255),preventivo_id nvarchar(50) NOT NULL,postazione_id nvarchar(50) NOT NULL,cliente_id int,ordine_id nvarchar(20),graficato bit,data_inserimento datetime,data_consegna_richiesta datetime,data_richiamo datetime,data_invio datetime,stato nvarchar(50),utente_creatore nvarchar(50),riferimento nvarchar(255),tipo nvarchar(50),modalita_pagamento nvarchar(50),valuta_pagamento nvarchar(50),condizioni_particolari nvarchar(255),info ntext,campo01 nvarchar(255),campo02 nvarchar(255),campo03 nvarchar(255)," +
+                    "scarico_via nvarchar(50),scarico_civico nvarchar(50),scarico_cap nvarchar(20),scarico_citta nvarchar(50),scarico_provincia nvarchar(50),scarico_nazione nvarchar(50),priorita nvarchar(20),data_stacco_ordine datetime,data_protocollo datetime,data_preventivo datetime,testata_modificata bit,codice_azienda nvarchar(20),descrizione_azienda nvarchar(50),codice_modello nvarchar(20),descrizione_modello nvarchar(50),codice_collezione nvarchar(20),descrizione_collezione nvarchar(50),data_consegna_prevista datetime,in_verifica bit," +
+                    "codice_tipo_invio nvarchar(50),descrizione_tipo_invio nvarchar(50),codice_tipo nvarchar(50),codice_indirizzo nvarchar(50),codice_puntovendita nvarchar(50),descrizione_puntovendita nvarchar(255),creation_db uniqueidentifier,update_db uniqueidentifier,creation_tick int,update_tick int,data_invio_massimo datetime,info_consegna nvarchar(255),progetto_preventivo_id nvarchar(50),progetto_postazione_id nvarchar(50),alternativa nvarchar(50),progetto bit NOT NULL DEFAULT 0," +
+                    "vettore nvarchar(50),alternativa_attiva bit NOT NULL DEFAULT 0,non_inviabile bit NOT NULL DEFAULT 0,expo nvarchar(50),data_scarico_ordine datetime,scarico_quartiere nvarchar(30),scarico_tipologia nvarchar(30),stato_avanzamento nvarchar(2),data_conferma_ordine datetime,descrizione_stato_azienda nvarchar(50),conferma_produzione bit,stanza nvarchar(10),codice_marchio nvarchar(10),codice_listino nvarchar(10),codice_valuta nvarchar(10),codice_area_listino nvarchar(10),owner nvarchar(30)," +
+                    "prec_preventivo_id nvarchar(50),prec_postazione_id nvarchar(50),prec_ordine_id nvarchar(20),id_reclamo nvarchar(20),flag_sost_compl bit,cloud_updated int DEFAULT 0,update_tick_server int DEFAULT 0,cod_spazio nvarchar(50),DataInvioTransito datetime,priorita_progetto int NOT NULL DEFAULT 0,PRIMARY KEY (preventivo_id,postazione_id),FOREIGN KEY (cliente_id) REFERENCES clienti (cliente_id)",
+                "oggetti|oggetto_id integer PRIMARY KEY AUTOINCREMENT,preventivo_id nvarchar(50) NOT NULL,postazione_id nvarchar(50) NOT NULL,tipo nvarchar(50),nome nvarchar(200),blob image,compresso bit,anteprima bit,nome_invio nvarchar(200),da_metron bit,descrizione nvarchar(255),forza_invio int,nascosto bit,checksum uniqueidentifier,oggetto_id_client int,oggetto_id_server int,FOREIGN KEY (preventivo_id,postazione_id) REFERENCES preventivi (preventivo_id,postazione_id)",
+                "oggetti_rif|oggetto_id int NOT NULL PRIMARY KEY,database_id int",
+                "preventivi_bloccati|preventivo_id nvarchar(50) NOT NULL,postazione_id nvarchar(50) NOT NULL,data_ora_blocco datetime NOT NULL,postazione_blocco nvarchar(255),PRIMARY KEY (preventivo_id,postazione_id)",
+                "cartelle|cartella_id integer PRIMARY KEY AUTOINCREMENT,cartella_padreid int REFERENCES cartelle (cartella_id),postazione_id nvarchar(30),nome nvarchar(50),descrizione nvarchar(255),sistema bit,sistemaordine int,guid_cloud uniqueidentifier,cod_spazio nvarchar(50),cartella_id_orig int,cloud_updated bit",
+                "cartelle_preventivi|cartella_id int NOT NULL REFERENCES cartelle (cartella_id),preventivo_id nvarchar(50) NOT NULL,postazione_id nvarchar(50) NOT NULL,guid_cloud uniqueidentifier,cod_spazio nvarchar(50),cartella_prec int,stato_prec varchar(50),PRIMARY KEY (preventivo_id,postazione_id)",
+                "indirizzi|indirizzo_id integer PRIMARY KEY AUTOINCREMENT,cliente_id int NOT NULL REFERENCES clienti (cliente_id) ON DELETE CASCADE,indirizzo_codice nvarchar(50),indirizzo_via nvarchar(50),indirizzo_civico nvarchar(50),indirizzo_cap nvarchar(20),indirizzo_citta nvarchar(50),indirizzo_provincia nvarchar(50),indirizzo_nazione nvarchar(50),preferenziale bit NOT NULL DEFAULT 0,indirizzo_quartiere nvarchar(30),indirizzo_tipologia nvarchar(30)",
+                "punto_vendita|punto_vendita_id integer PRIMARY KEY AUTOINCREMENT,cliente_id int NOT NULL REFERENCES clienti (cliente_id) ON DELETE CASCADE,punto_vendita_codice nvarchar(50),punto_vendita_descrizione nvarchar(255),punto_vendita_via nvarchar(50),punto_vendita_civico nvarchar(50),punto_vendita_cap nvarchar(20),punto_vendita_citta nvarchar(50),punto_vendita_provincia nvarchar(50),punto_vendita_nazione nvarchar(50),punto_vendita_quartiere nvarchar(30),punto_vendita_tipologia nvarchar(30)",
+                "punto_vendita_indirizzo|punto_vendita_indirizzo_id integer PRIMARY KEY AUTOINCREMENT,cliente_id int NOT NULL REFERENCES clienti (cliente_id) ON DELETE CASCADE,punto_vendita_codice nvarchar(50),indirizzo_codice nvarchar(50)",
+                "replica_knowledge|replica_db uniqueidentifier NOT NULL PRIMARY KEY,replica_tick int NOT NULL",
+                "tab_aux|azienda nvarchar(50) NOT NULL,tabella nvarchar(50) NOT NULL,riga_id int NOT NULL,creation_db uniqueidentifier,update_db uniqueidentifier,creation_tick int,update_tick int,campo01 nvarchar(255),campo02 nvarchar(255),campo03 nvarchar(255),campo04 nvarchar(255),campo05 nvarchar(255),campo06 nvarchar(255),campo07 nvarchar(255),campo08 nvarchar(255),campo09 nvarchar(255),campo10 nvarchar(255),PRIMARY KEY (azienda,tabella,riga_id)",
+                "blocchi|id_blocco int NOT NULL PRIMARY KEY,preventivo_id nvarchar(50) NOT NULL,postazione_id nvarchar(50) NOT NULL,codice_blocco nvarchar(10),descrizione_blocco nvarchar(255),livello_blocco nchar(1)",
+                "clienti_collezioni|cliente_id int NOT NULL REFERENCES clienti (cliente_id) ON DELETE CASCADE,codice_collezione nvarchar(20) NOT NULL,nota nvarchar(255),PRIMARY KEY (cliente_id,codice_collezione)",
+                "clienti_collezioni_note|cliente_id int NOT NULL,codice_collezione nvarchar(20) NOT NULL,nota nvarchar(20),PRIMARY KEY (cliente_id,codice_collezione)",
+                "clienti_ambienti|cliente_id int NOT NULL REFERENCES clienti (cliente_id) ON DELETE CASCADE,nome_ambiente nvarchar(30) NOT NULL,flag1 int,flag2 int,PRIMARY KEY (cliente_id,nome_ambiente)",
+                "stato_nota|stato char(1) NOT NULL PRIMARY KEY,descr_stato nvarchar(200)",
+                "note_chiarimento|id_nota uniqueidentifier NOT NULL PRIMARY KEY,stato_nota char(1) NOT NULL REFERENCES stato_nota (stato),id_nota_padre uniqueidentifier,progr_nota int NOT NULL,operatore_creatore nvarchar(128),rif_metron nvarchar(255),data_creazione datetime NOT NULL,richiede_traduzione bit NOT NULL,descrizione ntext,descrizione_lingua_cliente ntext,risposta ntext,risposta_tradotta ntext,utente_risposta nvarchar(50),preventivo_id nvarchar(50),postazione_id nvarchar(50)",
+                "allegato_nota|id_nota uniqueidentifier NOT NULL REFERENCES note_chiarimento (id_nota) ON DELETE CASCADE,id_allegato uniqueidentifier NOT NULL,azienda bit NOT NULL,allegato image NOT NULL,tipo nvarchar(10),nome nvarchar(200),PRIMARY KEY (id_nota,id_allegato)",
+                "preventivi_da_rivedere|preventivo_id nvarchar(50) NOT NULL,postazione_id nvarchar(50) NOT NULL,PRIMARY KEY (preventivo_id,postazione_id)",
+                "tipi_totali|codice_tipo nvarchar(20) NOT NULL,azienda nvarchar(20) NOT NULL,descrizione_tipo ntext,PRIMARY KEY (codice_tipo,azienda)",
+                "totali_preventivi|preventivo_id nvarchar(50) NOT NULL,postazione_id nvarchar(50) NOT NULL,codice_tipo nvarchar(20) NOT NULL,azienda nvarchar(20) NOT NULL,valore money NOT NULL,PRIMARY KEY (preventivo_id,postazione_id,codice_tipo,azienda)",
+                "traduzioni_tipi_totali|codice_tipo nvarchar(20) NOT NULL,azienda nvarchar(20) NOT NULL,codice_lingua varchar(2) NOT NULL,traduzione ntext,PRIMARY KEY (codice_tipo,azienda,codice_lingua)",
+                "cospedizioni|guid_cospedizione uniqueidentifier NOT NULL PRIMARY KEY,descrizione ntext,totale int,totale_ambiente int,data_creazione datetime DEFAULT CURRENT_TIMESTAMP,codice_gestionale nvarchar(30)",
+                "cospedizioni_preventivi|preventivo_id nvarchar(50) NOT NULL,postazione_id nvarchar(50) NOT NULL,guid_cospedizione uniqueidentifier NOT NULL REFERENCES cospedizioni (guid_cospedizione),PRIMARY KEY (preventivo_id,postazione_id)",
+                "COMUNI|CAP varchar(10) NOT NULL,COMUNE nvarchar(50) NOT NULL,PROVINCIA varchar(5) NOT NULL,CODICE_ISTAT varchar(10),PRIMARY KEY (CAP,COMUNE,PROVINCIA)",
+                "anag_operatori|operatore_id integer PRIMARY KEY AUTOINCREMENT,descrizione ntext"
+            };
+            // commas inside parentheses (keys of several columns) do not split
+            Regex separatore = new Regex(@",(?![^()]*\))");
+
+            using (SQLiteConnection con = new SQLiteConnection(connectionString))
+            {
+                con.Open();
+                using (SQLiteTransaction tran = con.BeginTransaction())
+                {
+                    foreach (string tabella in tabelle)
+                    {
+                        string nome = tabella.Split('|')[0];
+                        string[] colonne = separatore.Split(tabella.Split('|')[1]);
+                        List<string> esistenti = con.Query<string>("SELECT name FROM pragma_table_info(@nome)", new { nome }, tran).ToList();
+                        if (esistenti.Count == 0)
+                        {
+                            con.Execute("CREATE TABLE " + nome + " (" + string.Join(",", colonne) + ")", null, tran);
+                            continue;
+                        }
+                        // a file at an older version gets the columns it lacks; SQLite adds a NOT
+                        // NULL column only with a default
+                        foreach (string colonna in colonne.Where(c => !c.StartsWith("PRIMARY KEY") && !c.StartsWith("FOREIGN KEY")
+                            && !esistenti.Contains(c.Split(' ')[0], StringComparer.InvariantCultureIgnoreCase)))
+                        {
+                            con.Execute("ALTER TABLE " + nome + " ADD COLUMN " + (colonna.Contains("DEFAULT") ? colonna : colonna.Replace(" NOT NULL", "")), null, tran);
+                        }
+                    }
+
+                    if (con.ExecuteScalar<int>("SELECT COUNT(*) FROM infodb", null, tran) == 0)
+                    {
+                        con.Execute("INSERT INTO infodb (versione_id,preventivo_id,venditore_id,flag_web,flag_server,db_guid) VALUES (@versione,0,'',0,0,@guid)",
+                            new { versione = versioneCorrente, guid = Guid.NewGuid() }, tran);
+                    }
+
+                    string[][] statiNota = { new[] { "I", "Inserita" }, new[] { "S", "Scaricata" }, new[] { "R", "Risposta" }, new[] { "C", "In attesa di validazione" },
+                        new[] { "V", "Validata" }, new[] { "A", "Annullata" }, new[] { "D", "Cancellata" }, new[] { "B", "In inserimento" } };
+                    foreach (string[] stato in statiNota)
+                    {
+                        con.Execute("INSERT OR IGNORE INTO stato_nota (stato,descr_stato) VALUES (@stato,@descr)", new { stato = stato[0], descr = stato[1] }, tran);
+                    }
+
+                    // the system folders, with the ids and order the SQL Server upgrades leave
+                    if (con.ExecuteScalar<int>("SELECT COUNT(*) FROM cartelle", null, tran) == 0)
+                    {
+                        object[][] cartelle = {
+                            new object[] { null, "Cartelle", "Cartelle locali", 1 },
+                            new object[] { 1, "Preventivi", "Visualizza l'elenco dei preventivi", 2 },
+                            new object[] { 1, "Ordini", "Visualizza l'elenco degli ordini aperti", 3 },
+                            new object[] { 1, "Consegnati", "Visualizza l'elenco degli ordini consegnati", 5 },
+                            new object[] { 1, "Cestino", "Visualizza i preventivi o gli ordini annullati", 6 },
+                            new object[] { 1, "Bozze", "Visualizza l'elenco delle bozze dei preventivi", 1 },
+                            new object[] { 1, "Confermati", "Visualizza l'elenco dei preventivi confermati", 4 },
+                            new object[] { 1, "Attività", "Statistiche", 10 },
+                            new object[] { 8, "Statistiche", "Statistiche", 1 },
+                            new object[] { 8, "Scadenzario per invio ordine", "Settimane per invio massimo degli ordini", 2 },
+                            new object[] { 8, "Clienti da richiamare", "Clienti da richiamare nei prossimi giorni", 3 },
+                            new object[] { 8, "Preventivi da inviare", "Preventivi da inviare nei prossimi giorni", 4 },
+                            new object[] { 8, "Preventivi con note aperte", "Preventivi con note aperte", 5 } };
+                        foreach (object[] c in cartelle)
+                        {
+                            con.Execute("INSERT INTO cartelle (cartella_padreid,nome,descrizione,sistema,sistemaordine) VALUES (@padre,@nome,@descrizione,1,@ordine)",
+                                new { padre = c[0], nome = c[1], descrizione = c[2], ordine = c[3] }, tran);
+                        }
+                    }
+
+                    con.Execute("UPDATE infodb SET versione_id = @versione", new { versione = versioneCorrente }, tran);
+                    tran.Commit();
+                }
+            }
         }
         #endregion Static Methods
 
@@ -594,7 +719,11 @@ namespace RallaTec.TGeo.DataLibrary.Data
                     _autoIncrement = "integer IDENTITY(1,1)";
                     break;
                 case DatabaseType.SQLite:
-                    CreateBaseDatabaseSQlite(_connectionString);
+                    // as for the other kinds, a file without the schema is only flagged unless
+                    // its creation was asked for
+                    _schemaNotFound = !_createDatabase && !IsTGeODB(_connectionString);
+                    if (!_schemaNotFound)
+                        CreateBaseDatabaseSQlite(_connectionString);
                     return;
             }
 
@@ -949,7 +1078,7 @@ namespace RallaTec.TGeo.DataLibrary.Data
         }
         public void UpdateDatabaseSQLite()
         {
-            
+            CreateBaseDatabaseSQlite(_connectionString);
         }
         /// <summary>
         /// Applies every numbered upgrade step in order on one open connection. Each step checks
@@ -3041,7 +3170,7 @@ namespace RallaTec.TGeo.DataLibrary.Data
         }
         public static string RefreshCurrentConnectionString(string connectionStr)
         {
-            if (string.IsNullOrEmpty(connectionStr)) return connectionStr;
+            if (string.IsNullOrEmpty(connectionStr) || getDBType(connectionStr) == DatabaseType.SQLite) return connectionStr;
             return RefreshCurrentConnectionString(new OleDbConnectionStringBuilder(connectionStr));
         }
 
