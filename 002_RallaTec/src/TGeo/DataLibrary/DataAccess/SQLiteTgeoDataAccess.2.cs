@@ -9,14 +9,11 @@ using System.Collections.Generic;
 using ICSharpCode.SharpZipLib.Zip;
 using RallaTec.TGeo.Objects;
 using RallaTec.TGeo.DataLibrary.Data;
-using RallaTec.TGeo.DataLibrary.Tools;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
 using RallaTec.TGeo.DataLibrary.DataAccess;
 using Dapper;
 using RallaTec.TGeo.DataLibrary.Cloud;
-using LumenWorks.Framework.IO.Csv;
 using Newtonsoft.Json;
-using RallaTec.TGeo.DataLibrary.Utils.Network;
 
 namespace RallaTec.TGeo.DataLibrary.DataAccess
 {
