@@ -363,21 +363,34 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
 
         public IEnumerable<ProgettoDate> GetDateProgetti(int idCartella)
         {
-            throw new Exception("SQLite GetDateProgetti not implemented");
+            return Connection.Query<ProgettoDate>(@"select p.progetto_preventivo_id || '|' || p.progetto_postazione_id Chiave, max(p.data_inserimento) DataMax, min(p.data_inserimento) DataMin
+                from preventivi p join cartelle_preventivi cp on cp.preventivo_id = p.preventivo_id and cp.postazione_id = p.postazione_id
+                where cp.cartella_id = @idCartella and p.progetto_preventivo_id is not null
+                group by p.progetto_preventivo_id, p.progetto_postazione_id", new { idCartella }, Tr(null));
         }
 
         public int VersioneComuni()
         {
-            return 0;
+            return Connection.QueryFirstOrDefault<int?>("select versione_comuni from infodb", null, Tr(null)) ?? 0;
         }
 
         public IEnumerable<Comune> GetComuni()
         {
-            return null;
+            return Connection.Query<Comune>("select CAP, COMUNE, PROVINCIA from COMUNI order by COMUNE", null, Tr(null)).ToList();
         }
 
+        /// <summary>
+        /// Replaces the list of towns and records its version.
+        /// </summary>
         public void AggiornaComuni(IEnumerable<Comune> comuni, int Versione)
         {
+            using (IxteriaDbAutoTransaction adt = CreaTransaction())
+            {
+                Connection.Execute("delete from COMUNI", null, Tr(adt.Tran));
+                Connection.Execute("insert or ignore into COMUNI (CAP, COMUNE, PROVINCIA) values (@CAP, @COMUNE, @PROVINCIA)", comuni, Tr(adt.Tran));
+                Connection.Execute("update infodb set versione_comuni = @Versione", new { Versione }, Tr(adt.Tran));
+                adt.Commit();
+            }
         }
     }
 }

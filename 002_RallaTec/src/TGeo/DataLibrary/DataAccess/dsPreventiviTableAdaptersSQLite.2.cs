@@ -371,11 +371,11 @@ FROM            preventivi INNER JOIN
                 "_ordine, \r\n                         descrizione_stato_azienda, conferma_produzione" +
                 ", stanza, codice_marchio, codice_listino, codice_valuta, codice_area_listino, owne" +
                 "r, alternativa, prec_preventivo_id, prec_postazione_id, prec_ordine_id, \r\n        " +
-                "                 id_reclamo, flag_sost_compl)\r\nVALUES        (?,?,?,?,?,?,?,?,?,?,?,?" +
+                "                 id_reclamo, flag_sost_compl, DataInvioTransito)\r\nVALUES        (?,?,?,?,?,?,?,?,?,?,?,?" +
                 ",?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?" +
                 ",?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?" +
                 ",?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?" +
-                ",?,?)";
+                ",?,?,?)";
             this._commandCollection[18].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[18].Parameters.Add(new global::System.Data.SQLite.SQLiteParameter("venditore_id", global::System.Data.DbType.String, 255, global::System.Data.ParameterDirection.Input, 0, 0, "venditore_id", global::System.Data.DataRowVersion.Current, false, null));
             this._commandCollection[18].Parameters.Add(new global::System.Data.SQLite.SQLiteParameter("preventivo_id", global::System.Data.DbType.String, 50, global::System.Data.ParameterDirection.Input, 0, 0, "preventivo_id", global::System.Data.DataRowVersion.Current, false, null));
@@ -451,6 +451,7 @@ FROM            preventivi INNER JOIN
             this._commandCollection[18].Parameters.Add(new global::System.Data.SQLite.SQLiteParameter("prec_ordine_id", global::System.Data.DbType.String, 20, global::System.Data.ParameterDirection.Input, 0, 0, "prec_ordine_id", global::System.Data.DataRowVersion.Current, false, null));
             this._commandCollection[18].Parameters.Add(new global::System.Data.SQLite.SQLiteParameter("id_reclamo", global::System.Data.DbType.String, 20, global::System.Data.ParameterDirection.Input, 0, 0, "id_reclamo", global::System.Data.DataRowVersion.Current, false, null));
             this._commandCollection[18].Parameters.Add(new global::System.Data.SQLite.SQLiteParameter("flag_sost_compl", global::System.Data.DbType.Boolean, 1, global::System.Data.ParameterDirection.Input, 0, 0, "flag_sost_compl", global::System.Data.DataRowVersion.Current, false, null));
+            this._commandCollection[18].Parameters.Add(new global::System.Data.SQLite.SQLiteParameter("DataInvioTransito", global::System.Data.DbType.DateTime, 8, global::System.Data.ParameterDirection.Input, 0, 0, "DataInvioTransito", global::System.Data.DataRowVersion.Current, false, null));
             this._commandCollection[19] = new global::System.Data.SQLite.SQLiteCommand();
             this._commandCollection[19].Connection = this.Connection;
             this._commandCollection[19].CommandText = "INSERT INTO preventivi\r\n                         (venditore_id, preventivo_id" +

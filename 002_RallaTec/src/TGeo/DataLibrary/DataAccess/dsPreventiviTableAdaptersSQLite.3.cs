@@ -541,6 +541,97 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                 return FillComando(tabella, 16, progetto_preventivo_id, progetto_postazione_id);
             }
 
+            /// <summary>
+            /// Runs the statement at that position of CommandCollection, its parameters taking the
+            /// values in order; returns the rows it touched.
+            /// </summary>
+            private int EseguiComando(int indice, params object[] valori)
+            {
+                SQLiteCommand command = CommandCollection[indice];
+                for (int i = 0; i < valori.Length; i++)
+                {
+                    command.Parameters[i].Value = valori[i] ?? DBNull.Value;
+                }
+                if (_connection.State == ConnectionState.Closed)
+                {
+                    _connection.Open();
+                }
+                return command.ExecuteNonQuery();
+            }
+
+            public virtual int UpdateEstimateDateSent2(DateTime? data_invio, DateTime? data_consegna_prevista, string Original_preventivo_id, string Original_postazione_id)
+            {
+                return EseguiComando(25, data_invio, data_consegna_prevista, Original_preventivo_id, Original_postazione_id);
+            }
+
+            public virtual int UpdateEstimatedDeliveryDate(DateTime? data_consegna_prevista, string Original_preventivo_id, string Original_postazione_id)
+            {
+                return EseguiComando(26, data_consegna_prevista, Original_preventivo_id, Original_postazione_id);
+            }
+
+            public virtual int UpdateEstimateEditDate(DateTime? data_preventivo, string Original_preventivo_id, string Original_postazione_id)
+            {
+                return EseguiComando(27, data_preventivo, Original_preventivo_id, Original_postazione_id);
+            }
+
+            public virtual int UpdateEstimateObjectPresent(bool? graficato, string Original_preventivo_id, string Original_postazione_id)
+            {
+                return EseguiComando(28, graficato, Original_preventivo_id, Original_postazione_id);
+            }
+
+            public virtual int UpdateEstimateOrderNoDate(DateTime? data_stacco_ordine, string Original_preventivo_id, string Original_postazione_id)
+            {
+                return EseguiComando(29, data_stacco_ordine, Original_preventivo_id, Original_postazione_id);
+            }
+
+            public virtual int UpdateEstimateProtocolDate(DateTime? data_protocollo, string Original_preventivo_id, string Original_postazione_id)
+            {
+                return EseguiComando(30, data_protocollo, Original_preventivo_id, Original_postazione_id);
+            }
+
+            public virtual int UpdateEstimateRequiredDateDelivery(DateTime? data_consegna_richiesta, string Original_preventivo_id, string Original_postazione_id)
+            {
+                return EseguiComando(31, data_consegna_richiesta, Original_preventivo_id, Original_postazione_id);
+            }
+
+            public virtual int UpdateEstimateStatus(string stato, string Original_preventivo_id, string Original_postazione_id)
+            {
+                return EseguiComando(32, stato, Original_preventivo_id, Original_postazione_id);
+            }
+
+            public virtual int UpdateStatoVuoto(string stato)
+            {
+                return EseguiComando(33, stato);
+            }
+
+            /// <summary>
+            /// The header columns, in the order of command 34, then the key.
+            /// </summary>
+            public virtual int UpdateQuery(params object[] valori)
+            {
+                return EseguiComando(34, valori);
+            }
+
+            public virtual int UpdateQueryMaxSendDate(DateTime? data_invio_massimo, string Original_preventivo_id, string Original_postazione_id)
+            {
+                return EseguiComando(35, data_invio_massimo, Original_preventivo_id, Original_postazione_id);
+            }
+
+            public virtual int UpdateDaRivedere()
+            {
+                return EseguiComando(36);
+            }
+
+            public virtual int UpdateStatoAvanzamento(string stato_avanzamento, string Original_preventivo_id, string Original_postazione_id)
+            {
+                return EseguiComando(37, stato_avanzamento, Original_preventivo_id, Original_postazione_id);
+            }
+
+            public virtual int UpdateInVerifica(bool? in_verifica, string Original_preventivo_id, string Original_postazione_id)
+            {
+                return EseguiComando(40, in_verifica, Original_preventivo_id, Original_postazione_id);
+            }
+
             public virtual int Update(DataRow riga)
             {
                 if (_connection.State == ConnectionState.Closed)
@@ -578,6 +669,11 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
             public virtual dsPreventivi.cartelle_preventiviDataTable GetDataByPrevID(string preventivo_id, string postazione_id)
             {
                 return GetDove("preventivo_id = ? AND postazione_id = ?", preventivo_id, postazione_id);
+            }
+
+            public virtual int Delete(string preventivo_id, string postazione_id)
+            {
+                return Esegui("DELETE FROM cartelle_preventivi WHERE preventivo_id = ? AND postazione_id = ?", preventivo_id, postazione_id);
             }
         }
 
@@ -633,6 +729,11 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
             public virtual int? CountQuery()
             {
                 return Conta("SELECT COUNT(*) FROM tab_aux");
+            }
+
+            public virtual int Delete(string azienda, string tabella, int riga_id)
+            {
+                return Esegui("DELETE FROM tab_aux WHERE azienda = ? AND tabella = ? AND riga_id = ?", azienda, tabella, riga_id);
             }
         }
 
@@ -838,6 +939,11 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
             {
                 return Esegui("UPDATE note_chiarimento SET stato_nota = ? WHERE id_nota = ?", stato_nota, id_nota);
             }
+
+            public virtual int DeleteByPrevIDQuery(string preventivo_id, string postazione_id)
+            {
+                return Esegui("DELETE FROM note_chiarimento WHERE preventivo_id = ? AND postazione_id = ?", preventivo_id, postazione_id);
+            }
         }
 
         public class allegato_notaTableAdapterSQLite : SQLiteTableAdapter<dsPreventivi.allegato_notaDataTable>
@@ -857,6 +963,11 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
             public virtual int? CountQuery(Guid id_allegato)
             {
                 return Conta("SELECT COUNT(*) FROM allegato_nota WHERE id_allegato = ?", id_allegato);
+            }
+
+            public virtual int DeleteByNotaIDQuery(Guid id_nota)
+            {
+                return Esegui("DELETE FROM allegato_nota WHERE id_nota = ?", id_nota);
             }
         }
 
