@@ -705,6 +705,18 @@ namespace RallaTec.TGeo.DataLibrary.Data
         #endregion Static Methods
 
         /// <summary>
+        /// The form the program calls: with false the schema is only looked for, with true it is
+        /// created where it is missing. True when the database holds it afterwards.
+        /// </summary>
+        public bool CreateBaseDatabase(bool crea)
+        {
+            _createDatabase = crea;
+            _schemaNotFound = false;
+            CreateBaseDatabase();
+            return !_schemaNotFound;
+        }
+
+        /// <summary>
         /// Access and SQL Server need a different identity column syntax. SQLite goes to a separate
         /// routine and skips the rest.
         /// </summary>

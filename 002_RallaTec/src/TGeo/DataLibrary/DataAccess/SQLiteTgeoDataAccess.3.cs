@@ -7,6 +7,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
+using System.Text.RegularExpressions;
 using Dapper;
 using RallaTec.TGeo.DataLibrary.Cloud;
 using RallaTec.TGeo.DataLibrary.Data;
@@ -124,13 +125,42 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                 new { cartella_id, preventivo_id, postazione_id }, Tr(transaction));
         }
 
+        /// <summary>
+        /// SQLite gives the whole numbers that a query computes as Int64; the program's classes
+        /// take them as int, so they are narrowed before DBConversion fills an object.
+        /// </summary>
+        private static dynamic Interi(dynamic riga)
+        {
+            IDictionary<string, object> valori = riga;
+            if (valori == null)
+            {
+                return null;
+            }
+            foreach (string chiave in valori.Keys.ToList())
+            {
+                if (valori[chiave] is long)
+                {
+                    valori[chiave] = Convert.ToInt32(valori[chiave]);
+                }
+            }
+            return riga;
+        }
+
         private static Oggetto OggettoDaDynamic(dynamic riga)
         {
             if (riga == null)
             {
                 return null;
             }
-            return DBConversion.ClasseDaDynamic(new Oggetto(), riga);
+            return DBConversion.ClasseDaDynamic(new Oggetto(), Interi(riga));
+        }
+
+        /// <summary>
+        /// A date is set when it is past the 1800-01-01 that DBConversion stores for none.
+        /// </summary>
+        private static bool DataValida(DateTime data)
+        {
+            return data > new DateTime(1800, 1, 1) && data < DateTime.MaxValue;
         }
 
         private const string ColonneOggettoNoBlob = dsPreventiviTableAdaptersSQLite.oggettiTableAdapterSQLite.ColonneNoBlob;
@@ -430,8 +460,8 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
 
         public Preventivo CreatePreventivoFromPrevId(string preventivoId, string postazioneId, DbTransaction transaction)
         {
-            return DBConversion.PreventivoDaDynamic(Connection.QueryFirstOrDefault(QueryPreventivo() + " where p.preventivo_id = @preventivoId and p.postazione_id = @postazioneId",
-                new { preventivoId, postazioneId }, Tr(transaction)));
+            return DBConversion.PreventivoDaDynamic(Interi(Connection.QueryFirstOrDefault(QueryPreventivo() + " where p.preventivo_id = @preventivoId and p.postazione_id = @postazioneId",
+                new { preventivoId, postazioneId }, Tr(transaction))));
         }
 
         public bool IsPreventivoExists(PreventivoKey pkey)
@@ -501,7 +531,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         /// </summary>
         private void ScriviDatePreventivo(Preventivo preventivo, bool conDataStaccoOrdine)
         {
-            Func<DateTime, DateTime?> valida = d => d.IsValid() ? d : (DateTime?)null;
+            Func<DateTime, DateTime?> valida = d => DataValida(d) ? d : (DateTime?)null;
             TblAdapterPreventivi.UpdateEstimateRequiredDateDelivery(valida(preventivo.dDataConsegnaRichiesta), preventivo.sId, preventivo.sPostazioneId);
             TblAdapterPreventivi.UpdateEstimateDateRecall(valida(preventivo.dDataRichiamo), preventivo.sId, preventivo.sPostazioneId);
             if (conDataStaccoOrdine)
@@ -539,7 +569,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
 
         public bool UpdatePreventivoDataProtocollo(DateTime data, string preventivoId, string postazioneId, DbTransaction transaction)
         {
-            bool ok = data.IsValid();
+            bool ok = DataValida(data);
             using (IxteriaDbAutoTransaction au = CreaTransaction(transaction))
             using (new TransactAdapter(TblAdapterPreventivi, au))
             {
@@ -673,19 +703,19 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         public IEnumerable<Preventivo> GetListaPreventiviDaInviare(DateTime dopoDel, DateTime primaDel)
         {
             return Connection.Query(QueryPreventivo() + " where p.stato = 'Inserito' and p.data_invio_massimo between @dopoDel and @primaDel and p.non_inviabile = 0",
-                new { dopoDel, primaDel }, Tr(null), true).Select(o => (Preventivo)DBConversion.PreventivoDaDynamic(o));
+                new { dopoDel, primaDel }, Tr(null), true).Select(o => (Preventivo)DBConversion.PreventivoDaDynamic(Interi(o)));
         }
 
         public IEnumerable<Preventivo> GetListaPreventiviInviati(DateTime dopoDel, DateTime primaDel)
         {
             return Connection.Query(QueryPreventivo() + " where p.stato = @stato and p.data_invio between @dopoDel and @primaDel",
-                new { stato = "Inviato", dopoDel, primaDel }, Tr(null), true).Select(o => (Preventivo)DBConversion.PreventivoDaDynamic(o));
+                new { stato = "Inviato", dopoDel, primaDel }, Tr(null), true).Select(o => (Preventivo)DBConversion.PreventivoDaDynamic(Interi(o)));
         }
 
         public IEnumerable<Preventivo> GetListaPreventiviRiferimento(string riferimento)
         {
             return Connection.Query(QueryPreventivo() + " where p.riferimento like @riferimento", new { riferimento }, Tr(null), true)
-                .Select(o => (Preventivo)DBConversion.PreventivoDaDynamic(o));
+                .Select(o => (Preventivo)DBConversion.PreventivoDaDynamic(Interi(o)));
         }
 
         private const string ContaPreventiviProgetto = @" left join
@@ -703,7 +733,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                 q += " limit @count offset @offset";
             }
             return Connection.Query(q, new { cartella_id, offset, count }, Tr(null), true)
-                .Select(o => (Preventivo)DBConversion.ClasseDaDynamic(new Preventivo(), o)).ToList();
+                .Select(o => (Preventivo)DBConversion.ClasseDaDynamic(new Preventivo(), Interi(o))).ToList();
         }
 
         public IEnumerable<Preventivo> GetListaPreventiviSearch(string riferimento, string contatto, string preventivo_id, string ordine_id, string stato, bool @or)
@@ -723,7 +753,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                 ordine_id = SistemaPerc(ordine_id),
                 stato = SistemaPerc(stato),
             };
-            return Connection.Query(x, r, Tr(null), true).Select(o => (Preventivo)DBConversion.ClasseDaDynamic(new Preventivo(), o)).ToList();
+            return Connection.Query(x, r, Tr(null), true).Select(o => (Preventivo)DBConversion.ClasseDaDynamic(new Preventivo(), Interi(o))).ToList();
         }
 
         public IEnumerable<Preventivo> GetPreventiviDelProgetto2(PreventivoKey progettoKey, bool IncludiCancellati = false)
@@ -734,7 +764,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                 q += " and cp.cartella_id <> @cestino";
             }
             return Connection.Query(q, new { progettoKey.PreventivoId, progettoKey.PostazioneId, cestino = Cartella.Cestino }, Tr(null), true)
-                .Select(o => (Preventivo)DBConversion.PreventivoDaDynamic(o)).ToList();
+                .Select(o => (Preventivo)DBConversion.PreventivoDaDynamic(Interi(o))).ToList();
         }
 
         public IEnumerable<Preventivo> GetProgettiDaScegliere()
@@ -743,7 +773,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                     (select progetto_preventivo_id, progetto_postazione_id, count(*) NPrevInProgetto from preventivi group by progetto_preventivo_id, progetto_postazione_id) grp
                     on grp.progetto_preventivo_id = p.preventivo_id and grp.progetto_postazione_id = p.postazione_id
                 where p.progetto = 1 and cp.cartella_id <> @cestino order by p.data_inserimento desc", new { cestino = Cartella.Cestino }, Tr(null), true)
-                .Select(o => (Preventivo)DBConversion.ClasseDaDynamic(new Preventivo(), o)).ToList();
+                .Select(o => (Preventivo)DBConversion.ClasseDaDynamic(new Preventivo(), Interi(o))).ToList();
         }
 
         public dsPreventivi.preventiviDataTable GetPreventiviProgetto(dsPreventivi.preventiviRow p)
@@ -862,6 +892,10 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                 and codice_tipo = @codiceTotale and azienda = @codiceAzienda", new { prevKey.PreventivoId, prevKey.PostazioneId, codiceTotale, codiceAzienda }, Tr(transaction)) > 0;
         }
 
+        /// <summary>
+        /// The data of the quote, kept by Library.SaveDat as its attachment of type "dat" (JSON);
+        /// null when it has none.
+        /// </summary>
         public PreventivoData LoadDat(PreventivoKey prevKey, DbTransaction transaction)
         {
             Oggetto dat = GetOggettoTipo(prevKey, "dat", true, transaction);
@@ -869,23 +903,104 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
             {
                 return null;
             }
-            byte[] dati = dat.bFileByte;
-            if (dat.bFileCompresso)
-            {
-                using (MemoryStream ms = new MemoryStream(dati))
-                using (System.IO.Compression.GZipStream gz = new System.IO.Compression.GZipStream(ms, System.IO.Compression.CompressionMode.Decompress))
-                using (MemoryStream outMs = new MemoryStream())
-                {
-                    gz.CopyTo(outMs);
-                    dati = outMs.ToArray();
-                }
-            }
-            return PreventivoData.Load(dati);
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<PreventivoData>(System.Text.Encoding.UTF8.GetString(dat.bFileByte));
         }
 
+        /// <summary>
+        /// The ESTRAI command: writes attachments of the quote to disk. The text holds an
+        /// optional [ID] "preventivo;postazione", an optional [TIPO] or [NOME] filter, the flags
+        /// [LOG] and [DIR], then the destination (a file, or with [DIR] a folder). Without [DIR]
+        /// one attachment only may match.
+        /// </summary>
         public void Extract(PreventivoKey keyPreventivo, string inputString)
         {
-            throw new NotImplementedException();
+            if (keyPreventivo == null || keyPreventivo == PreventivoKey.Empty)
+            {
+                return;
+            }
+            Regex rx = new Regex(@"(?:\[NTFY\]\s+ESTRAI\s+)?" +
+                                    "(?:\\s*\\[ID\\]\\s+" +
+                                    "(?:(?:\"(?<id>([^\"\\[\\]])*)\")|" +
+                                    "('(?<id>([^'\\[\\]])*)')|" +
+                                    "(?<id>([^\"\\s\\[\\]]+))))?" +
+                                    "(?:\\s*\\[TIPO\\]\\s+(?<tipo>\\S+))?" +
+                                    "(?:\\s*\\[NOME\\]\\s+" +
+                                    "(?:(?:\"(?<nome>([^\"\\[\\]])*)\")|" +
+                                    "('(?<nome>([^'\\[\\]])*)')|" +
+                                    "(?<nome>([^\"\\s\\[\\]]+))))?" +
+                                    @"\s*(\s*(?<log>\[LOG\]))?" +
+                                    @"(\s*(?<list>\[LIST\]))?" +
+                                    @"(\s*(?<dir>\[DIR\]))?" +
+                                    @"(\s*((?<path_file>[^\s'""]+)|" +
+                                    @"'(?<path_file>[^']+)'|" +
+                                    @"""(?<path_file>[^""]+)""))?", RegexOptions.CultureInvariant | RegexOptions.IgnoreCase);
+            Match mt = rx.Match(inputString ?? string.Empty);
+            string pathDest = mt.Groups["path_file"].Value;
+            if (!mt.Success || string.IsNullOrEmpty(pathDest))
+            {
+                return;
+            }
+            bool bDir = mt.Groups["dir"].Success;
+            bool bLog = mt.Groups["log"].Success;
+            string id = mt.Groups["id"].Value;
+            PreventivoKey chiave = keyPreventivo;
+            if (!string.IsNullOrEmpty(id))
+            {
+                string[] l = id.Split(';');
+                if (l.Length != 2)
+                {
+                    throw new Exception("[ID] syntax error in [NTFY] ESTRAI: " + id);
+                }
+                chiave = new PreventivoKey(l[0], l[1]);
+            }
+
+            List<Oggetto> oggetti = loadOggettiPreventivoNoBlob(chiave, null);
+            string nome = mt.Groups["nome"].Value;
+            string tipo = mt.Groups["tipo"].Value;
+            if (nome != string.Empty)
+            {
+                oggetti = oggetti.Where(o => o.sFileNome == nome).ToList();
+            }
+            else if (tipo != string.Empty)
+            {
+                oggetti = oggetti.Where(o => (o.sFileTipo ?? string.Empty) == tipo.ToLowerInvariant()).ToList();
+            }
+            if (!bDir && oggetti.Count > 1)
+            {
+                throw new Exception(string.Format(TranslateManager.Traduci("Piu' di un allegato coincide con la richiesta. Impossibile estrarre  per file\n{0}"), inputString));
+            }
+
+            ExtractionLogFile log = bLog ? new ExtractionLogFile(bDir ? pathDest : Path.GetDirectoryName(pathDest)) : null;
+            try
+            {
+                foreach (Oggetto ogg in oggetti)
+                {
+                    string pathFileDest = pathDest;
+                    if (bDir)
+                    {
+                        // the name of an attachment may not lead out of the folder
+                        string baseFull = Path.GetFullPath(pathDest);
+                        string prefix = baseFull.EndsWith(Path.DirectorySeparatorChar.ToString()) ? baseFull : baseFull + Path.DirectorySeparatorChar;
+                        if (!Path.GetFullPath(Path.Combine(baseFull, ogg.sFileNome)).StartsWith(prefix, StringComparison.OrdinalIgnoreCase))
+                        {
+                            throw new Exception("Nome allegato non valido: " + ogg.sFileNome);
+                        }
+                        pathFileDest = Path.Combine(pathDest, ogg.sFileNome);
+                    }
+                    OggettoEsporta(pathFileDest, ogg.iId, null);
+                    if (log != null)
+                    {
+                        log.WriteEntry(new FileInfo(pathFileDest), ogg);
+                    }
+                }
+            }
+            finally
+            {
+                if (log != null)
+                {
+                    log.Dispose();
+                }
+            }
         }
 
         public List<PreventivoKey> GetPreventiviWithConfermaProduzione(DbTransaction transaction)
@@ -1053,7 +1168,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
             Dictionary<string, int> aperte = Connection.Query(@"select n.preventivo_id, n.postazione_id, count(*) n from note_chiarimento n
                     join cartelle_preventivi cp on cp.preventivo_id = n.preventivo_id and cp.postazione_id = n.postazione_id
                 where cp.cartella_id = @idCartella and n.stato_nota not in ('V', 'A', 'D') group by n.preventivo_id, n.postazione_id", new { idCartella }, Tr(transaction))
-                .ToDictionary(r => (string)r.preventivo_id + "|" + (string)r.postazione_id, r => Convert.ToInt32(r.n));
+                .ToDictionary<dynamic, string, int>(r => (string)r.preventivo_id + "|" + (string)r.postazione_id, r => Convert.ToInt32(r.n));
             foreach (DataRow riga in DsPreventivi.preventivi.Rows)
             {
                 if (riga.RowState == DataRowState.Deleted || !idCartella.Equals(riga["cartella_id"]))
@@ -1329,7 +1444,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                     // the rows of one customer follow each other
                     if (currcli == null || Convert.ToInt32(clidyn.cliente_id) != currcli.iId)
                     {
-                        currcli = DBConversion.ClasseDaDynamic(new Cliente(), clidyn);
+                        currcli = DBConversion.ClasseDaDynamic(new Cliente(), Interi(clidyn));
                     }
                     if (!string.IsNullOrEmpty(coll))
                     {
@@ -2038,7 +2153,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         private List<NotaChiarimento> LeggiNote(string sql, object parametri, DbTransaction transaction)
         {
             List<NotaChiarimento> lstNote = new List<NotaChiarimento>();
-            using (DbDataReader r = Connection.ExecuteReader(sql, parametri, Tr(transaction)))
+            using (DbDataReader r = (DbDataReader)Connection.ExecuteReader(sql, parametri, Tr(transaction)))
             {
                 while (r.Read())
                 {
@@ -2359,7 +2474,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         {
             SincronizzaCloud sinc = new SincronizzaCloud();
             sinc.ClientiModificati = new DataTable("clienti");
-            using (DbDataReader r = Connection.ExecuteReader("select guid_cloud guid, * from clienti where ifnull(cloud_updated, 0) = 0", null, Tr(null)))
+            using (DbDataReader r = (DbDataReader)Connection.ExecuteReader("select guid_cloud guid, * from clienti where ifnull(cloud_updated, 0) = 0", null, Tr(null)))
             {
                 sinc.ClientiModificati.Load(r);
             }
@@ -2374,7 +2489,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         {
             SincronizzaCloud sinc = new SincronizzaCloud();
             sinc.PreventiviModificati = new DataTable("preventivi");
-            using (DbDataReader r = Connection.ExecuteReader(@"select p.*, cli.guid_cloud, c.guid_cloud cartella_guid_cloud from preventivi p
+            using (DbDataReader r = (DbDataReader)Connection.ExecuteReader(@"select p.*, cli.guid_cloud, c.guid_cloud cartella_guid_cloud from preventivi p
                     left join clienti cli on cli.cliente_id = p.cliente_id
                     left join cartelle_preventivi cp on cp.preventivo_id = p.preventivo_id and cp.postazione_id = p.postazione_id
                     left join cartelle c on c.cartella_id = cp.cartella_id

@@ -12,6 +12,7 @@ using Newtonsoft.Json;
 using RallaTec.TGeo.Objects;
 using Objects = RallaTec.TGeo.Objects;
 using RallaTec.TGeo.DataLibrary.Utils;
+using RallaTec.TGeo.DataLibrary.Managers;
 using System.Linq;
 using System.Net.Http;
 using System.Net.Http.Headers;
@@ -72,6 +73,10 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
             this.DsPreventivi = _DsPreventivi;
             this.ConnectionString = connectionString;
             this.Connection = new SQLiteConnection(connectionString);
+            // The key columns are INTEGER for SQLite, which its provider reads as Int64; the
+            // program's classes hold them as int.
+            this.Connection.Flags |= SQLiteConnectionFlags.UseConnectionTypes;
+            this.Connection.AddTypeMapping("INTEGER", DbType.Int32, false);
             this.TblAdapterAllegatoNota = new allegato_notaTableAdapterSQLite();
             this.TblAdapterAuxData = new tab_auxTableAdapterSQLite();
             this.TblAdapterBlocchi = new blocchiTableAdapterSQLite();

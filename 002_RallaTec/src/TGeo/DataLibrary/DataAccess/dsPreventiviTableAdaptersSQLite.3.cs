@@ -13,7 +13,8 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         #region base comune
 
         /// <summary>
-        /// What every SQLite table adapter shares: the connection, the transaction it is enlisted
+        /// What every SQLite table adapter shares (a table that the data set does not type is
+        /// filled as a plain DataTable): the connection, the transaction it is enlisted
         /// in, the fill of the typed table from its select, and the update of changed rows. Values
         /// are bound to the "?" of the SQL in the order they are given.
         /// </summary>
@@ -717,12 +718,12 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
             }
         }
 
-        public class preventivi_da_rivedereTableAdapterSQLite : SQLiteTableAdapter<dsPreventivi.preventivi_da_rivedereDataTable>
+        public class preventivi_da_rivedereTableAdapterSQLite : SQLiteTableAdapter<DataTable>
         {
             public preventivi_da_rivedereTableAdapterSQLite() : base("preventivi_da_rivedere", null) { }
         }
 
-        public class tab_auxTableAdapterSQLite : SQLiteTableAdapter<dsPreventivi.tab_auxDataTable>
+        public class tab_auxTableAdapterSQLite : SQLiteTableAdapter<DataTable>
         {
             public tab_auxTableAdapterSQLite() : base("tab_aux", null) { }
 
@@ -887,7 +888,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
             }
         }
 
-        public class preventiviDaInviareTableAdapterSQLite : SQLiteTableAdapter<dsPreventivi.preventiviDaInviareDataTable>
+        public class preventiviDaInviareTableAdapterSQLite : SQLiteTableAdapter<DataTable>
         {
             public preventiviDaInviareTableAdapterSQLite()
                 : base("preventivi", "SELECT preventivi.* FROM preventivi WHERE preventivi.data_invio_massimo IS NOT NULL AND preventivi.data_invio IS NULL") { }
@@ -931,7 +932,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
             }
         }
 
-        public class note_chiarimentoTableAdapterSQLite : SQLiteTableAdapter<dsPreventivi.note_chiarimentoDataTable>
+        public class note_chiarimentoTableAdapterSQLite : SQLiteTableAdapter<DataTable>
         {
             public note_chiarimentoTableAdapterSQLite() : base("note_chiarimento", null) { }
 
@@ -971,12 +972,12 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
             }
         }
 
-        public class cospedizioniTableAdapterSQLite : SQLiteTableAdapter<dsPreventivi.cospedizioniDataTable>
+        public class cospedizioniTableAdapterSQLite : SQLiteTableAdapter<DataTable>
         {
             public cospedizioniTableAdapterSQLite() : base("cospedizioni", null) { }
         }
 
-        public class cospedizioni_preventiviTableAdapterSQLite : SQLiteTableAdapter<dsPreventivi.cospedizioni_preventiviDataTable>
+        public class cospedizioni_preventiviTableAdapterSQLite : SQLiteTableAdapter<DataTable>
         {
             public cospedizioni_preventiviTableAdapterSQLite() : base("cospedizioni_preventivi", null) { }
         }
@@ -986,17 +987,17 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
             public stato_notaTableAdapterSQLite() : base("stato_nota", null) { }
         }
 
-        public class totali_preventiviTableAdapterSQLite : SQLiteTableAdapter<dsPreventivi.totali_preventiviDataTable>
+        public class totali_preventiviTableAdapterSQLite : SQLiteTableAdapter<DataTable>
         {
             public totali_preventiviTableAdapterSQLite() : base("totali_preventivi", null) { }
         }
 
-        public class traduzioni_tipi_totaliTableAdapterSQLite : SQLiteTableAdapter<dsPreventivi.traduzioni_tipi_totaliDataTable>
+        public class traduzioni_tipi_totaliTableAdapterSQLite : SQLiteTableAdapter<DataTable>
         {
             public traduzioni_tipi_totaliTableAdapterSQLite() : base("traduzioni_tipi_totali", null) { }
         }
 
-        public class tipi_totaliTableAdapterSQLite : SQLiteTableAdapter<dsPreventivi.tipi_totaliDataTable>
+        public class tipi_totaliTableAdapterSQLite : SQLiteTableAdapter<DataTable>
         {
             public tipi_totaliTableAdapterSQLite() : base("tipi_totali", null) { }
         }
