@@ -1082,6 +1082,9 @@ namespace RallaTec.TGeo.DataLibrary.Data
 
         public static string getDatabaseVersion(string connectionString)
         {
+            if (getDBType(connectionString) == DatabaseType.SQLite)
+                using (SQLiteConnection con = new SQLiteConnection(connectionString))
+                    return con.QueryFirst<string>("SELECT versione_id FROM infodb");
             using (OleDbConnection oc = new OleDbConnection(connectionString))
             {
                 oc.Open();
