@@ -363,10 +363,10 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
 
         public IEnumerable<ProgettoDate> GetDateProgetti(int idCartella)
         {
-            return Connection.Query<ProgettoDate>(@"select p.progetto_preventivo_id || '|' || p.progetto_postazione_id Chiave, max(p.data_inserimento) DataMax, min(p.data_inserimento) DataMin
+            return Connection.Query<ProgettoDate>(@"select p.progetto_preventivo_id || p.progetto_postazione_id Chiave, max(p.data_inserimento) DataMax, min(p.data_inserimento) DataMin
                 from preventivi p join cartelle_preventivi cp on cp.preventivo_id = p.preventivo_id and cp.postazione_id = p.postazione_id
-                where cp.cartella_id = @idCartella and p.progetto_preventivo_id is not null
-                group by p.progetto_preventivo_id, p.progetto_postazione_id", new { idCartella }, Tr(null));
+                where cp.cartella_id = @idCartella and p.progetto_preventivo_id is not null and p.data_inserimento is not null
+                group by p.progetto_preventivo_id, p.progetto_postazione_id", new { idCartella }, Tr(null)).ToList();
         }
 
         public int VersioneComuni()

@@ -769,11 +769,17 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
 
         public IEnumerable<Preventivo> GetProgettiDaScegliere()
         {
-            return Connection.Query(QueryPreventivo(", ifnull(grp.NPrevInProgetto, 0) NPrevInProgetto ") + @" left join
-                    (select progetto_preventivo_id, progetto_postazione_id, count(*) NPrevInProgetto from preventivi group by progetto_preventivo_id, progetto_postazione_id) grp
-                    on grp.progetto_preventivo_id = p.preventivo_id and grp.progetto_postazione_id = p.postazione_id
-                where p.progetto = 1 and cp.cartella_id <> @cestino order by p.data_inserimento desc", new { cestino = Cartella.Cestino }, Tr(null), true)
-                .Select(o => (Preventivo)DBConversion.ClasseDaDynamic(new Preventivo(), Interi(o))).ToList();
+            return GetProgettiDaScegliere(null);
+        }
+
+        /// <summary>
+        /// The projects out of the bin, of the environments given (all when none are given).
+        /// </summary>
+        public IEnumerable<Preventivo> GetProgettiDaScegliere(IEnumerable<string> ambienti)
+        {
+            return Connection.Query(QueryPreventivo() + " where p.progetto = 1 and cp.cartella_id <> @cestino order by p.data_inserimento desc", new { cestino = Cartella.Cestino }, Tr(null), true)
+                .Select(o => (Preventivo)DBConversion.PreventivoDaDynamic(Interi(o)))
+                .Where(p => ambienti == null || ambienti.Contains(p.Owner)).ToList();
         }
 
         public dsPreventivi.preventiviDataTable GetPreventiviProgetto(dsPreventivi.preventiviRow p)
@@ -800,8 +806,8 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         }
 
         /// <summary>
-        /// Creates a new quote inside the project, with the project's customer, in the folder
-        /// "Preventivi". Returns false when the quote exists already or the project is missing.
+        /// Creates a new quote inside the project, with the project's customer, in the project's
+        /// folder. False when the quote exists already, the project is missing or it fails.
         /// </summary>
         public bool CreaPreventivoSuProgetto(PreventivoKey preventivo, PreventivoKey progetto, string riferimento, string codiceCollezione, string desCollezione, string codiceTipo, string desTipo, string owner)
         {
@@ -809,81 +815,148 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
             {
                 return false;
             }
-            Preventivo prj = CreatePreventivoFromPrevId(progetto.PreventivoId, progetto.PostazioneId, null);
-            if (prj == null)
+            try
             {
+                using (IxteriaDbAutoTransaction au = CreaTransaction())
+                {
+                    Preventivo prj = CreatePreventivoFromPrevId(progetto.PreventivoId, progetto.PostazioneId, au.Tran);
+                    if (prj == null)
+                    {
+                        return false;
+                    }
+                    Preventivo nuovo = new Preventivo()
+                    {
+                        sId = preventivo.PreventivoId,
+                        sPostazioneId = preventivo.PostazioneId,
+                        sVenditoreId = prj.sVenditoreId,
+                        iClienteId = prj.iClienteId,
+                        dDataInserimento = DateTime.Now,
+                        sStato = "Inserito",
+                        sRiferimento = riferimento,
+                        CodiceCollezione = codiceCollezione,
+                        DescrizioneCollezione = desCollezione,
+                        CodiceTipo = codiceTipo,
+                        sTipo = desTipo,
+                        Owner = owner,
+                        Progetto = false,
+                        ProgettoPreventivoId = progetto.PreventivoId,
+                        ProgettoPostazioneId = progetto.PostazioneId,
+                    };
+                    InsertPreventivo(nuovo, au.Tran);
+                    int cartella = GetCartellaFromPreventivo(progetto);
+                    if (cartella != 0)
+                    {
+                        UpdateCartellaPreventivo(cartella, nuovo.sId, nuovo.sPostazioneId);
+                    }
+                    au.Commit();
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Logger.Error("CreaPreventivoSuProgetto : Message = {0}\r\nStackTrace={1}", ex.Message, ex.StackTrace);
                 return false;
             }
-            using (IxteriaDbAutoTransaction au = CreaTransaction())
+        }
+
+        /// <summary>
+        /// Runs the "[NTFY] VAR_SET$ $tabella.campo='valore'" commands on the quote
+        /// ("preventivi") or on its project ("preventivi_progetto"); false when a forbidden field
+        /// is named or a value cannot be written.
+        /// </summary>
+        public bool SetVarSetVariable(List<string> varSetCommands, List<string> campiProibiti, PreventivoKey preventivoKey, DbTransaction transaction)
+        {
+            Regex rx = new Regex("\\[NTFY\\]\\s+VAR_SET\\$\\s+\\$(?<nometabella>([^\\.\"\\[\\]\\s]+))\\.(?<nomecampo>([^\"\\[\\]\\s]+))\\s*=\\s*'(?<valorecampo>.*)'\\s*(?<popup>-popup)?\\s*$", RegexOptions.CultureInvariant | RegexOptions.IgnoreCase);
+            using (IxteriaDbAutoTransaction au = CreaTransaction(transaction))
             {
-                Connection.Execute(@"insert into preventivi (venditore_id, preventivo_id, postazione_id, cliente_id, graficato, data_inserimento, stato, utente_creatore, riferimento,
-                        codice_collezione, descrizione_collezione, codice_tipo, tipo, progetto_preventivo_id, progetto_postazione_id, progetto, alternativa_attiva, non_inviabile, owner)
-                    values (@venditore_id, @preventivo_id, @postazione_id, @cliente_id, 0, @data, 'Inserito', @utente, @riferimento, @codiceCollezione, @desCollezione,
-                        @codiceTipo, @desTipo, @progetto_preventivo_id, @progetto_postazione_id, 0, 0, 0, @owner)",
-                    new
+                foreach (string comando in varSetCommands)
+                {
+                    Match match = rx.Match(comando);
+                    if (!match.Success)
                     {
-                        venditore_id = prj.sVenditoreId,
-                        preventivo_id = preventivo.PreventivoId,
-                        postazione_id = preventivo.PostazioneId,
-                        cliente_id = prj.iClienteId,
-                        data = DateTime.Now,
-                        utente = prj.sUtenteCreatore,
-                        riferimento,
-                        codiceCollezione,
-                        desCollezione,
-                        codiceTipo,
-                        desTipo,
-                        progetto_preventivo_id = progetto.PreventivoId,
-                        progetto_postazione_id = progetto.PostazioneId,
-                        owner
-                    }, Tr(au.Tran));
-                SistemaPreventivoInCartella(preventivo.PreventivoId, preventivo.PostazioneId, Cartella.Preventivi, au.Tran);
+                        continue;
+                    }
+                    string tabella = match.Result("${nometabella}").Trim();
+                    string campo = match.Result("${nomecampo}").Trim();
+                    string valore = match.Result("${valorecampo}").Trim();
+                    if (tabella != "preventivi" && tabella != "preventivi_progetto")
+                    {
+                        continue;
+                    }
+                    if (campiProibiti != null && campiProibiti.Contains(campo))
+                    {
+                        return false;
+                    }
+                    try
+                    {
+                        Preventivo prev = CreatePreventivoFromPrevId(preventivoKey.PreventivoId, preventivoKey.PostazioneId, au.Tran);
+                        if (prev != null && tabella == "preventivi_progetto" && prev.ProgettoKey != PreventivoKey.Empty)
+                        {
+                            prev = CreatePreventivoFromPrevId(prev.ProgettoPreventivoId, prev.ProgettoPostazioneId, au.Tran);
+                        }
+                        if (prev == null)
+                        {
+                            continue;
+                        }
+                        Type tipo = DBConversion.GetTypeCampo(typeof(Preventivo), campo);
+                        object nuovo = null;
+                        if (tipo == typeof(DateTime))
+                        {
+                            Match data = Regex.Match(valore, "(?<giorno>\\d{1,2})/(?<mese>\\d{1,2})/(?<anno>\\d{2,4})\\s*$");
+                            if (data.Success)
+                            {
+                                nuovo = new DateTime(Convert.ToInt32(data.Result("${anno}")), Convert.ToInt32(data.Result("${mese}")), Convert.ToInt32(data.Result("${giorno}")));
+                            }
+                            else if ("NULL".Equals(valore, StringComparison.InvariantCultureIgnoreCase))
+                            {
+                                nuovo = DateTime.MinValue;
+                            }
+                        }
+                        else if (tipo == typeof(string))
+                        {
+                            nuovo = valore;
+                        }
+                        else if (tipo == typeof(int))
+                        {
+                            int numero;
+                            if (int.TryParse(valore, out numero))
+                            {
+                                nuovo = numero;
+                            }
+                        }
+                        else if (tipo == typeof(bool))
+                        {
+                            nuovo = valore == "1";
+                        }
+                        if (nuovo != null)
+                        {
+                            DBConversion.SetValueCampo(prev, campo, nuovo);
+                            ModificaPreventivo(prev);
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        Logger.Error("SetVarSetVariable {0} : {1}", comando, ex.Message);
+                        return false;
+                    }
+                }
                 au.Commit();
             }
             return true;
         }
 
-        public bool SetVarSetVariable(List<string> varSetCommands, List<string> campiProibiti, PreventivoKey preventivoKey, DbTransaction transaction)
-        {
-            // each command is "campo=valore"; a column that is forbidden or that the table lacks
-            // is skipped
-            List<string> colonne = Connection.Query<string>("select name from pragma_table_info('preventivi')", null, Tr(transaction)).ToList();
-            bool ok = true;
-            foreach (string comando in varSetCommands)
-            {
-                int uguale = comando.IndexOf('=');
-                if (uguale <= 0)
-                {
-                    ok = false;
-                    continue;
-                }
-                string campo = comando.Substring(0, uguale).Trim();
-                string valore = comando.Substring(uguale + 1).Trim();
-                if (campiProibiti != null && campiProibiti.Contains(campo, StringComparer.InvariantCultureIgnoreCase))
-                {
-                    continue;
-                }
-                string colonna = colonne.FirstOrDefault(c => string.Equals(c, campo, StringComparison.InvariantCultureIgnoreCase));
-                if (colonna == null)
-                {
-                    ok = false;
-                    continue;
-                }
-                Connection.Execute("update preventivi set " + colonna + " = @valore where preventivo_id = @PreventivoId and postazione_id = @PostazioneId",
-                    new { valore, preventivoKey.PreventivoId, preventivoKey.PostazioneId }, Tr(transaction));
-            }
-            return ok;
-        }
-
         public void SaveTotalePreventivo(PreventivoKey prevKey, string codiceTotale, string codiceAzienda, string valoreTotale, DbTransaction transaction)
         {
-            decimal valore;
-            decimal.TryParse(valoreTotale, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out valore);
-            Connection.Execute("insert or ignore into tipi_totali (codice_tipo, azienda) values (@codiceTotale, @codiceAzienda)",
-                new { codiceTotale, codiceAzienda }, Tr(transaction));
-            Connection.Execute(@"insert or replace into totali_preventivi (preventivo_id, postazione_id, codice_tipo, azienda, valore)
-                values (@PreventivoId, @PostazioneId, @codiceTotale, @codiceAzienda, @valore)",
-                new { prevKey.PreventivoId, prevKey.PostazioneId, codiceTotale, codiceAzienda, valore }, Tr(transaction));
+            decimal valore = decimal.Parse(valoreTotale, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture);
+            using (IxteriaDbAutoTransaction au = CreaTransaction(transaction))
+            {
+                Connection.Execute("insert or ignore into tipi_totali (codice_tipo, azienda) values (@codiceTotale, @codiceAzienda)",
+                    new { codiceTotale, codiceAzienda }, Tr(au.Tran));
+                Connection.Execute(@"insert or replace into totali_preventivi (preventivo_id, postazione_id, codice_tipo, azienda, valore)
+                    values (@PreventivoId, @PostazioneId, @codiceTotale, @codiceAzienda, @valore)",
+                    new { prevKey.PreventivoId, prevKey.PostazioneId, codiceTotale, codiceAzienda, valore }, Tr(au.Tran));
+                au.Commit();
+            }
         }
 
         public bool ExistsTotalePreventivo(PreventivoKey prevKey, string codiceTotale, string codiceAzienda, DbTransaction transaction)
@@ -896,21 +969,26 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         /// The data of the quote, kept by Library.SaveDat as its attachment of type "dat" (JSON);
         /// null when it has none.
         /// </summary>
-        public PreventivoData LoadDat(PreventivoKey prevKey, DbTransaction transaction)
+        public PreventivoData LoadDat(PreventivoKey prevKey, DbTransaction transaction = null)
         {
-            Oggetto dat = GetOggettoTipo(prevKey, "dat", true, transaction);
-            if (dat == null || dat.bFileByte == null)
+            Oggetto dat = GetOggettoTipo(prevKey, Library.TipoOggettoDat, false, transaction);
+            if (dat == null)
             {
                 return null;
             }
-            return Newtonsoft.Json.JsonConvert.DeserializeObject<PreventivoData>(System.Text.Encoding.UTF8.GetString(dat.bFileByte));
+            byte[] dati = getOggettoBytes(dat.iId, transaction);
+            if (dati == null || dati.Length == 0)
+            {
+                return null;
+            }
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<PreventivoData>(System.Text.Encoding.UTF8.GetString(dati));
         }
 
         /// <summary>
         /// The ESTRAI command: writes attachments of the quote to disk. The text holds an
         /// optional [ID] "preventivo;postazione", an optional [TIPO] or [NOME] filter, the flags
-        /// [LOG] and [DIR], then the destination (a file, or with [DIR] a folder). Without [DIR]
-        /// one attachment only may match.
+        /// [LOG], [LIST] (the list of the attachments instead) and [DIR], then the destination (a
+        /// file, or with [DIR] a folder). Without [DIR] one attachment only may match.
         /// </summary>
         public void Extract(PreventivoKey keyPreventivo, string inputString)
         {
@@ -942,6 +1020,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
             }
             bool bDir = mt.Groups["dir"].Success;
             bool bLog = mt.Groups["log"].Success;
+            bool bListaFile = mt.Groups["list"].Success;
             string id = mt.Groups["id"].Value;
             PreventivoKey chiave = keyPreventivo;
             if (!string.IsNullOrEmpty(id))
@@ -955,6 +1034,26 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
             }
 
             List<Oggetto> oggetti = loadOggettiPreventivoNoBlob(chiave, null);
+            if (bListaFile)
+            {
+                // the list of every attachment, one a line
+                using (StreamWriter lista = File.CreateText(pathDest))
+                {
+                    foreach (Oggetto o in oggetti)
+                    {
+                        lista.WriteLine(string.Format("\"{0}\" {1}, {2}, {3}, {4}, {5}, {6}",
+                            o.sFileNome, o.sFileTipo, o.bDaMetron, o.bNascosto, o.sFileDescrizione, o.iForzaInvio, o.sFileNomeInvio));
+                    }
+                }
+                if (bLog)
+                {
+                    using (ExtractionLogFile lfi = new ExtractionLogFile(Path.GetDirectoryName(pathDest)))
+                    {
+                        lfi.WriteEntry(new FileInfo(pathDest));
+                    }
+                }
+                return;
+            }
             string nome = mt.Groups["nome"].Value;
             string tipo = mt.Groups["tipo"].Value;
             if (nome != string.Empty)
@@ -1048,13 +1147,18 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
 
         /// <summary>
         /// Moves the quote into the folder, keeping the folder and state it leaves so that a
-        /// quote put in the bin can be restored.
+        /// quote put in the bin can be restored; a quote in no folder is put there.
         /// </summary>
         public void UpdateCartellaPreventivo(int cartella_id, string preventivo_id, string postazione_id, int cartella_prec = 0, string stato_prec = null)
         {
-            Connection.Execute(@"update cartelle_preventivi set cartella_id = @cartella_id, cartella_prec = @cartella_prec, stato_prec = @stato_prec
-                where preventivo_id = @preventivo_id and postazione_id = @postazione_id",
-                new { cartella_id, cartella_prec = cartella_prec == 0 ? (int?)null : cartella_prec, stato_prec, preventivo_id, postazione_id }, Tr(null));
+            int? prec = cartella_prec == 0 ? (int?)null : cartella_prec;
+            int n = Connection.Execute(@"update cartelle_preventivi set cartella_id = @cartella_id, cartella_prec = @prec, stato_prec = @stato_prec
+                where preventivo_id = @preventivo_id and postazione_id = @postazione_id", new { cartella_id, prec, stato_prec, preventivo_id, postazione_id }, Tr(null));
+            if (n == 0)
+            {
+                Connection.Execute(@"insert into cartelle_preventivi (cartella_id, preventivo_id, postazione_id, cartella_prec, stato_prec)
+                    values (@cartella_id, @preventivo_id, @postazione_id, @prec, @stato_prec)", new { cartella_id, preventivo_id, postazione_id, prec, stato_prec }, Tr(null));
+            }
         }
 
         public void InserisciPrevInCartella(PreventivoKey preventivo, int cartellaId)
@@ -1067,14 +1171,22 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
             UpdateCartellaPreventivo(cartelladestinazione_id, rigaPreventivo.sId, rigaPreventivo.sPostazioneId);
         }
 
+        /// <summary>
+        /// Moves the row's quote; a project takes its quotes along.
+        /// </summary>
         public void UpdateCartellaProgetto(dsPreventivi.preventiviRow p, int cartellaId)
         {
-            // the project goes with the quotes it holds
-            UpdateCartellaPreventivo(cartellaId, p.preventivo_id, p.postazione_id);
-            foreach (PreventivoKey pk in Connection.Query<PreventivoKey>(@"select preventivo_id PreventivoId, postazione_id PostazioneId from preventivi
-                where progetto_preventivo_id = @preventivo_id and progetto_postazione_id = @postazione_id", new { p.preventivo_id, p.postazione_id }, Tr(null)).ToList())
+            using (IxteriaDbAutoTransaction au = CreaTransaction())
             {
-                UpdateCartellaPreventivo(cartellaId, pk.PreventivoId, pk.PostazioneId);
+                UpdateCartellaPreventivo(cartellaId, p.preventivo_id, p.postazione_id);
+                if (p["progetto"] != DBNull.Value && Convert.ToBoolean(p["progetto"]))
+                {
+                    Connection.Execute(@"update cartelle_preventivi set cartella_id = @cartellaId where exists (select 1 from preventivi pp
+                        where pp.preventivo_id = cartelle_preventivi.preventivo_id and pp.postazione_id = cartelle_preventivi.postazione_id
+                        and pp.progetto_preventivo_id = @preventivo_id and pp.progetto_postazione_id = @postazione_id)",
+                        new { cartellaId, p.preventivo_id, p.postazione_id }, Tr(au.Tran));
+                }
+                au.Commit();
             }
         }
 
@@ -1167,7 +1279,14 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         {
             Dictionary<string, int> aperte = Connection.Query(@"select n.preventivo_id, n.postazione_id, count(*) n from note_chiarimento n
                     join cartelle_preventivi cp on cp.preventivo_id = n.preventivo_id and cp.postazione_id = n.postazione_id
-                where cp.cartella_id = @idCartella and n.stato_nota not in ('V', 'A', 'D') group by n.preventivo_id, n.postazione_id", new { idCartella }, Tr(transaction))
+                where cp.cartella_id = @idCartella and n.stato_nota not in (@validata, @annullata, @cancellata) group by n.preventivo_id, n.postazione_id",
+                new
+                {
+                    idCartella,
+                    validata = NotaChiarimento.StatoNotaChiarimento_Validata,
+                    annullata = NotaChiarimento.StatoNotaChiarimento_Annullata,
+                    cancellata = NotaChiarimento.StatoNotaChiarimento_Cancellata
+                }, Tr(transaction))
                 .ToDictionary<dynamic, string, int>(r => (string)r.preventivo_id + "|" + (string)r.postazione_id, r => Convert.ToInt32(r.n));
             foreach (DataRow riga in DsPreventivi.preventivi.Rows)
             {
@@ -1189,22 +1308,22 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         }
 
         /// <summary>
-        /// Gives the local system folders the cloud guid of the cloud folder with the same name
-        /// and parent name.
+        /// Gives the local system folders the cloud guid and space of the cloud folders with the
+        /// same id.
         /// </summary>
         public void AggiornaCartelleSistemaCloud(DataTable cartelle)
         {
             using (IxteriaDbAutoTransaction au = CreaTransaction())
             {
-                foreach (DataRow riga in cartelle.Rows)
+                foreach (DataRow r in cartelle.Rows)
                 {
-                    Connection.Execute("update cartelle set guid_cloud = @guid, cartella_id_orig = @orig where sistema = 1 and nome = @nome and ifnull(cartella_padreid, 0) = @padre",
+                    object codSpazio = cartelle.Columns.Contains("cod_spazio") ? r["cod_spazio"] : null;
+                    Connection.Execute("update cartelle set guid_cloud = @guid, cod_spazio = @spazio, cloud_updated = 1 where cartella_id = @id and sistema = 1",
                         new
                         {
-                            guid = new Guid(riga["guid_cloud"].ToString()),
-                            orig = Convert.ToInt32(riga["cartella_id"]),
-                            nome = riga["nome"].ToString(),
-                            padre = riga["cartella_padreid"] == DBNull.Value ? 0 : Convert.ToInt32(riga["cartella_padreid"])
+                            guid = r["guid_cloud"] == DBNull.Value ? (Guid?)null : new Guid(r["guid_cloud"].ToString()),
+                            spazio = codSpazio == null || codSpazio == DBNull.Value ? null : codSpazio.ToString(),
+                            id = Convert.ToInt32(r["cartella_id"])
                         }, Tr(au.Tran));
                 }
                 au.Commit();
@@ -1726,8 +1845,9 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
 
         public List<Collezione> GetCollezioniCliente(int cliente_id, Ambiente amb, DbTransaction transaction)
         {
-            List<string> codici = Connection.Query<string>("select codice_collezione from clienti_collezioni where cliente_id = @cliente_id", new { cliente_id }, Tr(transaction)).ToList();
-            return (amb?.Collezioni ?? new List<Collezione>()).Where(c => codici.Contains(c.codice)).ToList();
+            return Connection.Query<string>("select codice_collezione from clienti_collezioni where cliente_id = @cliente_id", new { cliente_id }, Tr(transaction))
+                .Select(codice => amb.GetCollezione(codice))
+                .Where(c => c != null).ToList();
         }
 
         /// <summary>
@@ -1771,8 +1891,12 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         /// </summary>
         public void BonificaAmbientiFillOne(string nomeAmbiente)
         {
-            Connection.Execute("update clienti set nome_ambiente = @nomeAmbiente where ifnull(nome_ambiente, '') = ''", new { nomeAmbiente }, Tr(null));
-            Connection.Execute("update preventivi set owner = @nomeAmbiente where ifnull(owner, '') = ''", new { nomeAmbiente }, Tr(null));
+            using (IxteriaDbAutoTransaction au = CreaTransaction())
+            {
+                Connection.Execute("update preventivi set owner = @nomeAmbiente where ifnull(owner, '') = ''", new { nomeAmbiente }, Tr(au.Tran));
+                Connection.Execute("update clienti set nome_ambiente = @nomeAmbiente where ifnull(nome_ambiente, '') = ''", new { nomeAmbiente }, Tr(au.Tran));
+                au.Commit();
+            }
         }
 
         #endregion
@@ -1852,7 +1976,20 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                 new { pkey.PreventivoId, pkey.PostazioneId }, Tr(transaction), true).Select(o => (Oggetto)OggettoDaDynamic(o)).ToList();
         }
 
+        /// <summary>
+        /// The content of the object, uncompressed.
+        /// </summary>
         public byte[] getOggettoBytes(int oggettoId, DbTransaction transaction)
+        {
+            byte[] dati = getOggettoBytesRaw(oggettoId, transaction);
+            bool compresso = Connection.QueryFirstOrDefault<bool?>("select compresso from oggetti where oggetto_id = @oggettoId", new { oggettoId }, Tr(transaction)) ?? false;
+            return dati == null || !compresso ? dati : Decomprimi(dati);
+        }
+
+        /// <summary>
+        /// The blob as stored.
+        /// </summary>
+        private byte[] getOggettoBytesRaw(int oggettoId, DbTransaction transaction)
         {
             return Connection.QueryFirstOrDefault<byte[]>("select blob from oggetti where oggetto_id = @oggettoId", new { oggettoId }, Tr(transaction));
         }
@@ -1864,54 +2001,72 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
 
         public int OggettoAllega(PreventivoKey prevKey, Oggetto info, DbTransaction transaction, bool fromFile)
         {
-            return OggettoAllega(prevKey, info, transaction, fromFile, info.sFileNome);
+            return OggettoAllega(prevKey, info, transaction, fromFile, null);
         }
 
         /// <summary>
-        /// Attaches the object to the quote and returns its new id. From a file, its bytes are
-        /// read (and compressed when the object says so); otherwise the bytes of the object are
-        /// stored as they are. An object marked bCancella replaces the attachments of the same
-        /// name; a ".rit" marks the quote as drawn.
+        /// Attaches the object to the quote and returns its new id. From a file its bytes are read
+        /// (and compressed when the object says so), otherwise the bytes of the object are stored
+        /// as they are; the checksum is the MD5 of the content. An object marked bCancella
+        /// replaces the attachments of the same name.
         /// </summary>
         public int OggettoAllega(PreventivoKey prevKey, Oggetto info, DbTransaction transaction, bool fromFile, string pathFileCompleto)
         {
-            byte[] dati = info.bFileByte;
+            string nome = info.sFileNome;
+            byte[] contenuto = info.bFileByte;
+            byte[] hash = null;
             if (fromFile)
             {
-                dati = File.ReadAllBytes(pathFileCompleto);
+                string path = string.IsNullOrEmpty(pathFileCompleto) ? info.sFileNome : pathFileCompleto;
+                if (string.IsNullOrEmpty(pathFileCompleto))
+                {
+                    nome = Path.GetFileName(info.sFileNome);
+                }
+                contenuto = File.ReadAllBytes(path);
+                using (MD5 md5 = MD5.Create())
+                {
+                    hash = md5.ComputeHash(contenuto);
+                }
                 if (info.bFileCompresso)
                 {
-                    using (MemoryStream ms = new MemoryStream())
+                    contenuto = Comprimi(contenuto);
+                }
+            }
+            else if (contenuto != null && info.CheckSum == Guid.Empty)
+            {
+                try
+                {
+                    using (MD5 md5 = MD5.Create())
                     {
-                        using (System.IO.Compression.GZipStream gz = new System.IO.Compression.GZipStream(ms, System.IO.Compression.CompressionMode.Compress, true))
-                        {
-                            gz.Write(dati, 0, dati.Length);
-                        }
-                        dati = ms.ToArray();
+                        hash = md5.ComputeHash(info.bFileCompresso ? Decomprimi(contenuto) : contenuto);
                     }
+                }
+                catch (InvalidDataException)
+                {
+                    hash = null;
                 }
             }
 
+            int id;
             using (IxteriaDbAutoTransaction au = CreaTransaction(transaction))
             {
-                if (info.bCancella && !string.IsNullOrEmpty(info.sFileNome))
+                if (info.bCancella && !string.IsNullOrEmpty(nome))
                 {
-                    CancellaAllegatoNome(prevKey, info.sFileNome, au.Tran, null);
-                }
-                Guid checksum;
-                using (MD5 md5 = MD5.Create())
-                {
-                    checksum = new Guid(md5.ComputeHash(dati ?? new byte[0]));
+                    foreach (int vecchio in Connection.Query<int>("select oggetto_id from oggetti where preventivo_id = @PreventivoId and postazione_id = @PostazioneId and nome = @nome",
+                        new { prevKey.PreventivoId, prevKey.PostazioneId, nome }, Tr(au.Tran)).ToList())
+                    {
+                        OggettoCancella(vecchio, au.Tran);
+                    }
                 }
                 Connection.Execute(@"insert into oggetti (preventivo_id, postazione_id, tipo, nome, blob, compresso, anteprima, nome_invio, da_metron, descrizione, forza_invio, nascosto, checksum)
-                    values (@PreventivoId, @PostazioneId, @tipo, @nome, @dati, @compresso, @anteprima, @nome_invio, @da_metron, @descrizione, @forza_invio, @nascosto, @checksum)",
+                    values (@PreventivoId, @PostazioneId, @tipo, @nome, @blob, @compresso, @anteprima, @nome_invio, @da_metron, @descrizione, @forza_invio, @nascosto, @checksum)",
                     new
                     {
                         prevKey.PreventivoId,
                         prevKey.PostazioneId,
                         tipo = info.sFileTipo,
-                        nome = info.sFileNome == null ? null : Path.GetFileName(info.sFileNome),
-                        dati,
+                        nome,
+                        blob = contenuto ?? new byte[0],
                         compresso = info.bFileCompresso,
                         anteprima = info.bAnteprima,
                         nome_invio = info.sFileNomeInvio,
@@ -1919,17 +2074,35 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                         descrizione = info.sFileDescrizione,
                         forza_invio = info.iForzaInvio,
                         nascosto = info.bNascosto,
-                        checksum
+                        checksum = hash != null ? (Guid?)new Guid(hash) : (info.CheckSum == Guid.Empty ? (Guid?)null : info.CheckSum)
                     }, Tr(au.Tran));
-                int id = Convert.ToInt32(Connection.LastInsertRowId);
-                if (!string.IsNullOrEmpty(info.sFileNome) && info.sFileNome.EndsWith(".rit", StringComparison.InvariantCultureIgnoreCase))
-                {
-                    SetAllegatiGraficato(prevKey, true, au.Tran);
-                }
+                id = Convert.ToInt32(Connection.LastInsertRowId);
                 au.Commit();
-                info.iId = id;
-                info.CheckSum = checksum;
-                return id;
+            }
+            info.iId = id;
+            return id;
+        }
+
+        private static byte[] Comprimi(byte[] dati)
+        {
+            using (MemoryStream ms = new MemoryStream())
+            {
+                using (System.IO.Compression.GZipStream gz = new System.IO.Compression.GZipStream(ms, System.IO.Compression.CompressionMode.Compress, true))
+                {
+                    gz.Write(dati, 0, dati.Length);
+                }
+                return ms.ToArray();
+            }
+        }
+
+        private static byte[] Decomprimi(byte[] dati)
+        {
+            using (MemoryStream ms = new MemoryStream(dati))
+            using (System.IO.Compression.GZipStream gz = new System.IO.Compression.GZipStream(ms, System.IO.Compression.CompressionMode.Decompress))
+            using (MemoryStream outMs = new MemoryStream())
+            {
+                gz.CopyTo(outMs);
+                return outMs.ToArray();
             }
         }
 
@@ -2033,7 +2206,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
 
         public bool HaAllegatiTxe(string PreventivoId, string PostazioneId)
         {
-            return Connection.QueryFirstOrDefault<int>("select count(*) from oggetti where preventivo_id = @PreventivoId and postazione_id = @PostazioneId and lower(tipo) = 'txe'",
+            return Connection.QueryFirstOrDefault<int>("select count(*) from oggetti where preventivo_id = @PreventivoId and postazione_id = @PostazioneId and tipo like '%txe%'",
                 new { PreventivoId, PostazioneId }, Tr(null)) > 0;
         }
 
@@ -2049,11 +2222,23 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                 new { invia = Oggetto.Invia, prevKey.PreventivoId, prevKey.PostazioneId }, Tr(tran));
         }
 
+        /// <summary>
+        /// The MD5 of the content of the object, read through its blob stream; null when it does
+        /// not exist.
+        /// </summary>
         public byte[] CalcolaHashOggetto(int oggetto_id, DbTransaction tran)
         {
-            using (MD5 md5 = MD5.Create())
+            using (OggettoBlobStreamNew blob = new OggettoBlobStreamNew(this, oggetto_id, tran))
             {
-                return md5.ComputeHash(getOggettoBytes(oggetto_id, tran) ?? new byte[0]);
+                if (!blob.OggettoExists)
+                {
+                    return null;
+                }
+                using (Stream st = blob.OggettoCompresso ? (Stream)new System.IO.Compression.GZipStream(blob, System.IO.Compression.CompressionMode.Decompress, true) : blob)
+                using (MD5 md5 = MD5.Create())
+                {
+                    return md5.ComputeHash(st);
+                }
             }
         }
 
@@ -2092,7 +2277,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         /// </summary>
         public long ScriviBlob(int oggettoId, long streamOffset, byte[] buffer, int offset, int count, DbTransaction transaction)
         {
-            byte[] attuale = streamOffset == 0 ? new byte[0] : (getOggettoBytes(oggettoId, transaction) ?? new byte[0]);
+            byte[] attuale = streamOffset == 0 ? new byte[0] : (getOggettoBytesRaw(oggettoId, transaction) ?? new byte[0]);
             byte[] nuovo = new byte[streamOffset + count];
             Array.Copy(attuale, nuovo, Math.Min(attuale.LongLength, streamOffset));
             Array.Copy(buffer, offset, nuovo, streamOffset, count);
@@ -2133,12 +2318,12 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
 
         public void AllegatoNotaEsporta(string folderPathName, Guid idAllegatoNota)
         {
-            byte[] dati = Connection.QueryFirstOrDefault<byte[]>("select allegato from allegato_nota where id_allegato = @idAllegatoNota", new { idAllegatoNota }, Tr(null));
-            if (dati == null)
+            AllegatoNota allegato = loadAllegatoSingoloNota(idAllegatoNota, null);
+            if (allegato == null || allegato.DataBytes == null)
             {
-                throw new ArgumentException(TranslateManager.Traduci("Oggetto non trovato nel database."));
+                return;
             }
-            File.WriteAllBytes(folderPathName, dati);
+            File.WriteAllBytes(folderPathName, allegato.DataBytes);
         }
 
         #endregion
@@ -2270,8 +2455,14 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         /// </summary>
         public int SbloccaNote(PreventivoKey preventivo, DbTransaction transaction)
         {
-            return Connection.Execute("update note_chiarimento set stato_nota = 'I' where preventivo_id = @PreventivoId and postazione_id = @PostazioneId and stato_nota = 'B'",
-                new { preventivo.PreventivoId, preventivo.PostazioneId }, Tr(transaction));
+            return Connection.Execute("update note_chiarimento set stato_nota = @nuovo where preventivo_id = @PreventivoId and postazione_id = @PostazioneId and stato_nota = @vecchio",
+                new
+                {
+                    nuovo = NotaChiarimento.StatoNotaChiarimento_Inserita,
+                    preventivo.PreventivoId,
+                    preventivo.PostazioneId,
+                    vecchio = NotaChiarimento.StatoNotaChiarimento_In_Creazione
+                }, Tr(transaction));
         }
 
         private const string SelectAllegatoNoData = "select a.id_allegato Id, a.nome Nome, a.tipo Tipo, a.id_nota IdNota, a.azienda Azienda from allegato_nota a ";
@@ -2467,14 +2658,27 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         #region cloud
 
         /// <summary>
-        /// The customers changed here and not yet sent, each led by its cloud guid, the layout
-        /// SetSincronizzaOutClienti takes back.
+        /// A synchronisation that starts from the cloud tick stored in infodb.
+        /// </summary>
+        private SincronizzaCloud NuovaSincronizzazione()
+        {
+            SincronizzaCloud sinc = new SincronizzaCloud();
+            sinc.StatoCloud.Tick = Connection.QueryFirstOrDefault<int?>("select tick_count_cloud from infodb limit 1", null, Tr(null)) ?? 0;
+            return sinc;
+        }
+
+        /// <summary>
+        /// The customers changed here and not yet sent; a customer new to the cloud gets its
+        /// cloud guid first.
         /// </summary>
         public SincronizzaCloud GetSincronizzaInClienti()
         {
-            SincronizzaCloud sinc = new SincronizzaCloud();
-            sinc.ClientiModificati = new DataTable("clienti");
-            using (DbDataReader r = (DbDataReader)Connection.ExecuteReader("select guid_cloud guid, * from clienti where ifnull(cloud_updated, 0) = 0", null, Tr(null)))
+            SincronizzaCloud sinc = NuovaSincronizzazione();
+            foreach (int cliente_id in Connection.Query<int>("select cliente_id from clienti where guid_cloud is null", null, Tr(null)).ToList())
+            {
+                Connection.Execute("update clienti set guid_cloud = @guid where cliente_id = @cliente_id", new { guid = Guid.NewGuid(), cliente_id }, Tr(null));
+            }
+            using (DbDataReader r = (DbDataReader)Connection.ExecuteReader("select * from clienti where ifnull(cloud_updated, 0) = 0", null, Tr(null)))
             {
                 sinc.ClientiModificati.Load(r);
             }
@@ -2487,19 +2691,20 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         /// </summary>
         public SincronizzaCloud GetSincronizzaInPreventivi()
         {
-            SincronizzaCloud sinc = new SincronizzaCloud();
-            sinc.PreventiviModificati = new DataTable("preventivi");
-            using (DbDataReader r = (DbDataReader)Connection.ExecuteReader(@"select p.*, cli.guid_cloud, c.guid_cloud cartella_guid_cloud from preventivi p
-                    left join clienti cli on cli.cliente_id = p.cliente_id
-                    left join cartelle_preventivi cp on cp.preventivo_id = p.preventivo_id and cp.postazione_id = p.postazione_id
-                    left join cartelle c on c.cartella_id = cp.cartella_id
-                where ifnull(p.cloud_updated, 0) = 0", null, Tr(null)))
+            SincronizzaCloud sinc = NuovaSincronizzazione();
+            const string modificati = @" from preventivi p
+                    join clienti cl on cl.cliente_id = p.cliente_id
+                    join cartelle_preventivi cp on cp.preventivo_id = p.preventivo_id and cp.postazione_id = p.postazione_id
+                    join cartelle ca on ca.cartella_id = cp.cartella_id
+                where ifnull(p.cloud_updated, 0) = 0 ";
+            using (DbDataReader r = (DbDataReader)Connection.ExecuteReader("select p.*, cl.guid_cloud, ca.guid_cloud cartella_guid_cloud" + modificati, null, Tr(null)))
             {
                 sinc.PreventiviModificati.Load(r);
             }
-            sinc.Oggetti = Connection.Query<OggettoCloud>(@"select o.preventivo_id, o.postazione_id, o.oggetto_id_server, o.oggetto_id oggetto_id_client, o.tipo, o.nome, o.compresso,
-                    o.anteprima, o.nome_invio, o.da_metron dametron, o.descrizione, o.forza_invio, o.nascosto, o.checksum
-                from oggetti o join preventivi p on p.preventivo_id = o.preventivo_id and p.postazione_id = o.postazione_id where ifnull(p.cloud_updated, 0) = 0",
+            sinc.Oggetti = Connection.Query<OggettoCloud>(@"select o.preventivo_id, o.postazione_id, o.tipo, o.nome, ifnull(o.compresso, 0) compresso, ifnull(o.anteprima, 0) anteprima,
+                    o.nome_invio, ifnull(o.da_metron, 0) dametron, o.descrizione, ifnull(o.forza_invio, 0) forza_invio, ifnull(o.nascosto, 0) nascosto, o.checksum,
+                    o.oggetto_id oggetto_id_client, o.oggetto_id_server
+                from oggetti o where exists (select 1 " + modificati + " and p.preventivo_id = o.preventivo_id and p.postazione_id = o.postazione_id)",
                 null, Tr(null)).ToList();
             return sinc;
         }
