@@ -2,19 +2,17 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
-using RallaTec.TGeo.DataLibrary.DataAccess.dsPreventiviTableAdaptersSQLite;
+using static RallaTec.TGeo.DataLibrary.DataAccess.dsPreventiviTableAdaptersSQLite;
 using System.Data.Common;
 using RallaTec.TGeo.DataLibrary.Data;
 using System.IO;
-using RallaTec.TGeo.DataLibrary.Utils.Log;
 using System.Windows.Forms;
 using System.Text;
-using RallaTec.TGeo.DataLibrary.Utils.Backup;
-using RallaTec.TGeo.DataLibrary.Utils.HTTPWebReplicationServices;
 using Newtonsoft.Json;
 using RallaTec.TGeo.Objects;
 using Objects = RallaTec.TGeo.Objects;
 using RallaTec.TGeo.DataLibrary.Utils;
+using RallaTec.TGeo.DataLibrary.Managers;
 using System.Linq;
 using System.Net.Http;
 using System.Net.Http.Headers;
@@ -75,6 +73,10 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
             this.DsPreventivi = _DsPreventivi;
             this.ConnectionString = connectionString;
             this.Connection = new SQLiteConnection(connectionString);
+            // The key columns are INTEGER for SQLite, which its provider reads as Int64; the
+            // program's classes hold them as int.
+            this.Connection.Flags |= SQLiteConnectionFlags.UseConnectionTypes;
+            this.Connection.AddTypeMapping("INTEGER", DbType.Int32, false);
             this.TblAdapterAllegatoNota = new allegato_notaTableAdapterSQLite();
             this.TblAdapterAuxData = new tab_auxTableAdapterSQLite();
             this.TblAdapterBlocchi = new blocchiTableAdapterSQLite();
