@@ -6,13 +6,12 @@ using System.Drawing;
 using System.Linq;
 using System.Timers;
 using System.Windows.Forms;
-using RallaTec.TGeo.DataLibrary.Configuration;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
 using RallaTec.TGeo.Objects;
 using JaldaTor.TGeO.GUI.Error;
 using JaldaTor.TGeO.GUI.GrigliaPreventivi;
 using JaldaTor.TGeO.GUI.Properties;
-using JaldaTor.TGeO.GUI.Utils;
+using JaldaTor.TGeO.GUI.RicercaAvanzata;
 
 namespace JaldaTor.TGeO.GUI.GrigliaPreventivi
 {
