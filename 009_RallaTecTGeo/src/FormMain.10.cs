@@ -9,40 +9,25 @@ namespace RallaTec.TGeo
     using System.Net.Http;
     using System.Windows.Forms;
 
-    using RallaTec.TGeo.Controls;
-    using RallaTec.TGeo.Controls.Calendario;
     using RallaTec.TGeo.DataLibrary;
     using RallaTec.TGeo.DataLibrary.Cloud;
     using RallaTec.TGeo.DataLibrary.Utils;
     using RallaTec.TGeo.DataLibrary.Utils.Translate;
-    using RallaTec.TGeo.Extensions;
     using RallaTec.TGeo.Forms;
-    using RallaTec.TGeo.Forms.Assortimento;
     using RallaTec.TGeo.Helpers;
-    using RallaTec.TGeo.Helpers.Acus;
     using RallaTec.TGeo.Helpers.Metron;
     using RallaTec.TGeo.Objects;
-    using RallaTec.TGeo.Objects.Acus.Implementations;
     using RallaTec.TGeo.Properties;
     using JaldaTor.TGeO.GUI.Error;
     using JaldaTor.TGeO.GUI.Preview;
     using JaldaTor.TGeO.GUI.Properties;
     using JaldaTor.TGeo.NetClient;
-    using JaldaTor.TGeO.Reports;
-    using JaldaTor.TGeO.Reports.PresetieRitagli;
-    using JaldaTor.TGeo.Righe.Plugin;
-    using JaldaTor.TGeo.GUI;
 
     using static RallaTec.TGeo.Helpers.Metron.AmbienteExtension;
 
     using Font = System.Drawing.Font;
-    using TWICConcordanceReportsBaseControl = JaldaTor.TGeO.GUI.Reports.TWICConcordanceReportsBaseControl;
-    using Azure.Storage.Blobs.Models;
     using System.Windows.Forms.VisualStyles;
-    using JaldaTor.TGeO.GUI.Reports;
     using JaldaTor.TGeo.Righe;
-    using JaldaTor.TGeo.NetClient.Exceptions;
-    using RallaTec.TGeo.Objects.Acus;
     
     #endregion
 

@@ -3,20 +3,11 @@ using System.Linq;
 using System.Windows.Forms;
 using RallaTec.TGeo.DataLibrary.Data;
 using RallaTec.TGeo.DataLibrary.Utils;
-using RallaTec.TGeo.DataLibrary.Utils.Interfaces;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
 using RallaTec.TGeo.EasyStore;
-using RallaTec.TGeo.EasyStore.Interfaces;
-using RallaTec.TGeo.EfaLibrary;
-using RallaTec.TGeo.EfaLibrary.Interfaces;
-using RallaTec.TGeo.GUI.EasyStore;
-using RallaTec.TGeo.GUI.Email;
-using RallaTec.TGeo.GUI.Metron.Licenza;
-using RallaTec.TGeo.GUI.RighePreventivo;
 using RallaTec.TGeo.Helpers;
 using RallaTec.TGeo.Helpers.Metron;
 using RallaTec.TGeo.Objects;
-using RallaTec.TGeo.Objects.Utils;
 using RallaTec.TGeo.Properties;
 using JaldaTor.TGeO.GUI.Error;
 
@@ -458,20 +449,5 @@ namespace RallaTec.TGeo
 
             return valide;
         }
-
-        #region designer
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing &&
-                components != null)
-            {
-                components.Dispose();
-            }
-
-            base.Dispose(disposing);
-        }
-
-        #endregion
     }
 }

@@ -5,7 +5,6 @@ using System.Diagnostics;
 using System.ComponentModel;
 using System.Windows.Forms.VisualStyles;
 
-using RallaTec.TGeo.TGeoService;
 using RallaTec.TGeo.DataLibrary;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
 using RallaTec.TGeo.Forms;
@@ -13,15 +12,11 @@ using RallaTec.TGeo.Objects;
 using RallaTec.TGeo.Helpers;
 using RallaTec.TGeo.Helpers.Metron;
 using RallaTec.TGeo.DataLibrary.Utils;
-using RallaTec.TGeo.Manager;
 
-using JaldaTor.TGeO.Reports;
 using JaldaTor.TGeO.GUI;
 
 using ConfigurationLib;
-using RallaTec.TGeo.DataLibrary.grpc;
 using RallaTec.TGeo;
-using JaldaTor.TGeO.GUI.Controls;
 using System.Threading;
 
 

@@ -1,9 +1,6 @@
 using BrightIdeasSoftware;
-using Google.Protobuf.Collections;
-using Grpc.Core;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using NLog;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -16,21 +13,13 @@ using System.Windows.Forms;
 using RallaTec.TGeo.DataLibrary;
 using RallaTec.TGeo.DataLibrary.DataAccess;
 using RallaTec.TGeo.Helpers;
-using RallaTec.TGeo.Helpers.GrpcExtensions;
 using RallaTec.TGeo.Helpers.Metron;
-using RallaTec.TGeo.Helpers.Settings;
-using RallaTec.TGeo.Helpers.Utils;
 using RallaTec.TGeo.Objects;
 using RallaTec.TGeo.Print;
 using JaldaTor.TGeO.GUI.Error;
-using JaldaTor.TGeO.GUI.Export;
 using JaldaTor.TGeO.GUI.GrigliaPreventivi;
 using JaldaTor.TGeO.GUI.Note;
 using JaldaTor.TGeo.NetClient;
-using JaldaTor.TGeo.Reports;
-using ApiFileAllegati = RallaTec.TGeo.Helpers.Grpc.V2.ApiFileAllegati;
-using ApiOggetti = RallaTec.TGeo.Helpers.Grpc.V2.ApiOggetti;
-using SettingManager = RallaTec.TGeo.Helpers.Settings.SettingManager;
 using TranslateManager = RallaTec.TGeo.DataLibrary.Utils.Translate.TranslateManager;
 
 namespace RallaTec.TGeo
