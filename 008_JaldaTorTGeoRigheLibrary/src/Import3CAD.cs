@@ -5,10 +5,8 @@ using System.Linq;
 using System.Xml.Linq;
 using Newtonsoft.Json;
 using RallaTec.TGeo.DataLibrary;
-using RallaTec.TGeo.DataLibrary.Classes.Configuration;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
 using RallaTec.TGeo.Objects;
-using RallaTec.TGeo.Objects.Accessori;
 using JaldaTor.TGeo.Righe.Data;
 
 namespace JaldaTor.TGeo.Righe.Library

@@ -63,7 +63,7 @@ namespace JaldaTor.TGeo.Righe.Library
 
                 }
 
-                using (PreventiviStatisticheTable prevstatTable = new PreventiviStatisticheTable(typeof(PreventiviStatisticheTable), con.ConnectionString, ord.prev_id.ToString(), ord.post_id.ToString(), Convert.ToInt32(ord.prog)))
+                using (PreventiviStatisticheTable prevstatTable = new PreventiviStatisticheTable(con.ConnectionString, ord.prev_id.ToString(), ord.post_id.ToString(), Convert.ToInt32(ord.prog)))
                 {
 
                     // Stored statistic rows follow the fixed flags in ord.extra, so a stored code
@@ -82,9 +82,9 @@ namespace JaldaTor.TGeo.Righe.Library
                     
                 }
 
-                using (AllestimentiTable allTable = new AllestimentiTable(typeof(AllestimentiTable), con.ConnectionString, ord.prev_id.ToString(), ord.post_id.ToString()))
+                using (AllestimentiTable allTable = new AllestimentiTable(con.ConnectionString, ord.prev_id.ToString(), ord.post_id.ToString()))
                 {
-                    using (AllestimentoVariantiTable varTable = new AllestimentoVariantiTable(typeof(AllestimentoVariantiTable), con.ConnectionString, ord.prev_id.ToString(), ord.post_id.ToString()))
+                    using (AllestimentoVariantiTable varTable = new AllestimentoVariantiTable(con.ConnectionString, ord.prev_id.ToString(), ord.post_id.ToString()))
                     {
 
 
@@ -122,9 +122,9 @@ namespace JaldaTor.TGeo.Righe.Library
     // MAP RIGHE
 
 
-                using (RigheTable righeTable = new RigheTable(typeof(RigheTable), con.ConnectionString, ord.prev_id.ToString(), ord.post_id.ToString()))
+                using (RigheTable righeTable = new RigheTable(con.ConnectionString, ord.prev_id.ToString(), ord.post_id.ToString()))
                 {
-                    using (VariantiRigaTable varRigaTable = new VariantiRigaTable(typeof(VariantiRigaTable), con.ConnectionString, ord.prev_id.ToString(), ord.post_id.ToString()))
+                    using (VariantiRigaTable varRigaTable = new VariantiRigaTable(con.ConnectionString, ord.prev_id.ToString(), ord.post_id.ToString()))
                     {
 
                         // Only rows with fg_tipo equal to 1 are exported as main rows; r_idp keeps

@@ -10,6 +10,8 @@ using System.Collections.Generic;
 using System.Security.Cryptography;
 using ICSharpCode.SharpZipLib.Core;
 using System.IO;
+using System.Diagnostics;
+using System.Net.Http;
 using RallaTec.TGeo.Objects;
 using JaldaTor.TGeo.Righe.Data;
 using RallaTec.TGeo.DataLibrary;
@@ -88,6 +90,49 @@ namespace JaldaTor.TGeo.Righe.Library
                         }
                     }
                 }
+            }
+        }
+
+        /// <summary>
+        /// Posts the message to the statistics API: its JSON text, zipped and in base64, as a JSON
+        /// string. True when the service answers with a success status.
+        /// </summary>
+        private bool statSend(dynamic obj, string api, bool unicode = true)
+        {
+            dynamic res;
+            return statSend(obj, api, out res, unicode);
+        }
+
+        /// <summary>
+        /// As above; res holds the service's answer (such as the list prev_ok of the quotes it
+        /// took), or null when there is no readable answer, for example with the service down.
+        /// </summary>
+        private bool statSend(dynamic obj, string api, out dynamic res, bool unicode = true)
+        {
+            res = null;
+            try
+            {
+                string json = JsonConvert.SerializeObject(obj);
+                using (var client = new HttpClient())
+                using (var content = new StringContent(JsonConvert.SerializeObject(zip(json, unicode)), Encoding.UTF8, "application/json"))
+                using (HttpResponseMessage risposta = client.PostAsync(api, content).Result)
+                {
+                    string testo = risposta.Content.ReadAsStringAsync().Result;
+                    try
+                    {
+                        res = JsonConvert.DeserializeObject<ExpandoObject>(testo);
+                    }
+                    catch (Exception)
+                    {
+                        res = null;
+                    }
+                    return risposta.IsSuccessStatusCode;
+                }
+            }
+            catch (Exception ex)
+            {
+                Trace.TraceError(ex.ToString());
+                return false;
             }
         }
 

@@ -180,6 +180,51 @@ namespace JaldaTor.TGeo.Library
         }
 
         /// <summary>
+        /// Comma-separated names of the extra fields that the quote-lines form shows; empty when
+        /// the setting is missing.
+        /// </summary>
+        public string CampiExtraEtichetteProva
+        {
+            get
+            {
+                try
+                {
+                    SettingElement element = applicationSettingsSection.Settings.Get("CampiExtraEtichetteProva");
+                    if (element == null)
+                        return "";
+                    return element.Value.ValueXml.LastChild.InnerText;
+                }
+                catch { return ""; }
+            }
+        }
+
+        public int WidthDefCampiExtraPrev
+        {
+            get { return getInt("WidthDefCampiExtraPrev"); }
+        }
+
+        public int FixedWidthCCopertina
+        {
+            get { return getInt("FixedWidthCCopertina"); }
+        }
+
+        /// <summary>
+        /// A missing or unreadable value gives 0.
+        /// </summary>
+        int getInt(string key)
+        {
+            try
+            {
+                int value;
+                SettingElement element = applicationSettingsSection.Settings.Get(key);
+                if (element != null && int.TryParse(element.Value.ValueXml.LastChild.InnerText, out value))
+                    return value;
+            }
+            catch { }
+            return 0;
+        }
+
+        /// <summary>
         /// Returns empty for both an absent key and an empty value, so callers cannot tell them
         /// apart.
         /// </summary>
