@@ -24,20 +24,10 @@ namespace JaldaTor.TGeo.Righe.Library
         /// </summary>
         public static decimal ToDecimal(object valore, decimal def)
         {
-            if (valore == null || valore == DBNull.Value)
-                return def;
-            if (valore is IConvertible && !(valore is string))
-            {
-                try
-                {
-                    return Convert.ToDecimal(valore, CultureInfo.CurrentCulture);
-                }
-                catch
-                {
-                    return def;
-                }
-            }
-            string testo = valore.ToString();
+            if (valore is decimal)
+                return (decimal)valore;
+            // null and DBNull give "".
+            string testo = Convert.ToString(valore);
             if (string.IsNullOrEmpty(testo))
                 return def;
             string sep = NumberFormatInfo.CurrentInfo.NumberDecimalSeparator;
