@@ -107,9 +107,8 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                 }
                 else
                 {
-                    // The value is unboxed straight to int, with no conversion step. This only
-                    // succeeds when the boxed value is exactly an Int32.
-                    return new global::System.Nullable<int>(((int)(returnValue)));
+                    // SQLite gives COUNT(*) as Int64, so the value is converted to int.
+                    return new global::System.Nullable<int>(global::System.Convert.ToInt32(returnValue));
                 }
             }
 
