@@ -311,6 +311,20 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                 c += Connection.Execute(@"UPDATE cartelle_preventivi SET cartella_id = 3 WHERE cartella_id = 4
                     AND preventivo_id IN (SELECT preventivo_id FROM preventivi WHERE stato = 'Inviato' AND data_invio IS NOT NULL)", null, tran);
 
+                // customers that a refresh left without a replica version get one
+                List<int> lista = Connection.Query<int>("select cliente_id from clienti where update_tick is null", null, tran).ToList();
+                if (lista.Count > 0)
+                {
+                    using (ReplicationManager cReplic = new ReplicationManager(this))
+                    using (new TransactAdapter(cReplic, tran))
+                    {
+                        foreach (int clienteid in lista)
+                        {
+                            cReplic.ClienteInserted(clienteid);
+                        }
+                    }
+                }
+
                 transact.Commit();
             }
             return c;
