@@ -1663,11 +1663,11 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
 
         public void saveCollezioniCliente(Cliente cli, SerializableDictionary<string, string> codiciCollezioni, DbTransaction transaction)
         {
-            Connection.Execute("delete from clienti_collezioni where cliente_id = @iId", new { cli.iId }, Tr(transaction));
             if (codiciCollezioni == null)
             {
                 return;
             }
+            Connection.Execute("delete from clienti_collezioni where cliente_id = @iId", new { cli.iId }, Tr(transaction));
             foreach (KeyValuePair<string, string> c in codiciCollezioni)
             {
                 Connection.Execute("insert into clienti_collezioni (cliente_id, codice_collezione, nota) values (@iId, @Key, @Value)", new { cli.iId, c.Key, c.Value }, Tr(transaction));
@@ -1683,11 +1683,11 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
 
         public void saveIndirizzi(Cliente cli, List<Indirizzo> indirizzi, DbTransaction transaction)
         {
-            Connection.Execute("delete from indirizzi where cliente_id = @iId", new { cli.iId }, Tr(transaction));
             if (indirizzi == null)
             {
                 return;
             }
+            Connection.Execute("delete from indirizzi where cliente_id = @iId", new { cli.iId }, Tr(transaction));
             foreach (Indirizzo i in indirizzi)
             {
                 Connection.Execute(@"insert into indirizzi (cliente_id, indirizzo_codice, indirizzo_via, indirizzo_civico, indirizzo_cap, indirizzo_citta, indirizzo_provincia,
@@ -1717,12 +1717,12 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
 
         public void savePuntiVendita(Cliente cli, List<PuntoVendita> puntiVendita, DbTransaction transaction)
         {
-            Connection.Execute("delete from punto_vendita_indirizzo where cliente_id = @iId", new { cli.iId }, Tr(transaction));
-            Connection.Execute("delete from punto_vendita where cliente_id = @iId", new { cli.iId }, Tr(transaction));
             if (puntiVendita == null)
             {
                 return;
             }
+            Connection.Execute("delete from punto_vendita_indirizzo where cliente_id = @iId", new { cli.iId }, Tr(transaction));
+            Connection.Execute("delete from punto_vendita where cliente_id = @iId", new { cli.iId }, Tr(transaction));
             foreach (PuntoVendita pv in puntiVendita)
             {
                 Indirizzo i = pv.DatiPuntiVendita;
@@ -1792,59 +1792,57 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         }
 
         /// <summary>
-        /// Inserts the customer alone and returns its new id.
+        /// Inserts the customer with its environment settings and returns its new id.
         /// </summary>
         public int InsertClienteSimple(Cliente cliente, DbTransaction transaction)
         {
-            dynamic p;
-            string query = DBConversion.GetInsertQueryFromClasse("clienti", cliente, out p);
-            Connection.Execute(query, (object)p, Tr(transaction));
-            cliente.iId = Convert.ToInt32(Connection.LastInsertRowId);
-            return cliente.iId;
+            using (IxteriaDbAutoTransaction au = CreaTransaction(transaction))
+            {
+                int id = CreaNuovoCliente(cliente);
+                au.Commit();
+                return id;
+            }
         }
 
         /// <summary>
         /// Inserts the customer with its collections, addresses, points of sale and settings;
-        /// the customers of the data set are read again unless noRefresh.
+        /// the customers of the data set are read again unless noRefresh. A list the customer
+        /// does not carry (null) is left as it is.
         /// </summary>
         public int InsertClienteDetailed(Cliente cliente, DbTransaction transaction, bool noRefresh)
         {
+            int id;
             using (IxteriaDbAutoTransaction au = CreaTransaction(transaction))
             {
-                InsertClienteSimple(cliente, au.Tran);
+                id = CreaNuovoCliente(cliente);
                 saveCollezioniCliente(cliente, cliente.Collezioni, au.Tran);
                 saveIndirizzi(cliente, cliente.Indirizzi, au.Tran);
                 savePuntiVendita(cliente, cliente.PuntiVendita, au.Tran);
+                if (!noRefresh)
+                {
+                    RefreshClienti(au.Tran);
+                    RefreshClientiCollezioni(au.Tran);
+                }
                 au.Commit();
             }
-            SalvaSettingAmbiente(cliente);
-            if (!noRefresh)
-            {
-                RefreshClienti(transaction);
-            }
-            return cliente.iId;
+            return id;
         }
 
         public bool UpdateCliente(Cliente cliente, int clienteId, DbTransaction transact, bool noRefresh)
         {
-            cliente.iId = clienteId;
             using (IxteriaDbAutoTransaction au = CreaTransaction(transact))
             {
-                dynamic p;
-                string query = DBConversion.GetUpdateQueryFromClasse("clienti", cliente, out p);
-                if (Connection.Execute(query, (object)p, Tr(au.Tran)) == 0)
-                {
-                    return false;
-                }
+                cliente.iId = clienteId;
+                ModificaCliente(cliente);
                 saveCollezioniCliente(cliente, cliente.Collezioni, au.Tran);
                 saveIndirizzi(cliente, cliente.Indirizzi, au.Tran);
                 savePuntiVendita(cliente, cliente.PuntiVendita, au.Tran);
+                if (!noRefresh)
+                {
+                    RefreshClienti(au.Tran);
+                    RefreshClientiCollezioni(au.Tran);
+                }
                 au.Commit();
-            }
-            SalvaSettingAmbiente(cliente);
-            if (!noRefresh)
-            {
-                RefreshClienti(transact);
             }
             return true;
         }
