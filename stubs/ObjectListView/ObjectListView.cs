@@ -65,7 +65,7 @@ namespace BrightIdeasSoftware
         public event EventHandler<ToolTipShowingEventArgs> CellToolTipShowing;
         public event ColumnRightClickEventHandler ColumnRightClick;
         public event EventHandler SelectionChanged;
-        public event ScrollEventHandler Scroll;
+        public event EventHandler<ScrollEventArgs> Scroll;
 
         #endregion
 

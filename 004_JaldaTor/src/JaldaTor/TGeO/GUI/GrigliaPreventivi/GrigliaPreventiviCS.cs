@@ -318,27 +318,22 @@ namespace JaldaTor.TGeO.GUI.GrigliaPreventivi
         }
 
         /// <summary>
-        /// Returns true when the folder is special and its summary tab has been selected; both the
-        /// quotes-to-send and quotes-due-today folders share the schedule tab.
+        /// Returns true when the folder is special and its summary tab has been selected.
         /// </summary>
         private bool SelezionaTabSpeciale(CartelleSpeciali cartellaSpeciale)
         {
             switch (cartellaSpeciale)
             {
-                case CartelleSpeciali.PRE_DA_INVIARE:
-                case CartelleSpeciali.PRE_DA_CONSEGNARE:
+                case CartelleSpeciali.ScandeziarioInvio:
                     wizardPages1.SelectedTab = tabPageScadenziario;
                     return true;
-                case CartelleSpeciali.PRE_DA_RICHIAMARE_OGGI:
+                case CartelleSpeciali.ClientiDaRichiamare:
                     wizardPages1.SelectedTab = tabPageClientiRichiamare;
                     return true;
-                case CartelleSpeciali.PRE_CON_NOTE_APERTE:
+                case CartelleSpeciali.PreventiviNoteAperte:
                     wizardPages1.SelectedTab = tabPageNoteAperte;
                     return true;
-                case CartelleSpeciali.PRE_IN_SCADENZA_OGGI:
-                    wizardPages1.SelectedTab = tabPageScadenziario;
-                    return true;
-                case CartelleSpeciali.PRE_RIASSUNTI:
+                case CartelleSpeciali.Statistiche:
                     wizardPages1.SelectedTab = tabPageStatistiche;
                     return true;
                 default:
@@ -366,7 +361,7 @@ namespace JaldaTor.TGeO.GUI.GrigliaPreventivi
                 var cartella = _library.TGeoDA.GetCartella(cartella_id);
                 // The outer page is chosen first; a special folder shows the summaries page and
                 // the inner page is then picked by SelezionaTabSpeciale.
-                wizardPages2.SelectedTab = cartella.TipoCartellaSpeciale == CartelleSpeciali.NESSUNA ? tabPageGrigliaPrev : tabPageRiassunti;
+                wizardPages2.SelectedTab = cartella.TipoCartellaSpeciale == CartelleSpeciali.NonDefinita ? tabPageGrigliaPrev : tabPageRiassunti;
 
                 if (SelezionaTabSpeciale(cartella.TipoCartellaSpeciale))
                 {

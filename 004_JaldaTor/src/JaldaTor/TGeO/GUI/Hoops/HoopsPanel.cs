@@ -655,11 +655,11 @@ namespace JaldaTor.TGeO.GUI.Hoops
 
             bool ret = false;
             string debFile = string.Empty;
-            // Crash guard. While the provider state is still SCONOSCIUTO, a marker file is written
+            // Crash guard. While the provider state is still IGNOTO, a marker file is written
             // before the load and deleted only after a successful one. If the marker is still
             // there on the next call, the previous load never got that far, so the provider is
             // switched to NONATTIVO and every later call returns false at the check above.
-            if (provider.m_StatoProvider == HoopsProvider.StatoProvider.SCONOSCIUTO)
+            if (provider.m_StatoProvider == HoopsProvider.StatoProvider.IGNOTO)
             {
                 debFile = GetNomeFileDebug();
                 if (File.Exists(debFile))
