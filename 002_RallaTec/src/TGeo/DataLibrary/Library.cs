@@ -165,16 +165,13 @@ namespace RallaTec.TGeo.DataLibrary
             using (IxteriaDbAutoTransaction tran = CreaTransaction(transaction))
             {
                 if (_tgeoDA.IsPreventivoExists(preventivo.Key))
-                {
                     _tgeoDA.UpdatePreventivo(preventivo, tran.Tran);
-                    if (cartellaId > 0)
-                        _tgeoDA.UpdateCartellaPreventivo(cartellaId, preventivo.sId, preventivo.sPostazioneId);
-                }
                 else
-                {
-                    if (cartellaId > 0)
-                        preventivo.Cartella_id = cartellaId;
                     _tgeoDA.InsertPreventivo(preventivo, tran.Tran);
+                if (cartellaId > 0)
+                {
+                    _tgeoDA.UpdateCartellaPreventivo(cartellaId, preventivo.sId, preventivo.sPostazioneId);
+                    preventivo.Cartella_id = cartellaId;
                 }
                 tran.Commit();
             }

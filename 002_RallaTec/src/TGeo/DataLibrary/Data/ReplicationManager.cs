@@ -357,6 +357,7 @@ namespace RallaTec.TGeo.DataLibrary.Data
                 preventivo.iClienteId = idCliente;
                 preventivo.Cartella_id = sorgente.CartellaRoot(sorgente.GetCartellaFromPreventivo(chiave));
                 dest.InsertPreventivo(preventivo, tran.Tran);
+                dest.UpdateCartellaPreventivo(preventivo.Cartella_id, chiave.PreventivoId, chiave.PostazioneId);
                 foreach (Oggetto oggetto in sorgente.GetOggetti(chiave, true))
                 {
                     if (escludiAllegatiGrossi && oggetto.bFileByte != null && oggetto.bFileByte.LongLength > DimensioneAllegatoGrosso)

@@ -1,0 +1,168 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using RallaTec.TGeo.DataLibrary;
+using RallaTec.TGeo.DataLibrary.Data;
+using RallaTec.TGeo.Objects;
+using Xunit;
+
+namespace RallaTec.Tests
+{
+    /// <summary>
+    /// Library's own jobs, on SQLite files as the program opens them.
+    /// </summary>
+    public class LibraryTests : IDisposable
+    {
+        private readonly List<string> _files = new List<string>();
+
+        public void Dispose()
+        {
+            foreach (string f in _files)
+            {
+                try { File.Delete(f); } catch { }
+            }
+        }
+
+        private Library NuovaLibrary()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "tgeo_lib_" + Guid.NewGuid().ToString("N") + ".sqlite");
+            _files.Add(file);
+            string cs = "Data Source=" + file + ";Version=3";
+            using (Database db = new Database(cs))
+            {
+                db.CreateBaseDatabase(true);
+            }
+            return new Library(cs);
+        }
+
+        private static Preventivo NuovoPreventivo(Library lib, string id, string ragioneSociale)
+        {
+            int cliente = lib.TGeoDA.InsertClienteDetailed(new Cliente { sRagioneSociale = ragioneSociale, sCodiceCliente = "C-" + ragioneSociale }, null, true);
+            return new Preventivo { sId = id, sPostazioneId = "P1", iClienteId = cliente, sStato = "Inserito", sRiferimento = "rif " + id, dDataInserimento = DateTime.Now };
+        }
+
+        [Fact]
+        public void SalvaPreventivoSuDB_InsertsThenUpdates_InTheFolderGiven()
+        {
+            using (Library lib = NuovaLibrary())
+            {
+                Assert.Equal(DatabaseType.SQLite, lib.DBType);
+                Preventivo p = NuovoPreventivo(lib, "A1", "Rossi");
+                lib.SalvaPreventivoSuDB(p, 3);
+                Assert.Equal(3, lib.TGeoDA.GetCartellaFromPreventivo(p.Key));
+
+                p.sStato = "Consegnato";
+                lib.SalvaPreventivoSuDB(p);
+                Assert.Equal("Consegnato", lib.loadPreventivo(p.Key).sStato);
+                Assert.Equal(3, lib.TGeoDA.GetCartellaFromPreventivo(p.Key));
+            }
+        }
+
+        [Fact]
+        public void SaveDat_IsReadBackByLoadDat_AndReplacesTheOneBefore()
+        {
+            using (Library lib = NuovaLibrary())
+            {
+                Preventivo p = NuovoPreventivo(lib, "A2", "Bianchi");
+                lib.SalvaPreventivoSuDB(p);
+                Assert.Null(lib.TGeoDA.LoadDat(p.Key));
+
+                PreventivoData dati = new PreventivoData { LeadTimeConfiguration = new ConfigurationLib.ConfigState { CodiceArticolo = "ART1" } };
+                lib.SaveDat(dati, p.Key, null);
+                dati.LeadTimeConfiguration.CodiceArticolo = "ART2";
+                lib.SaveDat(dati, p.Key, null);
+
+                Assert.Equal("ART2", lib.TGeoDA.LoadDat(p.Key).LeadTimeConfiguration.CodiceArticolo);
+                Assert.Single(lib.TGeoDA.GetOggetti(p.Key, false, Library.TipoOggettoDat));
+            }
+        }
+
+        [Fact]
+        public void ReplicationManager_GivesEachChangeTheNextTickOfTheDatabase()
+        {
+            using (Library lib = NuovaLibrary())
+            {
+                Preventivo p = NuovoPreventivo(lib, "A3", "Verdi");
+                lib.SalvaPreventivoSuDB(p);
+                using (ReplicationManager rm = lib.CreaReplicationManager())
+                {
+                    Guid db = rm.getDatasourceId();
+                    int t0 = rm.getTick();
+                    rm.PreventivoInserted(p.Key);
+                    rm.PreventivoUpdated(p.Key);
+
+                    PreventivoVersion v = rm.getPrevVersion(p.Key);
+                    Assert.Equal(new ReplicaVersion(db, t0 + 1), v.CreationVersion);
+                    Assert.Equal(new ReplicaVersion(db, t0 + 2), v.UpdateVersion);
+                    Assert.Equal(new ReplicaVersion(db, t0 + 1), rm.getCreationTick(p.Key));
+                    Assert.Equal(t0 + 2, rm.getTick());
+                    Assert.Contains(new ReplicaVersion(db, t0 + 2), rm.getKnowledge());
+                    Assert.Null(rm.getPrevVersion(new PreventivoKey("X", "P1")));
+                }
+            }
+        }
+
+        [Fact]
+        public void UploadChanges_CopiesCustomersQuotesAndAttachments_AndKeepsTheQuotesAlreadyThere()
+        {
+            string dest;
+            using (Library destinazione = NuovaLibrary())
+            {
+                dest = destinazione.ConnectionString;
+            }
+            using (Library lib = NuovaLibrary())
+            {
+                Preventivo p = NuovoPreventivo(lib, "A4", "Neri");
+                lib.SalvaPreventivoSuDB(p, 3);
+                lib.TGeoDA.OggettoAllega(p.Key, new Oggetto { sPreventivoId = p.sId, sPostazioneId = p.sPostazioneId, sFileNome = "disegno.rit", sFileTipo = "rit", bFileByte = new byte[] { 1, 2, 3 } });
+
+                int clientiReplicati = 0, preventiviReplicati = 0;
+                using (ReplicationManager rm = lib.CreaReplicationManager())
+                {
+                    rm.ClienteReplicated += (s, e) => clientiReplicati++;
+                    rm.PreventiviReplicated += (s, e) => preventiviReplicati++;
+                    rm.UploadChanges(dest, false, false);
+                    Assert.Equal("", rm.GetMessaggi());
+                    rm.UploadChanges(dest, false, false);
+                    Assert.Contains("A4", rm.GetMessaggi());
+                }
+                Assert.Equal(2, clientiReplicati);
+                Assert.Equal(2, preventiviReplicati);
+            }
+            using (Library destinazione = new Library(dest))
+            {
+                PreventivoKey key = new PreventivoKey("A4", "P1");
+                Preventivo copia = destinazione.loadPreventivo(key);
+                Assert.Equal("rif A4", copia.sRiferimento);
+                Assert.Equal("Neri", destinazione.TGeoDA.GetClientePerId(copia.iClienteId).sRagioneSociale);
+                Assert.Single(destinazione.TGeoDA.GetClienti());
+                Assert.Equal(3, destinazione.TGeoDA.GetCartellaFromPreventivo(key));
+                Oggetto allegato = destinazione.TGeoDA.GetOggetti(key, true).Single(o => o.IsTipo("rit"));
+                Assert.Equal(new byte[] { 1, 2, 3 }, allegato.bFileByte);
+            }
+        }
+
+        [Fact]
+        public void ListClientiInsert_AddsTheNewCustomers_AndUpdatesTheKnownOnes()
+        {
+            using (Library lib = NuovaLibrary())
+            {
+                int esistente = lib.TGeoDA.InsertClienteDetailed(new Cliente { sRagioneSociale = "Gialli", sCodiceCliente = "C1" }, null, true);
+                List<int> elaborati = new List<int>();
+                int inseriti = 0, aggiornati = 0, errori = 0;
+                lib.ListClientiInsert(null, new List<Cliente>
+                {
+                    new Cliente { sRagioneSociale = "Gialli spa", sCodiceCliente = "C1" },
+                    new Cliente { sRagioneSociale = "Blu", sCodiceCliente = "C2" },
+                }, elaborati, ref inseriti, ref aggiornati, ref errori, null);
+
+                Assert.Equal(1, inseriti);
+                Assert.Equal(1, aggiornati);
+                Assert.Equal(0, errori);
+                Assert.Equal(2, elaborati.Distinct().Count());
+                Assert.Equal("Gialli spa", lib.TGeoDA.GetClientePerId(esistente).sRagioneSociale);
+            }
+        }
+    }
+}
