@@ -1953,8 +1953,17 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
 
         public IEnumerable<Oggetto> GetOggetti(PreventivoKey pkey, bool conBlob)
         {
-            return Connection.Query("select " + (conBlob ? "*" : ColonneOggettoNoBlob) + " from oggetti where preventivo_id = @PreventivoId and postazione_id = @PostazioneId order by oggetto_id",
-                new { pkey.PreventivoId, pkey.PostazioneId }, Tr(null), true).Select(o => (Oggetto)OggettoDaDynamic(o)).ToList();
+            return GetOggetti(pkey, conBlob, string.Empty);
+        }
+
+        /// <summary>
+        /// The quote's objects, of the given type only when one is given.
+        /// </summary>
+        public IEnumerable<Oggetto> GetOggetti(PreventivoKey pkey, bool conBlob, string tipo)
+        {
+            return Connection.Query("select " + (conBlob ? "*" : ColonneOggettoNoBlob) + " from oggetti where preventivo_id = @PreventivoId and postazione_id = @PostazioneId"
+                + (string.IsNullOrEmpty(tipo) ? "" : " and tipo = @tipo") + " order by oggetto_id",
+                new { pkey.PreventivoId, pkey.PostazioneId, tipo }, Tr(null), true).Select(o => (Oggetto)OggettoDaDynamic(o)).ToList();
         }
 
         public Oggetto GetOggetto(int oggettoid, bool conBlob)
