@@ -164,5 +164,47 @@ namespace RallaTec.Tests
                 Assert.Equal("Gialli spa", lib.TGeoDA.GetClientePerId(esistente).sRagioneSociale);
             }
         }
+        [Fact]
+        public void SavePoint_BecomesTheDrawing_InPlaceOfTheRitsDeleted()
+        {
+            using (Library lib = NuovaLibrary())
+            {
+                Preventivo p = NuovoPreventivo(lib, "ES-7", "Viola");
+                lib.SalvaPreventivoSuDB(p);
+                lib.TGeoDA.OggettoAllega(p.Key, new Oggetto { sPreventivoId = p.sId, sPostazioneId = p.sPostazioneId, sFileNome = "vecchio.rit", sFileTipo = "rit", bFileByte = new byte[] { 1 } });
+                int salvataggio = lib.TGeoDA.OggettoAllega(p.Key, new Oggetto { sPreventivoId = p.sId, sPostazioneId = p.sPostazioneId, sFileNome = "sp.rit", sFileTipo = "tmprit", bFileByte = new byte[] { 2 } });
+
+                lib.TGeoDA.EliminaAllegatiPerId(lib.TGeoDA.GetOggetti(p.Key).Where(o => o.IsTipo("rit")).Select(o => o.iId));
+                lib.TGeoDA.UpgradeSavePointToRit(salvataggio, "Rit (SP)");
+
+                Oggetto rit = lib.TGeoDA.GetOggetti(p.Key, true).Single();
+                Assert.True(rit.IsTipo("rit"));
+                Assert.Equal("Rit (SP)", rit.sFileDescrizione);
+                Assert.Equal(new byte[] { 2 }, rit.bFileByte);
+
+                lib.TGeoDA.TblAdapterOggettiUpdateQuerySetAnteprima(true, salvataggio);
+                lib.TGeoDA.ResetAnteprimaOggetto(p.Key);
+                Assert.False(lib.TGeoDA.GetOggetto(salvataggio, false).bAnteprima);
+
+                Assert.Equal(p.Key, lib.TGeoDA.GetPreventivoKeyEasy("ES-7"));
+                Assert.Equal(PreventivoKey.Empty, lib.TGeoDA.GetPreventivoKeyEasy("ES-8"));
+            }
+        }
+
+        [Fact]
+        public void FoldersAndLocksOfAQuote_AreListed()
+        {
+            using (Library lib = NuovaLibrary())
+            {
+                Assert.Contains(lib.TGeoDA.GetCartelle(), c => c.IsSistema && c.Nome == "Cestino");
+                Preventivo p = NuovoPreventivo(lib, "A9", "Oro");
+                lib.SalvaPreventivoSuDB(p);
+                lib.TGeoDA.TblAdapterBlocchiInsert(11, p.sId, p.sPostazioneId, "B1", "fermo", "1");
+                Blocco blocco = lib.TGeoDA.GetBlocchi(p.Key).Single();
+                Assert.Equal(11, blocco.IDBlocco);
+                Assert.Equal("B1", blocco.Codice);
+                Assert.Empty(lib.TGeoDA.GetBlocchi(new PreventivoKey("A10", "P1")));
+            }
+        }
     }
 }

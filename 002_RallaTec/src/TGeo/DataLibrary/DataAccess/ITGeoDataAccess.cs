@@ -461,6 +461,24 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         IEnumerable<Preventivo> GetPreventiviDelProgetto2(PreventivoKey progettoKey, bool IncludiCancellati = false);
         IEnumerable<Preventivo> GetProgettiDaScegliere();
         IEnumerable<Preventivo> GetProgettiDaScegliere(IEnumerable<string> ambienti);
+        /// <summary>
+        /// Every folder, system ones included.
+        /// </summary>
+        IEnumerable<Cartella> GetCartelle();
+        IEnumerable<Blocco> GetBlocchi(PreventivoKey pk);
+        /// <summary>
+        /// No object of the quote is its preview any more.
+        /// </summary>
+        void ResetAnteprimaOggetto(PreventivoKey pk);
+        void EliminaAllegatiPerId(IEnumerable<int> oggettiId);
+        /// <summary>
+        /// The drawing saved as a save point (type "tmprit") becomes the quote's drawing ("rit").
+        /// </summary>
+        void UpgradeSavePointToRit(int oggettoId, string descrizione);
+        /// <summary>
+        /// The key of the quote with that id, whatever its station; PreventivoKey.Empty when none.
+        /// </summary>
+        PreventivoKey GetPreventivoKeyEasy(string preventivoId);
         void TerminaTransaction();
 
         /// <summary>
