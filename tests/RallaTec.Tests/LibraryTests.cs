@@ -206,5 +206,25 @@ namespace RallaTec.Tests
                 Assert.Empty(lib.TGeoDA.GetBlocchi(new PreventivoKey("A10", "P1")));
             }
         }
+        [Fact]
+        public void CartellaSpostamentoProgetto_FollowsTheStateOfTheDownloadedQuote()
+        {
+            using (Library lib = NuovaLibrary())
+            {
+                Preventivo p = NuovoPreventivo(lib, "A11", "Rame");
+                lib.SalvaPreventivoSuDB(p);
+                dsPreventivi.preventiviDataTable t = new dsPreventivi.preventiviDataTable();
+                lib.TGeoDA.TblAdapterPreventiviFillByPrevId(t, p.sId, p.sPostazioneId);
+                dsPreventivi.preventiviRow row = t[0];
+
+                Assert.Equal(lib.TGeoDA.GetIdCartellaSistema("Preventivi"), lib.GetCartellaSpostamentoProgetto(row));
+                row.data_invio = DateTime.Now;
+                Assert.Equal(lib.TGeoDA.GetIdCartellaSistema("Ordini"), lib.GetCartellaSpostamentoProgetto(row));
+                row.stato = "Consegnato";
+                Assert.Equal(lib.TGeoDA.GetIdCartellaSistema("Consegnati"), lib.GetCartellaSpostamentoProgetto(row));
+                row.cartella_id = lib.TGeoDA.GetIdCartellaSistema("Cestino");
+                Assert.Equal(row.cartella_id, lib.GetCartellaSpostamentoProgetto(row));
+            }
+        }
     }
 }
