@@ -17,7 +17,6 @@ namespace RallaTec.TGeo
 {
     using JaldaTor.TGeO.GUI.Error;
     using RallaTec.TGeo.EasyStore;
-    using RallaTec.TGeoLimitatore;
     using JaldaTor.TGeo.NetClient;
     using RallaTec.TGeo.Plugin.XMLImportExport;
     using RallaTec.TGeo.DataLibrary.Cloud;

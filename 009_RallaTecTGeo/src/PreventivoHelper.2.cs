@@ -8,10 +8,8 @@ using System.Linq;
 using RallaTec.TGeo.DataLibrary;
 using RallaTec.TGeo.DataLibrary.Data;
 using RallaTec.TGeo.DataLibrary.Utils;
-using RallaTec.TGeo.Helpers.Grafica;
 using RallaTec.TGeo.Helpers.Metron;
 using RallaTec.TGeo.Helpers;
-using RallaTec.TGeo.Helpers.Tprint;
 using RallaTec.TGeo.Objects;
 using RallaTec.TGeo.Properties;
 

@@ -17,7 +17,6 @@ using RallaTec.TGeo.Properties;
 using RallaTec.TGeo.Helpers;
 using JaldaTor.TGeO.GUI.Error;
 using JaldaTor.TGeO.GUI;
-using JaldaTor.TGeO.GUI.Utils;
 using JaldaTor.TGeo.NetClient;
 
 using System.Diagnostics;

@@ -20,7 +20,6 @@ using JaldaTor.TGeo.NetClient;
 using JaldaTor.TGeo.Righe.Library;
 using COMMONLIB = RallaTec.TGeo.Helpers;
 using System.Data.Common;
-using JaldaTor.TGeO.GUI.WebServiceClient;
 using System.Diagnostics;
 
 namespace RallaTec.TGeo

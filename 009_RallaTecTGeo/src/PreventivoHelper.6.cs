@@ -4,15 +4,11 @@ namespace RallaTec.TGeo
     using global::RallaTec.TGeo.DataLibrary;
     using global::RallaTec.TGeo.DataLibrary.Data;
     using global::RallaTec.TGeo.DataLibrary.DataAccess;
-    using global::RallaTec.TGeo.DataLibrary.Helpers;
     using global::RallaTec.TGeo.DataLibrary.Utils.Translate;
     using global::RallaTec.TGeo.Forms;
     using global::RallaTec.TGeo.Helpers;
-    using global::RallaTec.TGeo.Helpers.Metron;    
     using global::RallaTec.TGeo.Objects;
-    using global::RallaTec.TGeo.Properties;
     using global::JaldaTor.TGeO.GUI.Error;
-    using global::JaldaTor.TGeO.GUI.Utils;
     using global::JaldaTor.TGeo.NetClient;    
     using ICSharpCode.SharpZipLib.Zip;
     using System;

@@ -13,15 +13,10 @@ using RallaTec.TGeo.DataLibrary.Utils.Translate;
 using RallaTec.TGeo.Helpers;
 using RallaTec.TGeo.Helpers.Metron;
 using RallaTec.TGeo.Objects;
-using RallaTec.TGeo.Objects.ExportImportMetron10;
 using RallaTec.TGeo.Plugin.ArchivioADOImport;
 using RallaTec.TGeo.Properties;
 using JaldaTor.TGeO.GUI.Error;
 using JaldaTor.TGeo.NetClient;
-using JaldaTor.TGeo.Serializer.synctypes;
-using JaldaTor.TGeo.Serializer.synctypes.Graphic;
-using JaldaTor.TGeO.TGeoSrv.TgeoSrv;
-using JaldaTor.TGeO.TGeoSrv.TgeoSrvV4;
 
 namespace RallaTec.TGeo
 {

@@ -8,18 +8,13 @@ using System.Windows.Forms;
 using RallaTec.TGeo.Objects;
 using RallaTec.TGeo.Helpers.Metron;
 using RallaTec.TGeo.DataLibrary;
-using RallaTec.TGeo.DataLibrary.Exceptions;
 using RallaTec.TGeo.DataLibrary.Cloud;
 using RallaTec.TGeo.DataLibrary.Utils;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
-using RallaTec.TGeo.DataLibrary.Utils.ErrorWriters;
 
-using RallaTec.TGeo.Project;
-using RallaTec.TGeo.Project.ClassiEsterne;
 
 using JaldaTor.TGeo.NetClient;
 using JaldaTor.TGeO.GUI;
-using JaldaTor.TGeo.Reports;
 using JaldaTor.TGeo.Righe.Library;
 
 namespace RallaTec.TGeo

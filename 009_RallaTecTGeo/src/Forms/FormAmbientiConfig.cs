@@ -10,7 +10,6 @@ using RallaTec.TGeo.Properties;
 using RallaTec.TGeo.Objects;
 using RallaTec.TGeo.Helpers;
 using RallaTec.TGeo.Helpers.Metron;
-using RallaTec.TGeo.DataLibrary.Extensions;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
 
 namespace RallaTec.TGeo.Forms

@@ -7,17 +7,14 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using RallaTec.TGeo.DataLibrary;
-using RallaTec.TGeo.DataLibrary.Utils.Logging;
 using RallaTec.TGeo.Objects;
 
 using ConfigurationLib;
 
-using RallaTec.TGeo.DataLibrary.Utils.Extensions;
 
 using System.Collections.Generic;
 using System.Linq;
 using JaldaTor.TGeO.GUI.Error;
-using BrightIdeasSoftware.Design;
 using Newtonsoft.Json.Serialization;
 
 namespace RallaTec.TGeo.Forms

@@ -11,7 +11,6 @@ using System.Data.Common;
 using System.Data.SqlClient;
 using System.Security.Principal;
 using RallaTec.TGeo.Helpers;
-using RallaTec.TGeo.Helpers.Bralalin;
 using JaldaTor.TGeO.GUI.Preview;
 using System.Linq;
 using RallaTec.TGeo.Properties;

@@ -4,33 +4,18 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using RallaTec.TGeO.GUI.ComponentStuff;
-using RallaTec.TGeO.GUI.Connection;
 using RallaTec.TGeo.DataLibrary;
-using RallaTec.TGeo.DataLibrary.dsPreventivoTableAdapters;
 using RallaTec.TGeo.DataLibrary.dsPreventiviTableAdapters;
 using RallaTec.TGeo.DataLibrary.Utils;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
-using RallaTec.TGeo.GUI.Forms;
-using RallaTec.TGeo.Helpers.GUI;
 using RallaTec.TGeo.Helpers.Metron;
 using RallaTec.TGeo.Objects;
-using RallaTec.TGeo.Objects.Utility;
-using RallaTec.TGeo.Objects.Utility.Metron;
-using RallaTec.TGeO.GUI.XML_Serialization;
 using RallaTec.TGeo.Properties;
 using JaldaTor.TGeO.GUI;
 using System.Text.RegularExpressions;
 using System.Text;
 using System.Collections.Specialized;
-using RallaTec.TGeO.Definitions;
-using RallaTec.TGeO.GUI.Utility;
-using JaldaTor.TGeO.GUI.Utility;
 using JaldaTor.TGeo.NetClient;
-using JaldaTor.TGeo.NetClient.Core.Objects;
-using JaldaTor.TGeo.NetClient.Core.Objects.Requests;
-using JaldaTor.TGeo.NetClient.Core;
-using RallaTec.TGeO.GUI.Managers;
 
 namespace RallaTec.TGeo.Forms
 {

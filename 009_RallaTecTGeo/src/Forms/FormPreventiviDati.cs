@@ -7,7 +7,6 @@ using RallaTec.TGeo.DataLibrary.Data;
 using RallaTec.TGeo.Objects;
 using JaldaTor.TGeo.NetClient;
 using JaldaTor.TGeO.GUI.Error;
-using RallaTec.TGeo.Helpers.Bralalin;
 using Translate = RallaTec.TGeo.DataLibrary.Utils.Translate;
 
 namespace RallaTec.TGeo.Forms

@@ -9,9 +9,7 @@ using RallaTec.TGeo.Objects;
 using RallaTec.TGeo.DataLibrary.Utils;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
 using RallaTec.TGeo.Helpers;
-using RallaTec.TGeo.DataLibrary.Utils.WinForms.Extensions;
 using System.Text.RegularExpressions;
-using RallaTec.TGeo.Helpers.Metron.AmbientiManager;
 using RallaTec.TGeo.EasyStore;
 
 namespace RallaTec.TGeo.Forms

@@ -11,25 +11,12 @@ using System.Drawing;
 using BrightIdeasSoftware;
 using System.Linq;
 using RallaTec.TGeo.Helpers.Metron;
-using RallaTec.TGeo.ObjectsExtensions;
-using JaldaTor.TGeo.GUI.Interfaces;
 using JaldaTor.TGeo.NetClient;
 using ConfigurationLib;
 using RallaTec.TGeo.DataLibrary.Data;
-using RallaTec.TGeo.DataLibrary.Helpers;
 using RallaTec.TGeo.DataLibrary.Utils;
-using RallaTec.TGeo.DataLibrary.Data.Validators;
-using RallaTec.TGeo.DataLibrary.Data.Exceptions;
-using RallaTec.TGeo.DataLibrary.TGeoServices;
-using Google.Protobuf.WellKnownTypes;
-using Google.Protobuf;
-using static RallaTec.TGeo.DataLibrary.TGeoServices.GeoServices;
 using System.Diagnostics.Eventing.Reader;
 using System.Drawing.Drawing2D;
-using RallaTec.TGeo.DataLibrary.Services;
-using RallaTec.TGeo.MobileObjects.Data;
-using RallaTec.TGeo.DataLibrary.Data.ODataStore;
-using RallaTec.TGeo.DataLibrary.Data.Ordini;
 
 namespace RallaTec.TGeo.Forms
 {

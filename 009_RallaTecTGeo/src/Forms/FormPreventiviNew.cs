@@ -10,35 +10,20 @@ using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
-using BrightIdeasSoftware.Properties;
 using ConfigurationLib;
 using RallaTec.TGeo.DataLibrary;
 using RallaTec.TGeo.DataLibrary.DataAccess;
 using RallaTec.TGeo.DataLibrary.Utils;
-using RallaTec.TGeo.Forms.Properties;
 using RallaTec.TGeo.Helpers.Metron;
 using RallaTec.TGeo.Objects;
 using RallaTec.TGeo.Properties;
 using JaldaTor.TGeO.GUI;
 using JaldaTor.TGeO.GUI.Preview;
-using JaldaTor.TGeO.GUI.VariantConfigurator;
-using JaldaTor.TGeO.Interfaces;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
 using RallaTec.TGeo.Helpers;
-using RallaTec.TGeo.Helpers.Metron.MetronObjects;
-using JaldaTor.TGeo.Helpers;
 using JaldaTor.TGeo.NetClient;
-using Validator;
-using RallaTec.TGeo.Interfaces;
-using RallaTec.TGeo.Interfaces.Pf5DTOs;
-using Ralvivo.MetronFive.Interfaces;
-using GestorePrevIN4;
-using RallaTec.TGeo.Forms.Classes;
-using RallaTec.TGeo.Objects.Metron.Objects;
 using static RallaTec.TGeo.Helpers.Metron.AmbientiManager;
 
-using static GestorePrevIN4.CustomPrevEnum;
-using Ralvivo.MetronFive.Client;
 
 namespace RallaTec.TGeo.Forms
 {

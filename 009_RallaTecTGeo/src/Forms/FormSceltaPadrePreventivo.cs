@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using RallaTec.TGeo.Objects;
 using RallaTec.TGeo.DataLibrary;
-using RallaTec.TGeo.Drawing;
-using RallaTec.TGeo.Dxf;
 using RallaTec.TGeo.DataLibrary.Utils;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
 

@@ -6,16 +6,12 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
-using RallaTec.MonthCalendar;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
-using RallaTec.TGeo.GUI.Code;
 using RallaTec.TGeo.Helpers;
-using RallaTec.TGeo.Helpers.Bralalin;
 using RallaTec.TGeo.Objects;
 using RallaTec.TGeo.DataLibrary;
 using RallaTec.TGeo.DataLibrary.Utils;
 using RallaTec.TGeo.Properties;
-using RallaTec.TGeo.Objects.Utils;
 using Translate = RallaTec.TGeo.DataLibrary.Utils.Translate;
 
 namespace RallaTec.TGeo.Forms

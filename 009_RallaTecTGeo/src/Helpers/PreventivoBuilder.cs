@@ -13,7 +13,6 @@ using RallaTec.TGeo.Helpers.Metron;
 using RallaTec.TGeo.Objects;
 using RallaTec.TGeo.Properties;
 using JaldaTor.TGeO.GUI.Error;
-using JaldaTor.TGeO.GUI.Forms;
 using JaldaTor.TGeo.NetClient;
 using Translate = RallaTec.TGeo.DataLibrary.Utils.Translate.TranslateManager;
 
