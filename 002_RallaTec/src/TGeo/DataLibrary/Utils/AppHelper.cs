@@ -1,0 +1,91 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Common;
+using RallaTec.TGeo.DataLibrary.Utils.Translate;
+using RallaTec.TGeo.Objects;
+
+namespace RallaTec.TGeo.DataLibrary.Utils
+{
+    /// <summary>
+    /// The program's locks on quotes. A lock is a row of preventivi_bloccati in the name of this
+    /// workstation (BackgroundPingerWorker.Pinger.IdPostazione), kept alive by the pinger while the
+    /// quote is in use; a full lock also puts the quote in the state "In modifica" and gives back
+    /// the state it had, which the release writes back.
+    /// </summary>
+    public static class AppHelper
+    {
+        public delegate void PrevRefreshRequestHandler(object sender, PreventivoKey prevKey, bool deleted);
+
+        private static string IdPostazione
+        {
+            get { return BackgroundPingerWorker.Pinger.IdPostazione; }
+        }
+
+        /// <summary>
+        /// Locks the quote for this workstation and keeps the lock alive. The result is the
+        /// workstation that holds the quote already, or empty when the lock is taken.
+        /// </summary>
+        public static string AvviaPinger(PreventivoKey pk, Library lib, DbTransaction tran)
+        {
+            string titolare = lib.TGeoDA.BloccaPreventivo(pk, IdPostazione, tran);
+            if (!string.IsNullOrEmpty(titolare))
+                return titolare;
+            BackgroundPingerWorker.Pinger.Aggiungi(pk);
+            return string.Empty;
+        }
+
+        /// <summary>
+        /// Releases the lock AvviaPinger took.
+        /// </summary>
+        public static void AnnullaPinger(PreventivoKey pk, Library lib, DbTransaction tran)
+        {
+            BackgroundPingerWorker.Pinger.Rimuovi(pk);
+            lib.TGeoDA.AnnullaBlocco(new List<PreventivoKey> { pk }, IdPostazione, tran);
+        }
+
+        /// <summary>
+        /// Locks the quote and puts it in the state "In modifica"; the result is the state it had.
+        /// A quote another workstation holds is not touched: that throws.
+        /// </summary>
+        public static string BloccaPreventivo(PreventivoKey pk, Library lib, DbTransaction tran = null)
+        {
+            Preventivo preventivo = lib.TGeoDA.CreatePreventivoFromPrevId(pk.PreventivoId, pk.PostazioneId, tran);
+            if (preventivo == null)
+                throw new InvalidOperationException(TranslateManager.Traduci("Preventivo non trovato"));
+            BloccaPreventivoLight(pk, lib, tran);
+            string statoPrecedente = preventivo.sStato;
+            lib.TGeoDA.UpdatePreventivoStato(Preventivo.InModifica, pk.PreventivoId, pk.PostazioneId, tran);
+            return statoPrecedente;
+        }
+
+        /// <summary>
+        /// Writes back the state the quote had before BloccaPreventivo and releases the lock.
+        /// </summary>
+        public static void AnnullaBloccaPreventivo(PreventivoKey pk, string stato, Library lib, DbTransaction tran = null)
+        {
+            if (stato != null)
+                lib.TGeoDA.UpdatePreventivoStato(stato, pk.PreventivoId, pk.PostazioneId, tran);
+            AnnullaPinger(pk, lib, tran);
+        }
+
+        /// <summary>
+        /// Locks the quote without changing its state. A quote another workstation holds throws.
+        /// </summary>
+        public static void BloccaPreventivoLight(PreventivoKey pk, Library lib, DbTransaction tran = null)
+        {
+            string titolare = AvviaPinger(pk, lib, tran);
+            if (!string.IsNullOrEmpty(titolare))
+                throw new InvalidOperationException(string.Format(TranslateManager.Traduci("Impossibile modificare il preventivo perchè in modifica da {0}"), titolare));
+        }
+
+        /// <summary>
+        /// Releases the lock of BloccaPreventivoLight; a state given is written back as well.
+        /// </summary>
+        public static void AnnullaBloccaPreventivoLight(PreventivoKey pk, string stato, Library lib, DbTransaction tran = null)
+        {
+            if (!string.IsNullOrEmpty(stato))
+                lib.TGeoDA.UpdatePreventivoStato(stato, pk.PreventivoId, pk.PostazioneId, tran);
+            AnnullaPinger(pk, lib, tran);
+        }
+    }
+}
