@@ -20,7 +20,7 @@ namespace RallaTec.TGeo.DataLibrary
         /// <summary>
         /// No key, or the empty key.
         /// </summary>
-        public static bool IsNullOrEmpty(this PreventivoKey key)
+        public static bool IsNullOrEmpty(PreventivoKey key)
         {
             return key == null || key == PreventivoKey.Empty;
         }
