@@ -9,16 +9,12 @@ using RallaTec.TGeo.Properties;
 using RallaTec.TGeo.Objects;
 using RallaTec.TGeo.DataLibrary.Data;
 using System.Linq;
-using System.Windows;
 using RallaTec.TGeo.DataLibrary.Utils;
 using JaldaTor.TGeo.NetClient;
 
 namespace RallaTec.TGeo
 {
-    using MPreventivi;
-    using RallaTec.TGeo.Objects.Config;
     using RallaTec.TGeo.DataLibrary.Cloud;
-    using TgeoCore.Extensions;
 
     /// <summary>
     /// Carries the state passed to handlers before variables are sent. The constructor arguments

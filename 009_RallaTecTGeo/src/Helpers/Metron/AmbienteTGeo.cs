@@ -7,7 +7,6 @@ using System.Xml.XPath;
 using RallaTec.TGeo.Objects;
 using JaldaTor.TGeO.GUI;
 using JaldaTor.TGeo.NetClient;
-using JaldaTor.TGeO.PreventivoFuel;
 
 namespace RallaTec.TGeo.Helpers.Metron
 {

@@ -15,7 +15,6 @@ using RallaTec.TGeo.DataLibrary.Utils.Translate;
 using RallaTec.TGeo.DataLibrary.Utils.Win32;
 using RallaTec.TGeo.Objects;
 using RallaTec.TGeo.Properties;
-using RallaTec.TGeo.Reports.Report;
 using JaldaTor.TGeo.NetClient;
 using static RallaTec.TGeo.Helpers.Metron.AmbientiManager;
 #endregion Using Directives
