@@ -4,6 +4,7 @@ using RallaTec.TGeo.Objects;
 using System.Collections.Generic;
 using RallaTec.TGeo.DataLibrary;
 using RallaTec.TGeo.DataLibrary.Utils;
+using Translate = RallaTec.TGeo.DataLibrary.Utils.Translate;
 
 namespace RallaTec.TGeo.Helpers
 {

@@ -161,7 +161,7 @@ namespace RallaTec.TGeo.Helpers.Metron
             if (ServerManagerPrincipale == null)
             {
                 ServerManagerPrincipale = new ServerManager();
-                ServerManagerPrincipale.SetConfig(this, getSettings().WebServiceUrl, getSettings().WebServiceBackupUrl, this.Metron.ParseLicenseUser(), FormMain.CurrentConnectionString, Properties.Settings.Default.LanguageCode, getSettings().EnableWebServiceAuthentication, Properties.Settings.Default.WebServicePasswordTimeout, Properties.Settings.Default.MetronMode == JaldaTor.TGeO.GUI.MetronMode.MultiIni, DestinazioneConnessione.Principale);
+                ServerManagerPrincipale.SetConfig(this, getSettings().WebServiceUrl, getSettings().WebServiceBackupUrl, this.Metron.ParseLicenseUser(), FormMain.CurrentConnectionString, Properties.Settings.Default.LanguageCode, getSettings().EnableWebServiceAuthentication, Properties.Settings.Default.WebServicePasswordTimeout, Properties.Settings.Default.MetronMode == MetronMode.MultiIni, DestinazioneConnessione.Principale);
                 ServerManagerPrincipale.StartBW();
             }
             return ServerManagerPrincipale;
@@ -183,7 +183,7 @@ namespace RallaTec.TGeo.Helpers.Metron
             {
                 // The head-office manager uses an empty Ambiente and the same URL as both primary
                 // and backup.
-                ServerManagerSedeCentrale.SetConfig(Objects.Ambiente.EmptyFactory(), urlWs, urlWs, headOfficeUIdentity, FormMain.CurrentConnectionString, getSettings().LanguageCode, getSettings().EnableWebServiceAuthentication, getSettings().WebServicePasswordTimeout, getSettings().MetronMode == JaldaTor.TGeO.GUI.MetronMode.MultiIni, DestinazioneConnessione.SedeCentrale);
+                ServerManagerSedeCentrale.SetConfig(Objects.Ambiente.EmptyFactory(), urlWs, urlWs, headOfficeUIdentity, FormMain.CurrentConnectionString, getSettings().LanguageCode, getSettings().EnableWebServiceAuthentication, getSettings().WebServicePasswordTimeout, getSettings().MetronMode == MetronMode.MultiIni, DestinazioneConnessione.SedeCentrale);
             }
             catch
             {

@@ -77,7 +77,7 @@ namespace RallaTec.TGeo.Helpers.Metron
                 }
             }
             // Shown whatever the outcome, including when no environment was processed.
-            MessageBox.Show("Importazione conclusa".Translate(), "Clienti".Translate(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("Importazione conclusa".Traduci(), "Clienti".Traduci(), MessageBoxButtons.OK, MessageBoxIcon.Information);
             return riusc;
         }
         public bool AggiornaPreventiviAmbiente(AmbienteTGeo amb, bool forza)
@@ -602,7 +602,7 @@ namespace RallaTec.TGeo.Helpers.Metron
             }
             catch (Exception ex)
             {
-                throw new Exception("Errore nel caricamento della configurazione ambiente.".Translate(), ex);
+                throw new Exception("Errore nel caricamento della configurazione ambiente.".Traduci(), ex);
             }
         }
 
@@ -739,7 +739,7 @@ namespace RallaTec.TGeo.Helpers.Metron
                 }
                 if (l==null)
                 {
-                    MessageBox.Show("Nessun ambiente trovato sul server".Translate(), "Attenzione".Translate(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("Nessun ambiente trovato sul server".Traduci(), "Attenzione".Traduci(), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             // Also reached outside server mode, and in server mode when the file is missing or
@@ -751,7 +751,7 @@ namespace RallaTec.TGeo.Helpers.Metron
             }
             if (!l.Any())
             {
-                MessageBox.Show("Nessun ambiente trovato".Translate(), "Attenzione".Translate(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Nessun ambiente trovato".Traduci(), "Attenzione".Traduci(), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             {
@@ -893,7 +893,7 @@ namespace RallaTec.TGeo.Helpers.Metron
                             // added to the Azienda.
                             if (!(ambiente.Metron.isMetronValid))
                             {
-                                throw new Exception("Path di avvio Metron non corretti".Translate() + "\r\n" + ambiente.Metron.ExePath.FullName + "\r\n" + ambiente.Metron.StartingPath.FullName);
+                                throw new Exception("Path di avvio Metron non corretti".Traduci() + "\r\n" + ambiente.Metron.ExePath.FullName + "\r\n" + ambiente.Metron.StartingPath.FullName);
                             }
                         }
                         catch (Exception ex)
@@ -910,7 +910,7 @@ namespace RallaTec.TGeo.Helpers.Metron
             }
             catch (Exception ex)
             {
-                throw new Exception("Errore nel caricamento delle configurazioni degli ambienti.".Translate(), ex);
+                throw new Exception("Errore nel caricamento delle configurazioni degli ambienti.".Traduci(), ex);
             }
             finally
             {
