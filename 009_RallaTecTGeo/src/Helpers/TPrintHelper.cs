@@ -298,7 +298,7 @@ namespace RallaTec.TGeo.Helpers
             MetronMode metronMode = Settings.Default.MetronMode;
             switch (metronMode)
             {
-                case MetronMode.Mono:
+                case MetronMode.OneIni:
                     iniPath = Settings.Default.MetronWorkingDirectory;
                     break;
                 case MetronMode.MultiIni:
@@ -2108,7 +2108,7 @@ namespace RallaTec.TGeo.Helpers
         {
             try
             {
-                this.Avvia(TPrintAppName.TPrint);
+                this.Avvia(TPrintAppName.TPRINT);
                 this.InitTPrintComCheckLicenza(p);
             }
             catch
