@@ -2183,7 +2183,7 @@ namespace RallaTec.TGeo
                             if (!useAsync) // sincrona
                             {
 
-                                SerializableDictionary<string, string> resultVars = AmbientiManager.Manager.getServerManager(_ambienteAttuale).CallWs(webMetodo, fileParametri, _keyPreventivoDaGraficare, _library);
+                                SerializableDictionary<string, string> resultVars = AmbientiManager.Manager.getServerManager(_ambienteAttuale, DestinazioneConnessione.Principale).CallWs(webMetodo, fileParametri, _keyPreventivoDaGraficare, _library);
                                 List<string> resultKeys = new List<string>();
                                 foreach (string key in resultVars.Keys)
                                 {
@@ -2212,7 +2212,7 @@ namespace RallaTec.TGeo
                             }
                             else // asincrona
                             {
-                                AmbientiManager.Manager.getServerManager(_ambienteAttuale).CallWs(webMetodo, fileParametri, _keyPreventivoDaGraficare, _library, new MetronWebCallCompletedEventHandler(WebService_MetronWebCallCompleted), new WSCallArgument(nomeWs, _keyPreventivoDaGraficare, webMetodo, useCallback));
+                                AmbientiManager.Manager.getServerManager(_ambienteAttuale, DestinazioneConnessione.Principale).CallWs(webMetodo, fileParametri, _keyPreventivoDaGraficare, _library, new MetronWebCallCompletedEventHandler(WebService_MetronWebCallCompleted), new WSCallArgument(nomeWs, _keyPreventivoDaGraficare, webMetodo, useCallback));
                             }
                         }
                         catch (SoapException exSOAP)
@@ -3211,7 +3211,7 @@ namespace RallaTec.TGeo
             if (mode != MetronHelper.SendMode.PipeReceive)
                 Trace.WriteLine("->Invio comando a Metron " + inputString + " modalita " + mode.ToString() + " stato " + ((Stato.HasValue) ? Stato.ToString() : "no change") + " ");
             if (Stato.HasValue)
-                _statoMetronPipe.AggiornaStatoCorrente(Stato); // senno non si potrebbe uscire 
+                _statoMetronPipe.AggiornaStatoCorrente(Stato.Value); // senno non si potrebbe uscire 
             switch (mode)
             {
                 case SendMode.PipeSend:

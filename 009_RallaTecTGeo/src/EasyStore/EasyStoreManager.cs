@@ -703,7 +703,7 @@ namespace RallaTec.TGeo.EasyStore
                 PreventivoKey keyfratello = chiamata.GetPreventivoIdFratello(codice.codice);
                 // The code of the quote being opened has no local copy but has a COPY or JOIN
                 // origin, so it is rebuilt from that origin instead of from its own folder.
-                if (keyfratello.IsNullOrEmpty() && codice.codice == chiamata.IdPreventivo && prevorig.TipoRiferimento() != TipoRif.Nessuno)
+                if (keyfratello.IsNullOrEmpty() && codice.codice == chiamata.IdPreventivo && prevorig.TipoRiferimento() != TipoRif.None)
                 {
                     allineato = false;
                     codice.disallineato = true;
@@ -813,7 +813,7 @@ namespace RallaTec.TGeo.EasyStore
                             if (xml != null)
                             {
                                 //0 indica che il prezzo si trova a fine file e va esploso ed usato
-                                 if (codice.prevsource.TipoRiferimento() != TipoRif.Nessuno)
+                                 if (codice.prevsource.TipoRiferimento() != TipoRif.None)
                                     xml.Versione = 0;
                                 else
                                     xml.Versione = codice.versione;
