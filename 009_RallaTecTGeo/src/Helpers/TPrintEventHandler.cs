@@ -1,0 +1,4 @@
+namespace RallaTec.TGeo.Helpers
+{
+    public delegate void TPrintEventHandler(object sender, TPrintEvent e);
+}
