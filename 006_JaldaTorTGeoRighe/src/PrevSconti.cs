@@ -134,7 +134,6 @@ namespace JaldaTor.TGeo.Righe
 				View.SetRowCellValue(View.FocusedRowHandle, "c_categoria", "ALL");
 				View.SetRowCellValue(View.FocusedRowHandle, "ds_sconto", descrizione);
 				View.SetRowCellValue(View.FocusedRowHandle, "valore", valore);
-				View.SetRowCellValue(View.FocusedRowHandle, "valore_iva", iva);
 				View.SetRowCellValue(View.FocusedRowHandle, "flag", 0);
 			}
 			catch (Exception ex)
@@ -146,8 +145,8 @@ namespace JaldaTor.TGeo.Righe
 		}
 
 		/// <summary>
-		/// Item1 is the code, Item2 the description, Item3 the value and Item5 the VAT value; Item4
-		/// is not used for discounts.
+		/// Item1 is the code, Item2 the description and Item3 the value; Item4 and Item5 are not
+		/// used for discounts, which carry no VAT.
 		/// </summary>
 		public override bool InsertData(Tuple<string, string, decimal, bool, decimal> data)
 		{
@@ -157,7 +156,6 @@ namespace JaldaTor.TGeo.Righe
 				View.SetRowCellValue(View.FocusedRowHandle, "c_sconto", data.Item1);
 				View.SetRowCellValue(View.FocusedRowHandle, "ds_sconto", data.Item2);
 				View.SetRowCellValue(View.FocusedRowHandle, "valore", data.Item3);
-				View.SetRowCellValue(View.FocusedRowHandle, "valore_iva", data.Item5);
 				View.SetRowCellValue(View.FocusedRowHandle, "flag", 0);
 			}
 			catch (Exception ex)

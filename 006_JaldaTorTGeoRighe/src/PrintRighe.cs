@@ -430,12 +430,12 @@ namespace JaldaTor.TGeo.Righe
                     }
 
                     // Selezione dei dati per il preventivo
-                    var row = DBConversion.CreatePreventivoRowFromPreventivo(proj.Preventivo);
-                    if (row.RowState == DataRowState.Detached)
+                    var prevRow = DBConversion.CreatePreventivoRowFromPreventivo(proj.Preventivo);
+                    if (prevRow.RowState == DataRowState.Detached)
                     {
-                        row.Table.Rows.Add(row);
+                        prevRow.Table.Rows.Add(prevRow);
                     }
-                    prev.ImportRow(row);
+                    prev.ImportRow(prevRow);
 
                     using (var tt = new AccreditiTable(connectionString, proj.Preventivo.sId, proj.Preventivo.sPostazioneId))
                     {

@@ -12,7 +12,6 @@ using DevExpress.Skins;
 using DevExpress.UserSkins;
 using DevExpress.Utils;
 using DevExpress.Utils.Serializing;
-using DevExpress.Utils.Serializing.Helpers;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
@@ -22,7 +21,6 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using Newtonsoft.Json;
 using JaldaTor.TGeo.Library;
-using JaldaTor.TGeo.Righe.Data.QUERY;
 using JaldaTor.TGeo.Righe.Library;
 using JaldaTor.TGeo.Righe.Properties;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
@@ -233,6 +231,32 @@ public partial class fBase : XtraForm
     while (!x.IsCompleted && trad != 0)
     {
       Application.DoEvents();
+    }
+  }
+
+  /// <summary>
+  /// Translates the text of a control and of the controls it holds; trad counts the translations
+  /// still running.
+  /// </summary>
+  private void traduciControl(object c)
+  {
+    if (!(c is Control ctrl))
+    {
+      return;
+    }
+
+    Interlocked.Increment(ref trad);
+    try
+    {
+      TranslateManager.Traduci(ctrl, ctrl.Text);
+      foreach (Control cf in ctrl.Controls)
+      {
+        traduciControl(cf);
+      }
+    }
+    finally
+    {
+      Interlocked.Decrement(ref trad);
     }
   }
 

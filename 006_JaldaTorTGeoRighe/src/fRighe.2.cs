@@ -1,6 +1,5 @@
 #region Using
 using DevExpress.XtraEditors;
-using DevExpress.XtraBars.Ribbon;
 using System;
 using System.Linq;
 using System.Data;
@@ -13,13 +12,9 @@ using JaldaTor.TGeo.Righe.Data.DataSetAnagTableAdapters;
 using DevExpress.Utils;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList.Columns;
-using DevExpress.XtraEditors.ButtonPanel;
-using tgeo_main;
 using Newtonsoft.Json;
-using DevExpress.XtraBars.Docking;
 using DevExpress.XtraTreeList;
 using System.Threading.Tasks;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraLayout.Utils;
 using JaldaTor.TGeo.Righe.Library;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;

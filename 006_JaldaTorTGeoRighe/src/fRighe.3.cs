@@ -5,12 +5,9 @@ namespace JaldaTor.TGeo.Righe
     using DevExpress.Data;
     using DevExpress.Utils;
     using DevExpress.Utils.Menu;
-    using DevExpress.XtraDialogs;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraGrid;
-    using DevExpress.XtraGrid.Blending;
-    using DevExpress.XtraGrid.Views.BandedGrid;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;
     using DevExpress.XtraLayout;
@@ -582,8 +579,7 @@ namespace JaldaTor.TGeo.Righe
                     // Only objects whose type is one of these image extensions are loaded, and the
                     // first one that exists is returned. Compressed blobs are decompressed with
                     // GZip before decoding.
-                    if (Library.Utility.EqualsCI(item.tipo,
-                        "bmp", "jpg", "jpeg", "gif", "png", "tif", "tiff", "emf", "wmf"))
+                    if (new[] { "bmp", "jpg", "jpeg", "gif", "png", "tif", "tiff", "emf", "wmf" }.Any(i => Library.Utility.EqualsCI(item.tipo, i)))
                     {
                         OggettoBlobStreamNew bs = new OggettoBlobStreamNew(d, item.oggetto_id, null);
 
@@ -766,7 +762,7 @@ namespace JaldaTor.TGeo.Righe
                 };
                 controls.Add(layoutControlItemExtra);
 
-                string[] campiExtraEtiquetas = Traduci(TGeoSettings.Default.CampiExtraEtichetteProva.Split(',')).ToArray();
+                string[] campiExtraEtiquetas = TGeoSettings.Default.CampiExtraEtichetteProva.Split(',').Select(i => Traduci(i)).ToArray();
 
                 for (int i = 0; i < Math.Min(campiExtra.Count(), campiExtraEtiquetas.Count()); i++)
                 {
@@ -809,6 +805,19 @@ namespace JaldaTor.TGeo.Righe
                     layoutControlGroup1.EndUpdate();
                 }));
             });
+        }
+
+        /// <summary>
+        /// Saves the text of an extra field of the current quote; the editor is named after the
+        /// field with "Edit" appended.
+        /// </summary>
+        private void etichettaText_TextChanged(object sender, EventArgs e)
+        {
+            if (!(sender is TextEdit edit) || current == null) return;
+
+            string campo = edit.Name.Substring(0, edit.Name.Length - "Edit".Length);
+            using (var cet = new CampiExtraTestaTable(connectionString, current.preventivo_id, current.postazione_id))
+                cet.SetData(campo, edit.Text);
         }
 
         #region --- Report ---

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using RallaTec.TGeo.DataLibrary;
-using DataSetConfigurations = JaldaTor.TGeo.Righe.Data.DataSetConfigurations;
 using DataSetRighe = JaldaTor.TGeo.Righe.Data.DataSetRighe;
 
 namespace JaldaTor.TGeo.Righe
@@ -69,7 +68,7 @@ namespace JaldaTor.TGeo.Righe
             {
                 switch (campo.TipoCampo)
                 {
-                    case DataSetConfigurations.tipo_campo_extra.Check:
+                    case tipo_campo_extra.Check:
                         var chk = new DevExpress.XtraEditors.CheckEdit() {  Name = $"chk{i++}",Text = "" };
                         // A checkbox is stored as "1" when checked and "" when not; any other
                         // stored value reads as unchecked.
@@ -80,7 +79,7 @@ namespace JaldaTor.TGeo.Righe
                         // between lines reloads the value shown from the newly focused line.
                         tv.FocusedNodeChanged += (s, e) => { chk.Checked = (GetDato(campo.Codice) == "1"); };
                         break;
-                    case DataSetConfigurations.tipo_campo_extra.Memo:
+                    case tipo_campo_extra.Memo:
                         var mem = new DevExpress.XtraEditors.MemoEdit() {  Name = $"mem{i++}" };
                         mem.Text = GetDato(campo.Codice);
                         // Delays the save by 1000 ms after typing so each keystroke does not write
@@ -90,7 +89,7 @@ namespace JaldaTor.TGeo.Righe
                         mem.EditValueChanged += (s, e) => { SetDato(campo.Codice, mem.Text); };
                         tv.FocusedNodeChanged += (s, e) => { mem.Text = GetDato(campo.Codice); };
                         break;                        
-                    case DataSetConfigurations.tipo_campo_extra.Stringa:
+                    case tipo_campo_extra.Stringa:
                         var txt = new DevExpress.XtraEditors.TextEdit() {  Name = $"txt{i++}" };
                         txt.Text = GetDato(campo.Codice);
                         txt.Properties.EditValueChangedDelay = 1000;

@@ -144,6 +144,7 @@ namespace JaldaTor.TGeo.Righe
 		this.emptySpaceItem3 = new DevExpress.XtraLayout.EmptySpaceItem();
 		this.lgCampiExtraTestata = new DevExpress.XtraLayout.LayoutControlGroup();
 		this.layoutControlItem30 = new DevExpress.XtraLayout.LayoutControlItem();
+		this.layoutControlItem1 = new DevExpress.XtraLayout.LayoutControlItem();
 		this.layoutControlItem20 = new DevExpress.XtraLayout.LayoutControlItem();
 		this.layoutControlItem29 = new DevExpress.XtraLayout.LayoutControlItem();
 		this.layoutControl2 = new DevExpress.XtraLayout.LayoutControl();

@@ -12,7 +12,6 @@ using Newtonsoft.Json;
 
 using DevExpress.Data;
 using DevExpress.Utils;
-using DevExpress.Utils.Svg;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
@@ -24,7 +23,6 @@ using DevExpress.XtraTreeList.Nodes;
 
 using JaldaTor.TGeo.Library;
 using JaldaTor.TGeo.Righe.Data.DataSetRigheTableAdapters;
-using JaldaTor.TGeo.Righe.Data.EpplusRigheProduzioneTableAdapters;
 using JaldaTor.TGeo.Righe.Library;
 using JaldaTor.TGeo.Righe.Properties;
 
@@ -323,6 +321,7 @@ namespace JaldaTor.TGeo.Righe
         private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem3;
         private ButtonExt btCExtraTestata;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem30;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem1;
         private DevExpress.XtraLayout.LayoutControlGroup lgCampiExtra;
         private DevExpress.XtraLayout.LayoutControlGroup lgCampiExtraTestata;
         private ButtonExt btSalva2;

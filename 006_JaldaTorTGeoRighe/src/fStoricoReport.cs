@@ -45,7 +45,7 @@ namespace JaldaTor.TGeo.Righe
         private void btReport_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
             var curr = Cursor.Current;
-            using (var lib = new Library(connString))
+            using (var lib = new RallaTec.TGeo.DataLibrary.Library(connString))
             {
                 var fileName = Path.Combine(Path.GetTempPath(),
                     prev.preventivo_id + ".pdf");
@@ -121,7 +121,7 @@ namespace JaldaTor.TGeo.Righe
             vStor.DeleteRow(vStor.FocusedRowHandle);
             tb.Update();
 
-            using (var lib = new Library(connString))
+            using (var lib = new RallaTec.TGeo.DataLibrary.Library(connString))
                 lib.TGeoDA.OggettoCancella(rep_id);
         }
 

@@ -5,7 +5,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using JaldaTor.TGeo.Righe.Data;
 using RallaTec.TGeo.DataLibrary;
 using RallaTec.TGeo.Objects;
-using DevExpress.XtraGrid.Views.BandedGrid;
 using System.Collections.Generic;
 using JaldaTor.TGeo.Righe.Data.DataSetAnagTableAdapters;
 using JaldaTor.TGeo.Righe.Properties;
