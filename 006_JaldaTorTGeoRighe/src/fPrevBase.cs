@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Diagnostics;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
@@ -60,6 +61,13 @@ namespace JaldaTor.TGeo.Righe
             current.InitData(connectionstring, preventivo);
             current.SetServerFlags(serverFlags);
 
+            // A new row belongs to this quote and goes after the last position.
+            current.View.InitNewRow += (s, e) =>
+            {
+                current.View.SetRowCellValue(e.RowHandle, "preventivo_id", preventivo.sId);
+                current.View.SetRowCellValue(e.RowHandle, "postazione_id", preventivo.sPostazioneId);
+                current.View.SetRowCellValue(e.RowHandle, current.CampoSequenza, prossimaPosizione());
+            };
             current.View.RowUpdated += (s, e) => salva();
             current.View.RowDeleted += (s, e) => salva();
         }
@@ -68,6 +76,20 @@ namespace JaldaTor.TGeo.Righe
         /// The quote's rows as the totals read them.
         /// </summary>
         public List<dati> Dati => current.Dati;
+
+        private int prossimaPosizione()
+        {
+            int max = 0;
+            if (current.View.GridControl.DataSource is DataTable dt)
+            {
+                foreach (DataRow r in dt.Rows)
+                {
+                    if (r.RowState != DataRowState.Deleted && r[current.CampoSequenza] is int n)
+                        max = Math.Max(max, n);
+                }
+            }
+            return max + 1;
+        }
 
         private void salva()
         {
