@@ -45,7 +45,7 @@ namespace JaldaTor.TGeo.Righe
             meNote.EditValue = riga.IsNull("note") ? "" : riga.note;
 
             // Lines that come from the configurator keep the price it gave when prices are locked.
-            bool prezzoBloccato = this.serverFlags.RighePrezziBloccatiMt && riga.fg_tipo != 0;
+            bool prezzoBloccato = this.serverFlags.RighePrezziBloccatiMt && !riga.IsNull("fg_tipo") && riga.fg_tipo != 0;
             txPrezzo.ReadOnly = prezzoBloccato;
             txDescrizione.ReadOnly = this.serverFlags.RigheReadOnlyDesc;
             lkCategoria.Enabled = !this.serverFlags.RigheReadOnlyCateg;
