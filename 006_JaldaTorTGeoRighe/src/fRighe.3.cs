@@ -816,6 +816,7 @@ namespace JaldaTor.TGeo.Righe
             if (!(sender is TextEdit edit) || current == null) return;
 
             string campo = edit.Name.Substring(0, edit.Name.Length - "Edit".Length);
+            if (campo.Length == 0) return;
             using (var cet = new CampiExtraTestaTable(connectionString, current.preventivo_id, current.postazione_id))
                 cet.SetData(campo, edit.Text);
         }
