@@ -20,7 +20,7 @@ namespace BrightIdeasSoftware
         private IBindingList _boundList;
 
         /// <summary>
-        /// Raised when the user has finished resizing a column.
+        /// Raised when a column of the list on screen has been resized.
         /// </summary>
         public event EventHandler ColonnaRidimensionata;
 
@@ -106,7 +106,9 @@ namespace BrightIdeasSoftware
         protected override void OnColumnWidthChanged(ColumnWidthChangedEventArgs e)
         {
             base.OnColumnWidthChanged(e);
-            ColonnaRidimensionata?.Invoke(this, EventArgs.Empty);
+            // Widths set while the designer builds the list are no resize.
+            if (IsHandleCreated)
+                ColonnaRidimensionata?.Invoke(this, EventArgs.Empty);
         }
 
         protected override void Dispose(bool disposing)

@@ -13,7 +13,7 @@ using System.Windows.Forms;
 
 namespace BrightIdeasSoftware
 {
-    public class ObjectListView : ListView
+    public class ObjectListView : ListView, ISupportInitialize
     {
         public enum ColumnSelectBehaviour
         {
@@ -943,6 +943,23 @@ namespace BrightIdeasSoftware
             if (!string.IsNullOrEmpty(key) && images.Images.ContainsKey(key))
                 return images.Images[key];
             return selector as Image;
+        }
+
+        #endregion
+
+        #region ISupportInitialize
+
+        /// <summary>
+        /// While the designer sets the list up, the rows are not built.
+        /// </summary>
+        public void BeginInit()
+        {
+            Frozen = true;
+        }
+
+        public void EndInit()
+        {
+            Frozen = false;
         }
 
         #endregion
