@@ -73,7 +73,7 @@ namespace RallaTec.TGeo
         {
             // SQLEXPRESS hides the restart option, so buttonCheck moves into its slot to avoid
             // leaving a gap.
-            if (_dbt == DatabaseType.SQLEXPRESS)
+            if (_dbt == DatabaseType.MicrosoftSqlServer)
             {
                 buttonRetry.Visible = false;
                 buttonCheck.Location = buttonRetry.Location;

@@ -333,7 +333,7 @@ namespace RallaTec.TGeo
                 {
 					return;
                 }
-                PreventivoHelper.PreventivoTPrint(preventivo, this._tPrintHelper, tmpDir.FullName, this, TPrintAppName.TWalk);
+                PreventivoHelper.PreventivoTPrint(preventivo, this._tPrintHelper, tmpDir.FullName, this, TPrintAppName.TWALK);
 
             }
             catch (Exception ex)
@@ -637,7 +637,7 @@ namespace RallaTec.TGeo
                 this.InEdit = true;
                 // The Tag must hold a boxed int, otherwise the cast throws and the catch below
                 // reports the error.
-                PreventivoHelper.PreventivoGrafica(preventivo, MetronLaunchMode.LoadBackUp, this, true, (int)toolStripMenuItem.Tag);
+                PreventivoHelper.PreventivoGrafica(preventivo, MetronLaunchMode.FinestraPrincipale, this, true, (int)toolStripMenuItem.Tag);
             }
             catch (Exception ex)
             {

@@ -61,7 +61,7 @@ namespace RallaTec.TGeo
 
                 //Rilascio le info su virtoch
                 PreventivoHelper.PreventivoTPrint(currPrev, _tPrintHelper, destinationDir.FullName, this,
-                    TPrintAppName.virtuoSPRINT);
+                    TPrintAppName.VIRTUO);
             }
             catch (System.Exception exc)
             {

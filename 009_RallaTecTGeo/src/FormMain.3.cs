@@ -155,7 +155,7 @@ namespace RallaTec.TGeo
                     StatoServizio servizioPelnoro = CheckPelnoroService();
                     // Only a stopped service triggers the restart attempt. A running or absent
                     // service is left alone.
-                    if (servizioPelnoro != StatoServizio.ATTIVO && servizioPelnoro != StatoServizio.INEXISTENTE && servizioPelnoro == StatoServizio.SPENTO)
+                    if (servizioPelnoro != StatoServizio.ATTIVO && servizioPelnoro != StatoServizio.NON_ESISTE && servizioPelnoro == StatoServizio.SPENTO)
                     {
                         MessageBox.Show(Translate.TranslateManager.Traduci("Attenzione: rilevato un problema di database, TGeo tenterà di risolverlo. Windows potrebbe chiedere il consenso a modificare il PC, nel caso rispondere 'Sì'"), "TGEO");
                         if (RiavviaServizio())
@@ -296,7 +296,7 @@ namespace RallaTec.TGeo
                             {
                                 // The restore is done only for SQL Server connections. For any
                                 // other type the request is simply dropped.
-                                if (DataLibrary.Data.Database.getDBType(CurrentConnectionString) == DatabaseType.SQLSERVER)
+                                if (DataLibrary.Data.Database.getDBType(CurrentConnectionString) == DatabaseType.MicrosoftSqlServer)
                                 {
                                     RipristinaConAux(fileRipristino);
                                 }
@@ -381,7 +381,7 @@ namespace RallaTec.TGeo
                 Trace.WriteLine("Load 11");
 
 
-                if (_library.DBType == DatabaseType.SQLSERVER)
+                if (_library.DBType == DatabaseType.MicrosoftSqlServer)
                 {
                     Trace.WriteLine("Load 11.1");
                     FormCheckDBSize.IsOverThresholdOccupationDB(_library, Settings.Default.DBSizePercentageThreshold, Settings.Default.AllowFileStream, this);

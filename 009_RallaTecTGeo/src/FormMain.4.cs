@@ -237,7 +237,7 @@ namespace RallaTec.TGeo
 
             //Controlla formato SqlServer o nuovo Access 2003
             var dbType = Database.getDBType(ConnectionString);
-            if ((dbType == DatabaseType.AltroOLEDB) || (dbType == DatabaseType.Access_JET_4))
+            if (dbType == DatabaseType.Unknown)
             {
                 FormSplash.CloseSplashScreen();
                 MessageBox.Show(FormSplash.GetPtr(), TranslateManager.Traduci("Il formato di db utilizzato è obsoleto e non è più supportato da TGeo. Si prega di contattare l'Assistenza Ixteria Software per il necessario intervento di aggiornamento."), TranslateManager.Traduci("ATTENZIONE"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -590,7 +590,7 @@ namespace RallaTec.TGeo
                 toolStripStatusLabelDatabase.Text = "Database: ";
                 var oleDBSCB = new OleDbConnectionStringBuilder();
                 var dbType = Database.getDBType(CurrentConnectionString);
-                if (dbType == DatabaseType.Access_JET_4)
+                if (dbType == DatabaseType.MicrosoftAccess)
                 {
 
                     oleDBSCB.ConnectionString = CurrentConnectionString;
@@ -600,7 +600,7 @@ namespace RallaTec.TGeo
                     accessUtilityMenu.Enabled = true;
                     trasferisciToolStripMenuItem.Enabled = false;
                 }
-                else if (dbType == DatabaseType.SQLServer)
+                else if (dbType == DatabaseType.MicrosoftSqlServer)
                 {
 
                     oleDBSCB.ConnectionString = CurrentConnectionString;

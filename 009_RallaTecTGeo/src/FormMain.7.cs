@@ -245,7 +245,7 @@ namespace RallaTec.TGeo
                 // InEdit stays true while the graphics are edited, so alignment events defer their
                 // refresh until the finally block reloads the grid.
                 this.InEdit = true;
-                PreventivoHelper.PreventivoGrafica(prevsel, MetronLaunchMode.Rhino3d, this,true);
+                PreventivoHelper.PreventivoGrafica(prevsel, MetronLaunchMode.FinestraPrincipale, this,true);
 
             }
             catch (Exception er)
@@ -657,7 +657,7 @@ namespace RallaTec.TGeo
                     return;
 
                 // Export works only from an Access (OleDb) database.
-                if (Database.getDBType(CurrentConnectionString) != DatabaseType.OleDb)
+                if (Database.getDBType(CurrentConnectionString) != DatabaseType.MicrosoftAccess)
                     throw new Exception(TranslateManager.Traduci("Il database attualmente in uso non e' di tipo Ms Access."));
                 PreventivoHelper.Esporta(CurrentConnectionString, TGeo.Properties.Settings.Default.SQLConversionConnectionString, this, this._library);
             }
@@ -683,7 +683,7 @@ namespace RallaTec.TGeo
                 OleDbConnectionStringBuilder myOleDbConnectionString = new OleDbConnectionStringBuilder();
                 myOleDbConnectionString.ConnectionString = CurrentConnectionString;
                 string mdb_path;
-                if (Database.getDBType(myOleDbConnectionString.ConnectionString) == DatabaseType.OleDb)
+                if (Database.getDBType(myOleDbConnectionString.ConnectionString) == DatabaseType.MicrosoftAccess)
                 {
                     mdb_path = new FileInfo(myOleDbConnectionString.DataSource).FullName;
                 }

@@ -55,7 +55,7 @@ namespace RallaTec.TGeo
                 {
                     return;
                 }
-                PreventivoHelper.PreventivoGrafica(preventivo, MetronLaunchMode.EditMode, this, false);
+                PreventivoHelper.PreventivoGrafica(preventivo, MetronLaunchMode.FinestraPrincipale, this, false);
             }
             catch (Exception ex)
             {

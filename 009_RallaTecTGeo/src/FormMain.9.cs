@@ -460,10 +460,9 @@ namespace RallaTec.TGeo
 				if (string.IsNullOrEmpty(RallaTec.TGeo.FormMain.CurrentConnectionString))
 					return;
 
-				// Only MySQL or Microsoft databases can be the source. Any other type throws, and
-				// the catch below reports it.
-				if(Database.getDBType(RallaTec.TGeo.FormMain.CurrentConnectionString) != DataLibrary.Data.DatabaseType.MYSQL && 
-					Database.getDBType(RallaTec.TGeo.FormMain.CurrentConnectionString) != DataLibrary.Data.DatabaseType.MICROSOFT)
+				// Only a SQL Server database can be the source. Any other type throws, and the
+				// catch below reports it.
+				if(Database.getDBType(RallaTec.TGeo.FormMain.CurrentConnectionString) != DataLibrary.Data.DatabaseType.MicrosoftSqlServer)
 					throw new Exception(TranslateManager.Traduci("Per il database attualmente in uso non e' possibile effettuate la funzione richiesta"));
 				
 				// The destination is the connection string in the SQL conversion setting.
@@ -585,7 +584,7 @@ namespace RallaTec.TGeo
 
 				this.InEdit = true;
 
-				PreventivoHelper.PreventivoGrafica(p, MetronLaunchMode.EditMode, this, true, 0);
+				PreventivoHelper.PreventivoGrafica(p, MetronLaunchMode.FinestraPrincipaleSingoloPrev, this, true, 0);
 			}
 			catch (Exception ex)
 			{
@@ -808,7 +807,7 @@ namespace RallaTec.TGeo
 					return;
 
 				PreventivoHelper.PreventivoTPrint(p, _tPrintHelper, SendCacheDir.FullName, this,
-					TPrintAppName.TPrint);
+					TPrintAppName.TPRINT);
 			}
 			catch (Exception ex)
 			{
@@ -846,7 +845,7 @@ namespace RallaTec.TGeo
 					return;
 
 				PreventivoHelper.PreventivoTPrint(p, _tPrintHelper, SendCacheDir.FullName, this,
-					TPrintAppName.TRend);
+					TPrintAppName.TREND);
 			}
 			catch (Exception ex)
 			{

@@ -264,7 +264,7 @@ namespace RallaTec.TGeo
                 SendAndLog(StatoHandshakeMetron.Multi_FinePushOrdine, messageToSend, MetronHelper.SendMode.WinMsgSend, _pipeMetron, _pipeComPercentage, _showFormAvvio);
                 return;
             }
-            if (_statoMetronPipe.LaunchMode == MetronLaunchMode.ModificaDirettoOrdine)
+            if (_statoMetronPipe.LaunchMode == MetronLaunchMode.FinestraPrincipaleSingoloPrev)
             {
                 ElaboraMulti_FinePushOrdine("DIRETTO");
                 return;
@@ -300,7 +300,7 @@ namespace RallaTec.TGeo
             }
 
 
-            if (_statoMetronPipe.LaunchMode != MetronLaunchMode.ModificaDirettoOrdine)
+            if (_statoMetronPipe.LaunchMode != MetronLaunchMode.FinestraPrincipaleSingoloPrev)
                 AggiunguHsfProgettoAFile(_ProgettoKey, _keyPreventivoDaGraficare, _fileBdm);
             ElaboraMulti_FineGestione("DIRETTO");
         }
@@ -1028,7 +1028,7 @@ namespace RallaTec.TGeo
                     }
                     try
                     {
-                        AvviaMetron(null, true, MetronLaunchMode.ModificaDiretto);
+                        AvviaMetron(null, true, MetronLaunchMode.FinestraPrincipale);
                         _statoMetronPipe.RequestImportClienti = true;
                         InitMetronCom();
                     }
@@ -1733,7 +1733,7 @@ namespace RallaTec.TGeo
                         Preventivo prev = _library.TGeoDA.CreatePreventivoFromPrevId(param[0], param[1]);
                         if (prev != null)
                         {
-                            PreventivoHelper.PreventivoGrafica(prev, MetronLaunchMode.ModificaDiretto, _parentForm, false, 0);
+                            PreventivoHelper.PreventivoGrafica(prev, MetronLaunchMode.FinestraPrincipale, _parentForm, false, 0);
                         }
                     }
                     return true;
@@ -1788,7 +1788,7 @@ namespace RallaTec.TGeo
                         Preventivo pNuovo = _library.TGeoDA.CreatePreventivoFromPrevId(nuovoOrdineGrafica.PreventivoId, nuovoOrdineGrafica.PostazioneId);
                         if (pNuovo != null)
                         {
-                            PreventivoHelper.PreventivoGrafica(pNuovo, MetronLaunchMode.ModificaDiretto, _parentForm, false, 0);
+                            PreventivoHelper.PreventivoGrafica(pNuovo, MetronLaunchMode.FinestraPrincipale, _parentForm, false, 0);
                             _parentForm.RicaricaGriglia(pNuovo.Key);
                         }
                     }
@@ -2664,16 +2664,16 @@ namespace RallaTec.TGeo
                             switch (tempStatoMetron.LaunchMode)
                             {
 
-                                case MetronLaunchMode.ModificaMulti:
+                                case MetronLaunchMode.FinestraModifica:
                                     valoreCampo = "FormPreventivi";
                                     break;
-                                case MetronLaunchMode.ModificaDiretto:
+                                case MetronLaunchMode.FinestraPrincipale:
                                     valoreCampo = "FormMain";
                                     break;
-                                case MetronLaunchMode.ModificaDirettoOrdine:
+                                case MetronLaunchMode.FinestraPrincipaleSingoloPrev:
                                     valoreCampo = "FormMainSinglePrev";
                                     break;
-                                case MetronLaunchMode.TGEO:
+                                case MetronLaunchMode.Nessuna:
                                     valoreCampo = string.Empty;
                                     break;
                             }

@@ -517,7 +517,7 @@ namespace RallaTec.TGeo
         mh.BloccaPreventivoGraficato(preventivo.Key);
 
         // A new 2D drawing does not raise the edit event.
-        if (mlm != MetronLaunchMode.NewDraw2D)
+        if (mlm != MetronLaunchMode.Nessuna)
         {
           TGeOEventSource.Source.EditPreventivo(preventivo, amb, preventivo.ProgettoKey);
         }

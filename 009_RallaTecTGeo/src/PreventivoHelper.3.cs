@@ -284,7 +284,7 @@ namespace RallaTec.TGeo
                                      MessageBoxButtons.YesNo,
                                      MessageBoxIcon.Exclamation) == System.Windows.Forms.DialogResult.Yes)
                                 {
-                                    PreventivoGrafica(item, MetronLaunchMode.Menu, parentForm, false, 0);
+                                    PreventivoGrafica(item, MetronLaunchMode.FinestraPrincipale, parentForm, false, 0);
                                     return InvioResult.Failed;
                                 }
                             }
@@ -300,7 +300,7 @@ namespace RallaTec.TGeo
                                      MessageBoxButtons.YesNo,
                                      MessageBoxIcon.Exclamation) == System.Windows.Forms.DialogResult.Yes)
                                 {
-                                    PreventivoGrafica(item, MetronLaunchMode.Menu, parentForm, false, 0);
+                                    PreventivoGrafica(item, MetronLaunchMode.FinestraPrincipale, parentForm, false, 0);
                                     return InvioResult.Failed;
                                 }
                                 else
@@ -530,7 +530,7 @@ namespace RallaTec.TGeo
                                                                 AppHelper.AnnullaPinger(prevLoaded.Key, lib, sqlTran.Tran);
                                                                 sqlTran.Commit();
                                                             }
-                                                            PreventivoGrafica(prevLoaded, MetronLaunchMode.RemoteCheckMode, parentForm, false, 0);
+                                                            PreventivoGrafica(prevLoaded, MetronLaunchMode.FinestraPrincipale, parentForm, false, 0);
                                                             return InvioResult.Failed;
                                                         case CheckMessagePostAction.RETRY:
                                                             return InvioResult.Retry;

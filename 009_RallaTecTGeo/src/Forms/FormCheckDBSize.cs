@@ -68,7 +68,7 @@ namespace RallaTec.TGeo.Forms
         {
             // Only SQL Server databases are measured. For any other type this reports "not over"
             // without showing anything.
-            if (lib.DBType != DatabaseType.SQLServer) return false;
+            if (lib.DBType != DatabaseType.MicrosoftSqlServer) return false;
             Boolean over;
 
             //Non fa il controllo alla soglia se superiore a 100
@@ -146,7 +146,7 @@ namespace RallaTec.TGeo.Forms
         private void FormCheckDBSize_Load(object sender, EventArgs e)
         {
             // For other database types the controls keep their designer values.
-            if (_lib.DBType != DatabaseType.SQLServer) return;
+            if (_lib.DBType != DatabaseType.MicrosoftSqlServer) return;
             try
             {
                 dbGauge.ThresholdPercent = _threshold;
@@ -374,7 +374,7 @@ namespace RallaTec.TGeo.Forms
         /// </summary>
         private void BTSpostaAux_Click(object sender, EventArgs e)
         {
-            if (_lib.DBType != DatabaseType.SQLServer)
+            if (_lib.DBType != DatabaseType.MicrosoftSqlServer)
             {
                 MessageBox.Show(TranslateManager.Traduci("Questa funzionalità non è abilitata per questo database"), "TGEO");
                 return;

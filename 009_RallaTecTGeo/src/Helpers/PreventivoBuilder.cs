@@ -1027,10 +1027,10 @@ namespace RallaTec.TGeo.Helpers
             {
                 Directory.SetCurrentDirectory(GlobalHelper.TGeoStartDir);
 
-                MetronLaunchMode launchMode = MetronLaunchMode.Normale;
+                MetronLaunchMode launchMode = MetronLaunchMode.FinestraPrincipale;
                 if (res == PreventivoResult.GraficaSingolo)
                 {
-                    launchMode = MetronLaunchMode.SoloPreventivo;
+                    launchMode = MetronLaunchMode.FinestraPrincipaleSingoloPrev;
                 }
 
                 // GraficaRecupera and GraficaSingolo both open in recover mode. Only

@@ -2108,7 +2108,7 @@ namespace RallaTec.TGeo.Helpers
         {
             try
             {
-                this.Avvia(TPrintAppName.TPrint);
+                this.Avvia(TPrintAppName.TPRINT);
                 this.InitTPrintComCheckLicenza(p);
             }
             catch
