@@ -495,7 +495,7 @@ namespace RallaTec.TGeo
             {
                 var currentlang = Settings.Default.LanguageCode;
                 this.linguaToolStripMenuItem.DropDownItems.Clear();
-                var lingue = TranslateManager.GetListaLingueTGeo();
+                var lingue = TranslateManager.GetListaLingue(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "TGeOLanguage.sqlite"));
                 if (lingue != null)
                 {
                     foreach (var l in lingue)

@@ -88,10 +88,10 @@ namespace RallaTec.TGeo
                 if (currSub.Progetto) return;
                 InEdit = true;
                 // imposto la directory di destinazione dopo averla creata
-                if (_library.TGeoDA.CartellaRoot(IdCartellaSelezionata) != (int)Preventivo.TipoPreventivo.Sostituzione)
-                    SelezionaCartella((int)Preventivo.TipoPreventivo.Sostituzione);
+                if (_library.TGeoDA.CartellaRoot(IdCartellaSelezionata) != CartellePreventiviType.Preventivi)
+                    SelezionaCartella(CartellePreventiviType.Preventivi);
                 // IdCartellaSelezionata is read after the possible folder switch, so the new quote
-                // goes under the Sostituzione root.
+                // goes under the Preventivi root.
                 PreventivoHelper.PreventivoCreaSostituzione(currSub, _library, this, IdCartellaSelezionata);
             }
             catch (Exception exc)
@@ -117,8 +117,8 @@ namespace RallaTec.TGeo
             {
                 InEdit = true;
                 // imposto la directory di destinazione dopo averla creata
-                if (_library.TGeoDA.CartellaRoot(IdCartellaSelezionata) != (int)Preventivo.TipoPreventivo.Sostituzione)
-                    SelezionaCartella((int)Preventivo.TipoPreventivo.Sostituzione);
+                if (_library.TGeoDA.CartellaRoot(IdCartellaSelezionata) != CartellePreventiviType.Preventivi)
+                    SelezionaCartella(CartellePreventiviType.Preventivi);
                 await PreventivoHelper.PreventivoCreaSostituzioneDaOrdine(_library, this, IdCartellaSelezionata);
             }
             catch (Exception exc)
@@ -417,7 +417,7 @@ namespace RallaTec.TGeo
                     // back to the splash once the question is answered.
                     ProcessUtils.MandaInPrimoPiano(this.Handle);
                     if (System.Windows.Forms.MessageBox.Show(
-                            Settings.Default.MetronMode == AvailabilitySets.Mono
+                            Settings.Default.MetronMode == MetronMode.OneIni
                                 ? TranslateManager.Traduci("La licenza per l'ambiente non è valida. Attivarla ora?")
                                 : String.Format(
                                     TranslateManager.Traduci("La licenza per l'ambiente {0} non è valida. Attivarla ora?"),

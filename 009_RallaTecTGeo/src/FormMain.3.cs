@@ -32,6 +32,7 @@ using System.IO;
 using System.Reflection;
 using System.Web;
 using File = System.IO.File;
+using Translate = RallaTec.TGeo.DataLibrary.Utils.Translate;
 
 using Microsoft.Win32;
 using RallaTec.TGeo.Forms;

@@ -41,10 +41,10 @@ namespace RallaTec.TGeo
         /// </summary>
         private void GestioneBackupAllAvvio()
         {
-            var dataultimobackup = _library.TGeoDA.GetDataLastBackup();
+            var dataultimobackup = _library.TGeoDA.GetInfoDB().data_backup;
             if (dataultimobackup == null || !dataultimobackup.Value.IsValid())
             {
-                _library.TGeoDA.SetDataLastBackup(DateTime.Now);
+                _library.TGeoDA.TblAdapterInfoDbUpdateDataBackupQuery(DateTime.Now);
                 return;
             }
             else if (!Settings.Default.EnableBackup && dataultimobackup != null)
@@ -56,7 +56,7 @@ namespace RallaTec.TGeo
                         TranslateManager.Traduci("Attenzione"), MessageBoxButtons.OK);
                     // Resetting the date here means the warning comes back only after another 30
                     // days, even though no backup was made.
-                    _library.TGeoDA.SetDataLastBackup(DateTime.Now);
+                    _library.TGeoDA.TblAdapterInfoDbUpdateDataBackupQuery(DateTime.Now);
                 }
                 return;
             }
@@ -80,7 +80,7 @@ namespace RallaTec.TGeo
                     FormExportBackup.Export(new OleDbConnection(CurrentConnectionString), path, backupName, false);
                     // The date is stamped only after Export returns. If the user answers No, the
                     // date is left unchanged and the question comes back at the next start.
-                    _library.TGeoDA.SetDataLastBackup(DateTime.Now);
+                    _library.TGeoDA.TblAdapterInfoDbUpdateDataBackupQuery(DateTime.Now);
                     //elimina gli ultimi n file se in backup accumulativo
                     if (Settings.Default.AutoBackupMode != AutoBackupMode.ALWAYS_SINGLE_FILE)
                     {
@@ -407,7 +407,7 @@ namespace RallaTec.TGeo
             {
                 if (parent == null)
                     parent = this;
-                var connectionRes = FormErrorDBConnection.Show(dbType, con, parent, isNew ? FormErrorDBConnection.TipoForm.Nuovo : FormErrorDBConnection.TipoForm.Normale);
+                var connectionRes = FormErrorDBConnection.Show(dbType, con, parent, isNew ? FormErrorDBConnection.TipoForm.NEW : FormErrorDBConnection.TipoForm.STANDARD);
 
                 if (connectionRes == DialogResult.OK)
                 {
@@ -770,7 +770,7 @@ namespace RallaTec.TGeo
                 }
                 foreach (var slot in slots)
                 {
-                    if (slot.SlotUse == TGeOSlotItemDescriptor.SlotContextType.OnLine)
+                    if (slot.SlotUse == TGeOSlotItemDescriptor.SlotContextType.Generic)
                     {
                         TreeNode sn = null;
                         for (TreeNode n = owner.FirstNode; n != null; n = n.NextNode)

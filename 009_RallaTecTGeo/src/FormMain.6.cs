@@ -280,7 +280,7 @@ namespace RallaTec.TGeo
                 // The reset covers every attachment of the quote, so at most one attachment per
                 // quote is marked as preview after the next call.
                 _library.TGeoDA.ResetAnteprimaOggetto(prev.Key);
-                _library.TGeoDA.SetAnteprimaOggetto(true, panelAnteprimeNote1.OggettoSelezionatoOgg.iId);
+                _library.TGeoDA.TblAdapterOggettiUpdateQuerySetAnteprima(true, panelAnteprimeNote1.OggettoSelezionatoOgg.iId);
             }
             catch (Exception ex)
             {

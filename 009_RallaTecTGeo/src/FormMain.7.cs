@@ -190,7 +190,7 @@ namespace RallaTec.TGeo
                         // restores it again when the call throws.
                         this.Cursor = Cursors.Default;
                         MessageBox.Show(this, risposta, fc.LabelFunzione, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
-                        if (fc.PostAzione == FunzioneCustom.FunzioneCustom_PostAzione.RefreshGrid)
+                        if (fc.PostAzione == FunzioneCustom.FunzioneCustom_PostAzione.PA_Refresh)
                         {
                             this.toolStripButtonAggiornaPreventivi_Click(this.toolsToolStripMenuItem, EventArgs.Empty);
                         }
@@ -385,9 +385,12 @@ namespace RallaTec.TGeo
                             janulayout = true;
                             sm.GetIsAgenteFromWeb();
                             this.SettaVisibilitaButAggiornamenti(sm.EnableAggiornaClienti, sm.EnableAggiornaOrdini, sm.EnableTrasferisciOrdiniAgente);
-                            // The flag is ORed across servers, so once any server enables
-                            // clarification notes it stays enabled.
+                            // The flags are ORed across servers, so once any server enables
+                            // clarification notes, header updates or order returns they stay
+                            // enabled.
                             this.AbilitaNoteCharimento = this.AbilitaNoteCharimento || sm.EnableNoteChiarimento;
+                            this._abilitaAggiornamentoTestate = this._abilitaAggiornamentoTestate || sm.EnableAggiornamentoTestate;
+                            this._abilitaRitornaOrdiniRivenditore = this._abilitaRitornaOrdiniRivenditore || sm.EnableRitornaOrdiniRivenditore;
                             if (sm.EnabledIniContentsDonwload)
                             {
                                 this.UpdateIniFilesFromCaps(sm.GetIniContents(), sm.GetAmbiente());

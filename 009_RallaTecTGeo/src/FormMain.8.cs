@@ -39,7 +39,7 @@ namespace RallaTec.TGeo
             var maxistances = Properties.Settings.Default.MaxIstances;
             if (maxistances > 0)
             {
-                var currentIstances = this._library.TGeoDA.ContaPreventiviBloccati();
+                var currentIstances = this._library.TGeoDA.TblAdapterPreventiviBloccatiCount();
                 if (currentIstances >= maxistances)
                 {
                     MessageBox.Show(this, TranslateManager.Traduci("Raggiunto limite licenze disponibili"), TranslateManager.Traduci("Attenzione!"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -447,7 +447,7 @@ namespace RallaTec.TGeo
 
         private void panelAnteprimeNote1_AllegatiGridMouseDoubleClick(object sender, NotaGridEvent e)
         {
-            if (e.tipogriglia == NotaGridEvent.TipoGriglia.Assegnazione)
+            if (e.tipogriglia == NotaGridEvent.TipoGriglia.GrigliaAllegati)
             {
                 // Reacts only when the double-click lands on a row. A click on empty grid space
                 // does nothing.
@@ -542,7 +542,7 @@ namespace RallaTec.TGeo
 
                 }
             }
-            else if (e.tipogriglia == NotaGridEvent.TipoGriglia.Allegati)
+            else if (e.tipogriglia == NotaGridEvent.TipoGriglia.GrigliaNote)
             {
                 if (((ObjectListView)sender).HitTest(e.mouseEventArgs.X, e.mouseEventArgs.Y).Item != null)
                 {

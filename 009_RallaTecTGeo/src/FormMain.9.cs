@@ -64,7 +64,7 @@ namespace RallaTec.TGeo
 				// The folder is created outside the inner try so that its finally can always
 				// delete it. If creating it fails, the outer catch reports the error and there is
 				// nothing to clean up.
-				DirectoryInfo TempDir = this.CreateSendCacheDir(PreventivoSelezionato.Key);
+				DirectoryInfo TempDir = CreateSendCacheDir(PreventivoSelezionato.Key);
 				try
 				{
 					Cliente c;
@@ -348,7 +348,7 @@ namespace RallaTec.TGeo
 					{
 						ClienteHelper.ClienteModifica(id, _library, null, AmbienteSelezionato, out msg, this);
 
-					} while (msg.Result == CustomError.ErroreValidazioneCliente);
+					} while (msg.Result == CustomError.NonValidato);
 				}
 			}
 			catch (Exception ex)
@@ -665,7 +665,7 @@ namespace RallaTec.TGeo
 
 				var cartella = this._library.TGeoDA.GetCartella(NodeId);
 				// The note panel is shown only for generic folders, not special ones.
-				this.panelAnteprimeNote1.Visible = cartella.TipoCartellaSpeciale == CartelleSpeciali.Generic;
+				this.panelAnteprimeNote1.Visible = cartella.TipoCartellaSpeciale == CartelleSpeciali.NonDefinita;
 
                 RicaricaGriglia(null);
 

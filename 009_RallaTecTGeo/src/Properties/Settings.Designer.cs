@@ -872,6 +872,21 @@ namespace RallaTec.TGeo.Properties
 
         [System.Configuration.UserScopedSetting]
         [System.Diagnostics.DebuggerNonUserCode]
+        [System.Configuration.DefaultSettingValue("Metron4\\Metron4.exe")]
+        public string MetronPath
+        {
+            get
+            {
+                return (string)this["MetronPath"];
+            }
+            set
+            {
+                this["MetronPath"] = value;
+            }
+        }
+
+        [System.Configuration.UserScopedSetting]
+        [System.Diagnostics.DebuggerNonUserCode]
         [System.Configuration.DefaultSettingValue("")]
         public string MetronWorkingDirectory
         {
