@@ -3,20 +3,11 @@ using System.Linq;
 using System.Windows.Forms;
 using RallaTec.TGeo.DataLibrary.Data;
 using RallaTec.TGeo.DataLibrary.Utils;
-using RallaTec.TGeo.DataLibrary.Utils.Interfaces;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
 using RallaTec.TGeo.EasyStore;
-using RallaTec.TGeo.EasyStore.Interfaces;
-using RallaTec.TGeo.EfaLibrary;
-using RallaTec.TGeo.EfaLibrary.Interfaces;
-using RallaTec.TGeo.GUI.EasyStore;
-using RallaTec.TGeo.GUI.Email;
-using RallaTec.TGeo.GUI.Metron.Licenza;
-using RallaTec.TGeo.GUI.RighePreventivo;
 using RallaTec.TGeo.Helpers;
 using RallaTec.TGeo.Helpers.Metron;
 using RallaTec.TGeo.Objects;
-using RallaTec.TGeo.Objects.Utils;
 using RallaTec.TGeo.Properties;
 using JaldaTor.TGeO.GUI.Error;
 
@@ -70,7 +61,7 @@ namespace RallaTec.TGeo
 
                 //Rilascio le info su virtoch
                 PreventivoHelper.PreventivoTPrint(currPrev, _tPrintHelper, destinationDir.FullName, this,
-                    TPrintAppName.virtuoSPRINT);
+                    TPrintAppName.VIRTUO);
             }
             catch (System.Exception exc)
             {
@@ -97,10 +88,10 @@ namespace RallaTec.TGeo
                 if (currSub.Progetto) return;
                 InEdit = true;
                 // imposto la directory di destinazione dopo averla creata
-                if (_library.TGeoDA.CartellaRoot(IdCartellaSelezionata) != (int)Preventivo.TipoPreventivo.Sostituzione)
-                    SelezionaCartella((int)Preventivo.TipoPreventivo.Sostituzione);
+                if (_library.TGeoDA.CartellaRoot(IdCartellaSelezionata) != CartellePreventiviType.Preventivi)
+                    SelezionaCartella(CartellePreventiviType.Preventivi);
                 // IdCartellaSelezionata is read after the possible folder switch, so the new quote
-                // goes under the Sostituzione root.
+                // goes under the Preventivi root.
                 PreventivoHelper.PreventivoCreaSostituzione(currSub, _library, this, IdCartellaSelezionata);
             }
             catch (Exception exc)
@@ -126,8 +117,8 @@ namespace RallaTec.TGeo
             {
                 InEdit = true;
                 // imposto la directory di destinazione dopo averla creata
-                if (_library.TGeoDA.CartellaRoot(IdCartellaSelezionata) != (int)Preventivo.TipoPreventivo.Sostituzione)
-                    SelezionaCartella((int)Preventivo.TipoPreventivo.Sostituzione);
+                if (_library.TGeoDA.CartellaRoot(IdCartellaSelezionata) != CartellePreventiviType.Preventivi)
+                    SelezionaCartella(CartellePreventiviType.Preventivi);
                 await PreventivoHelper.PreventivoCreaSostituzioneDaOrdine(_library, this, IdCartellaSelezionata);
             }
             catch (Exception exc)
@@ -426,7 +417,7 @@ namespace RallaTec.TGeo
                     // back to the splash once the question is answered.
                     ProcessUtils.MandaInPrimoPiano(this.Handle);
                     if (System.Windows.Forms.MessageBox.Show(
-                            Settings.Default.MetronMode == AvailabilitySets.Mono
+                            Settings.Default.MetronMode == MetronMode.OneIni
                                 ? TranslateManager.Traduci("La licenza per l'ambiente non è valida. Attivarla ora?")
                                 : String.Format(
                                     TranslateManager.Traduci("La licenza per l'ambiente {0} non è valida. Attivarla ora?"),
@@ -458,20 +449,5 @@ namespace RallaTec.TGeo
 
             return valide;
         }
-
-        #region designer
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing &&
-                components != null)
-            {
-                components.Dispose();
-            }
-
-            base.Dispose(disposing);
-        }
-
-        #endregion
     }
 }

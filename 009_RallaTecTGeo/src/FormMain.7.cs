@@ -190,7 +190,7 @@ namespace RallaTec.TGeo
                         // restores it again when the call throws.
                         this.Cursor = Cursors.Default;
                         MessageBox.Show(this, risposta, fc.LabelFunzione, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
-                        if (fc.PostAzione == FunzioneCustom.FunzioneCustom_PostAzione.RefreshGrid)
+                        if (fc.PostAzione == FunzioneCustom.FunzioneCustom_PostAzione.PA_Refresh)
                         {
                             this.toolStripButtonAggiornaPreventivi_Click(this.toolsToolStripMenuItem, EventArgs.Empty);
                         }
@@ -245,7 +245,7 @@ namespace RallaTec.TGeo
                 // InEdit stays true while the graphics are edited, so alignment events defer their
                 // refresh until the finally block reloads the grid.
                 this.InEdit = true;
-                PreventivoHelper.PreventivoGrafica(prevsel, MetronLaunchMode.Rhino3d, this,true);
+                PreventivoHelper.PreventivoGrafica(prevsel, MetronLaunchMode.FinestraPrincipale, this,true);
 
             }
             catch (Exception er)
@@ -385,9 +385,12 @@ namespace RallaTec.TGeo
                             janulayout = true;
                             sm.GetIsAgenteFromWeb();
                             this.SettaVisibilitaButAggiornamenti(sm.EnableAggiornaClienti, sm.EnableAggiornaOrdini, sm.EnableTrasferisciOrdiniAgente);
-                            // The flag is ORed across servers, so once any server enables
-                            // clarification notes it stays enabled.
+                            // The flags are ORed across servers, so once any server enables
+                            // clarification notes, header updates or order returns they stay
+                            // enabled.
                             this.AbilitaNoteCharimento = this.AbilitaNoteCharimento || sm.EnableNoteChiarimento;
+                            this._abilitaAggiornamentoTestate = this._abilitaAggiornamentoTestate || sm.EnableAggiornamentoTestate;
+                            this._abilitaRitornaOrdiniRivenditore = this._abilitaRitornaOrdiniRivenditore || sm.EnableRitornaOrdiniRivenditore;
                             if (sm.EnabledIniContentsDonwload)
                             {
                                 this.UpdateIniFilesFromCaps(sm.GetIniContents(), sm.GetAmbiente());
@@ -657,7 +660,7 @@ namespace RallaTec.TGeo
                     return;
 
                 // Export works only from an Access (OleDb) database.
-                if (Database.getDBType(CurrentConnectionString) != DatabaseType.OleDb)
+                if (Database.getDBType(CurrentConnectionString) != DatabaseType.MicrosoftAccess)
                     throw new Exception(TranslateManager.Traduci("Il database attualmente in uso non e' di tipo Ms Access."));
                 PreventivoHelper.Esporta(CurrentConnectionString, TGeo.Properties.Settings.Default.SQLConversionConnectionString, this, this._library);
             }
@@ -683,7 +686,7 @@ namespace RallaTec.TGeo
                 OleDbConnectionStringBuilder myOleDbConnectionString = new OleDbConnectionStringBuilder();
                 myOleDbConnectionString.ConnectionString = CurrentConnectionString;
                 string mdb_path;
-                if (Database.getDBType(myOleDbConnectionString.ConnectionString) == DatabaseType.OleDb)
+                if (Database.getDBType(myOleDbConnectionString.ConnectionString) == DatabaseType.MicrosoftAccess)
                 {
                     mdb_path = new FileInfo(myOleDbConnectionString.DataSource).FullName;
                 }
