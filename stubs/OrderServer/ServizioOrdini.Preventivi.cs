@@ -462,13 +462,13 @@ namespace OrderServer
         }
 
         /// <summary>
-        /// The MD5 of the file as the server holds it, in the form of CalcolaHash; a file sent
-        /// without the quote's key is looked for among those still waiting.
+        /// The MD5 of the file as the server holds it, in the form of CalcolaHash: the one sent
+        /// without the quote's key and still waiting, else the quote's own.
         /// </summary>
         public string CheckPreventivoFileHash(string strPreventivoId, string strPostazioneId, string strFileName)
         {
-            string p = _archivio.PercorsoFile(strPreventivoId, strPostazioneId, strFileName);
-            if (!System.IO.File.Exists(p)) p = _archivio.PercorsoFile(null, null, strFileName);
+            string p = _archivio.PercorsoFile(null, null, strFileName);
+            if (!System.IO.File.Exists(p)) p = _archivio.PercorsoFile(strPreventivoId, strPostazioneId, strFileName);
             if (!System.IO.File.Exists(p)) throw new Exception("File " + strFileName + " non presente");
             return CalcolaHash.CalcolaMD5Hash(p);
         }
