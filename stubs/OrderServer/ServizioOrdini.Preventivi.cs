@@ -425,10 +425,17 @@ namespace OrderServer
             Scrivi(_archivio.PercorsoFile(preventivoID, postazioneID, strFileName), byteArrayChunk, intChunkOffset, intChunkLength);
         }
 
+        /// <summary>
+        /// Keeps the attachment's description, and beside its file the ".xml" companion that a
+        /// download reads it back from.
+        /// </summary>
         private void SalvaOggetto(Oggetto o, string nome)
         {
             o.bFileByte = null;
-            _archivio.Salva("oggetto", Chiave(o.sPreventivoId, o.sPostazioneId) + "|" + Path.GetFileName(nome), Chiave(o.sPreventivoId, o.sPostazioneId), o);
+            o.sFileNome = Path.GetFileName(nome);
+            _archivio.Salva("oggetto", Chiave(o.sPreventivoId, o.sPostazioneId) + "|" + o.sFileNome, Chiave(o.sPreventivoId, o.sPostazioneId), o);
+            using (FileStream fs = System.IO.File.Create(_archivio.PercorsoFile(o.sPreventivoId, o.sPostazioneId, o.sFileNome + ".xml")))
+                new System.Xml.Serialization.XmlSerializer(typeof(Oggetto)).Serialize(fs, o);
         }
 
         /// <summary>
@@ -511,7 +518,7 @@ namespace OrderServer
         {
             SerializableDictionary<string, object> d = new SerializableDictionary<string, object>();
             foreach (string nome in GetPreventivoAllegati(preventivoId, postazioneId))
-                d[nome] = CalcolaHash.CalcolaMD5Hash(_archivio.PercorsoFile(preventivoId, postazioneId, nome));
+                d[nome] = CalcolaHash.MD5Hash(_archivio.PercorsoFile(preventivoId, postazioneId, nome));
             return d;
         }
 
