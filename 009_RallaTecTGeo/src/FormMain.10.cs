@@ -333,7 +333,7 @@ namespace RallaTec.TGeo
                 {
 					return;
                 }
-                PreventivoHelper.PreventivoTPrint(preventivo, this._tPrintHelper, tmpDir.FullName, this, TPrintAppName.TWalk);
+                PreventivoHelper.PreventivoTPrint(preventivo, this._tPrintHelper, tmpDir.FullName, this, TPrintAppName.TWALK);
 
             }
             catch (Exception ex)
@@ -495,7 +495,7 @@ namespace RallaTec.TGeo
             {
                 var currentlang = Settings.Default.LanguageCode;
                 this.linguaToolStripMenuItem.DropDownItems.Clear();
-                var lingue = TranslateManager.GetListaLingueTGeo();
+                var lingue = TranslateManager.GetListaLingue(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "TGeOLanguage.sqlite"));
                 if (lingue != null)
                 {
                     foreach (var l in lingue)
@@ -637,7 +637,7 @@ namespace RallaTec.TGeo
                 this.InEdit = true;
                 // The Tag must hold a boxed int, otherwise the cast throws and the catch below
                 // reports the error.
-                PreventivoHelper.PreventivoGrafica(preventivo, MetronLaunchMode.LoadBackUp, this, true, (int)toolStripMenuItem.Tag);
+                PreventivoHelper.PreventivoGrafica(preventivo, MetronLaunchMode.FinestraPrincipale, this, true, (int)toolStripMenuItem.Tag);
             }
             catch (Exception ex)
             {
