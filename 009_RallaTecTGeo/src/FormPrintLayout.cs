@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using System.IO;
 using System.Xml.Serialization;
 using combit.ListLabel15;
+using ListLabel15 = combit.ListLabel15;
 using RallaTec.TGeo.DataLibrary;
 using RallaTec.TGeo.Objects;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;

@@ -15,12 +15,84 @@ using JaldaTor.TGeO.GUI.GrigliaPreventivi;
 using RallaTec.TGeo.Objects;
 using RallaTec.TGeo.DataLibrary;
 using RallaTec.TGeo.DataLibrary.DataAccess;
+using RallaTec.TGeo.DataLibrary.Utils;
+using combit.ListLabel15;
 
 namespace RallaTec.TGeo.Print
 {
 	public class Print : System.ComponentModel.Component
 	{
 		private System.ComponentModel.IContainer components;
+
+		private readonly FileInfo _fileLayout;
+		private readonly LlProject _projectType;
+		private readonly IntPtr _parentHandle;
+		private readonly Rivenditore _riv;
+		private readonly List<DataLibrary.dsPreventivi.clientiRow> _righeClienti;
+		private readonly List<DataLibrary.dsPreventivi.preventiviRow> _righePreventivi;
+
+		/// <summary>
+		/// A print of a layout file over the dealer and the chosen customer and quote rows.
+		/// </summary>
+		public Print(FileInfo fileLayout, LlProject projectType, IntPtr parentHandle, Rivenditore riv, List<DataLibrary.dsPreventivi.clientiRow> righeClienti, List<DataLibrary.dsPreventivi.preventiviRow> righePreventivi)
+		{
+			InitializeComponent();
+			_fileLayout = fileLayout;
+			_projectType = projectType;
+			_parentHandle = parentHandle;
+			_riv = riv;
+			_righeClienti = righeClienti;
+			_righePreventivi = righePreventivi;
+		}
+
+		public void ShowDesign()
+		{
+			Esegui(LlPrintMode.Normal, true);
+		}
+
+		public void ShowPreview()
+		{
+			Esegui(LlPrintMode.Preview, false);
+		}
+
+		public void ShowPrint()
+		{
+			Esegui(LlPrintMode.Normal, false);
+		}
+
+		/// <summary>
+		/// Hands the report engine the dealer as variables and the quote rows, or the customer
+		/// rows when no quote is given, as its data; then opens the designer or prints.
+		/// </summary>
+		private void Esegui(LlPrintMode modo, bool design)
+		{
+			using (ListLabel ll = new ListLabel())
+			{
+				if (_riv != null)
+				{
+					foreach (System.Reflection.PropertyInfo prop in _riv.GetType().GetProperties())
+					{
+						if (prop.GetIndexParameters().Length == 0)
+							ll.Variables.Add("Rivenditore." + prop.Name, prop.GetValue(_riv, null));
+					}
+				}
+				if (_righePreventivi != null && _righePreventivi.Count > 0)
+					ll.DataSource = _righePreventivi;
+				else
+					ll.DataSource = _righeClienti;
+				try
+				{
+					if (design)
+						ll.Design(String.Empty, _projectType, _fileLayout.FullName, false);
+					else
+						ll.Print(_projectType, _fileLayout.FullName, false, modo, LlBoxType.None, String.Empty, false, String.Empty);
+				}
+				catch (ListLabelException exc)
+				{
+					MessageBox.Show(exc.Message);
+				}
+			}
+		}
 
 		public static void EsportaPreventiviSuExcel(DataLibrary.Library lib, List<Preventivo> ListaPreventivi, IEnumerable<ColonnaDTO> colonnedto)
 		{

@@ -162,6 +162,18 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
 
         }
 
+        /// <summary>
+        /// The value of the object's property of that name (its runtime type's), or null when it
+        /// has none.
+        /// </summary>
+        public static object GetPropValue(object elemento, string nomeProprieta)
+        {
+            if (elemento == null || string.IsNullOrEmpty(nomeProprieta))
+                return null;
+            PropertyInfo prop = elemento.GetType().GetProperty(nomeProprieta);
+            return prop == null || prop.GetIndexParameters().Length > 0 ? null : prop.GetValue(elemento, null);
+        }
+
         public static object GetNomeProperty(Type T, string nomecampodb)
         {
             var prop = T.GetProperties().FirstOrDefault(el => el.GetCustomAttributes(typeof(NomeCampoDB), false).Any(cl => IsCampoDB(cl, nomecampodb)));
