@@ -11,6 +11,7 @@ using RallaTec.TGeo.DataLibrary.Data;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
 using RallaTec.TGeo.DataLibrary;
 using RallaTec.TGeo.DataLibrary.Utils;
+using RallaTec.TGeo.DataLibrary.DataAccess;
 
 using RallaTec.TGeo.Objects;
 
@@ -93,7 +94,7 @@ namespace RallaTec.TGeo.Forms
         /// </summary>
         public bool FaiConteggi()
         {
-            maxSizeGB = _lib.TGeoDA.GetMaxSizeGB();
+            maxSizeGB = Database.GetMaxSizeGB(_lib.ConnectionOle, null);
             DBOccupation dbo = _lib.TGeoDA.getDBOccupation();
 
             // The totals are reset before each call because Load runs again after every cleanup.
@@ -391,6 +392,8 @@ namespace RallaTec.TGeo.Forms
                 // lastId is the cursor for GetNextOggettoDaSpostare, so each object is fetched
                 // once per run. It starts at -1 to take the first one.
                 int lastId = -1;
+                // The aux database the objects go to; SpostaOggettoSuAux moves on past full ones.
+                int idAux = 1;
                 // 3 * 1024 * 1024 = 3145728 KB. nGuadagno is divided by 1024 to add it to this
                 // budget and to the bar.
                 double guadagnoTot = 1024 * 1024 * 3; //3 GB espressi in KB
@@ -399,13 +402,13 @@ namespace RallaTec.TGeo.Forms
                 while (guadagnoCom < guadagnoTot)
                 {
                     Int32 oggetId;
-                    double nGuadagno;
-                    if (!_lib.TGeoDA.GetNextOggettoDaSpostare(lastId, out oggetId, out nGuadagno))
+                    long nGuadagno;
+                    if (!Database.GetNextOggettoDaSpostare(_lib.ConnectionOle, lastId, out oggetId, out nGuadagno))
                         break; // Fine degli oggetti con preventivo a null
                     lastId = oggetId;
 
                     List<string> repArr;
-                    if (_lib.TGeoDA.SpostaOggettoSuAux(oggetId, nGuadagno, out repArr) == false)
+                    if (Database.SpostaOggettoSuAux(_lib.ConnectionOle, ref idAux, oggetId, nGuadagno, out repArr) == false)
                     {
                         // The first failed move stops the loop. Objects already moved stay on aux
                         // storage.

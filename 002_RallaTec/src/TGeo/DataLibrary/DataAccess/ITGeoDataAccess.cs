@@ -573,5 +573,43 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
 
         Guid? GetClienteCloudPerId(int cliente_id, DbTransaction transaction);
         bool SetPreventivoLocked(string preventivo_id, DbTransaction transaction);
+
+        #region 009 helpers
+
+        /// <summary>
+        /// The size of the database's data files, the space their data use and their size limit
+        /// (-1 when there is none), in MB.
+        /// </summary>
+        DBOccupation getDBOccupation();
+
+        /// <summary>
+        /// The same for the aux database of that number (from 1), or null when there is none.
+        /// </summary>
+        DBOccupation getDBOccupationAux(int idAux);
+
+        /// <summary>
+        /// The quotes whose heavy attachments (models, images, PDF and 3D files, not previews)
+        /// the cleanup would remove: those sent more than the given months ago, and with
+        /// includiPreventivi also those never sent and inserted before then.
+        /// </summary>
+        int ContaAllegatiPesanti(bool includiPreventivi, int mesi);
+
+        /// <summary>
+        /// Removes the heavy attachments of the quotes ContaAllegatiPesanti counts; the result is
+        /// the number of attachments removed.
+        /// </summary>
+        int CancellaAllegatiPesanti(bool includiPreventivi, int mesi);
+
+        /// <summary>
+        /// The number of attachments whose content stands in an aux database.
+        /// </summary>
+        int ContaOggettiAux();
+
+        /// <summary>
+        /// Brings one attachment back from its aux database; false when none is left.
+        /// </summary>
+        bool RipristinaDaAux();
+
+        #endregion
     }
 }
