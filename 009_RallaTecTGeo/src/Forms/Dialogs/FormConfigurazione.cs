@@ -1,4 +1,5 @@
 using System;
+using System.Data.Common;
 using System.IO;
 using System.Windows.Forms;
 using RallaTec.TGeo.DataLibrary;
@@ -59,13 +60,17 @@ namespace RallaTec.TGeo
             }
             comboBoxStorico.Enabled = comboBoxStorico.Items.Count > 0;
 
-            if (_library != null)
+            // The database the program works on now, without its password.
+            if (_library != null && !string.IsNullOrEmpty(_library.ConnectionString))
             {
                 try
                 {
-                    labelDatabase.Text = string.Format(TranslateManager.Traduci("Database in uso: {0}"), _library.TGeoDA.GetDBName());
+                    var cb = new DbConnectionStringBuilder { ConnectionString = _library.ConnectionString };
+                    cb.Remove("Password");
+                    cb.Remove("Pwd");
+                    labelDatabase.Text = string.Format(TranslateManager.Traduci("Database in uso: {0}"), cb.ConnectionString);
                 }
-                catch (Exception)
+                catch (ArgumentException)
                 {
                     labelDatabase.Text = string.Empty;
                 }
