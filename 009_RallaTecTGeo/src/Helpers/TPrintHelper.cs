@@ -298,7 +298,7 @@ namespace RallaTec.TGeo.Helpers
             MetronMode metronMode = Settings.Default.MetronMode;
             switch (metronMode)
             {
-                case MetronMode.Mono:
+                case MetronMode.OneIni:
                     iniPath = Settings.Default.MetronWorkingDirectory;
                     break;
                 case MetronMode.MultiIni:
