@@ -103,6 +103,10 @@ namespace RallaTec.TGeo.Objects
         #region Collezioni
 
         public MetronInfo Metron { get; set; }
+        /// <summary>
+        /// The environment's LightOn renderer; null when it has none.
+        /// </summary>
+        public LightOnInfo Lighton { get; set; }
 
         [JsonProperty]
         public List<Collezione> Collezioni { get; set; }

@@ -47,6 +47,13 @@ namespace RallaTec.TGeo.Objects
         {
             this.IniConfig.IniWriteValue(sezione, voce, valore);
         }
+        /// <summary>
+        /// The company's Config.ini says whether EasyStore may use its environments ([EasyStore] Abilitata=1).
+        /// </summary>
+        public bool IsAbilitataEasyStore
+        {
+            get { return GetConfig("EasyStore", "Abilitata") == "1"; }
+        }
         #endregion
 
         #region Constructors

@@ -32,6 +32,24 @@ namespace RallaTec.TGeo.Objects
                 _data["LeadTimeConfiguration"] = value;
             }
         }
+        /// <summary>
+        /// The quote's answers to the custom fields, by question; null when the quote has none.
+        /// </summary>
+        public Dictionary<ConfigurationLib.ConfigResponse, string> ValoriCampiPersonalizzati
+        {
+            get
+            {
+                if (_data.ContainsKey("ValoriCampiPersonalizzati"))
+                {
+                    return _data["ValoriCampiPersonalizzati"] as Dictionary<ConfigurationLib.ConfigResponse, string>;
+                }
+                return null;
+            }
+            set
+            {
+                _data["ValoriCampiPersonalizzati"] = value;
+            }
+        }
 #endregion
     }
 }

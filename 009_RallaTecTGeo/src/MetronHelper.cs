@@ -1352,7 +1352,7 @@ namespace RallaTec.TGeo
                 if (ritOggettoSP != null && OggettoIdRitForzato == 0)
                 {
                     // il rit temporary forzato esiste, lo devo recuperare pero' prima di tutto storicizzo la situazione
-                    _library.TGeoDA.StoricizzaRit(_keyPreventivoDaGraficare, Properties.Settings.Default.FineOrdineMantieni);
+                    _library.TGeoDA.StoricizzaRit(_keyPreventivoDaGraficare, (System.Data.Common.DbTransaction)null);
                     // tolgo dal preventivo tutti i cic ed i rit
                     var oggetti = _library.TGeoDA.GetOggetti(_keyPreventivoDaGraficare).Where(o => o.IsTipo("rit") || o.IsTipo("cic")).Select(o => o.iId);
                     _library.TGeoDA.EliminaAllegatiPerId(oggetti);
@@ -1912,14 +1912,14 @@ namespace RallaTec.TGeo
                 {
                     using (ReplicationManager rManager = _library.CreaReplicationManager())
                     {
-                        using (var adapter = _library.CreaAdapter(Library.TipoAdapter.replica, cTransaction.Tran))
+                        using (var adapter = _library.CreaAdapter(Library.TipoAdapter.TblAdapterOggetti, cTransaction.Tran))
                         {
                             using (TransactAdapter transactAdapter = new TransactAdapter(rManager, cTransaction))
                             {
                                 if (!_readOnlyPreventivo)
                                 {
                                     // storico dei files rit esistenti..
-                                    _library.TGeoDA.StoricizzaRit(_keyPreventivoDaGraficare, Properties.Settings.Default.FineOrdineMantieni);
+                                    _library.TGeoDA.StoricizzaRit(_keyPreventivoDaGraficare, cTransaction.Tran);
                                     foreach (int daCancellare in _oggetti.ListaOggettiDaCancellare)
                                     {
                                         _library.TGeoDA.OggettoCancella(daCancellare, cTransaction.Tran);

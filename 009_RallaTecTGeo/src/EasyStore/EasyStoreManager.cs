@@ -948,7 +948,7 @@ namespace RallaTec.TGeo.EasyStore
                 cli.iId = cliesistente.iId;
                 _library.TGeoDA.ModificaCliente(cli);
                 using (var repmgr = _library.CreaReplicationManager())
-                using (new TransactAdapter(repmgr, null))
+                using (new TransactAdapter(repmgr, (System.Data.Common.DbTransaction)null))
                 {
                     repmgr.ClienteUpdated(cli.iId);
                 }
@@ -957,7 +957,7 @@ namespace RallaTec.TGeo.EasyStore
 
             int cliId = _library.TGeoDA.CreaNuovoCliente(cli);
             using (var repmgr = _library.CreaReplicationManager())
-            using (new TransactAdapter(repmgr, null))
+            using (new TransactAdapter(repmgr, (System.Data.Common.DbTransaction)null))
             {
                 repmgr.ClienteInserted(cliId);
             }

@@ -9,6 +9,7 @@ namespace RallaTec.TGeo.EasyStore
     {
         public int id { get; set; }
         public string oggetto { get; set; }
+        public ClienteEasy cliente { get; set; }
         public List<CodiciEasy> codici { get; set; }
     }
 }

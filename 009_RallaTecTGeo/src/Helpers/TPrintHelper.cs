@@ -776,7 +776,7 @@ namespace RallaTec.TGeo.Helpers
             _fileBdm = new FileInfo(Path.Combine(MetronInfo.GetRealPath(GlobalHelper.TGeoStartDir, tempDir), String.Format("TPrintVars_{0}.bdm", DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss"))));
 
             DataView statemp = new DataView();
-            using (DataLibrary.Workbench.DataAccess temptransactAdapter = _library.CreaAdapter(DataLibrary.Library.TipoAdapter.TGeoADO, transaction))
+            using (TransactAdapter temptransactAdapter = _library.CreaAdapter(DataLibrary.Library.TipoAdapter.TblAdapterPreventivi, transaction))
             {
                 if (preventivo != null)
                 {

@@ -888,11 +888,11 @@ namespace RallaTec.TGeo.Helpers.BelbeRix
             {
                 if ((amb == null) || (amb.Metron == null) || amb.Metron.ExePath == null)
                 {
-                    lc.Add(new CheckMessage(CheckMessage.CheckMessageValue.Error_secondo, TranslateManager.Traduci("Directory Metron non configurata"), string.Empty));
+                    lc.Add(new CheckMessage(CheckMessage.CheckMessageValue.Error, TranslateManager.Traduci("Directory Metron non configurata"), string.Empty));
                 }
                 else if (!Directory.Exists(amb.Metron.ExePath.Directory.FullName))
                 {
-                    lc.Add(new CheckMessage(CheckMessage.CheckMessageValue.Error_secondo, TranslateManager.Traduci("Directory Metron non corretta") + ":" + (amb.Metron.ExePath.Directory != null ? amb.Metron.ExePath.Directory.ToString() : ""), string.Empty));
+                    lc.Add(new CheckMessage(CheckMessage.CheckMessageValue.Error, TranslateManager.Traduci("Directory Metron non corretta") + ":" + (amb.Metron.ExePath.Directory != null ? amb.Metron.ExePath.Directory.ToString() : ""), string.Empty));
                 }
                 else
                 {
@@ -904,14 +904,14 @@ namespace RallaTec.TGeo.Helpers.BelbeRix
                     {
                         if (!File.Exists(file))
                         {
-                            lc.Add(new CheckMessage(CheckMessage.CheckMessageValue.Error_secondo, "Component not found:" + file, string.Empty));
+                            lc.Add(new CheckMessage(CheckMessage.CheckMessageValue.Error, "Component not found:" + file, string.Empty));
                         }
                     }
                 }
             }
             catch(Exception ex)
             {
-                lc.Add(new CheckMessage(CheckMessage.CheckMessageValue.Error_secondo, TranslateManager.Traduci("Errore imprevisto") + ":" + ex.Message, string.Empty));
+                lc.Add(new CheckMessage(CheckMessage.CheckMessageValue.Error, TranslateManager.Traduci("Errore imprevisto") + ":" + ex.Message, string.Empty));
             }
             return lc;
         }

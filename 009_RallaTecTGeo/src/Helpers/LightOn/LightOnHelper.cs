@@ -184,7 +184,7 @@ namespace RallaTec.TGeo.Helpers.LightOn
             {
                 using (dsPreventivi.oggettiDataTable oggettiProgetto = new dsPreventivi.oggettiDataTable())
                 {
-                    lib.TGeoDA.TblAdapterOggettiFillByPreventivoIdNoBlob(oggettiProgetto, progetto.preventivo_id, progetto.postazione_id);
+                    lib.TGeoDA.TblAdapterOggettiFillByPreventivoId(oggettiProgetto, progetto.preventivo_id, progetto.postazione_id, false);
                     foreach (dsPreventivi.oggettiRow oggetto in oggettiProgetto)
                     {
                         // If the project holds several "lw.save.gz" objects, the last one listed
@@ -207,7 +207,7 @@ namespace RallaTec.TGeo.Helpers.LightOn
 
             int ambientiInviati = 0;
             int composizioniInviate = 0;
-            Dictionary<Ambiente, PreventiviDispatcher> perAmbiente = PreventiviDispatcher.split(preventivi);
+            Dictionary<Ambiente, PreventiviDispatcher> perAmbiente = PreventiviDispatcher.Split(preventivi);
 
             // Rooms without a valid renderer configuration are not sent and are counted in
             // totNonValidi.
@@ -231,7 +231,7 @@ namespace RallaTec.TGeo.Helpers.LightOn
 
                         using (dsPreventivi.oggettiDataTable oggetti = new dsPreventivi.oggettiDataTable())
                         {
-                            lib.TGeoDA.TblAdapterOggettiFillByPreventivoIdNoBlob(oggetti, preventivo.preventivo_id, preventivo.postazione_id);
+                            lib.TGeoDA.TblAdapterOggettiFillByPreventivoId(oggetti, preventivo.preventivo_id, preventivo.postazione_id, false);
                             dsPreventivi.oggettiRow composizione = null;
                             dsPreventivi.oggettiRow salvataggio = null;
 
@@ -451,7 +451,7 @@ namespace RallaTec.TGeo.Helpers.LightOn
             LightOnInfo migliore = null;
             FileVersionInfo versioneMigliore = null;
 
-            foreach (Ambiente ambiente in AmbientiManager.Manager.Ambienti)
+            foreach (Ambiente ambiente in AmbientiManager.Manager.AmbientiTutti)
             {
                 if (ambiente.Lighton != null && ambiente.Lighton.isLightOnValid)
                 {

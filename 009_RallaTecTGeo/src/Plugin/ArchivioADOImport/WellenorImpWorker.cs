@@ -409,7 +409,7 @@ namespace RallaTec.TGeo.Plugin.ArchivioADOImport
 								AllegaOggetti2(Lib, new PreventivoKey(newPrev.sId, newPrev.sPostazioneId), nrord, PercorsoLegacy, autoTran.Tran);
 								if (cartella == 3)
 								{
-									Lib.TGeoDA.PreventivSettaDataInvioConsegna(newPrev.dDataInvio, null, newPrev.sId, newPrev.sPostazioneId);
+									Lib.TGeoDA.TblAdapterPreventiviUpdateEstimateDateSent2(newPrev.dDataInvio, null, newPrev.sId, newPrev.sPostazioneId);
 								}
 				
 								// Commit runs only after the customer, quote, folder, attachments

@@ -125,7 +125,7 @@ namespace RallaTec.TGeo.Plugin.DatabaseBackup
 
 			using (FormBackupProgress progressForm = new FormBackupProgress(step, true))
 			{
-				if (Database.getDBType(connection.ConnectionString) == DatabaseType.SQLServer)
+				if (Database.getDBType(connection.ConnectionString) == DatabaseType.MicrosoftSqlServer)
 				{
 					try
 					{
@@ -213,7 +213,7 @@ namespace RallaTec.TGeo.Plugin.DatabaseBackup
 			if (Database.getDBType(_connection.ConnectionString) == DatabaseType.Unknown)
 				return;
 
-			if (Database.getDBType(_connection.ConnectionString) == DatabaseType.SQLServer)
+			if (Database.getDBType(_connection.ConnectionString) == DatabaseType.MicrosoftSqlServer)
 			{
 				if (IsBackupInLoad)
 				{
