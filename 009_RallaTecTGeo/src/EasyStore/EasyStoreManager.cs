@@ -703,7 +703,7 @@ namespace RallaTec.TGeo.EasyStore
                 PreventivoKey keyfratello = chiamata.GetPreventivoIdFratello(codice.codice);
                 // The code of the quote being opened has no local copy but has a COPY or JOIN
                 // origin, so it is rebuilt from that origin instead of from its own folder.
-                if (keyfratello.IsNullOrEmpty() && codice.codice == chiamata.IdPreventivo && prevorig.TipoRiferimento() != TipoRif.Nessuno)
+                if (keyfratello.IsNullOrEmpty() && codice.codice == chiamata.IdPreventivo && prevorig.TipoRiferimento() != TipoRif.None)
                 {
                     allineato = false;
                     codice.disallineato = true;
@@ -813,7 +813,7 @@ namespace RallaTec.TGeo.EasyStore
                             if (xml != null)
                             {
                                 //0 indica che il prezzo si trova a fine file e va esploso ed usato
-                                 if (codice.prevsource.TipoRiferimento() != TipoRif.Nessuno)
+                                 if (codice.prevsource.TipoRiferimento() != TipoRif.None)
                                     xml.Versione = 0;
                                 else
                                     xml.Versione = codice.versione;
@@ -948,7 +948,7 @@ namespace RallaTec.TGeo.EasyStore
                 cli.iId = cliesistente.iId;
                 _library.TGeoDA.ModificaCliente(cli);
                 using (var repmgr = _library.CreaReplicationManager())
-                using (new TransactAdapter(repmgr, null))
+                using (new TransactAdapter(repmgr, (System.Data.Common.DbTransaction)null))
                 {
                     repmgr.ClienteUpdated(cli.iId);
                 }
@@ -957,7 +957,7 @@ namespace RallaTec.TGeo.EasyStore
 
             int cliId = _library.TGeoDA.CreaNuovoCliente(cli);
             using (var repmgr = _library.CreaReplicationManager())
-            using (new TransactAdapter(repmgr, null))
+            using (new TransactAdapter(repmgr, (System.Data.Common.DbTransaction)null))
             {
                 repmgr.ClienteInserted(cliId);
             }
