@@ -111,6 +111,7 @@ namespace JaldaTor.TGeo.Righe
             this.split.Dock = System.Windows.Forms.DockStyle.Fill;
             this.split.Horizontal = true;
             this.split.Name = "split";
+            this.split.Size = new System.Drawing.Size(1000, 480);
             this.split.SplitterPosition = 420;
             // 
             // fPrevBase
