@@ -103,6 +103,8 @@ namespace combit.ListLabel24
 
         public void AddFromObject(string prefisso, object oggetto)
         {
+            if (oggetto == null)
+                return;
             foreach (PropertyInfo p in oggetto.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
             {
                 if (p.GetIndexParameters().Length == 0)
