@@ -12,74 +12,31 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using System.Xml.Schema;
-using RallaTec.TGeo.Contracts;
 using RallaTec.TGeo.DataLibrary;
 using RallaTec.TGeo.DataLibrary.Data;
-using RallaTec.TGeo.DataLibrary.Obsoleti;
 using RallaTec.TGeo.Helpers;
-using RallaTec.TGeo.Helpers.General;
 using RallaTec.TGeo.Helpers.Metron;
-using RallaTec.TGeo.Helpers.Remoting;
 using RallaTec.TGeo.Objects;
-using RallaTec.TGeo.Objects.Flags;
-using RallaTec.TGeo.Objects.Interfaces.Metron;
 using RallaTec.TGeo.Properties;
 using JaldaTor.TGeO.GUI.Error;
 using JaldaTor.TGeO.GUI.GrigliaPreventivi;
-using JaldaTor.TGeO.GUI.Helpers;
 using JaldaTor.TGeO.GUI.Preview;
-using JaldaTor.TGeO.GUI.Preview.Objects;
-using static RallaTec.TGeo.Helpers.RAM.RamUsage;
-using RallaTec.TGeo.Helpers.RAM;
-using RallaTec.TGeo.Helpers.Cloud3;
-using RallaTec.TGeo.Helpers.MetronImport;
 using RallaTec.TGeo.DataLibrary.Cloud;
-using RallaTec.TGeo.Helpers.Cloud3.Trace;
-using RallaTec.TGeo.Helpers.Cloud3.Objects;
-using RallaTec.TGeo.Helpers.Cloud3.Entities;
-using RallaTec.TGeo.Helpers.Metron.Objects;
-using RallaTec.TGeo.DataLibrary.Utils.Query;
-using RallaTec.TGeo.Helpers.Metron.EasyStore;
-using RallaTec.TGeo.Helpers.Metron.gRPC;
-using RallaTec.TGeo.Helpers.Cloud3.Synch;
-using RallaTec.TGeo.Helpers.Cloud3.UseCases;
-using RallaTec.TGeo.DataLibrary.Logs;
-using RallaTec.TGeo.DataLibrary.Data.Production;
 using System.Data.Common;
-using RallaTec.TGeo.Properties.Settings;
-using RallaTec.TGeo.Objects.ProductionParameters;
 using ConfigurationLib;
 using RallaTec.TGeo.Plugin.DatabaseBackup;
 using RallaTec.TGeo.DataLibrary.Utils;
-using RallaTec.TGeo.Helpers.RowToRow;
-using JaldaTor.TGeO.GUI.Localization.OldCode;
-using JaldaTor.TGeO.GUI.Server.StatusWarnings;
-using JaldaTor.TGeO.NetClient;
-using RallaTec.TGeo.Objects.FormImpostazioni;
-using RallaTec.TGeO.GUI.Specific;
-using RallaTec.TGeO.Helpers.Metron.MetronNote;
-using RallaTec.TGeo.AzureStorage;
-using RallaTec.TGeo.DataLibrary.Data.SP2;
-using RallaTec.TGeo.Objects.InterCfg;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
-using JaldaTor.TGeo.GUI.Error.Impl;
-using JaldaTor.TGeo.GUI;
 using RallaTec.TGeo.EasyStore;
-using RallaTec.TGeo.Objects.Metron;
-using RallaTec.TGeo.Plugin.Dashboard;
-using RallaTec.TGeo.Helpers.Cloud3.Helpers;
 using System.IO;
 using System.Reflection;
 using System.Web;
 using File = System.IO.File;
+using Translate = RallaTec.TGeo.DataLibrary.Utils.Translate;
 
 using Microsoft.Win32;
-using JaldaTor.TGeO.GUI.EasyStore.Impl;
 using RallaTec.TGeo.Forms;
-using RallaTec.TGeo.Objects.Metron.ParametriMetron;
-using JaldaTor.TGeO.GUI.Server.Impl;
 using System.ServiceProcess;
-using JaldaTor.TGeO.GUI.ContiEasy;
 
 namespace RallaTec.TGeo
 {
@@ -199,7 +156,7 @@ namespace RallaTec.TGeo
                     StatoServizio servizioPelnoro = CheckPelnoroService();
                     // Only a stopped service triggers the restart attempt. A running or absent
                     // service is left alone.
-                    if (servizioPelnoro != StatoServizio.ATTIVO && servizioPelnoro != StatoServizio.INEXISTENTE && servizioPelnoro == StatoServizio.SPENTO)
+                    if (servizioPelnoro != StatoServizio.ATTIVO && servizioPelnoro != StatoServizio.NON_ESISTE && servizioPelnoro == StatoServizio.SPENTO)
                     {
                         MessageBox.Show(Translate.TranslateManager.Traduci("Attenzione: rilevato un problema di database, TGeo tenterà di risolverlo. Windows potrebbe chiedere il consenso a modificare il PC, nel caso rispondere 'Sì'"), "TGEO");
                         if (RiavviaServizio())
@@ -340,7 +297,7 @@ namespace RallaTec.TGeo
                             {
                                 // The restore is done only for SQL Server connections. For any
                                 // other type the request is simply dropped.
-                                if (DataLibrary.Data.Database.getDBType(CurrentConnectionString) == DatabaseType.SQLSERVER)
+                                if (DataLibrary.Data.Database.getDBType(CurrentConnectionString) == DatabaseType.MicrosoftSqlServer)
                                 {
                                     RipristinaConAux(fileRipristino);
                                 }
@@ -425,7 +382,7 @@ namespace RallaTec.TGeo
                 Trace.WriteLine("Load 11");
 
 
-                if (_library.DBType == DatabaseType.SQLSERVER)
+                if (_library.DBType == DatabaseType.MicrosoftSqlServer)
                 {
                     Trace.WriteLine("Load 11.1");
                     FormCheckDBSize.IsOverThresholdOccupationDB(_library, Settings.Default.DBSizePercentageThreshold, Settings.Default.AllowFileStream, this);

@@ -7,36 +7,22 @@ using System.ServiceProcess;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using RallaTec.TGeo.DataLibrary;
-using RallaTec.TGeo.DataLibrary.BackgroundPingerWorker;
 using RallaTec.TGeo.DataLibrary.Data;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
 using RallaTec.TGeo.DataLibrary.Utils;
 using RallaTec.TGeo.Helpers;
 using RallaTec.TGeo.Helpers.Metron;
 using JaldaTor.TGeO.GUI.Error;
-using JaldaTor.GUI.CommonControls.InputbyteControl;
 using RallaTec.TGeo.Objects;
 using System.Data;
 using RallaTec.TGeo.Plugin.DatabaseBackup;
-using TemplateDesigner;
 using JaldaTor.TGeO.GUI;
-using RallaTec.TGeo.Helpers.Binding;
-using JaldaTor.TGeo.GUI.Preview;
 using System.Data.OleDb;
 using System.Drawing;
-using RallaTec.TGeo.DataLibrary.Types;
-using Alert.Definitions;
-using Google.Protobuf.WellKnownTypes;
-using RallaTec.TGeo.DataLibrary.Utils.Import;
 using JaldaTor.TGeO.GUI.Hoops;
 using Type = System.Type;
-using RallaTec.TGeo.DataLibrary.Utils.Common;
-using JaldaTor.TGeO.GUI.VirtuoGui;
 using Button = System.Windows.Forms.Button;
 using Timer = System.Windows.Forms.Timer;
-using Virtuo.Agent.Helpers;
-using Pelnoro.Virtuo.DataLibrary;
-using RallaTec.TGeo.Helpers.Metron.Feed;
 using RallaTec.TGeo.Properties;
 using JaldaTor.TGeO.GUI.GrigliaPreventivi;
 
@@ -55,10 +41,10 @@ namespace RallaTec.TGeo
         /// </summary>
         private void GestioneBackupAllAvvio()
         {
-            var dataultimobackup = _library.TGeoDA.GetDataLastBackup();
+            var dataultimobackup = _library.TGeoDA.GetInfoDB().data_backup;
             if (dataultimobackup == null || !dataultimobackup.Value.IsValid())
             {
-                _library.TGeoDA.SetDataLastBackup(DateTime.Now);
+                _library.TGeoDA.TblAdapterInfoDbUpdateDataBackupQuery(DateTime.Now);
                 return;
             }
             else if (!Settings.Default.EnableBackup && dataultimobackup != null)
@@ -70,7 +56,7 @@ namespace RallaTec.TGeo
                         TranslateManager.Traduci("Attenzione"), MessageBoxButtons.OK);
                     // Resetting the date here means the warning comes back only after another 30
                     // days, even though no backup was made.
-                    _library.TGeoDA.SetDataLastBackup(DateTime.Now);
+                    _library.TGeoDA.TblAdapterInfoDbUpdateDataBackupQuery(DateTime.Now);
                 }
                 return;
             }
@@ -94,7 +80,7 @@ namespace RallaTec.TGeo
                     FormExportBackup.Export(new OleDbConnection(CurrentConnectionString), path, backupName, false);
                     // The date is stamped only after Export returns. If the user answers No, the
                     // date is left unchanged and the question comes back at the next start.
-                    _library.TGeoDA.SetDataLastBackup(DateTime.Now);
+                    _library.TGeoDA.TblAdapterInfoDbUpdateDataBackupQuery(DateTime.Now);
                     //elimina gli ultimi n file se in backup accumulativo
                     if (Settings.Default.AutoBackupMode != AutoBackupMode.ALWAYS_SINGLE_FILE)
                     {
@@ -251,7 +237,7 @@ namespace RallaTec.TGeo
 
             //Controlla formato SqlServer o nuovo Access 2003
             var dbType = Database.getDBType(ConnectionString);
-            if ((dbType == DatabaseType.AltroOLEDB) || (dbType == DatabaseType.Access_JET_4))
+            if (dbType == DatabaseType.Unknown)
             {
                 FormSplash.CloseSplashScreen();
                 MessageBox.Show(FormSplash.GetPtr(), TranslateManager.Traduci("Il formato di db utilizzato è obsoleto e non è più supportato da TGeo. Si prega di contattare l'Assistenza Ixteria Software per il necessario intervento di aggiornamento."), TranslateManager.Traduci("ATTENZIONE"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -421,7 +407,7 @@ namespace RallaTec.TGeo
             {
                 if (parent == null)
                     parent = this;
-                var connectionRes = FormErrorDBConnection.Show(dbType, con, parent, isNew ? FormErrorDBConnection.TipoForm.Nuovo : FormErrorDBConnection.TipoForm.Normale);
+                var connectionRes = FormErrorDBConnection.Show(dbType, con, parent, isNew ? FormErrorDBConnection.TipoForm.NEW : FormErrorDBConnection.TipoForm.STANDARD);
 
                 if (connectionRes == DialogResult.OK)
                 {
@@ -604,7 +590,7 @@ namespace RallaTec.TGeo
                 toolStripStatusLabelDatabase.Text = "Database: ";
                 var oleDBSCB = new OleDbConnectionStringBuilder();
                 var dbType = Database.getDBType(CurrentConnectionString);
-                if (dbType == DatabaseType.Access_JET_4)
+                if (dbType == DatabaseType.MicrosoftAccess)
                 {
 
                     oleDBSCB.ConnectionString = CurrentConnectionString;
@@ -614,7 +600,7 @@ namespace RallaTec.TGeo
                     accessUtilityMenu.Enabled = true;
                     trasferisciToolStripMenuItem.Enabled = false;
                 }
-                else if (dbType == DatabaseType.SQLServer)
+                else if (dbType == DatabaseType.MicrosoftSqlServer)
                 {
 
                     oleDBSCB.ConnectionString = CurrentConnectionString;
@@ -784,7 +770,7 @@ namespace RallaTec.TGeo
                 }
                 foreach (var slot in slots)
                 {
-                    if (slot.SlotUse == TGeOSlotItemDescriptor.SlotContextType.OnLine)
+                    if (slot.SlotUse == TGeOSlotItemDescriptor.SlotContextType.Generic)
                     {
                         TreeNode sn = null;
                         for (TreeNode n = owner.FirstNode; n != null; n = n.NextNode)
