@@ -403,9 +403,11 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>A popup menu of bar items, shown as a ContextMenuStrip.</summary>
-    public class PopupMenu : Component
+    public class PopupMenu : Component, ISupportInitialize
     {
         public PopupMenu() { }
+        public void BeginInit() { }
+        public void EndInit() { }
         public PopupMenu(IContainer container) { container?.Add(this); }
         public PopupMenu(BarManager manager) { Manager = manager; }
 

@@ -165,10 +165,12 @@ namespace DevExpress.Utils
     public delegate void LayoutUpgradeEventHandler(object sender, LayoutUpgradeEventArgs e);
 
     /// <summary>An image list filled by the designer or in code.</summary>
-    public class ImageCollection : Component
+    public class ImageCollection : Component, ISupportInitialize
     {
         public ImageCollection() { }
         public ImageCollection(IContainer container) { container?.Add(this); }
+        public void BeginInit() { }
+        public void EndInit() { }
         public ImageList.ImageCollection Images => _list.Images;
         private readonly ImageList _list = new ImageList { ColorDepth = ColorDepth.Depth32Bit };
         public ImageCollectionStreamer ImageStream
