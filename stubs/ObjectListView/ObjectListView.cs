@@ -124,10 +124,14 @@ namespace BrightIdeasSoftware
             get { return _freezeCount > 0; }
             set
             {
+                // Freezing nests; unfreezing ends every freeze at once and fills the rows again.
                 if (value)
                     _freezeCount++;
-                else if (_freezeCount > 0 && --_freezeCount == 0)
+                else if (_freezeCount > 0)
+                {
+                    _freezeCount = 0;
                     BuildList(true);
+                }
             }
         }
 

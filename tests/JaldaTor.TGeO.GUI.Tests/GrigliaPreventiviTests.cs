@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Runtime.Serialization;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
 using JaldaTor.TGeO.GUI.GrigliaPreventivi;
 using RallaTec.TGeo.DataLibrary;
+using RallaTec.TGeo.DataLibrary.Data;
 using RallaTec.TGeo.DataLibrary.DataAccess;
 using RallaTec.TGeo.Objects;
 using Xunit;
@@ -15,37 +15,66 @@ using Xunit;
 namespace JaldaTor.TGeO.GUI.Tests
 {
     /// <summary>
-    /// The quote grid of the main window: the filter boxes above its columns, the row styles and
-    /// the columns it hands to the export.
+    /// The quote grid of the main window on a SQLite file: a folder opened in it, the filter boxes
+    /// above its columns, the row styles and the columns it hands to the export.
     /// </summary>
     public class GrigliaPreventiviTests : IDisposable
     {
         private readonly string _startDir = Path.Combine(Path.GetTempPath(), "tgeo-griglia-" + Guid.NewGuid().ToString("N"));
         private readonly Form _form = new Form { Name = "FormMain", Size = new Size(1400, 700) };
         private readonly GrigliaPreventivi.GrigliaPreventivi _griglia = new GrigliaPreventivi.GrigliaPreventivi { Dock = DockStyle.Fill };
+        private readonly Library _library;
+        private readonly int _clienteId;
         private readonly DataListView _lista;
 
         public GrigliaPreventiviTests()
         {
+            Directory.CreateDirectory(_startDir);
+            string connectionString = "Provider=SQLite;Data Source=" + Path.Combine(_startDir, "tgeo.sqlite") + ";Version=3;BinaryGUID=False";
+            using (Database db = new Database(connectionString))
+            {
+                db.CreateBaseDatabase(true);
+            }
+            _library = new Library(connectionString);
+            _clienteId = _library.TGeoDA.InsertClienteDetailed(new Cliente { sRagioneSociale = "Rossi" }, null, true);
             _form.Controls.Add(_griglia);
             _form.Show();
-            // The grid only keeps the library until it loads a folder; these tests hand it the
-            // rows themselves, as a folder load would.
-            var library = (Library)FormatterServices.GetUninitializedObject(typeof(Library));
-            _griglia.Init(library, _form, _startDir, false, "POSTAZIONE1");
+            _griglia.Init(_library, _form, _startDir, false, "P1");
             _lista = (DataListView)_griglia.Controls.Find("dataListViewPreventivi", true).Single();
         }
 
         public void Dispose()
         {
             _form.Dispose();
-            if (Directory.Exists(_startDir))
+            _library.Dispose();
+            try
+            {
                 Directory.Delete(_startDir, true);
+            }
+            catch (IOException)
+            {
+            }
         }
 
-        private static Preventivo Nuovo(string id, string riferimento, bool graficato = false)
+        private Preventivo Inserisci(string id, string riferimento, bool graficato = false, Preventivo progetto = null, bool isProgetto = false)
         {
-            return new Preventivo(1, "POSTAZIONE1", riferimento) { sId = id, bGraficato = graficato };
+            var p = new Preventivo(_clienteId, "P1", riferimento)
+            {
+                sId = id,
+                bGraficato = graficato,
+                sStato = "Inserito",
+                dDataInserimento = DateTime.Now.AddMinutes(-int.Parse(id)),
+                Progetto = isProgetto,
+                ProgettoPreventivoId = progetto?.sId,
+                ProgettoPostazioneId = progetto?.sPostazioneId,
+            };
+            _library.TGeoDA.InsertPreventivo(p, null);
+            return p;
+        }
+
+        private static Preventivo Nuovo(string id, string riferimento)
+        {
+            return new Preventivo(1, "P1", riferimento) { sId = id };
         }
 
         private IEnumerable<string> Righe()
@@ -54,21 +83,41 @@ namespace JaldaTor.TGeO.GUI.Tests
         }
 
         [Fact]
+        public void CartellaAperta_MostraIPreventiviRaggruppatiPerProgetto()
+        {
+            Preventivo villa = Inserisci("9", "Villa", isProgetto: true);
+            Inserisci("1", "Cucina", progetto: villa);
+            Inserisci("2", "Bagno", progetto: villa);
+            Inserisci("3", "Sala");
+
+            _griglia.Refresh(Cartella.Preventivi, 100);
+
+            Assert.Equal(new[] { "1", "2", "3" }, Righe().OrderBy(id => id));
+            Assert.NotNull(_griglia.PreventivoSelezionatoPrev);
+            // Quotes outside a project share one group, counted with the list's format; a project
+            // group is titled with its reference and how many of its quotes are shown.
+            ListViewGroup[] gruppi = _lista.Groups.Cast<ListViewGroup>().ToArray();
+            Assert.Equal(2, gruppi.Length);
+            Assert.Equal("1 Preventivo", gruppi[0].Header);
+            Assert.Equal("3", ((Preventivo)((OLVListItem)gruppi[0].Items[0]).RowObject).sId);
+            Assert.StartsWith("Villa", gruppi[1].Header);
+            Assert.EndsWith("Visualizzati 2 su 2", gruppi[1].Header);
+            Assert.Equal(2, gruppi[1].Items.Count);
+        }
+
+        [Fact]
         public void FiltriSulleColonne_SiSommano_TestoSullaSuaColonnaESpuntaSuiSiNo()
         {
-            _lista.SetObjects(new[]
-            {
-                Nuovo("1", "Cucina Rossi", true),
-                Nuovo("2", "Cucina Bianchi"),
-                Nuovo("3", "Bagno Rossi", true),
-            });
-            _griglia.SimpleRefresh();
+            Inserisci("1", "Cucina Rossi", true);
+            Inserisci("2", "Cucina Bianchi");
+            Inserisci("3", "Bagno Rossi", true);
+            _griglia.Refresh(Cartella.Preventivi, 100);
             Control[] filtri = _griglia.Controls.Find("panelCombi", true).Single().Controls.Cast<Control>().ToArray();
             TextBox riferimento = filtri.OfType<TextBox>().Single(t => ((OLVColumn)t.Tag).AspectName == "sRiferimento");
             CheckBox graficato = filtri.OfType<CheckBox>().Single(c => ((OLVColumn)c.Tag).AspectName == "bGraficato");
 
             riferimento.Text = "cucina";
-            Assert.Equal(new[] { "1", "2" }, Righe());
+            Assert.Equal(new[] { "1", "2" }, Righe().OrderBy(id => id));
 
             graficato.CheckState = CheckState.Checked;
             Assert.Equal(new[] { "1" }, Righe());
@@ -78,7 +127,7 @@ namespace JaldaTor.TGeO.GUI.Tests
 
             riferimento.Text = string.Empty;
             graficato.CheckState = CheckState.Indeterminate;
-            Assert.Equal(new[] { "1", "2", "3" }, Righe());
+            Assert.Equal(new[] { "1", "2", "3" }, Righe().OrderBy(id => id));
         }
 
         [Fact]
