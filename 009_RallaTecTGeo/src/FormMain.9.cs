@@ -8,49 +8,25 @@ using System.Security.Cryptography;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using RM = System.Resources.ResourceManager;
-using RallaTec.TGeo.CommonLib;
 
 // Used to simplify Threading
 
 using RallaTec.TGeo;
-using RallaTec.TGeo.Catalogo;
-using RallaTec.TGeo.CommonLib.Providers.DB;
 using RallaTec.TGeo.DataLibrary.Data;
 using RallaTec.TGeo.DataLibrary.Utils;
-using RallaTec.TGeo.DataLibrary.Utils.Mail;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
-using RallaTec.TGeo.DataLibrary.Xml.Lines.Model;
-using RallaTec.TGeo.DataLibrary.Xml.C2X;
-using RallaTec.TGeo.DataLibrary.Xml.C2X.Materiali;
-using RallaTec.TGeo.DataLibrary.Xml.C2X.Profili;
-using RallaTec.TGeo.DataLibrary.Xml.FlatOptis;
-using RallaTec.TGeo.DataLibrary.Xml.Knox;
-using RallaTec.TGeo.DataLibrary.Xml.Knx.Profili;
-using RallaTec.TGeo.DataLibrary.Xml.Voltes;
-using RallaTec.TGeo.GUI;
 using RallaTec.TGeo.Helpers;
 using RallaTec.TGeo.Helpers.Metron;
-using RallaTec.TGeo.Localization;
 using RallaTec.TGeo.Objects;
 using RallaTec.TGeo.Properties;
-using RallaTec.TGeo.Reports;
-using RallaTec.TGeo.Reports.EmbeddedReports;
-using RallaTec.TGeo.Reports.Enums;
-using RallaTec.TGeo.Reports.Helpers;
-using RallaTec.TGeo.Utils;
-using JaldaTor.TGeO.DImage;
 using JaldaTor.TGeO.GUI;
 using JaldaTor.TGeO.GUI.Error;
 using JaldaTor.TGeO.GUI.GrigliaPreventivi;
 using JaldaTor.TGeO.GUI.Note;
 using JaldaTor.TGeO.GUI.Preview;
-using JaldaTor.TGeO.Identificabili;
-using JaldaTor.TGeO.ListaCylinder;
 using JaldaTor.TGeo.NetClient;
-using JaldaTor.TGeo.Reports;
 using JaldaTor.TGeo.Righe;
 using JaldaTor.TGeo.Righe.Library;
-using JaldaTor.TGeo.Righe.Library.Extensions;
 
 using Code = RallaTec.TGeo.Objects.ValidationMessage.ValidazioneResult;
 using CustomError = RallaTec.TGeo.Objects.CustomerValidationMessage.ValidazioneResult;
@@ -88,7 +64,7 @@ namespace RallaTec.TGeo
 				// The folder is created outside the inner try so that its finally can always
 				// delete it. If creating it fails, the outer catch reports the error and there is
 				// nothing to clean up.
-				DirectoryInfo TempDir = this.CreateSendCacheDir(PreventivoSelezionato.Key);
+				DirectoryInfo TempDir = CreateSendCacheDir(PreventivoSelezionato.Key);
 				try
 				{
 					Cliente c;
@@ -372,7 +348,7 @@ namespace RallaTec.TGeo
 					{
 						ClienteHelper.ClienteModifica(id, _library, null, AmbienteSelezionato, out msg, this);
 
-					} while (msg.Result == CustomError.ErroreValidazioneCliente);
+					} while (msg.Result == CustomError.NonValidato);
 				}
 			}
 			catch (Exception ex)
@@ -484,10 +460,9 @@ namespace RallaTec.TGeo
 				if (string.IsNullOrEmpty(RallaTec.TGeo.FormMain.CurrentConnectionString))
 					return;
 
-				// Only MySQL or Microsoft databases can be the source. Any other type throws, and
-				// the catch below reports it.
-				if(Database.getDBType(RallaTec.TGeo.FormMain.CurrentConnectionString) != DataLibrary.Data.DatabaseType.MYSQL && 
-					Database.getDBType(RallaTec.TGeo.FormMain.CurrentConnectionString) != DataLibrary.Data.DatabaseType.MICROSOFT)
+				// Only a SQL Server database can be the source. Any other type throws, and the
+				// catch below reports it.
+				if(Database.getDBType(RallaTec.TGeo.FormMain.CurrentConnectionString) != DataLibrary.Data.DatabaseType.MicrosoftSqlServer)
 					throw new Exception(TranslateManager.Traduci("Per il database attualmente in uso non e' possibile effettuate la funzione richiesta"));
 				
 				// The destination is the connection string in the SQL conversion setting.
@@ -609,7 +584,7 @@ namespace RallaTec.TGeo
 
 				this.InEdit = true;
 
-				PreventivoHelper.PreventivoGrafica(p, MetronLaunchMode.EditMode, this, true, 0);
+				PreventivoHelper.PreventivoGrafica(p, MetronLaunchMode.FinestraPrincipaleSingoloPrev, this, true, 0);
 			}
 			catch (Exception ex)
 			{
@@ -690,7 +665,7 @@ namespace RallaTec.TGeo
 
 				var cartella = this._library.TGeoDA.GetCartella(NodeId);
 				// The note panel is shown only for generic folders, not special ones.
-				this.panelAnteprimeNote1.Visible = cartella.TipoCartellaSpeciale == CartelleSpeciali.Generic;
+				this.panelAnteprimeNote1.Visible = cartella.TipoCartellaSpeciale == CartelleSpeciali.NonDefinita;
 
                 RicaricaGriglia(null);
 
@@ -832,7 +807,7 @@ namespace RallaTec.TGeo
 					return;
 
 				PreventivoHelper.PreventivoTPrint(p, _tPrintHelper, SendCacheDir.FullName, this,
-					TPrintAppName.TPrint);
+					TPrintAppName.TPRINT);
 			}
 			catch (Exception ex)
 			{
@@ -870,7 +845,7 @@ namespace RallaTec.TGeo
 					return;
 
 				PreventivoHelper.PreventivoTPrint(p, _tPrintHelper, SendCacheDir.FullName, this,
-					TPrintAppName.TRend);
+					TPrintAppName.TREND);
 			}
 			catch (Exception ex)
 			{
