@@ -131,6 +131,39 @@ namespace JaldaTor.TGeO.GUI.Tests
         }
 
         [Fact]
+        public void Scadenzario_PreventiviDaInviareColoratiPerGiorniRimastiEContatiPerSettimana()
+        {
+            foreach (var dati in new[] { Tuple.Create("1", 1), Tuple.Create("2", 3), Tuple.Create("3", 8), Tuple.Create("4", -2) })
+            {
+                Preventivo p = Inserisci(dati.Item1, "Rif " + dati.Item1);
+                p.DataInvioMassimo = DateTime.Today.AddDays(dati.Item2);
+                _library.TGeoDA.UpdatePreventivo(p, null);
+            }
+            var daInviare = (DataListView)_griglia.Controls.Find("dataGridViewPreventiviDaInviare", true).Single();
+            var settimane = (DataListView)_griglia.Controls.Find("dataGridViewSettimanePreventivi", true).Single();
+
+            _griglia.AggiornaConteggiDaInviare();
+
+            // Less than 2 days left is orange, less than 5 yellow, less than 10 pale green; the
+            // quote already past its date is left out.
+            Assert.Equal(new[] { "1", "2", "3" }, daInviare.Items.Cast<OLVListItem>().Select(i => ((Preventivo)i.RowObject).sId).OrderBy(id => id));
+            Assert.Equal(Color.Orange, Colore(daInviare, "1"));
+            Assert.Equal(Color.Yellow, Colore(daInviare, "2"));
+            Assert.Equal(Color.PaleGreen, Colore(daInviare, "3"));
+            Assert.Equal(3, settimane.Items.Cast<OLVListItem>().Sum(i => (int)((System.Data.DataRowView)i.RowObject)["Preventivi"]));
+
+            ((CheckBox)_griglia.Controls.Find("checkBoxMostaPassati", true).Single()).Checked = true;
+
+            Assert.Equal(Color.Red, Colore(daInviare, "4"));
+            Assert.Equal(4, settimane.Items.Cast<OLVListItem>().Sum(i => (int)((System.Data.DataRowView)i.RowObject)["Preventivi"]));
+        }
+
+        private static Color Colore(DataListView lista, string id)
+        {
+            return lista.Items.Cast<OLVListItem>().Single(i => ((Preventivo)i.RowObject).sId == id).BackColor;
+        }
+
+        [Fact]
         public void PreventivoSuccessivo_EIlPrimoNonSelezionatoDopoLaSelezione()
         {
             var preventivi = new[] { Nuovo("1", "A"), Nuovo("2", "B"), Nuovo("3", "C"), Nuovo("4", "D") };
