@@ -84,6 +84,20 @@ namespace BrightIdeasSoftware
         }
 
         /// <summary>
+        /// The place of the column among those shown; set on a hidden column, it is where the
+        /// column will appear when shown.
+        /// </summary>
+        public new int DisplayIndex
+        {
+            get { return ListView == null && LastDisplayIndex >= 0 ? LastDisplayIndex : base.DisplayIndex; }
+            set
+            {
+                base.DisplayIndex = value;
+                LastDisplayIndex = value;
+            }
+        }
+
+        /// <summary>
         /// Where the column stood the last time it was shown; RebuildColumns lays the columns out
         /// in this order.
         /// </summary>

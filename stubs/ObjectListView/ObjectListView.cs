@@ -398,6 +398,12 @@ namespace BrightIdeasSoftware
         {
             if (Frozen)
                 return;
+            if (ColumnsOutOfDate())
+            {
+                // RebuildColumns fills the rows again itself.
+                RebuildColumns();
+                return;
+            }
             IList previousSelection = shouldPreserveState ? SelectedObjects : null;
             BeginUpdate();
             try
@@ -729,13 +735,15 @@ namespace BrightIdeasSoftware
                     all[i].LastDisplayIndex = all[i].ListView == this ? all[i].DisplayIndex : i;
             }
             List<OLVColumn> shown = all.Where((c, i) => c.IsVisible || i == 0).ToList();
+            // A column shown again goes before the one that holds its place.
+            List<OLVColumn> order = shown.OrderBy(c => c.LastDisplayIndex).ThenBy(c => c.ListView == this ? 1 : 0).ToList();
             BeginUpdate();
             try
             {
                 Columns.Clear();
                 Columns.AddRange(shown.ToArray());
                 int displayIndex = 0;
-                foreach (OLVColumn column in shown.OrderBy(c => c.LastDisplayIndex).ToList())
+                foreach (OLVColumn column in order)
                     column.DisplayIndex = displayIndex++;
             }
             finally
@@ -744,6 +752,20 @@ namespace BrightIdeasSoftware
             }
             RememberDisplayIndices();
             BuildList(true);
+        }
+
+        /// <summary>
+        /// Whether a column was shown or hidden (IsVisible) since the columns were laid out.
+        /// </summary>
+        private bool ColumnsOutOfDate()
+        {
+            List<OLVColumn> all = AllColumns;
+            for (int i = 0; i < all.Count; i++)
+            {
+                if ((all[i].IsVisible || i == 0) != (all[i].ListView == this))
+                    return true;
+            }
+            return false;
         }
 
         private void RememberDisplayIndices()

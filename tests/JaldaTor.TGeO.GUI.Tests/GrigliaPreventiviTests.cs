@@ -131,6 +131,25 @@ namespace JaldaTor.TGeO.GUI.Tests
         }
 
         [Fact]
+        public void RicercaAvanzata_MostraITrovatiConLaLoroCartellaInTesta()
+        {
+            Inserisci("1", "Cucina Rossi");
+            Inserisci("2", "Bagno Bianchi");
+            var barra = (ToolStrip)_griglia.Controls.Find("toolStripMostraRicerca", true).Single();
+
+            barra.Items["toolStripButtonRicercaAvanzata"].PerformClick();
+            Form ricerca = _form.OwnedForms.Single();
+            ricerca.Controls.Find("textBoxRiferimento", true).Single().Text = "rossi";
+            ((Button)ricerca.Controls.Find("buttonCerca", true).Single()).PerformClick();
+
+            Assert.Equal(new[] { "1" }, Righe());
+            OLVColumn cartella = _lista.Columns.Cast<OLVColumn>().Single(c => c.AspectName == "Cartella_nome");
+            Assert.Equal(0, cartella.DisplayIndex);
+            Assert.Equal(200, cartella.Width);
+            ricerca.Close();
+        }
+
+        [Fact]
         public void Scadenzario_PreventiviDaInviareColoratiPerGiorniRimastiEContatiPerSettimana()
         {
             foreach (var dati in new[] { Tuple.Create("1", 1), Tuple.Create("2", 3), Tuple.Create("3", 8), Tuple.Create("4", -2) })
