@@ -415,10 +415,10 @@ namespace BrightIdeasSoftware
                 List<OLVListItem> items = new List<OLVListItem>();
                 foreach (object model in _filteredObjects)
                     items.Add(MakeListViewItem(model));
+                if (PrimarySortColumn != null && PrimarySortOrder != SortOrder.None && CustomSorter == null)
+                    StableSort(items, new ColumnComparer(PrimarySortColumn, PrimarySortOrder));
                 if (ShowGroups && Columns.Count > 0)
                     items = BuildGroups(items);
-                else if (PrimarySortColumn != null && PrimarySortOrder != SortOrder.None && CustomSorter == null)
-                    StableSort(items, new ColumnComparer(PrimarySortColumn, PrimarySortOrder));
                 Items.AddRange(items.ToArray());
                 if (CustomSorter != null && PrimarySortColumn != null && PrimarySortOrder != SortOrder.None)
                     CustomSorter(PrimarySortColumn, PrimarySortOrder);
@@ -596,9 +596,11 @@ namespace BrightIdeasSoftware
         #region Groups
 
         /// <summary>
-        /// Puts the rows in groups by the group key of the grouping column (the sort column, or
-        /// the first one). BeforeCreatingGroups may change the parameters and AboutToCreateGroups
-        /// the groups and their order. Returns the rows group by group.
+        /// Puts the rows (sorted by the sort column) in groups by the group key of the grouping
+        /// column (the sort column, or the first one). BeforeCreatingGroups may change the
+        /// parameters; SortItemsByPrimaryColumn off keeps the rows in the order they came.
+        /// AboutToCreateGroups may change the groups and their order. Returns the rows group by
+        /// group.
         /// </summary>
         protected virtual List<OLVListItem> BuildGroups(List<OLVListItem> items)
         {

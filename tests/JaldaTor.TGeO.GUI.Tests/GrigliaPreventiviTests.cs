@@ -106,6 +106,27 @@ namespace JaldaTor.TGeO.GUI.Tests
         }
 
         [Fact]
+        public void OrdinePerData_IProgettiSeguonoLeDateDeiLoroPreventivi()
+        {
+            Preventivo vecchio = Inserisci("90", "Vecchio", isProgetto: true);
+            Preventivo nuovo = Inserisci("91", "Nuovo", isProgetto: true);
+            Inserisci("40", "A", progetto: vecchio);
+            Inserisci("30", "B", progetto: vecchio);
+            Inserisci("2", "C", progetto: nuovo);
+            Inserisci("1", "D", progetto: nuovo);
+            Inserisci("5", "Sala");
+            _griglia.Refresh(Cartella.Preventivi, 100);
+            OLVColumn dataInserimento = _lista.Columns.Cast<OLVColumn>().Single(c => c.AspectName == "dDataInserimento");
+
+            _lista.Sort(dataInserimento, SortOrder.Descending);
+
+            string[] titoli = _lista.Groups.Cast<ListViewGroup>().Select(g => g.Header).ToArray();
+            Assert.Equal(3, titoli.Length);
+            Assert.StartsWith("Nuovo", titoli[0]);
+            Assert.StartsWith("Vecchio", titoli[1]);
+        }
+
+        [Fact]
         public void FiltriSulleColonne_SiSommano_TestoSullaSuaColonnaESpuntaSuiSiNo()
         {
             Inserisci("1", "Cucina Rossi", true);
