@@ -37,142 +37,142 @@ namespace RallaTec.TGeo
         {
 
             //MENU TOOLS
-            informazioniFileToolStripMenuItem.Translate("Informazioni file");
-            toolStripMenuItemAmbienti.Translate("Ambienti");
-            trasferisciToolStripMenuItem.Translate("Trasferimento SQL > SQL");
+            informazioniFileToolStripMenuItem.Traduci("Informazioni file");
+            toolStripMenuItemAmbienti.Traduci("Ambienti");
+            trasferisciToolStripMenuItem.Traduci("Trasferimento SQL > SQL");
 
             //Menu principale (file, ..)
-            fileToolStripMenuItem.Translate("&Azioni");
-            newToolStripMenuItem.Translate("&Nuovo");
-            optionsToolStripMenuItem.Translate("&Configura");
-            ToolStripMenuItemDatiRivenditore.Translate("Dati rivenditore");
+            fileToolStripMenuItem.Traduci("&Azioni");
+            newToolStripMenuItem.Traduci("&Nuovo");
+            optionsToolStripMenuItem.Traduci("&Configura");
+            ToolStripMenuItemDatiRivenditore.Traduci("Dati rivenditore");
 
-            emptyTrashToolStripMenuItem.Translate("S&vuota cestino");
-            svuotaCestinoToolStripMenuItem.Translate("S&vuota cestino");
+            emptyTrashToolStripMenuItem.Traduci("S&vuota cestino");
+            svuotaCestinoToolStripMenuItem.Traduci("S&vuota cestino");
 
-            saveToolStripMenuItem.Translate("&Esporta allegato");
-            printToolStripMenuItem.Translate("&Stampa");
-            printPreviewToolStripMenuItem.Translate("&Anteprima di stampa");
+            saveToolStripMenuItem.Traduci("&Esporta allegato");
+            printToolStripMenuItem.Traduci("&Stampa");
+            printPreviewToolStripMenuItem.Traduci("&Anteprima di stampa");
 
-            exitToolStripMenuItem.Translate("&Uscita");
+            exitToolStripMenuItem.Traduci("&Uscita");
 
             //Menu strumenti
-            toolsToolStripMenuItem.Translate("&Strumenti");
-            importaOrdiniToolStripMenuItem.Translate("Importa ordini");
-            backupDatabaseToolStripMenuItem.Translate("Backup database");
-            importaToolStripMenuItem.Translate("Importa");
-            esportaToolStripMenuItem.Translate("Esporta");
-            esportaListaClientiToolStripMenuItem.Translate("Esporta lista clienti");
-            terminaMetronToolStripMenuItem.Translate("Termina Metron");
+            toolsToolStripMenuItem.Traduci("&Strumenti");
+            importaOrdiniToolStripMenuItem.Traduci("Importa ordini");
+            backupDatabaseToolStripMenuItem.Traduci("Backup database");
+            importaToolStripMenuItem.Traduci("Importa");
+            esportaToolStripMenuItem.Traduci("Esporta");
+            esportaListaClientiToolStripMenuItem.Traduci("Esporta lista clienti");
+            terminaMetronToolStripMenuItem.Traduci("Termina Metron");
 
 
             //Menu Help
-            helpToolStripMenuItem.Translate("&Aiuto");
-            aboutToolStripMenuItem.Translate("Informazioni su TGeo");
+            helpToolStripMenuItem.Traduci("&Aiuto");
+            aboutToolStripMenuItem.Traduci("Informazioni su TGeo");
             if (GlobalHelper.IsMetronOne())
             {
                 // The replace runs after translation, so it applies only if the translated caption
                 // still contains "TGeo".
                 aboutToolStripMenuItem.Text = aboutToolStripMenuItem.Text.Replace("TGeo", "Metron One");
             }
-            toolStripALTRI.Translate("Altro");
+            toolStripALTRI.Traduci("Altro");
 
             // Tool Strip Menu
-            toolStripMenuItemTeamViewer.Translate("Assistenza");
+            toolStripMenuItemTeamViewer.Traduci("Assistenza");
 
-            languageItem.Translate("Language...");
-            linguaToolStripMenuItem.Translate("Language");
+            languageItem.Traduci("Language...");
+            linguaToolStripMenuItem.Traduci("Language");
 
             //Cospedizioni
-            gestioneCospedizioniToolStripMenuItem.Translate("Gestione cospedizioni");
-            toolStripMenuItemCospedizione.Translate("Aggiungi a cospedizione");
+            gestioneCospedizioniToolStripMenuItem.Traduci("Gestione cospedizioni");
+            toolStripMenuItemCospedizione.Traduci("Aggiungi a cospedizione");
 
             /// Toolstrip
-            toolStripButtonNuovoPreventivo.Translate("Nuovo");
+            toolStripButtonNuovoPreventivo.Traduci("Nuovo");
             // The control-level Translate sets the caption, so the tooltip is translated on its
             // own from its own key.
-            toolStripButtonNuovoPreventivo.ToolTipText = "Nuovo preventivo".Translate();
-            toolStripButtonModificaPreventivo.Translate("Modifica");
-            toolStripButtonModificaPreventivo.ToolTipText = "Modifica preventivo".Translate();
-            toolStripButtonGraficaPreventivo.Translate("Metron");
-            toolStripButtonGraficaPreventivo.ToolTipText = "Metron".Translate();
+            toolStripButtonNuovoPreventivo.ToolTipText = "Nuovo preventivo".Traduci();
+            toolStripButtonModificaPreventivo.Traduci("Modifica");
+            toolStripButtonModificaPreventivo.ToolTipText = "Modifica preventivo".Traduci();
+            toolStripButtonGraficaPreventivo.Traduci("Metron");
+            toolStripButtonGraficaPreventivo.ToolTipText = "Metron".Traduci();
 
-            toolStripMenuItemTPrint.Translate("Editor stampe");
-            toolStripMenuItemTPrint.ToolTipText = "Editor stampe".Translate();
+            toolStripMenuItemTPrint.Traduci("Editor stampe");
+            toolStripMenuItemTPrint.ToolTipText = "Editor stampe".Traduci();
 
-            toolStripMenuItemTWalk.Translate("Camminata");
-            toolStripMenuItemTWalk.ToolTipText = "Camminata".Translate();
-            toolStripButtonRecuperaGraficaPreventivo.Translate("Recupera grafica");
-            toolStripButtonRecuperaGraficaPreventivo.ToolTipText = "Recupera grafica".Translate();
-            graficaSingoloPreventivoToolStripMenuItem.Translate("Grafica singolo preventivo");
-            graficaSingoloPreventivoToolStripMenuItem.ToolTipText = "Grafica singolo preventivo".Translate();
-            toolStripMenuItemControllaLicenze.Translate("Controlla licenze");
-            toolStripMenuItemControllaLicenze.ToolTipText = "Controlla licenze".Translate();
-            toolStripSplitButtonInviaPreventivo.Translate("Invia");
-            toolStripSplitButtonInviaPreventivo.ToolTipText = "Invia preventivo".Translate();
-            toolStripButtonPrintTots.Translate("Stampa righe");
+            toolStripMenuItemTWalk.Traduci("Camminata");
+            toolStripMenuItemTWalk.ToolTipText = "Camminata".Traduci();
+            toolStripButtonRecuperaGraficaPreventivo.Traduci("Recupera grafica");
+            toolStripButtonRecuperaGraficaPreventivo.ToolTipText = "Recupera grafica".Traduci();
+            graficaSingoloPreventivoToolStripMenuItem.Traduci("Grafica singolo preventivo");
+            graficaSingoloPreventivoToolStripMenuItem.ToolTipText = "Grafica singolo preventivo".Traduci();
+            toolStripMenuItemControllaLicenze.Traduci("Controlla licenze");
+            toolStripMenuItemControllaLicenze.ToolTipText = "Controlla licenze".Traduci();
+            toolStripSplitButtonInviaPreventivo.Traduci("Invia");
+            toolStripSplitButtonInviaPreventivo.ToolTipText = "Invia preventivo".Traduci();
+            toolStripButtonPrintTots.Traduci("Stampa righe");
 
-            toolStripMenuItemPreventivoInvia.Text = "Invia preventivo".Translate();
-            toolStripMenuItemPreventivoConsegnato.Text = "Consegnato".Translate();
-            toolStripMenuItemPreventivoConsegnato.ToolTipText = "Consegnato".Translate();
+            toolStripMenuItemPreventivoInvia.Text = "Invia preventivo".Traduci();
+            toolStripMenuItemPreventivoConsegnato.Text = "Consegnato".Traduci();
+            toolStripMenuItemPreventivoConsegnato.ToolTipText = "Consegnato".Traduci();
 
-            btnClientiElenco.Translate("Elenco clienti");
-            btnClientiElenco.ToolTipText = "Elenco clienti".Translate();
+            btnClientiElenco.Traduci("Elenco clienti");
+            btnClientiElenco.ToolTipText = "Elenco clienti".Traduci();
 
-            toolStripButtonAggiornaPreventivi.Translate("Aggiorna preventivi");
-            toolStripButtonAggiornaPreventivi.ToolTipText = "Aggiorna preventivi".Translate();
+            toolStripButtonAggiornaPreventivi.Traduci("Aggiorna preventivi");
+            toolStripButtonAggiornaPreventivi.ToolTipText = "Aggiorna preventivi".Traduci();
 
             //Archivio
-            lblCartelle.Translate("Archivio");
-            tsmCartellaInserisci.Translate("Crea cartella");
-            tsmCartellaCancella.Translate("Rimuovi cartella");
-            tsmCartellaRinomina.Translate("Rinomina cartella");
+            lblCartelle.Traduci("Archivio");
+            tsmCartellaInserisci.Traduci("Crea cartella");
+            tsmCartellaCancella.Traduci("Rimuovi cartella");
+            tsmCartellaRinomina.Traduci("Rinomina cartella");
 
-            reportOrdersToolStripMenuItem.Translate("Report ordini inviati");
-            trasfAccessSQLMenu.Translate("Trasferimento Access > SQL");
-            compactAccessMenu.Translate("Compattazione Archivio Access");
-            sincroPrevIDtoolStripMenuItem.Translate("Sincronizza ID");
+            reportOrdersToolStripMenuItem.Traduci("Report ordini inviati");
+            trasfAccessSQLMenu.Traduci("Trasferimento Access > SQL");
+            compactAccessMenu.Traduci("Compattazione Archivio Access");
+            sincroPrevIDtoolStripMenuItem.Traduci("Sincronizza ID");
 
-            toolStripMenuItemPreventivoModifica.Translate("Modifica");
-            toolStripMenuItemPreventivoInvia.Translate("Invia");
-            toolStripMenuItemPreventivoInviaAllegati.Translate("Invia allegati");
-            toolStripMenuItemPreventivoCancella.Translate("Cancella");
-            toolStripMenuItemPreventivoAggiorna.Translate("Aggiorna");
-            toolStripMenuItemPreventivoCopiaGrafica.Translate("Duplica");
-            toolStripMenuItemClienteModifica.Translate("Modifica cliente");
+            toolStripMenuItemPreventivoModifica.Traduci("Modifica");
+            toolStripMenuItemPreventivoInvia.Traduci("Invia");
+            toolStripMenuItemPreventivoInviaAllegati.Traduci("Invia allegati");
+            toolStripMenuItemPreventivoCancella.Traduci("Cancella");
+            toolStripMenuItemPreventivoAggiorna.Traduci("Aggiorna");
+            toolStripMenuItemPreventivoCopiaGrafica.Traduci("Duplica");
+            toolStripMenuItemClienteModifica.Traduci("Modifica cliente");
 
-            toolStripMenuItemPreventivoStaccaNrOdine.Translate("Stacca nr. ordine");
-            toolStripMenuItemAggiornaTestateServer.Translate("Aggiorna testate server");
-            toolStripMenuItemPreventivoStampa.Translate("Stampa");
-            toolStripMenuItemPreventivoVerifica.Translate("Verifica preventivo");
+            toolStripMenuItemPreventivoStaccaNrOdine.Traduci("Stacca nr. ordine");
+            toolStripMenuItemAggiornaTestateServer.Traduci("Aggiorna testate server");
+            toolStripMenuItemPreventivoStampa.Traduci("Stampa");
+            toolStripMenuItemPreventivoVerifica.Traduci("Verifica preventivo");
 
-            toolStripMenuItemImpostaVisti.Translate("Togli evidenza al contenuto");
-            toolStripMenuItemImpostaDaRivedere.Translate("Metti in evidenza il contenuto");
-            toolStripMenuItemPreventivoDaRivedere.Translate("Imposta da rivedere");
-            toolStripMenuItemPreventivoVisto.Translate("Imposta come già visto");
+            toolStripMenuItemImpostaVisti.Traduci("Togli evidenza al contenuto");
+            toolStripMenuItemImpostaDaRivedere.Traduci("Metti in evidenza il contenuto");
+            toolStripMenuItemPreventivoDaRivedere.Traduci("Imposta da rivedere");
+            toolStripMenuItemPreventivoVisto.Traduci("Imposta come già visto");
 
-            toolStripMenuItemImportaDaFile.Translate("Importa preventivo da file .tgeo");
-            esportaPreventivoCompletoSuFiletgeoToolStripMenuItem.Translate("Esporta preventivo completo su file .tgeo");
+            toolStripMenuItemImportaDaFile.Traduci("Importa preventivo da file .tgeo");
+            esportaPreventivoCompletoSuFiletgeoToolStripMenuItem.Traduci("Esporta preventivo completo su file .tgeo");
 
-            toolsStripDropDownButtonTools.Translate("Applicazioni");
+            toolsStripDropDownButtonTools.Traduci("Applicazioni");
 
             //Menu Progetto/preventivo
-            toolStripMenuItemProgetto.Translate("Progetto");
-            toolStripMenuItemProgettoCancella.Translate("Cancella");
-            toolStripMenuItemProgettoInvia.Translate("Invia");
-            toolStripMenuItemProgettoAggiornaTestateServer.Translate("Aggiorna testate server");
-            toolStripMenuItemExport.Translate("Esporta");
-            toolStripMenuItemImport.Translate("Importa");
-            toolStripMenuItemProgettoEsporta.Translate("Esporta");
+            toolStripMenuItemProgetto.Traduci("Progetto");
+            toolStripMenuItemProgettoCancella.Traduci("Cancella");
+            toolStripMenuItemProgettoInvia.Traduci("Invia");
+            toolStripMenuItemProgettoAggiornaTestateServer.Traduci("Aggiorna testate server");
+            toolStripMenuItemExport.Traduci("Esporta");
+            toolStripMenuItemImport.Traduci("Importa");
+            toolStripMenuItemProgettoEsporta.Traduci("Esporta");
 
-            toolStripMenuItemRighePreventivi.Translate("Righe preventivi");
-            toolStripMenuItemRighePreventivo.Translate("Righe preventivo");
-            toolStripMenuCampiExtra.Translate("Campi Extra");
-            sostituzionereclamoMenuItem.Translate("Crea Completamento/Sostituzione/Reclamo...");
-            sostituzioneReclamoDaOrdineMenuItem.Translate("Crea Completamento/Sostituzione/Reclamo da numero ordine...");
+            toolStripMenuItemRighePreventivi.Traduci("Righe preventivi");
+            toolStripMenuItemRighePreventivo.Traduci("Righe preventivo");
+            toolStripMenuCampiExtra.Traduci("Campi Extra");
+            sostituzionereclamoMenuItem.Traduci("Crea Completamento/Sostituzione/Reclamo...");
+            sostituzioneReclamoDaOrdineMenuItem.Traduci("Crea Completamento/Sostituzione/Reclamo da numero ordine...");
 
             // Manuale utente
-            toolStripMenuItemManual.Translate("Manuale");
+            toolStripMenuItemManual.Traduci("Manuale");
             // An empty or whitespace-only language code falls back to Italian. For example, Metron
             // One with code "DE" looks for "MetronOne_Manuale_Utente_DE.pdf" in the Manuale
             // folder.
@@ -189,13 +189,13 @@ namespace RallaTec.TGeo
                 _manualeFileName = Path.Combine(MetronInfo.GetRealPath(GlobalHelper.TGeoStartDir, "Manuale"), TGeoOrMetronOne + "_Manuale_Utente_EN.pdf");
             }
 
-            MIFineOrdinePrec.Translate("Fine Ordine Precedenti");
-            dBHistoryToolStripMenuItem.Translate("DB History");
-            importaPreventiviDaVersionePrecedenteToolStripMenuItem.Translate("Importa preventivi da versione precedente");
+            MIFineOrdinePrec.Traduci("Fine Ordine Precedenti");
+            dBHistoryToolStripMenuItem.Traduci("DB History");
+            importaPreventiviDaVersionePrecedenteToolStripMenuItem.Traduci("Importa preventivi da versione precedente");
 
             //Menu Licensing - Simply v8
-            toolStripTrasfSempl.Translate(toolStripTrasfSempl.Text);
-            toolStripCollegaDBReteSempl.Translate(toolStripCollegaDBReteSempl.Text);
+            toolStripTrasfSempl.Traduci(toolStripTrasfSempl.Text);
+            toolStripCollegaDBReteSempl.Traduci(toolStripCollegaDBReteSempl.Text);
 
             //edit note
             panelAnteprimeNote1.TraduciControllo();
@@ -282,17 +282,17 @@ namespace RallaTec.TGeo
                     // close is cancelled below.
                     if (Properties.Settings.Default.DenyExitOnMetron)
                     {
-                        MessageBox.Show(this, "Ci sono preventivi aperti in Metron. Terminare le modifiche eseguendo un fine ordine.".Translate(), "Attenzione!".Translate(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MessageBox.Show(this, "Ci sono preventivi aperti in Metron. Terminare le modifiche eseguendo un fine ordine.".Traduci(), "Attenzione!".Traduci(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         r = DialogResult.No;
                     }
                     else
                     {
-                        r = MessageBox.Show(this, "Ci sono preventivi aperti in Metron. Le modifiche in corso verranno perse.\nChiudere ugualmente l'applicazione?".Translate(), "Attenzione!".Translate(), MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                        r = MessageBox.Show(this, "Ci sono preventivi aperti in Metron. Le modifiche in corso verranno perse.\nChiudere ugualmente l'applicazione?".Traduci(), "Attenzione!".Traduci(), MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     }
                 }
                 else
                 {
-                    r = MessageBox.Show("Chiudere l'applicazione?".Translate(), "Uscita".Translate(), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+                    r = MessageBox.Show("Chiudere l'applicazione?".Traduci(), "Uscita".Traduci(), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
                 }
             }
 

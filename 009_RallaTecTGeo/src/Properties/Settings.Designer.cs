@@ -692,6 +692,20 @@ namespace RallaTec.TGeo.Properties
 
         [System.Configuration.UserScopedSetting]
         [System.Diagnostics.DebuggerNonUserCode]
+        public global::RallaTec.TGeo.Objects.SerializableDictionary<string, string> GuiSettings
+        {
+            get
+            {
+                return (global::RallaTec.TGeo.Objects.SerializableDictionary<string, string>)this["GuiSettings"];
+            }
+            set
+            {
+                this["GuiSettings"] = value;
+            }
+        }
+
+        [System.Configuration.UserScopedSetting]
+        [System.Diagnostics.DebuggerNonUserCode]
         [System.Configuration.DefaultSettingValue("")]
         public string ImportazioniVersionePrev
         {

@@ -124,9 +124,8 @@ namespace RallaTec.TGeo.Properties
                 try
                 {
                     var cb = new DbConnectionStringBuilder { ConnectionString = display };
-                    cb.Remove("Password");
-                    cb.Remove("Pwd");
-                    display = cb.ConnectionString;
+                    if (cb.Remove("Password") | cb.Remove("Pwd"))
+                        display = cb.ConnectionString;
                 }
                 catch (ArgumentException)
                 {
