@@ -1352,7 +1352,7 @@ namespace RallaTec.TGeo
                 if (ritOggettoSP != null && OggettoIdRitForzato == 0)
                 {
                     // il rit temporary forzato esiste, lo devo recuperare pero' prima di tutto storicizzo la situazione
-                    _library.TGeoDA.StoricizzaRit(_keyPreventivoDaGraficare, Properties.Settings.Default.FineOrdineMantieni);
+                    _library.TGeoDA.StoricizzaRit(_keyPreventivoDaGraficare, (System.Data.Common.DbTransaction)null);
                     // tolgo dal preventivo tutti i cic ed i rit
                     var oggetti = _library.TGeoDA.GetOggetti(_keyPreventivoDaGraficare).Where(o => o.IsTipo("rit") || o.IsTipo("cic")).Select(o => o.iId);
                     _library.TGeoDA.EliminaAllegatiPerId(oggetti);
@@ -1360,7 +1360,7 @@ namespace RallaTec.TGeo
                     _fileRit = new FileInfo(ritOggettoSP.sFileNome);
                     _oggettoRitId = ritOggettoSP.iId;
                     OggettoIdRitForzato = ritOggettoSP.iId;
-                    _statoMetronPipe.Action = MetronAction.ModificaRitCorrente;
+                    _statoMetronPipe.Action = MetronAction.Modifica;
                     return;
                 }
             }
@@ -1380,10 +1380,10 @@ namespace RallaTec.TGeo
                 _oggettoRitId = ritOggetto.iId;
                 if (_readOnlyPreventivo)
                 {
-                    _statoMetronPipe.Action = MetronAction.VisualizzazioneRitCorrente;
+                    _statoMetronPipe.Action = MetronAction.ReadOnly;
                 }
                 else
-                    _statoMetronPipe.Action = rimuovidaRIT ? MetronAction.CaricaNuovoDaRit : MetronAction.ModificaRitCorrente;
+                    _statoMetronPipe.Action = rimuovidaRIT ? MetronAction.Copia : MetronAction.Modifica;
             }
             else
             {
@@ -1392,7 +1392,7 @@ namespace RallaTec.TGeo
                     _readOnlyPreventivo = false; // disattivo il flag
                     throw new ApplicationException(Translate.TranslateManager.Traduci("Impossibile aprire il preventivo/ordine in sola lettura: nessun file rit associato"));
                 }
-                _statoMetronPipe.Action = MetronAction.CaricaNuovo;
+                _statoMetronPipe.Action = MetronAction.Nuovo;
             }
 
         }
@@ -1912,14 +1912,14 @@ namespace RallaTec.TGeo
                 {
                     using (ReplicationManager rManager = _library.CreaReplicationManager())
                     {
-                        using (var adapter = _library.CreaAdapter(Library.TipoAdapter.replica, cTransaction.Tran))
+                        using (var adapter = _library.CreaAdapter(Library.TipoAdapter.TblAdapterOggetti, cTransaction.Tran))
                         {
                             using (TransactAdapter transactAdapter = new TransactAdapter(rManager, cTransaction))
                             {
                                 if (!_readOnlyPreventivo)
                                 {
                                     // storico dei files rit esistenti..
-                                    _library.TGeoDA.StoricizzaRit(_keyPreventivoDaGraficare, Properties.Settings.Default.FineOrdineMantieni);
+                                    _library.TGeoDA.StoricizzaRit(_keyPreventivoDaGraficare, cTransaction.Tran);
                                     foreach (int daCancellare in _oggetti.ListaOggettiDaCancellare)
                                     {
                                         _library.TGeoDA.OggettoCancella(daCancellare, cTransaction.Tran);
@@ -2183,7 +2183,7 @@ namespace RallaTec.TGeo
                             if (!useAsync) // sincrona
                             {
 
-                                SerializableDictionary<string, string> resultVars = AmbientiManager.Manager.getServerManager(_ambienteAttuale).CallWs(webMetodo, fileParametri, _keyPreventivoDaGraficare, _library);
+                                SerializableDictionary<string, string> resultVars = AmbientiManager.Manager.getServerManager(_ambienteAttuale, DestinazioneConnessione.Principale).CallWs(webMetodo, fileParametri, _keyPreventivoDaGraficare, _library);
                                 List<string> resultKeys = new List<string>();
                                 foreach (string key in resultVars.Keys)
                                 {
@@ -2212,7 +2212,7 @@ namespace RallaTec.TGeo
                             }
                             else // asincrona
                             {
-                                AmbientiManager.Manager.getServerManager(_ambienteAttuale).CallWs(webMetodo, fileParametri, _keyPreventivoDaGraficare, _library, new MetronWebCallCompletedEventHandler(WebService_MetronWebCallCompleted), new WSCallArgument(nomeWs, _keyPreventivoDaGraficare, webMetodo, useCallback));
+                                AmbientiManager.Manager.getServerManager(_ambienteAttuale, DestinazioneConnessione.Principale).CallWs(webMetodo, fileParametri, _keyPreventivoDaGraficare, _library, new MetronWebCallCompletedEventHandler(WebService_MetronWebCallCompleted), new WSCallArgument(nomeWs, _keyPreventivoDaGraficare, webMetodo, useCallback));
                             }
                         }
                         catch (SoapException exSOAP)
@@ -2326,7 +2326,7 @@ namespace RallaTec.TGeo
             {
                 ServerManager serverManager = AmbienteAttuale.AmbTGeo().GetServerManagerSedeCentrale();
 
-                isKeepAliveCNF = _statoMetronPipe.Action != MetronAction.CaricaNuovo && serverManager != null && serverManager.IsAgente;
+                isKeepAliveCNF = _statoMetronPipe.Action != MetronAction.Nuovo && serverManager != null && serverManager.IsAgente;
             }
             catch { }
             var variabiliDaStampare = AppHelper.CreateAppVarSection(isKeepAliveCNF);
@@ -3211,7 +3211,7 @@ namespace RallaTec.TGeo
             if (mode != MetronHelper.SendMode.PipeReceive)
                 Trace.WriteLine("->Invio comando a Metron " + inputString + " modalita " + mode.ToString() + " stato " + ((Stato.HasValue) ? Stato.ToString() : "no change") + " ");
             if (Stato.HasValue)
-                _statoMetronPipe.AggiornaStatoCorrente(Stato); // senno non si potrebbe uscire 
+                _statoMetronPipe.AggiornaStatoCorrente(Stato.Value); // senno non si potrebbe uscire 
             switch (mode)
             {
                 case SendMode.PipeSend:
