@@ -17,7 +17,6 @@ using RallaTec.TGeo.Properties;
 using RallaTec.TGeo.Helpers;
 using JaldaTor.TGeO.GUI.Error;
 using JaldaTor.TGeO.GUI;
-using JaldaTor.TGeO.GUI.Utils;
 using JaldaTor.TGeo.NetClient;
 
 using System.Diagnostics;
@@ -284,7 +283,7 @@ namespace RallaTec.TGeo
                                      MessageBoxButtons.YesNo,
                                      MessageBoxIcon.Exclamation) == System.Windows.Forms.DialogResult.Yes)
                                 {
-                                    PreventivoGrafica(item, MetronLaunchMode.Menu, parentForm, false, 0);
+                                    PreventivoGrafica(item, MetronLaunchMode.FinestraPrincipale, parentForm, false, 0);
                                     return InvioResult.Failed;
                                 }
                             }
@@ -300,7 +299,7 @@ namespace RallaTec.TGeo
                                      MessageBoxButtons.YesNo,
                                      MessageBoxIcon.Exclamation) == System.Windows.Forms.DialogResult.Yes)
                                 {
-                                    PreventivoGrafica(item, MetronLaunchMode.Menu, parentForm, false, 0);
+                                    PreventivoGrafica(item, MetronLaunchMode.FinestraPrincipale, parentForm, false, 0);
                                     return InvioResult.Failed;
                                 }
                                 else
@@ -530,7 +529,7 @@ namespace RallaTec.TGeo
                                                                 AppHelper.AnnullaPinger(prevLoaded.Key, lib, sqlTran.Tran);
                                                                 sqlTran.Commit();
                                                             }
-                                                            PreventivoGrafica(prevLoaded, MetronLaunchMode.RemoteCheckMode, parentForm, false, 0);
+                                                            PreventivoGrafica(prevLoaded, MetronLaunchMode.FinestraPrincipale, parentForm, false, 0);
                                                             return InvioResult.Failed;
                                                         case CheckMessagePostAction.RETRY:
                                                             return InvioResult.Retry;

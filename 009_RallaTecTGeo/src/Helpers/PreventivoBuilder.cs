@@ -13,7 +13,6 @@ using RallaTec.TGeo.Helpers.Metron;
 using RallaTec.TGeo.Objects;
 using RallaTec.TGeo.Properties;
 using JaldaTor.TGeO.GUI.Error;
-using JaldaTor.TGeO.GUI.Forms;
 using JaldaTor.TGeo.NetClient;
 using Translate = RallaTec.TGeo.DataLibrary.Utils.Translate.TranslateManager;
 
@@ -1027,10 +1026,10 @@ namespace RallaTec.TGeo.Helpers
             {
                 Directory.SetCurrentDirectory(GlobalHelper.TGeoStartDir);
 
-                MetronLaunchMode launchMode = MetronLaunchMode.Normale;
+                MetronLaunchMode launchMode = MetronLaunchMode.FinestraPrincipale;
                 if (res == PreventivoResult.GraficaSingolo)
                 {
-                    launchMode = MetronLaunchMode.SoloPreventivo;
+                    launchMode = MetronLaunchMode.FinestraPrincipaleSingoloPrev;
                 }
 
                 // GraficaRecupera and GraficaSingolo both open in recover mode. Only
