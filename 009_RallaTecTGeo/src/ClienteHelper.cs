@@ -20,6 +20,7 @@ namespace RallaTec.TGeo
     using JaldaTor.TGeo.NetClient;
     using RallaTec.TGeo.Plugin.XMLImportExport;
     using RallaTec.TGeo.DataLibrary.Cloud;
+    using Translate = RallaTec.TGeo.DataLibrary.Utils.Translate;
 
     class ClienteHelper
     {
@@ -55,7 +56,7 @@ namespace RallaTec.TGeo
             // Result starts as Annullato, so every early return (customer not found, cloud lock
             // refused) reports a cancel.
             custValMsg = new CustomerValidationMessage();
-            custValMsg.Result = ValidationMessage.ValidazioneResult.Annullato;
+            custValMsg.Result = ValidationMessage.ValidazioneResult.Annulla;
             var cliente = library.TGeoDA.GetClientePerId(cliente_id);
             if (cliente == null) return;
 
@@ -115,7 +116,7 @@ namespace RallaTec.TGeo
                         {
                             using (ReplicationManager rm = library.CreaReplicationManager())
                             {
-                                using (library.CreaAdapter(Library.TipoAdapter.OggettoAdp, tran.Tran))
+                                using (library.CreaAdapter(Library.TipoAdapter.TblAdapterOggetti, tran.Tran))
                                 {
                                     using (var adrm = new TransactAdapter(rm, tran))
                                     {
@@ -133,7 +134,7 @@ namespace RallaTec.TGeo
                                             }
                                             else
                                             {
-                                                custValMsg.Result = ValidationMessage.ValidazioneResult.Valido;
+                                                custValMsg.Result = ValidationMessage.ValidazioneResult.Validato;
                                             }
                                         }
 
@@ -145,19 +146,19 @@ namespace RallaTec.TGeo
                     }
                     catch
                     {
-                        custValMsg.Result = ValidationMessage.ValidazioneResult.Error;
+                        custValMsg.Result = ValidationMessage.ValidazioneResult.Errore;
                     }
                 }
                 else
                 {
-                    custValMsg.Result = ValidationMessage.ValidazioneResult.Annullato;
+                    custValMsg.Result = ValidationMessage.ValidazioneResult.Annulla;
                 }
 
             }
             catch (Exception myEX)
             {
                 ErrorMng.ShowError(Translate.TranslateManager.Traduci("Errore!"), parentForm, myEX);
-                custValMsg.Result = ValidationMessage.ValidazioneResult.Error;
+                custValMsg.Result = ValidationMessage.ValidazioneResult.Errore;
             }
 
         }
@@ -338,7 +339,7 @@ namespace RallaTec.TGeo
         /// <summary>
         /// Creates its own replication manager when rm is null. With a null customer, it returns a
         /// fresh message. With no server manager, the result is Error. When remote validation is
-        /// off or the server is not connected, the result is Valido without any call to the server.
+        /// off or the server is not connected, the result is Validato without any call to the server.
         /// </summary>
         internal static CustomerValidationMessage ValidazioneCliente(Cliente cliente, Library library, Ambiente ambiente, Form parentForm, DbTransaction tran, ReplicationManager rm)
         {
@@ -357,16 +358,16 @@ namespace RallaTec.TGeo
                         {
                             if (serverManager.EnablePassword && !FormWebServiceRequestPassword.ServerLogin(serverManager, parentForm, Settings.Default.WebServicePasswordTimeout))
                             {
-                                cvm.Result = ValidationMessage.ValidazioneResult.Error;
+                                cvm.Result = ValidationMessage.ValidazioneResult.Errore;
                             }
                             CustomerValidationMessage cfcv = serverManager.ValidateCustomer(cliente);
 
                             switch (cfcv.Result)
                             {
-                                // On Valido, the user must confirm. On Yes, the server's data
+                                // On Validato, the user must confirm. On Yes, the server's data
                                 // overwrites the local customer inside tran and is flagged for
-                                // replication. On No, the result becomes Invalido.
-                                case ValidationMessage.ValidazioneResult.Valido:
+                                // replication. On No, the result becomes NonValidato.
+                                case ValidationMessage.ValidazioneResult.Validato:
                                     if (MessageBox.Show(parentForm, String.Format(Translate.TranslateManager.Traduci("Il server ha trovato il seguente cliente:\r\n{0}\r\nConfermi?"), GetClienteMessageData(cfcv)),
                                             Translate.TranslateManager.Traduci("Gestione clienti"),
                                             MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
@@ -392,10 +393,10 @@ namespace RallaTec.TGeo
                                         MessageBox.Show(parentForm, Translate.TranslateManager.Traduci("Cliente non validato:\r\n") + Translate.TranslateManager.Traduci("Validazione annullata dall'utente."),
                                                         Translate.TranslateManager.Traduci("Gestione clienti"),
                                                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                                        cvm.Result = ValidationMessage.ValidazioneResult.Invalido;
+                                        cvm.Result = ValidationMessage.ValidazioneResult.NonValidato;
                                     }
                                     break;
-                                case ValidationMessage.ValidazioneResult.Invalido:
+                                case ValidationMessage.ValidazioneResult.NonValidato:
                                     MessageBox.Show(parentForm, Translate.TranslateManager.Traduci("Cliente non validato:\r\n") + cfcv.Message,
                                                         Translate.TranslateManager.Traduci("Gestione clienti"),
                                                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -404,10 +405,10 @@ namespace RallaTec.TGeo
                                     break;
                                 // The server's answer is not copied here, so the caller gets the
                                 // fresh message built at the start.
-                                case ValidationMessage.ValidazioneResult.Annullato:
-                                case ValidationMessage.ValidazioneResult.Error:
+                                case ValidationMessage.ValidazioneResult.Annulla:
+                                case ValidationMessage.ValidazioneResult.Errore:
                                     break;
-                                // Any other result is judged by Success. Unlike the Valido case,
+                                // Any other result is judged by Success. Unlike the Validato case,
                                 // the server's message is returned even when the user declines.
                                 default:
                                     if (cfcv.Success)
@@ -450,12 +451,12 @@ namespace RallaTec.TGeo
                         }
                         else
                         {
-                            cvm.Result = ValidationMessage.ValidazioneResult.Valido;
+                            cvm.Result = ValidationMessage.ValidazioneResult.Validato;
                         }
                     }
                     else
                     {
-                        cvm.Result = ValidationMessage.ValidazioneResult.Error;
+                        cvm.Result = ValidationMessage.ValidazioneResult.Errore;
                     }
                 }
             }

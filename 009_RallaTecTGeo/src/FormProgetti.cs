@@ -311,7 +311,7 @@ namespace RallaTec.TGeo
 
 				this._indirizziCliente.AddindirizziRow(row);
 
-				using (_library.CreaAdapter(Library.TipoAdapter.TblAdIndirizzi, this._transaction))
+				using (_library.CreaAdapter(Library.TipoAdapter.TblAdapterIndirizzi, this._transaction))
 				{
 					try
 					{
@@ -340,9 +340,9 @@ namespace RallaTec.TGeo
 				
 				// The link table is filled inside both adapter scopes. Clear-before-fill is
 				// restored for sales points only.
-				using (_library.CreaAdapter(Library.TipoAdapter.TblAdPuntiVendita, this._transaction))
+				using (_library.CreaAdapter(Library.TipoAdapter.TblAdapterPuntiVendita, this._transaction))
 				{
-					using (_library.CreaAdapter(Library.TipoAdapter.TblAdPuntiVenditaIndirizzo, this._transaction))
+					using (_library.CreaAdapter(Library.TipoAdapter.TblAdapterPuntiVenditaIndirizzi, this._transaction))
 					{
 						try
 						{

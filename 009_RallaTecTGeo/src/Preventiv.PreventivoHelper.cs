@@ -18,6 +18,7 @@ using RallaTec.TGeo.Properties;
 using JaldaTor.TGeO.GUI.Error;
 using JaldaTor.TGeo.NetClient;
 using JaldaTor.TGeo.Righe.Library;
+using RallaTec.TGeo.DataLibrary.Utils;
 
 namespace RallaTec.TGeo
 {
@@ -153,7 +154,7 @@ namespace RallaTec.TGeo
 				return false;
 			}
 			bool flag = false;
-			listaPreventivi.AggiungiProgetti(lib, transact);
+			ProgettoHelper.AggiungiProgetti(listaPreventivi, lib, transact);
 			Dictionary<Ambiente, PreventiviDispatcherPrev> dictionary = PreventiviDispatcherPrev.Split(listaPreventivi, lib);
 			using (Dictionary<Ambiente, PreventiviDispatcherPrev>.KeyCollection.Enumerator enumerator = dictionary.Keys.GetEnumerator())
 			{
@@ -186,13 +187,13 @@ namespace RallaTec.TGeo
 										if (cliente.sStatoContatto == "DaValidare")
 										{
 											// Validation repeats after each edit until it
-											// succeeds. An edit that does not end in Successo
+											// succeeds. An edit that does not end in Validato
 											// stops the whole check with false.
-											while (ClienteHelper.ValidazioneCliente(cliente, lib, current, parentForm, transact, replicationManager).Result != ValidationMessage.ValidazioneResult.Successo)
+											while (ClienteHelper.ValidazioneCliente(cliente, lib, current, parentForm, transact, replicationManager).Result != ValidationMessage.ValidazioneResult.Validato)
 											{
 												CustomerValidationMessage customerValidationMessage = null;
 												ClienteHelper.ClienteModifica(p.iClienteId, lib, transact, current, out customerValidationMessage, parentForm);
-												if (customerValidationMessage.Result != ValidationMessage.ValidazioneResult.Successo)
+												if (customerValidationMessage.Result != ValidationMessage.ValidazioneResult.Validato)
 												{
 													return false;
 												}
@@ -442,7 +443,7 @@ namespace RallaTec.TGeo
 										leadTimeDateInfo.DataConsegnaMinima = dateTime;
 										Cliente cliente = library.TGeoDA.GetClientePerId(preventivo.iClienteId);
 										dateTime = FormDatePicker.popUp(DateTime.Today, ambiente, parentForm, TranslateManager.Traduci("Data consegna richiesta:"), leadTimeDateInfo, cliente.sCodiceCliente, preventivo.sNumeroOrdine, preventivo.sTipo, null, true, DateTime.MinValue);
-										preventivo.SetValueCampo(text2, dateTime);
+										DBConversion.SetValueCampo(preventivo, text2, dateTime);
 										flag = true;
 									}
 									else if (text3 != null && "NULL".Equals(text3.Trim(), StringComparison.InvariantCultureIgnoreCase))
@@ -451,7 +452,7 @@ namespace RallaTec.TGeo
 										// failure here is ignored and leaves the quote unsaved.
 										try
 										{
-											preventivo.SetValueCampo(text2, DateTime.MinValue);
+											DBConversion.SetValueCampo(preventivo, text2, DateTime.MinValue);
 											flag = true;
 										}
 										catch
@@ -460,13 +461,13 @@ namespace RallaTec.TGeo
 									}
 									else if (dateTime.IsValid())
 									{
-										preventivo.SetValueCampo(text2, dateTime);
+										DBConversion.SetValueCampo(preventivo, text2, dateTime);
 										flag = true;
 									}
 								}
 								else if (typeCampo == typeof(string))
 								{
-									preventivo.SetValueCampo(text2, text3);
+									DBConversion.SetValueCampo(preventivo, text2, text3);
 									flag = true;
 								}
 								else if (typeCampo == typeof(int))
@@ -474,7 +475,7 @@ namespace RallaTec.TGeo
 									int value;
 									if (int.TryParse(text3, out value))
 									{
-										preventivo.SetValueCampo(text2, value);
+										DBConversion.SetValueCampo(preventivo, text2, value);
 										flag = true;
 									}
 								}
@@ -482,7 +483,7 @@ namespace RallaTec.TGeo
 								{
 									// Only "1" sets true. Any other text, including "true", sets
 									// false.
-									preventivo.SetValueCampo(text2, text3 == "1");
+									DBConversion.SetValueCampo(preventivo, text2, text3 == "1");
 									flag = true;
 								}
 								// Save and commit only when a value was set.

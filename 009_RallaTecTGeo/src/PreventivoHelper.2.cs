@@ -253,7 +253,7 @@ namespace RallaTec.TGeo
           bRetVal &= serverManager.RemoveBlocco(library, preventivoSelezionato.Key, iIdBlocco);
           // The local lock is deleted whatever the server returns. bRetVal only chooses which
           // message is shown.
-          library.TGeoDA.DeleteBlocco(iIdBlocco);
+          library.TGeoDA.TblAdapterBlocchiDeleteByIdQuery(iIdBlocco);
         }
         if (bRetVal)
           MessageBox.Show(TranslateManager.Traduci("Blocco cancellato correttamente"), TranslateManager.Traduci("Blocco ordine"), MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -20,6 +20,7 @@ using RallaTec.TGeo.DataLibrary.Utils;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
 using System.Data.OleDb;
 using System.Windows.Forms;
+using Error = JaldaTor.TGeO.GUI.Error;
 
 namespace RallaTec.TGeo
 {
@@ -198,7 +199,7 @@ namespace RallaTec.TGeo
       {
         ReplicaVersion startVersion = rm.getCreationTick(key);
         ReplicaVersion endVersion = new ReplicaVersion() { VersionTick = rm.getTick(), VersionGuid = rm.getDatasourceId() };
-        v = new PreventivoVersion(key, startVersion, endVersion);
+        v = new PreventivoVersion(key, startVersion, endVersion, false);
         transaction.Commit();
       }
 
@@ -379,7 +380,7 @@ namespace RallaTec.TGeo
     {
       // sposto in cartella ordini il progetto dopo l'invio
 
-      int progettoInInvio = Settings.Default.KeepFolderStructOnSend ? FolderReplicate(cartellaSelezionata, library) : (int)DFolderPredef.Invii; //3
+      int progettoInInvio = Settings.Default.KeepFolderStructOnSend ? FolderReplicate(cartellaSelezionata, library) : Cartella.Ordini; //3
       library.TGeoDA.UpdateCartellaPreventivo(progettoInInvio, rigaPreventivo.sId, rigaPreventivo.sPostazioneId, 0, null);
     }
     #endregion
@@ -534,7 +535,7 @@ namespace RallaTec.TGeo
                   {
                     ReplicaVersion startVersion = rm.getCreationTick(prevTipoGruppo.Key);
                     ReplicaVersion endVersion = new ReplicaVersion() { VersionTick = rm.getTick(), VersionGuid = rm.getDatasourceId() };
-                    v = new PreventivoVersion(prevTipoGruppo.Key, startVersion, endVersion);
+                    v = new PreventivoVersion(prevTipoGruppo.Key, startVersion, endVersion, false);
                   }
 
                   prevTipoGruppo.InVerifica = true;

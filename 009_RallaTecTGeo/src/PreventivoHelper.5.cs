@@ -21,6 +21,7 @@ using JaldaTor.TGeo.Righe.Library;
 using COMMONLIB = RallaTec.TGeo.Helpers;
 using System.Data.Common;
 using System.Diagnostics;
+using Translate = RallaTec.TGeo.DataLibrary.Utils.Translate;
 
 namespace RallaTec.TGeo
 {
@@ -81,7 +82,7 @@ namespace RallaTec.TGeo
                     // already accepted the block.
                     using (IxteriaDbAutoTransaction atr = library.CreaTransaction(null))
                     {
-                        using (library.CreaAdapter(Library.TipoAdapter.Blocchi, atr.Tran))
+                        using (library.CreaAdapter(Library.TipoAdapter.TblAdapterBlocchi, atr.Tran))
                         {
                             library.TGeoDA.TblAdapterBlocchiInsert(blocco.IDBlocco, blocco.PreventivoID, blocco.PostazioneID, blocco.Codice, blocco.Descrizione, blocco.Livello);
                             atr.Commit();

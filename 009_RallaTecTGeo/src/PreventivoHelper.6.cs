@@ -21,6 +21,7 @@ namespace RallaTec.TGeo
     using System.Text.RegularExpressions;
     using System.Windows.Forms;
     using System.Xml.Serialization;
+    using global::RallaTec.TGeo.Properties;
 
     internal partial class PreventivoHelper
     {
@@ -106,7 +107,7 @@ namespace RallaTec.TGeo
                 preventivoCaricato.dDataInvio = new DateTime(0);
                 // RitSorgente takes the first attachment of type "rit" only. "tmprit" attachments
                 // are loaded but never chosen here.
-                PreventivoBuilder builder = new PreventivoBuilder(lib, parentForm, initData:preventivoCaricato, targetFolder: cartellaDestinazione)
+                PreventivoBuilder builder = new PreventivoBuilder(lib, parentForm, true, preventivoCaricato, cartellaDestinazione)
                 {
                     PreventivoSorgente = preventivoCaricato,
                     progettoPadreKey = progKey,
@@ -768,7 +769,7 @@ namespace RallaTec.TGeo
                         return false;
                     }
                     //controllo se da notificare
-                    if (manager.NotificaAnnulloOrdine != TipoNotificaAnnulloOrdine.NonNotificare)
+                    if (manager.NotificaAnnulloOrdine != TipoNotificaAnnulloOrdine.Nessuna)
                     {
                         if (MessageBox.Show("Confermi la  cancellazione? L'annullo dell'ordine staccato verrà comunicato all'azienda", "Notifica cancellazione", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
                         {

@@ -497,8 +497,8 @@ namespace RallaTec.TGeo
                                     using var transact = library.CreaTransaction(null);
                                     using (var adapterRepl = library.CreaReplicationManager())
                                     using (var webadapterRepl = library.CreaWebReplicationManager())
-                                    using (library.CreaAdapter(Library.TipoAdapter.Pragmatico, transact.Tran))
-                                    using (library.CreaAdapter(Library.TipoAdapter.Grafici, transact.Tran))
+                                    using (library.CreaAdapter(Library.TipoAdapter.TblAdapterPreventivi, transact.Tran))
+                                    using (library.CreaAdapter(Library.TipoAdapter.TblAdapterOggetti, transact.Tran))
                                     using (new TransactAdapter(adapterRepl, transact))
                                     using (new TransactAdapter(webadapterRepl, transact))
                                     {

@@ -30,7 +30,7 @@ namespace RallaTec.TGeo
             if (progettoSel.progetto)
             {
                 // Only projects under the Preventivi root, or a folder inside it, may be edited.
-                if (library.TGeoDA.CartellaRoot(idCartellaSelezionata) != Cartella.RootCartella.Preventivi)
+                if (library.TGeoDA.CartellaRoot(idCartellaSelezionata) != Cartella.Preventivi)
                 {
                     MessageBox.Show(
                         TranslateManager.Traduci("Non e' possibile  modificare un progetto che non si trova nella cartella Preventivi o una cartella figlia"),
@@ -119,9 +119,9 @@ namespace RallaTec.TGeo
                         return true;
                     }
                 }
-                // If either stage reported Modified, the verify flag is cleared on both projects
+                // If either stage reported Reset, the verify flag is cleared on both projects
                 // and plain estimates, so all of them need checking again.
-                if ((preventiviOk == PreventivoHelper.PreventivoVerificaResult.Modified) || (progettiOk == PreventivoHelper.PreventivoVerificaResult.Modified))
+                if ((preventiviOk == PreventivoHelper.PreventivoVerificaResult.Reset) || (progettiOk == PreventivoHelper.PreventivoVerificaResult.Reset))
                 {
                     lib.TGeoDA.PreventiviSetVerifica(listaProgetti, false);
                     lib.TGeoDA.PreventiviSetVerifica(listaPrev, false);
@@ -418,15 +418,15 @@ namespace RallaTec.TGeo
                                             MessageBoxIcon.Warning);
                                         CustomerValidationMessage msg = null;
                                         // ClienteModifica is called again for as long as it
-                                        // reports Retry. Only Cancel adds a warning; any other
+                                        // reports NonValidato. Only Annulla adds a warning; any other
                                         // result lets the estimate go ahead.
                                         do
                                         {
                                             msg = null;
                                             ClienteHelper.ClienteModifica(i.iClienteId, lib, null, null, out msg, parentForm);
-                                        } while (msg.Result == ValidationMessage.ValidazioneResult.Retry);
+                                        } while (msg.Result == ValidationMessage.ValidazioneResult.NonValidato);
 
-                                        if (msg.Result == ValidationMessage.ValidazioneResult.Cancel)
+                                        if (msg.Result == ValidationMessage.ValidazioneResult.Annulla)
                                         {
                                             ListaCheckMessage.Add(new CheckMessage(CheckMessage.CheckMessageValue.Warning,
                                                 TranslateManager.Traduci("Impossibile inviare con cliente non validato"),

@@ -506,7 +506,7 @@ namespace RallaTec.TGeo.Forms
             {
                 // Editing repeats for as long as validation asks for another attempt.
                 ClienteHelper.ClienteModifica(CurrentCliente.iId, _library, null, _ambienteScelto, out msgCli, this);
-            } while (msgCli.Result == ValidationMessage.ValidazioneResult.RIPETI);
+            } while (msgCli.Result == ValidationMessage.ValidazioneResult.NonValidato);
             // The customer is reloaded and replaces its entry in the list, so the list and the
             // detail panel show the saved data.
             Cliente cli = _library.TGeoDA.GetClientePerId(CurrentCliente.iId);
