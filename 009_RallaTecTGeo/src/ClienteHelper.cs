@@ -45,8 +45,8 @@ namespace RallaTec.TGeo
             var sm= AmbientiManager.Manager.getServerManager(amb, default(DestinazioneConnessione));
             if (sm != null)
             {
-                if(sm.ForceReadOnlyClienti == ForceReadOnlyCustomerMode.Unlocked) return false;
-                else if(sm.ForceReadOnlyClienti == ForceReadOnlyCustomerMode.Locked) return true;
+                if(sm.ForceReadOnlyClienti == ForceReadOnlyCustomerMode.False) return false;
+                else if(sm.ForceReadOnlyClienti == ForceReadOnlyCustomerMode.True) return true;
             }
             return amb.getSettings().ReadOnlyClienti;
         }

@@ -77,7 +77,7 @@ namespace RallaTec.TGeo.Forms
                         {
                             switch (domanda.TipoRisposta)
                             {
-                                case ConfigurationLib.ConfigResponse.RespType.checkbox:
+                                case ConfigurationLib.ConfigResponse.RespType.Check:
                                     // A checkbox question with any other number of choices gets
                                     // only its group and no input.
                                     if (domanda.Scelte.Count == 2)
@@ -93,7 +93,7 @@ namespace RallaTec.TGeo.Forms
                                         gr.SetFlowBreak(chBox, true);
                                     }
                                     break;
-                                case ConfigurationLib.ConfigResponse.RespType.radio:
+                                case ConfigurationLib.ConfigResponse.RespType.RadioBox:
                                     var labRadio = new Label();
                                     var labfontRadio = new Font(labRadio.Font.FontFamily, 10, FontStyle.Bold);
                                     labRadio.Font = labfontRadio;
@@ -114,8 +114,8 @@ namespace RallaTec.TGeo.Forms
                                         gr.SetFlowBreak(rb, true);
                                     }
                                     break;
-                                case ConfigurationLib.ConfigResponse.RespType.data:
-                                case ConfigurationLib.ConfigResponse.RespType.datetime:
+                                case ConfigurationLib.ConfigResponse.RespType.SoloData:
+                                case ConfigurationLib.ConfigResponse.RespType.DataOra:
                                     var lab = new Label();
                                     var labfont = new Font(lab.Font.FontFamily, 10, FontStyle.Bold);
                                     lab.Font = labfont;
@@ -129,7 +129,7 @@ namespace RallaTec.TGeo.Forms
                                     dt.Checked = false;
                                     dt.ShowCheckBox = true;
                                     dt.AutoSize = true;
-                                    if (ConfigurationLib.ConfigResponse.RespType.datetime == domanda.TipoRisposta)
+                                    if (ConfigurationLib.ConfigResponse.RespType.DataOra == domanda.TipoRisposta)
                                     {
                                         // Only datetime questions show the time. Plain dates keep
                                         // the control's default format.
@@ -174,7 +174,7 @@ namespace RallaTec.TGeo.Forms
                                         TextBox tb = new TextBox();
                                         var fonttb = new Font(tb.Font.FontFamily, 10, FontStyle.Bold);
                                         tb.Font = fonttb;
-                                        if (domanda.TipoRisposta == ConfigurationLib.ConfigResponse.RespType.integer || domanda.TipoRisposta == ConfigurationLib.ConfigResponse.RespType.real)
+                                        if (domanda.TipoRisposta == ConfigurationLib.ConfigResponse.RespType.Int || domanda.TipoRisposta == ConfigurationLib.ConfigResponse.RespType.Float)
                                         {
                                             tb.KeyPress += FilterNumericKeys;
                                         }
@@ -192,10 +192,10 @@ namespace RallaTec.TGeo.Forms
                                                 }
                                             }
                                         }
-                                        if (domanda.TipoRisposta == ConfigurationLib.ConfigResponse.RespType.ASCII)
+                                        if (domanda.TipoRisposta == ConfigurationLib.ConfigResponse.RespType.StrAscii)
                                             tb.KeyPress += FilterAsciiKeys;
 
-                                        if (domanda.TipoRisposta == ConfigurationLib.ConfigResponse.RespType.multiline)
+                                        if (domanda.TipoRisposta == ConfigurationLib.ConfigResponse.RespType.StrMemo)
                                         {
                                             tb.AcceptsReturn = true;
                                             tb.Multiline = true;
@@ -331,7 +331,7 @@ namespace RallaTec.TGeo.Forms
 
                     switch (domanda.TipoRisposta)
                     {
-                        case ConfigurationLib.ConfigResponse.RespType.checkbox:
+                        case ConfigurationLib.ConfigResponse.RespType.Check:
                             // A checkbox exists only for two-choice questions, so for other counts
                             // this lookup finds nothing.
                             var checkBox = controlPan.Controls.OfType<CheckBox>().FirstOrDefault();
@@ -355,7 +355,7 @@ namespace RallaTec.TGeo.Forms
                                 }
                             }
                             break;
-                        case ConfigurationLib.ConfigResponse.RespType.radio:
+                        case ConfigurationLib.ConfigResponse.RespType.RadioBox:
                             foreach (RadioButton radioButton in controlPan.Controls.OfType<RadioButton>())
                             {
                                 // The saved string is compared with each radio's code Tag. When no
@@ -363,8 +363,8 @@ namespace RallaTec.TGeo.Forms
                                 radioButton.Checked = object.Equals(prevData.ValoriCampiPersonalizzati[key], (radioButton).Tag);
                             }
                             break;
-                        case ConfigurationLib.ConfigResponse.RespType.data:
-                        case ConfigurationLib.ConfigResponse.RespType.datetime:
+                        case ConfigurationLib.ConfigResponse.RespType.SoloData:
+                        case ConfigurationLib.ConfigResponse.RespType.DataOra:
                             var datePicker = controlPan.Controls.OfType<DateTimePicker>().FirstOrDefault();
                             // An empty saved value leaves the picker unchecked. The continue moves
                             // on to the next saved key.
@@ -414,7 +414,7 @@ namespace RallaTec.TGeo.Forms
                                 // The raw saved text is shown first. For real questions it is
                                 // replaced by the culture-formatted number when parsing succeeds.
                                 txt.Text = prevData.ValoriCampiPersonalizzati[key].ToString();
-                                if (domanda.TipoRisposta == ConfigurationLib.ConfigResponse.RespType.real && !string.IsNullOrEmpty(prevData.ValoriCampiPersonalizzati[key]))
+                                if (domanda.TipoRisposta == ConfigurationLib.ConfigResponse.RespType.Float && !string.IsNullOrEmpty(prevData.ValoriCampiPersonalizzati[key]))
                                 {
                                     Double outD = 0;
                                     // Real values are stored in invariant form and shown in the
@@ -458,10 +458,10 @@ namespace RallaTec.TGeo.Forms
                 switch (domanda.TipoRisposta)
                 {
                     // A checkbox always has a valid state, so it is never flagged.
-                    case ConfigurationLib.ConfigResponse.RespType.checkbox:
+                    case ConfigurationLib.ConfigResponse.RespType.Check:
                         break;
 
-                    case ConfigurationLib.ConfigResponse.RespType.radio:
+                    case ConfigurationLib.ConfigResponse.RespType.RadioBox:
                         bool inChecked = false;
                         foreach (RadioButton radioButton in controlPan.Controls.OfType<RadioButton>())
                         {
@@ -494,7 +494,7 @@ namespace RallaTec.TGeo.Forms
                         }
                         else
                         {
-                            if (domanda.TipoRisposta == ConfigurationLib.ConfigResponse.RespType.data || domanda.TipoRisposta == ConfigurationLib.ConfigResponse.RespType.datetime)
+                            if (domanda.TipoRisposta == ConfigurationLib.ConfigResponse.RespType.SoloData || domanda.TipoRisposta == ConfigurationLib.ConfigResponse.RespType.DataOra)
                             {
                                 // Optional date questions never have their error marker set or
                                 // cleared.
@@ -520,7 +520,7 @@ namespace RallaTec.TGeo.Forms
                                     isInError = true;
                                     continue;
                                 }
-                                if (domanda.TipoRisposta == ConfigurationLib.ConfigResponse.RespType.integer)
+                                if (domanda.TipoRisposta == ConfigurationLib.ConfigResponse.RespType.Int)
                                 {
                                     int outI = 0;
                                     if (!string.IsNullOrEmpty(txt.Text))
@@ -548,7 +548,7 @@ namespace RallaTec.TGeo.Forms
                                         }
                                     }
                                 }
-                                if (domanda.TipoRisposta == ConfigurationLib.ConfigResponse.RespType.real)
+                                if (domanda.TipoRisposta == ConfigurationLib.ConfigResponse.RespType.Float)
                                 {
                                     double outD = 0;
                                     if (!string.IsNullOrEmpty(txt.Text))
@@ -576,7 +576,7 @@ namespace RallaTec.TGeo.Forms
                                         }
                                     }
                                 }
-                                if (domanda.TipoRisposta == ConfigurationLib.ConfigResponse.RespType.ASCII)
+                                if (domanda.TipoRisposta == ConfigurationLib.ConfigResponse.RespType.StrAscii)
                                 {
                                     bool isNotAscci = false;
                                     foreach (char cT in txt.Text)
@@ -653,7 +653,7 @@ namespace RallaTec.TGeo.Forms
 
                     switch (domanda.TipoRisposta)
                     {
-                        case ConfigurationLib.ConfigResponse.RespType.checkbox:
+                        case ConfigurationLib.ConfigResponse.RespType.Check:
                             var checkBox = controlPan.Controls.OfType<CheckBox>().FirstOrDefault();
                             if (checkBox != null && domanda.Scelte.Count == 2)
                             {
@@ -687,7 +687,7 @@ namespace RallaTec.TGeo.Forms
                                 }
                             }
                             break;
-                        case ConfigurationLib.ConfigResponse.RespType.radio:
+                        case ConfigurationLib.ConfigResponse.RespType.RadioBox:
                             foreach (RadioButton radioButton in controlPan.Controls.OfType<RadioButton>())
                             {
                                 if (radioButton.Checked)
@@ -699,12 +699,12 @@ namespace RallaTec.TGeo.Forms
                                 }
                             }
                             break;
-                        case ConfigurationLib.ConfigResponse.RespType.data:
-                        case ConfigurationLib.ConfigResponse.RespType.datetime:
+                        case ConfigurationLib.ConfigResponse.RespType.SoloData:
+                        case ConfigurationLib.ConfigResponse.RespType.DataOra:
                             var datePicker = controlPan.Controls.OfType<DateTimePicker>().FirstOrDefault();
                             if (datePicker?.Checked == true)
                             {
-                                if (ConfigurationLib.ConfigResponse.RespType.datetime == domanda.TipoRisposta)
+                                if (ConfigurationLib.ConfigResponse.RespType.DataOra == domanda.TipoRisposta)
                                 {
                                     // Datetime values go through Truncate before formatting. Both
                                     // kinds are written in the format showValues parses.
@@ -745,7 +745,7 @@ namespace RallaTec.TGeo.Forms
                                 prevData.ValoriCampiPersonalizzati[key] = txt.Text.Trim();
                                 if (!string.IsNullOrEmpty(txt.Text.Trim()))
                                 {
-                                    if (domanda.TipoRisposta == ConfigurationLib.ConfigResponse.RespType.integer)
+                                    if (domanda.TipoRisposta == ConfigurationLib.ConfigResponse.RespType.Int)
                                     {
                                         int outI = 0;
                                         if (Int32.TryParse(txt.Text.Trim(), out outI))
@@ -754,7 +754,7 @@ namespace RallaTec.TGeo.Forms
                                             prevData.ValoriCampiPersonalizzati[key] = outI.ToString(CultureInfo.InvariantCulture);
                                         }
                                     }
-                                    if (domanda.TipoRisposta == ConfigurationLib.ConfigResponse.RespType.real)
+                                    if (domanda.TipoRisposta == ConfigurationLib.ConfigResponse.RespType.Float)
                                     {
                                         double outD = 0;
                                         // This is the reverse of showValues: "1234,5" typed under

@@ -93,8 +93,8 @@ namespace RallaTec.TGeo.Forms
             TSGraficaSingoloPreventivo.Traduci("Grafica singolo preventivo");
 
             // {0} becomes the environment code. With no environment, it becomes empty.
-            checkBoxFlag1.Text = string.Format("FlagPrivacy1".Traduci("Dichiaro che l’interessato ha ricevuto copia dell’informativa privacy e che acconsente alla cessione dei suoi dati personali a {0}"), _ambienteScelto?.CodAmbiente);
-            checkBoxFlag2.Text = string.Format("FlagPrivacy2".Traduci("Inoltre dichiaro che l’interessato acconsente al trattamento dei suoi dati per finalità di marketing diretto da parte di {0}"), _ambienteScelto?.CodAmbiente);
+            checkBoxFlag1.Text = string.Format(TranslateManager.Traduci("FlagPrivacy1", "Dichiaro che l’interessato ha ricevuto copia dell’informativa privacy e che acconsente alla cessione dei suoi dati personali a {0}"), _ambienteScelto?.CodAmbiente);
+            checkBoxFlag2.Text = string.Format(TranslateManager.Traduci("FlagPrivacy2", "Inoltre dichiaro che l’interessato acconsente al trattamento dei suoi dati per finalità di marketing diretto da parte di {0}"), _ambienteScelto?.CodAmbiente);
         }
 
         public int Pagina
@@ -467,7 +467,7 @@ namespace RallaTec.TGeo.Forms
             {
                 // A customer being created or edited is saved first. If that save fails, the form
                 // stays on page 1.
-                if (_nuovoModificaCliente != EModificaNuovoCliente.Nessuna && !SalvaCliente()) return;
+                if (_nuovoModificaCliente != NewEditCli.View && !SalvaCliente()) return;
 
                 if (IsFormValidata())
                 {

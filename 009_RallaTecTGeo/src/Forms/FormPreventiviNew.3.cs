@@ -522,7 +522,7 @@ namespace RallaTec.TGeo.Forms
             // shown when the method was called.
             string Prov = textBoxProvinciaCliente.Text;
             string Comune = textBoxCittaCliente.Text;
-            if (aggComune == TAggComune.NESSUNO)
+            if (aggComune == TAggComune.TUTTI)
             {
                 textBoxProvinciaCliente.Items.Clear();
                 textBoxCittaCliente.Items.Clear();

@@ -870,7 +870,8 @@ namespace RallaTec.TGeo.Helpers
             // inserire il nuovo preventivo
             try
             {
-                _library.SalvaPreventivoSuDB(_rigaPreventivo, _rigaPreventivo.Cartella_id, PreventivoExtraData);
+                _library.SalvaPreventivoSuDB(_rigaPreventivo, _rigaPreventivo.Cartella_id);
+                if (PreventivoExtraData != null) _library.SaveDat(PreventivoExtraData, _rigaPreventivo.Key, null);
             }
             catch (Exception ex)
             {
@@ -959,7 +960,8 @@ namespace RallaTec.TGeo.Helpers
 
             try
             {
-                _library.SalvaPreventivoSuDB(_rigaPreventivo, 0, PreventivoExtraData);
+                _library.SalvaPreventivoSuDB(_rigaPreventivo, 0);
+                if (PreventivoExtraData != null) _library.SaveDat(PreventivoExtraData, _rigaPreventivo.Key, null);
                 if (HoProgetto && ProgettoPadre.sRiferimento != DesProgettoModificato)
                 {
                     ProgettoPadre.sRiferimento = DesProgettoModificato;
