@@ -93,7 +93,7 @@ namespace RallaTec.TGeo.Forms
                 PreventivoKey preventivoKeyPadreTemp;
                 // The out argument means progettoKey is always overwritten by the picker, even
                 // when it returns false. The parent quote key it returns is discarded.
-                return FormSelezionaProgettoCopia.ShowForm(owner, lib.TGeoDA.GetProgettiDaScegliere(), out progettoKey, out preventivoKeyPadreTemp);
+                return FormSelezionaProgettoCopia.ShowForm(owner, FormSelezionaProgettoCopia.DaPreventivi(lib.TGeoDA.GetProgettiDaScegliere(), lib), out progettoKey, out preventivoKeyPadreTemp);
 
             }
             else

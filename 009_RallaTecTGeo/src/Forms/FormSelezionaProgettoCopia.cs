@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using RallaTec.TGeo.Objects;
 using BrightIdeasSoftware;
 using System.Collections.Generic;
+using System.Linq;
 using RallaTec.TGeo.DataLibrary;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
 
@@ -82,6 +83,24 @@ namespace RallaTec.TGeo.Forms
         /// <param name="ProgScelto">ritorna il progetto scelto</param>
         /// <param name="PrevScelto">ritorna il preventivo scelto</param>
         /// <returns></returns>
+        /// <summary>
+        /// The projects to choose from, as the tree shows them: each project quote with the
+        /// quotes it holds.
+        /// </summary>
+        internal static IEnumerable<Progetto> DaPreventivi(IEnumerable<Preventivo> progetti, Library lib)
+        {
+            return progetti.Select(p => new Progetto
+            {
+                sId = p.sId,
+                sPostazioneId = p.sPostazioneId,
+                sRiferimento = p.sRiferimento,
+                contatto = p.contatto,
+                dDataInserimento = p.dDataInserimento,
+                Owner = p.Owner,
+                Preventivi = lib.TGeoDA.GetPreventiviDelProgetto2(p.Key, false).ToList(),
+            }).ToList();
+        }
+
         internal static Boolean ShowForm(IWin32Window owner, IEnumerable<Progetto> lista, out PreventivoKey ProgScelto, out PreventivoKey PrevScelto)
         {
             ProgScelto = PreventivoKey.Empty;
