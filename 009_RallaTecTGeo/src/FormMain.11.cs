@@ -387,7 +387,7 @@ namespace RallaTec.TGeo
             System.EventArgs e)
         {
             // The log window opens only when EasyStore is not disabled.
-            if (EasyStoreManager.Instance.IsActive() == EsStatus.Disabled)
+            if (EasyStoreManager.Instance.IsActive() == ModalitaEasy.Inattiva)
                 return;
 
             using (var f = new FormVariabili("Log EasyStore"))

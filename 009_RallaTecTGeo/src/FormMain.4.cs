@@ -7,6 +7,7 @@ using System.ServiceProcess;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using RallaTec.TGeo.DataLibrary;
+using static RallaTec.TGeo.DataLibrary.BackgroundPingerWorker;
 using RallaTec.TGeo.DataLibrary.Data;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
 using RallaTec.TGeo.DataLibrary.Utils;

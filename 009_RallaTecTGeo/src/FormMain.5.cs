@@ -197,7 +197,7 @@ namespace RallaTec.TGeo
                 toolStripButtonNuovoPreventivo.Visible = false;
             }
 
-            if (EasyStoreManager.Instance.IsActive() != ModalitaEasy.Disattiva )
+            if (EasyStoreManager.Instance.IsActive() != ModalitaEasy.Inattiva )
             {
                 bool easy = EasyStoreManager.Instance.IsPreventivoEasy(prev.Key);
 
