@@ -163,9 +163,9 @@ namespace RallaTec.TGeo
         {
             foreach (var layoutItem in layoutItems)
             {
-                if (Path.GetExtension(MetronInfo.GetRealPath(FormMain.TGeoStartDir, layoutItem.Path)) == est)
+                if (Path.GetExtension(MetronInfo.GetRealPath(Helpers.GlobalHelper.TGeoStartDir, layoutItem.Path)) == est)
                 {
-                    return GenerateName(MetronInfo.GetRealPath(FormMain.TGeoStartDir, layoutItem.Path));
+                    return GenerateName(MetronInfo.GetRealPath(Helpers.GlobalHelper.TGeoStartDir, layoutItem.Path));
                 }
             }
             return @".\";
@@ -182,7 +182,7 @@ namespace RallaTec.TGeo
             string ext = string.Empty;
             string newName = string.Empty;
 
-            dir = MetronInfo.GetRealPath(FormMain.TGeoStartDir, Path.GetDirectoryName(p));
+            dir = MetronInfo.GetRealPath(Helpers.GlobalHelper.TGeoStartDir, Path.GetDirectoryName(p));
             name = Path.GetFileNameWithoutExtension(p);
             ext = Path.GetExtension(p);
 

@@ -84,7 +84,7 @@ namespace RallaTec.TGeo
             // A null tag becomes empty and surrounding spaces are removed, so the filter matches
             // only items whose tag is empty or equal to this value.
             _filterTag = (tag == null ? string.Empty : tag.Trim());
-            _customLayoutFile = new FileInfo(MetronInfo.GetRealPath(FormMain.TGeoStartDir, layoutFile));
+            _customLayoutFile = new FileInfo(MetronInfo.GetRealPath(Helpers.GlobalHelper.TGeoStartDir, layoutFile));
             // The standard list always sits in the same directory as the custom list, under a
             // fixed file name.
             string _defaultLayoutFileName = Path.Combine(_customLayoutFile.Directory.FullName, "TGeoStandardLayouts.xml");
@@ -105,7 +105,7 @@ namespace RallaTec.TGeo
             InitializeComponent();
             TraduciForm();
             _filterTag = (tag == null ? string.Empty : tag.Trim());
-            _customLayoutFile = new FileInfo(MetronInfo.GetRealPath(FormMain.TGeoStartDir, layoutFile));
+            _customLayoutFile = new FileInfo(MetronInfo.GetRealPath(Helpers.GlobalHelper.TGeoStartDir, layoutFile));
             string _defaultLayoutFileName = Path.Combine(_customLayoutFile.Directory.FullName, "TGeoStandardLayouts.xml");
             _defaultLayoutFile = new FileInfo(_defaultLayoutFileName);
             _projectType = projectType;
@@ -271,7 +271,7 @@ namespace RallaTec.TGeo
             }
             // The stored path is resolved against the start directory, so list entries may be
             // relative to it.
-            FileInfo _fileLay = new FileInfo(RallaTec.TGeo.Objects.MetronInfo.GetRealPath(FormMain.TGeoStartDir, SelectedLayout.Path));
+            FileInfo _fileLay = new FileInfo(RallaTec.TGeo.Objects.MetronInfo.GetRealPath(Helpers.GlobalHelper.TGeoStartDir, SelectedLayout.Path));
             if (!_fileLay.Exists)
             {
                 MessageBox.Show(String.Format(TranslateManager.Traduci("Il file di layout selezionato {0} non esiste. L'operazione verrà annullata."), _fileLay.FullName),
@@ -291,7 +291,7 @@ namespace RallaTec.TGeo
                 MessageBox.Show(TranslateManager.Traduci("Nessun layout di stampa selezionato"), TranslateManager.Traduci("Atttenzione!"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            FileInfo _fileLay = new FileInfo(RallaTec.TGeo.Objects.MetronInfo.GetRealPath(FormMain.TGeoStartDir, SelectedLayout.Path));
+            FileInfo _fileLay = new FileInfo(RallaTec.TGeo.Objects.MetronInfo.GetRealPath(Helpers.GlobalHelper.TGeoStartDir, SelectedLayout.Path));
             if (!_fileLay.Exists)
             {
                 MessageBox.Show(String.Format(TranslateManager.Traduci("Il file di layout selezionato {0} non esiste. L'operazione verrà annullata."), _fileLay.FullName),
@@ -315,7 +315,7 @@ namespace RallaTec.TGeo
                                       MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            FileInfo _fileLay = new FileInfo(RallaTec.TGeo.Objects.MetronInfo.GetRealPath(FormMain.TGeoStartDir, SelectedLayout.Path));
+            FileInfo _fileLay = new FileInfo(RallaTec.TGeo.Objects.MetronInfo.GetRealPath(Helpers.GlobalHelper.TGeoStartDir, SelectedLayout.Path));
             FormEditLayout lFrm = new FormEditLayout(_fileLay, SelectedLayout.Description, SelectedLayout.Tag, SelectedLayout.ProjectType, false, false,_customLayoutItems);
             if (lFrm.ShowDialog() == DialogResult.OK)
             {
@@ -368,7 +368,7 @@ namespace RallaTec.TGeo
                 CustomLayoutItems.Add(item);
                 Print.LayoutFileList customLayoutFileList = new Print.LayoutFileList(CustomLayoutItems.ToArray());
                 SerializeList(customLayoutFileList, _customLayoutFile);
-                FileInfo _fileLay = new FileInfo(RallaTec.TGeo.Objects.MetronInfo.GetRealPath(FormMain.TGeoStartDir, item.Path));
+                FileInfo _fileLay = new FileInfo(RallaTec.TGeo.Objects.MetronInfo.GetRealPath(Helpers.GlobalHelper.TGeoStartDir, item.Path));
                 try
                 {
                     StartPrint(StartPrintType.Design, _fileLay);
@@ -442,7 +442,7 @@ namespace RallaTec.TGeo
 
                     if (lAdminUsers.Contains(Environment.UserName.ToLower()))
                     {
-                        if (!File.Exists(RallaTec.TGeo.Objects.MetronInfo.GetRealPath(FormMain.TGeoStartDir, item.Path)))
+                        if (!File.Exists(RallaTec.TGeo.Objects.MetronInfo.GetRealPath(Helpers.GlobalHelper.TGeoStartDir, item.Path)))
                         {
                             labelDescrizioneFileLayout.ForeColor = Color.Red;
                             buttonStampaLayout.Enabled = false;
@@ -459,7 +459,7 @@ namespace RallaTec.TGeo
                     }
                     else
                     {
-                        if (!File.Exists(RallaTec.TGeo.Objects.MetronInfo.GetRealPath(FormMain.TGeoStartDir, item.Path)))
+                        if (!File.Exists(RallaTec.TGeo.Objects.MetronInfo.GetRealPath(Helpers.GlobalHelper.TGeoStartDir, item.Path)))
                             labelDescrizioneFileLayout.ForeColor = Color.Red;
                         else
                             labelDescrizioneFileLayout.ForeColor = SystemColors.ControlText;
@@ -467,7 +467,7 @@ namespace RallaTec.TGeo
                 }
                 else
                 {
-                    if (!File.Exists(RallaTec.TGeo.Objects.MetronInfo.GetRealPath(FormMain.TGeoStartDir, item.Path)))
+                    if (!File.Exists(RallaTec.TGeo.Objects.MetronInfo.GetRealPath(Helpers.GlobalHelper.TGeoStartDir, item.Path)))
                     {
                         labelDescrizioneFileLayout.ForeColor = Color.Red;
                         buttonStampaLayout.Enabled = false;
@@ -518,7 +518,7 @@ namespace RallaTec.TGeo
 
             if (SelectedLayout != null)
             {
-                string currentFile = RallaTec.TGeo.Objects.MetronInfo.GetRealPath(FormMain.TGeoStartDir, SelectedLayout.Path);
+                string currentFile = RallaTec.TGeo.Objects.MetronInfo.GetRealPath(Helpers.GlobalHelper.TGeoStartDir, SelectedLayout.Path);
                 // Returns without a message when the source file is missing. The selection handler
                 // already disables this button for that case.
                 if (!File.Exists(currentFile))
@@ -539,7 +539,7 @@ namespace RallaTec.TGeo
                     // because the target already exists, the entry is still kept and the designer
                     // opens on whatever is at the target path.
                     SerializeList(customLayoutFileList, _customLayoutFile);
-                    FileInfo newFile = new FileInfo(RallaTec.TGeo.Objects.MetronInfo.GetRealPath(FormMain.TGeoStartDir, item.Path));
+                    FileInfo newFile = new FileInfo(RallaTec.TGeo.Objects.MetronInfo.GetRealPath(Helpers.GlobalHelper.TGeoStartDir, item.Path));
                     try
                     {
                         File.Copy(currentFile, newFile.FullName);
@@ -597,7 +597,7 @@ namespace RallaTec.TGeo
         {
             if (SelectedLayout != null)
             {
-                FileInfo _fileLay = new FileInfo(RallaTec.TGeo.Objects.MetronInfo.GetRealPath(FormMain.TGeoStartDir, SelectedLayout.Path));
+                FileInfo _fileLay = new FileInfo(RallaTec.TGeo.Objects.MetronInfo.GetRealPath(Helpers.GlobalHelper.TGeoStartDir, SelectedLayout.Path));
                 if (!_fileLay.Exists)
                 {
                     MessageBox.Show(String.Format(TranslateManager.Traduci("Il file di layout selezionato {0} non esiste. L'operazione verrà annullata."), _fileLay.FullName),

@@ -526,7 +526,7 @@ namespace RallaTec.TGeo
 
 			// Filter boxes are built after the saved column layout is loaded, so they follow that
 			// order and those widths.
-			DataListSettings.LoadDatagridViewPreventiviSettings(this, this.dataListViewClienti, FormMain.TGeoStartDir);
+			DataListSettings.LoadDatagridViewPreventiviSettings(this, this.dataListViewClienti, Helpers.GlobalHelper.TGeoStartDir);
 
 			RicostruisciCombi();
 		}
@@ -660,7 +660,7 @@ namespace RallaTec.TGeo
 		{
 			this.clientiRowBindingSource.CancelEdit();
 			this.DialogResult = DialogResult.Cancel;
-			DataListSettings.SaveDatagridViewPreventiviSettings(this, this.dataListViewClienti, FormMain.TGeoStartDir);
+			DataListSettings.SaveDatagridViewPreventiviSettings(this, this.dataListViewClienti, Helpers.GlobalHelper.TGeoStartDir);
 		}
 
 		private void buttonSalva_Click(object sender, System.EventArgs e)
@@ -669,7 +669,7 @@ namespace RallaTec.TGeo
 			// its fields.
 			this._curr.EndEdit();
 
-			DataListSettings.SaveDatagridViewPreventiviSettings(this, this.dataListViewClienti, FormMain.TGeoStartDir);
+			DataListSettings.SaveDatagridViewPreventiviSettings(this, this.dataListViewClienti, Helpers.GlobalHelper.TGeoStartDir);
 
 			// AutoValidate is disabled and both buttons have CausesValidation off, so validation
 			// runs only here. tableLayoutPanel1_Validating holds the actual rules.

@@ -393,7 +393,7 @@ namespace RallaTec.TGeo.Forms
                 dateTimePickerDataRichiamo.Value = this.CurrentPreventivo.data_richiamo;
                 dateTimePickerDataRichiamo.Checked = true;
             }
-            DataListSettings.LoadDatagridViewPreventiviSettings(this, this.dataListViewClienti, FormMain.TGeoStartDir);
+            DataListSettings.LoadDatagridViewPreventiviSettings(this, this.dataListViewClienti, GlobalHelper.TGeoStartDir);
 
 
             // Ricostruisco le combo degli indirizzi di consegna perchè quando sono stato a confermare

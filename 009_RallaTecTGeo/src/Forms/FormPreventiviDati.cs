@@ -553,7 +553,7 @@ namespace RallaTec.TGeo.Forms
                     Pagina++;
                 }
             }
-            DataListSettings.SaveDatagridViewPreventiviSettings(this, this.dataListViewClienti, FormMain.TGeoStartDir);//moved here in order to avoid spurious change in connect mode (new cust-> remote customer exists with the same code ERROR!!)
+            DataListSettings.SaveDatagridViewPreventiviSettings(this, this.dataListViewClienti, Helpers.GlobalHelper.TGeoStartDir);//moved here in order to avoid spurious change in connect mode (new cust-> remote customer exists with the same code ERROR!!)
         }
 
         private void buttonIndietro_Click(object sender, EventArgs e) {
