@@ -221,8 +221,8 @@ namespace RallaTec.TGeo
         }
 
         /// <summary>
-        /// Returns true only when the schema check passes. Old Access JET 4 and generic OLE DB
-        /// databases are refused outright.
+        /// Returns true only when the schema check passes. A connection string of no known
+        /// database kind is refused outright.
         /// </summary>
         private bool VerificaDatabase(string ConnectionString)
         {
