@@ -65,9 +65,9 @@ namespace RallaTec.TGeo
             context.TipoInvioAllegati = FormMainDetailsContext.TipoInvioAllegatiEn.SoloMail;
 
 
-            // Drafts are registered with the fixed id 1, not looked up like the system folders
-            // below.
-            context.AddCartellaSpeciale(FormMainDetailsContext.CartelleSpeciali.Bozze, 1);
+            // The root folder is registered with the fixed id 1, not looked up like the system
+            // folders below.
+            context.AddCartellaSpeciale(FormMainDetailsContext.CartelleSpeciali.Radice, 1);
 
             foreach (Cartella c in _library.TGeoDA.GetCartelle())
             {
@@ -78,16 +78,16 @@ namespace RallaTec.TGeo
                     switch (c.Nome)
                     {
                         case "Statistiche":
-                            context.AddCartellaSpeciale(FormMainDetailsContext.CartelleSpeciali.StatisticheXML, c.Id);
+                            context.AddCartellaSpeciale(FormMainDetailsContext.CartelleSpeciali.Statistiche, c.Id);
                             break;
                         case "Scadenzario per invio ordine":
-                            context.AddCartellaSpeciale(FormMainDetailsContext.CartelleSpeciali.PreventiviDaOrdinare, c.Id);
+                            context.AddCartellaSpeciale(FormMainDetailsContext.CartelleSpeciali.ScandeziarioInvio, c.Id);
                             break;
                         case "Clienti da richiamare":
                             context.AddCartellaSpeciale(FormMainDetailsContext.CartelleSpeciali.ClientiDaRichiamare, c.Id);
                             break;
                         case "Preventivi con note aperte":
-                            context.AddCartellaSpeciale(FormMainDetailsContext.CartelleSpeciali.PreventiviConNoteAperte, c.Id);
+                            context.AddCartellaSpeciale(FormMainDetailsContext.CartelleSpeciali.PreventiviNoteAperte, c.Id);
                             break;
                         case "Attività":
                             context.AddCartellaSpeciale(FormMainDetailsContext.CartelleSpeciali.Attivita, c.Id);
