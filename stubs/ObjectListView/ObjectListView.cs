@@ -124,10 +124,14 @@ namespace BrightIdeasSoftware
             get { return _freezeCount > 0; }
             set
             {
+                // Freezing nests; unfreezing ends every freeze at once and fills the rows again.
                 if (value)
                     _freezeCount++;
-                else if (_freezeCount > 0 && --_freezeCount == 0)
+                else if (_freezeCount > 0)
+                {
+                    _freezeCount = 0;
                     BuildList(true);
+                }
             }
         }
 
@@ -394,6 +398,12 @@ namespace BrightIdeasSoftware
         {
             if (Frozen)
                 return;
+            if (ColumnsOutOfDate())
+            {
+                // RebuildColumns fills the rows again itself.
+                RebuildColumns();
+                return;
+            }
             IList previousSelection = shouldPreserveState ? SelectedObjects : null;
             BeginUpdate();
             try
@@ -405,10 +415,10 @@ namespace BrightIdeasSoftware
                 List<OLVListItem> items = new List<OLVListItem>();
                 foreach (object model in _filteredObjects)
                     items.Add(MakeListViewItem(model));
+                if (PrimarySortColumn != null && PrimarySortOrder != SortOrder.None && CustomSorter == null)
+                    StableSort(items, new ColumnComparer(PrimarySortColumn, PrimarySortOrder));
                 if (ShowGroups && Columns.Count > 0)
                     items = BuildGroups(items);
-                else if (PrimarySortColumn != null && PrimarySortOrder != SortOrder.None && CustomSorter == null)
-                    StableSort(items, new ColumnComparer(PrimarySortColumn, PrimarySortOrder));
                 Items.AddRange(items.ToArray());
                 if (CustomSorter != null && PrimarySortColumn != null && PrimarySortOrder != SortOrder.None)
                     CustomSorter(PrimarySortColumn, PrimarySortOrder);
@@ -586,9 +596,11 @@ namespace BrightIdeasSoftware
         #region Groups
 
         /// <summary>
-        /// Puts the rows in groups by the group key of the grouping column (the sort column, or
-        /// the first one). BeforeCreatingGroups may change the parameters and AboutToCreateGroups
-        /// the groups and their order. Returns the rows group by group.
+        /// Puts the rows (sorted by the sort column) in groups by the group key of the grouping
+        /// column (the sort column, or the first one). BeforeCreatingGroups may change the
+        /// parameters; SortItemsByPrimaryColumn off keeps the rows in the order they came.
+        /// AboutToCreateGroups may change the groups and their order. Returns the rows group by
+        /// group.
         /// </summary>
         protected virtual List<OLVListItem> BuildGroups(List<OLVListItem> items)
         {
@@ -725,13 +737,15 @@ namespace BrightIdeasSoftware
                     all[i].LastDisplayIndex = all[i].ListView == this ? all[i].DisplayIndex : i;
             }
             List<OLVColumn> shown = all.Where((c, i) => c.IsVisible || i == 0).ToList();
+            // A column shown again goes before the one that holds its place.
+            List<OLVColumn> order = shown.OrderBy(c => c.LastDisplayIndex).ThenBy(c => c.ListView == this ? 1 : 0).ToList();
             BeginUpdate();
             try
             {
                 Columns.Clear();
                 Columns.AddRange(shown.ToArray());
                 int displayIndex = 0;
-                foreach (OLVColumn column in shown.OrderBy(c => c.LastDisplayIndex).ToList())
+                foreach (OLVColumn column in order)
                     column.DisplayIndex = displayIndex++;
             }
             finally
@@ -740,6 +754,20 @@ namespace BrightIdeasSoftware
             }
             RememberDisplayIndices();
             BuildList(true);
+        }
+
+        /// <summary>
+        /// Whether a column was shown or hidden (IsVisible) since the columns were laid out.
+        /// </summary>
+        private bool ColumnsOutOfDate()
+        {
+            List<OLVColumn> all = AllColumns;
+            for (int i = 0; i < all.Count; i++)
+            {
+                if ((all[i].IsVisible || i == 0) != (all[i].ListView == this))
+                    return true;
+            }
+            return false;
         }
 
         private void RememberDisplayIndices()

@@ -11,6 +11,7 @@ using RallaTec.TGeo.DataLibrary.Utils.Translate;
 using RallaTec.TGeo.Helpers;
 using System.Text.RegularExpressions;
 using RallaTec.TGeo.EasyStore;
+using static RallaTec.TGeo.Helpers.Metron.AmbientiManager;
 
 namespace RallaTec.TGeo.Forms
 {
