@@ -124,7 +124,7 @@ namespace RallaTec.TGeo.Helpers.LightOn
                             // checked before being brought forward.
                             if (handle != IntPtr.Zero && Methods.IsWindow(handle))
                             {
-                                FormMain.MandaInPrimoPiano(handle);
+                                ProcessUtils.MandaInPrimoPiano(handle);
                             }
                         }
                         catch
