@@ -2183,7 +2183,7 @@ namespace RallaTec.TGeo
                             if (!useAsync) // sincrona
                             {
 
-                                SerializableDictionary<string, string> resultVars = AmbientiManager.Manager.getServerManager(_ambienteAttuale, DestinazioneConnessione.Principale).CallWs(webMetodo, fileParametri, _keyPreventivoDaGraficare, _library);
+                                SerializableDictionary<string, string> resultVars = AmbientiManager.Manager.getServerManager(_ambienteAttuale, DestinazioneConnessione.Principale).CallWs(webMetodo, fileParametri, _keyPreventivoDaGraficare, _library, null, null);
                                 List<string> resultKeys = new List<string>();
                                 foreach (string key in resultVars.Keys)
                                 {
