@@ -99,32 +99,7 @@ namespace RallaTec.TGeo.Objects
 		/// <summary>
 		/// Chiamata dal grid dell'attività nel singolo preventivo (con data nota)
 		/// </summary>
-		FinestraPrincipaleSingoloPrev,
-
-		/// <summary>
-		/// Dal menu del preventivo
-		/// </summary>
-		Menu,
-
-		/// <summary>
-		/// Controllo remoto dell'ordine
-		/// </summary>
-		RemoteCheckMode,
-
-		/// <summary>
-		/// Apertura del modello 3D (Rhino)
-		/// </summary>
-		Rhino3d,
-
-		/// <summary>
-		/// Caricamento da un backup del rit
-		/// </summary>
-		LoadBackUp,
-
-		/// <summary>
-		/// Nuovo disegno 2D
-		/// </summary>
-		NewDraw2D
+		FinestraPrincipaleSingoloPrev
 	}
 
 	/// <summary>
