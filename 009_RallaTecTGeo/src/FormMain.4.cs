@@ -7,6 +7,7 @@ using System.ServiceProcess;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using RallaTec.TGeo.DataLibrary;
+using static RallaTec.TGeo.DataLibrary.BackgroundPingerWorker;
 using RallaTec.TGeo.DataLibrary.Data;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
 using RallaTec.TGeo.DataLibrary.Utils;
@@ -220,8 +221,8 @@ namespace RallaTec.TGeo
         }
 
         /// <summary>
-        /// Returns true only when the schema check passes. Old Access JET 4 and generic OLE DB
-        /// databases are refused outright.
+        /// Returns true only when the schema check passes. A connection string of no known
+        /// database kind is refused outright.
         /// </summary>
         private bool VerificaDatabase(string ConnectionString)
         {
