@@ -9,6 +9,7 @@ using RallaTec.TGeo.DataLibrary;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
 using RallaTec.TGeo.Objects;
 using JaldaTor.TGeO.GUI;
+using Error = JaldaTor.TGeO.GUI.Error;
 
 namespace RallaTec.TGeo
 {

@@ -208,7 +208,7 @@ namespace RallaTec.TGeo
 
       --mancantiAmbiente;
       // The verification flag is cleared before sending, even if the user cancels afterwards.
-      lib.TGeoDA.PreventivoSetVerifica(rigaPreventivo.Key, false);
+      lib.TGeoDA.PreventivoSetVerifica(rigaPreventivo, false);
 
       var transferContext = new TransferManagerContext(RallaTec.TGeo.Properties.Settings.Default.MetronMode == MetronMode.MultiIni);
       transferContext.Settings = pref;
@@ -595,7 +595,7 @@ namespace RallaTec.TGeo
 
                   // The flag becomes true only after doConfirmUpload has succeeded. Send clears it
                   // again before each new transfer.
-                  lib.TGeoDA.PreventivoSetVerifica(prevTipoGruppo.Key, true);
+                  lib.TGeoDA.PreventivoSetVerifica(prevTipoGruppo, true);
                   t.Commit();
                 }
               }
