@@ -31,6 +31,7 @@ namespace RallaTec.TGeo.DataLibrary
         protected BackgroundPingerWorker()
         {
             WorkerSupportsCancellation = true;
+            WorkerReportsProgress = true;
         }
 
         /// <summary>
@@ -125,11 +126,21 @@ namespace RallaTec.TGeo.DataLibrary
             List<PreventivoKey> altri = _library.TGeoDA.GetBlocchiAltri(IdPostazione).ToList();
             List<PreventivoKey> cambiati = altri.Except(_bloccatiAltri).Union(_bloccatiAltri.Except(altri)).ToList();
             _bloccatiAltri = altri;
-            if (_refreshSuGriglia != null)
-            {
-                foreach (PreventivoKey pk in cambiati)
-                    _refreshSuGriglia(pk);
-            }
+            if (cambiati.Count > 0)
+                ReportProgress(0, cambiati);
+        }
+
+        /// <summary>
+        /// The grid is redrawn on the thread that started the worker, the window's.
+        /// </summary>
+        protected override void OnProgressChanged(ProgressChangedEventArgs e)
+        {
+            base.OnProgressChanged(e);
+            var cambiati = e.UserState as List<PreventivoKey>;
+            if (_refreshSuGriglia == null || cambiati == null)
+                return;
+            foreach (PreventivoKey pk in cambiati)
+                _refreshSuGriglia(pk);
         }
     }
 }
