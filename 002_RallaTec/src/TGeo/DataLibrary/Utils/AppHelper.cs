@@ -1,13 +1,16 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Configuration;
 using System.Data.Common;
+using System.IO;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
 using RallaTec.TGeo.Objects;
 
 namespace RallaTec.TGeo.DataLibrary.Utils
 {
     /// <summary>
-    /// The program's locks on quotes. A lock is a row of preventivi_bloccati in the name of this
+    /// The application variables handed to the configurator, and the program's locks on quotes. A lock is a row of preventivi_bloccati in the name of this
     /// workstation (BackgroundPingerWorker.Pinger.IdPostazione), kept alive by the pinger while the
     /// quote is in use; a full lock also puts the quote in the state "In modifica" and gives back
     /// the state it had, which the release writes back.
@@ -20,6 +23,60 @@ namespace RallaTec.TGeo.DataLibrary.Utils
         {
             get { return BackgroundPingerWorker.Pinger.IdPostazione; }
         }
+
+        #region variabili per il configuratore
+
+        /// <summary>
+        /// Section of the program's configuration file that names the application variables.
+        /// </summary>
+        public const string SezioneVariabili = "AppVar";
+
+        /// <summary>
+        /// Section whose variables are added, or replace those of AppVar, when the configuration
+        /// of an order is kept alive (an agent reopening it).
+        /// </summary>
+        public const string SezioneVariabiliKeepAliveCNF = "AppVarKeepAliveCNF";
+
+        /// <summary>
+        /// The application variables: the name the configurator knows each by, and where its value
+        /// comes from ("clienti.&lt;campo&gt;", "preventivi.&lt;campo&gt;", "settings.&lt;campo&gt;", ...),
+        /// as the configuration file's sections list them; empty when it has none.
+        /// </summary>
+        public static Dictionary<string, string> CreateAppVarSection(bool isKeepAliveCNF)
+        {
+            var variabili = new Dictionary<string, string>();
+            AggiungiSezione(variabili, SezioneVariabili);
+            if (isKeepAliveCNF)
+                AggiungiSezione(variabili, SezioneVariabiliKeepAliveCNF);
+            return variabili;
+        }
+
+        private static void AggiungiSezione(Dictionary<string, string> variabili, string nome)
+        {
+            var sezione = ConfigurationManager.GetSection(nome) as NameValueCollection;
+            if (sezione == null)
+                return;
+            foreach (string chiave in sezione.AllKeys)
+                variabili[chiave] = sezione[chiave];
+        }
+
+        /// <summary>
+        /// Writes one variable into the configurator's variables file (.bdm) in the syntax of its
+        /// REDO command: var_set$ and var_superglobali; an index from 0 up makes the variable one
+        /// of a list (name_##index), and nosave marks it as one the configurator does not keep.
+        /// </summary>
+        public static void WriteMetronVarOnStream(StreamWriter writer, string valore, string nome, int indice = -1, bool nosave = false)
+        {
+            string variabile = indice >= 0 ? nome + "_##" + indice : nome;
+            string testo = (valore ?? string.Empty).Replace("\"", "'").Replace("\n", " ").Replace("\r", string.Empty);
+            string riga = string.Format("var_set$ ${0} = \"{1}\"", variabile, testo);
+            if (nosave)
+                riga += string.Format(" VAR_SET_MODE(-1,\"{0}\" ,262144)", variabile);
+            writer.WriteLine(riga);
+            writer.WriteLine(string.Format("var_superglobali {0}", variabile));
+        }
+
+        #endregion
 
         /// <summary>
         /// Locks the quote for this workstation and keeps the lock alive. The result is the
