@@ -91,7 +91,7 @@ namespace RallaTec.TGeo
                     {
                         foreach (var cv in serverManager.ControlsValues)
                         {
-                            controlValues.Add(cv.Campo, cv.Valori);
+                            controlValues.Add(cv.Key, cv.Value);
                         }
                     }
                     if (serverManager.EnableComuni) comuni = library.TGeoDA.GetComuni();

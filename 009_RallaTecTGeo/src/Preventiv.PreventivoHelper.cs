@@ -311,7 +311,7 @@ namespace RallaTec.TGeo
 		{
 			bool result = false;
 			Settings settings = amb.getSettings();
-			ServerManager serverManagerByAppType = AmbientiManager.Manager.getServerManager(amb);
+			ServerManager serverManagerByAppType = AmbientiManager.Manager.getServerManager(amb, default(DestinazioneConnessione));
 			if (settings.EstimateSendMode == "WebService" && serverManagerByAppType != null && !string.IsNullOrEmpty(serverManagerByAppType.ServerURL))
 			{
 				try
@@ -603,7 +603,7 @@ namespace RallaTec.TGeo
 					amb.Metron.PostAggiuntaLicenza();
 					try
 					{
-						AmbientiManager.Manager.getServerManager(amb).Restart();
+						AmbientiManager.Manager.getServerManager(amb, default(DestinazioneConnessione)).Restart();
 					}
 					catch
 					{

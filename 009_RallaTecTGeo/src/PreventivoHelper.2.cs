@@ -42,7 +42,7 @@ namespace RallaTec.TGeo
 
       foreach (Ambiente amb in dict.Keys)
       {
-        ServerManager serverManager = AmbientiManager.Manager.getServerManager(amb);
+        ServerManager serverManager = AmbientiManager.Manager.getServerManager(amb, default(DestinazioneConnessione));
         AmbienteExtension.getSettings(amb);
         // A missing server manager or an empty group is skipped without a message.
         if (serverManager == null || dict[amb].listaPreventivi.Count == 0) { continue; }
@@ -223,7 +223,7 @@ namespace RallaTec.TGeo
       if (preventivoSelezionato == null) { return; }
 
       Ambiente amb = AmbientiManager.Manager.getAmbiente(preventivoSelezionato);
-      ServerManager serverManager = AmbientiManager.Manager.getServerManager(amb);
+      ServerManager serverManager = AmbientiManager.Manager.getServerManager(amb, default(DestinazioneConnessione));
       // Lock removal works only in web service send mode.
       if (Settings.Default.EstimateSendMode != "WebService") { return; }
       if (serverManager == null) { return; }
@@ -250,7 +250,10 @@ namespace RallaTec.TGeo
         bool bRetVal = true;
         foreach (int iIdBlocco in frmBl.BlocchiSelezionati)
         {
-          bRetVal &= serverManager.RemoveBlocco(library, preventivoSelezionato.Key, iIdBlocco);
+          // The server removes a lock by its row.
+          var righeBlocco = new DataLibrary.dsPreventivi.blocchiDataTable();
+          library.TGeoDA.TblAdapterBlocchiFillById(righeBlocco, iIdBlocco);
+          bRetVal &= righeBlocco.Count > 0 && serverManager.RemoveBlocco(library, righeBlocco[0]);
           // The local lock is deleted whatever the server returns. bRetVal only chooses which
           // message is shown.
           library.TGeoDA.TblAdapterBlocchiDeleteByIdQuery(iIdBlocco);

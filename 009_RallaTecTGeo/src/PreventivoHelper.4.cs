@@ -511,7 +511,7 @@ namespace RallaTec.TGeo
                       // Any returned messages are shown, and anything but OK in that dialog
                       // cancels the whole run. Connection or check failures are rewrapped with a
                       // connection hint.
-                      List<CheckMessage> checkmessagelist = man.CheckInvioStaccoOrdine(prevTipoGruppo, c, ServerManager.CheckSendOrStacco.Ver);
+                      List<CheckMessage> checkmessagelist = man.CheckInvioStaccoOrdine(prevTipoGruppo, c, ServerManager.CheckSendOrStacco.Verifica);
                       if (checkmessagelist != null)
                         if (checkmessagelist.Count > 0)
                           if (System.Windows.Forms.DialogResult.OK != FormRemoteCheckMessages.PopUp(checkmessagelist, prevTipoGruppo.Key, lib, parentForm, out actioncheck))

@@ -22,6 +22,7 @@ namespace RallaTec.TGeo
     using System.Windows.Forms;
     using System.Xml.Serialization;
     using global::RallaTec.TGeo.Properties;
+    using global::RallaTec.TGeo.Helpers.Metron;
 
     internal partial class PreventivoHelper
     {

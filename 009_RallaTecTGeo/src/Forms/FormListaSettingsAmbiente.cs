@@ -30,7 +30,7 @@ namespace RallaTec.TGeo.Forms
             InitializeComponent();
             this.Text = amb.NomeVisibile;
             this.objectListViewListaSettingsAmbiente.SetObjects(_ambiente.Settings.PropertyValues);
-            var smanager = AmbientiManager.Manager.getServerManager(amb);
+            var smanager = AmbientiManager.Manager.getServerManager(amb, default(DestinazioneConnessione));
             // Replaces the designer header text of the message column with the server URL.
             this.olvColumnServer.Text = smanager.ServerURL;
             this.objectListViewLogServer.SetObjects(smanager.GetMessaggi());
@@ -48,7 +48,7 @@ namespace RallaTec.TGeo.Forms
         private async void button1_Click(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
-            ServerManager sm = _ambiente.AmbTGeo().GetServerManager();
+            ServerManager sm = _ambiente.AmbTGeo().GetServerManager(default(DestinazioneConnessione));
             sm.TestWebService();
             List<ServerManagerEvent> logs = sm.GetMessaggi();
             int ver = sm.Version;

@@ -553,11 +553,11 @@ namespace RallaTec.TGeo.Forms
 
         private bool IsControlloOK(Control controllo, TipoObbligo tipoObbligo, bool flagPrivacyChecked)
         {
-            // Blank or whitespace text fails only for SEMPRE, or for SOLO_SE_PRIVACY when the
+            // Blank or whitespace text fails only for SI, or for SOLO_SE_PRIVACY when the
             // privacy flag is checked. Any other obligation type always passes.
             if (string.IsNullOrWhiteSpace(controllo.Text))
             {
-                if (tipoObbligo == TipoObbligo.SEMPRE || (tipoObbligo == TipoObbligo.SOLO_SE_PRIVACY && flagPrivacyChecked))
+                if (tipoObbligo == TipoObbligo.SI || (tipoObbligo == TipoObbligo.SOLO_SE_PRIVACY && flagPrivacyChecked))
                 {
                     return false;
                 }

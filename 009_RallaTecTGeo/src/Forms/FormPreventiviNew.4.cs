@@ -390,7 +390,7 @@ namespace RallaTec.TGeo.Forms
         bool SetDataConsegnaRichiesta()
         {
             errorProvider.SetError(this.comboBoxTipo, null);
-            var server = AmbientiManager.Manager.getServerManager(_ambienteScelto);
+            var server = AmbientiManager.Manager.getServerManager(_ambienteScelto, default(DestinazioneConnessione));
             bool checkedValueOnFail = true;
             var dataConsegnaCheck = DataConsegnaCheck;
 

@@ -59,7 +59,7 @@ namespace RallaTec.TGeo.Forms
                     {
                         foreach (var controlAndValue in _serverMgr.ControlsValues)
                         {
-                            _listaCombo.Add(controlAndValue.Campo, controlAndValue.Valori);
+                            _listaCombo.Add(controlAndValue.Key, controlAndValue.Value);
                         }
                     }
 

@@ -159,10 +159,10 @@ namespace RallaTec.TGeo.Forms
 
         private bool IsComuniObbligatori()
         {
-            // && binds tighter than ||, so this reads: SEMPRE, or SOLO_SE_PRIVACY with
+            // && binds tighter than ||, so this reads: SI, or SOLO_SE_PRIVACY with
             // checkBoxFlag1 checked. It is always false when there is no comuni list or no server
             // obligations, so the checkbox state only matters in the second case.
-            return ListaComuni != null && _obblighiDaServer != null && (_obblighiDaServer.Comuni == TipoObbligo.SEMPRE ||
+            return ListaComuni != null && _obblighiDaServer != null && (_obblighiDaServer.Comuni == TipoObbligo.SI ||
                                             _obblighiDaServer.Comuni == TipoObbligo.SOLO_SE_PRIVACY && checkBoxFlag1.CheckState == CheckState.Checked);
         }
 
