@@ -610,6 +610,16 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         /// </summary>
         bool RipristinaDaAux();
 
+        /// <summary>
+        /// The name of the database the program works on (the catalog, or the file's name).
+        /// </summary>
+        string GetDBName();
+
+        /// <summary>
+        /// Gives back the room the database's log holds on to.
+        /// </summary>
+        void CompattaLog();
+
         #endregion
     }
 }

@@ -90,6 +90,29 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
             return true;
         }
 
+        public string GetDBName()
+        {
+            return Connection.QueryFirstOrDefault<string>("select DB_NAME()", null, CurrentTransaction);
+        }
+
+        /// <summary>
+        /// Shrinks the database's log files.
+        /// </summary>
+        public void CompattaLog()
+        {
+            Connection.Execute(@"declare @file_id int
+                declare log_files cursor local for select file_id from sys.database_files where type = 1
+                open log_files
+                fetch next from log_files into @file_id
+                while @@FETCH_STATUS = 0
+                begin
+                    dbcc shrinkfile (@file_id) with no_infomsgs
+                    fetch next from log_files into @file_id
+                end
+                close log_files
+                deallocate log_files", null, CurrentTransaction, 600);
+        }
+
         #endregion
     }
 }

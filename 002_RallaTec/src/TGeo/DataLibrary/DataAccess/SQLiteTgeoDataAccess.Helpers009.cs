@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using Dapper;
 
 namespace RallaTec.TGeo.DataLibrary.DataAccess
@@ -55,6 +58,24 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         public bool RipristinaDaAux()
         {
             return false;
+        }
+
+        public string GetDBName()
+        {
+            string file = Connection.Query("pragma database_list", null, Tr(null))
+                .Select(r => (IDictionary<string, object>)r)
+                .Where(r => string.Equals(Convert.ToString(r["name"]), "main", StringComparison.OrdinalIgnoreCase))
+                .Select(r => Convert.ToString(r["file"]))
+                .FirstOrDefault();
+            return string.IsNullOrEmpty(file) ? string.Empty : Path.GetFileNameWithoutExtension(file);
+        }
+
+        /// <summary>
+        /// A SQLite file keeps its log only in WAL mode: the log is written back and emptied.
+        /// </summary>
+        public void CompattaLog()
+        {
+            Connection.Execute("pragma wal_checkpoint(TRUNCATE)", null, Tr(null));
         }
 
         #endregion
