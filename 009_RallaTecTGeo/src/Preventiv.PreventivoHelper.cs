@@ -384,7 +384,7 @@ namespace RallaTec.TGeo
 		/// false for a blocked field or a failure. A command that does not match, or names another
 		/// table, commits nothing and returns true.
 		/// </summary>
-		public static bool SetVarSetVariable(string comandVarSet, PreventivoKey preventivoKeySelected, DataLibrary.Library library, DbTransaction transaction, Form parentForm)
+		public static bool SetVarSetVariable(string comandVarSet, PreventivoKey preventivoKeySelected, DataLibrary.Library library, DbTransaction transaction, Form parentForm = null)
 		{
 			using (DataLibrary.Data.IxteriaDbAutoTransaction ixteriaDbAutoTransaction = library.CreaTransaction(transaction))
 			{

@@ -362,7 +362,7 @@ namespace RallaTec.TGeo
         th.CloseFormAttesaAvvio();
 
         ErrorMng.ShowError(TranslateManager.Traduci("Attenzione!"), parentForm, ex);
-        th.AnnullaBloccaPreventivoTPrint();
+        th.AnnullaBloccaPreventivoTPrint(null);
       }
     }
 

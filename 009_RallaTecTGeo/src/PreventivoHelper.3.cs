@@ -35,7 +35,7 @@ namespace RallaTec.TGeo
             Library lib,
             Form parentForm,
             int cartellaSelezionata,
-            DbTransaction transaction)
+            DbTransaction transaction = null)
         {
             if (listaPreventivi == null)
                 return false;

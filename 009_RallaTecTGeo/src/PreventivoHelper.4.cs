@@ -336,7 +336,7 @@ namespace RallaTec.TGeo
     /// no value to apply. With server 1200 and local 1150 the counter becomes 1200; with server
     /// 1100 it stays 1150. The transaction is committed only when a change was written.
     /// </summary>
-    internal static void PrevIDSincronizza(Library library, ServerManager serverManager, Form parentForm, DbTransaction transaction)
+    internal static void PrevIDSincronizza(Library library, ServerManager serverManager, Form parentForm, DbTransaction transaction = null)
     {
       int idPrevDalServer = serverManager.GetServerPrevID();
       if (idPrevDalServer != -1)

@@ -569,7 +569,7 @@ namespace RallaTec.TGeo
             return ret;
         }
 
-        internal static void ProgettoAggiornaTestate(PreventivoKey preventivoKey, Library lib, Form parentForm, System.Data.OleDb.OleDbTransaction transaction)
+        internal static void ProgettoAggiornaTestate(PreventivoKey preventivoKey, Library lib, Form parentForm, System.Data.OleDb.OleDbTransaction transaction = null)
         {
             // An empty key does nothing. Otherwise the headers of all estimates of the project are
             // updated first, and then the user is asked to confirm them.
