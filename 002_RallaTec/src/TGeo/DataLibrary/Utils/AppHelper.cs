@@ -4,6 +4,7 @@ using System.Collections.Specialized;
 using System.Configuration;
 using System.Data.Common;
 using System.IO;
+using System.Text.RegularExpressions;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
 using RallaTec.TGeo.Objects;
 
@@ -74,6 +75,44 @@ namespace RallaTec.TGeo.DataLibrary.Utils
                 riga += string.Format(" VAR_SET_MODE(-1,\"{0}\" ,262144)", variabile);
             writer.WriteLine(riga);
             writer.WriteLine(string.Format("var_superglobali {0}", variabile));
+        }
+
+        /// <summary>
+        /// The ALLEGA command of the configurator, in the grammar of ESTRAI: [NTFY] ALLEGA (or
+        /// ALLEGA_PROGETTO), an optional [ID] "preventivo;postazione", an optional [TIPO] word, the
+        /// optional flag [SUBITO], then the file, bare or quoted.
+        /// </summary>
+        private static readonly Regex ComandoAllega = new Regex(
+            "^\\s*\\[NTFY\\]\\s+ALLEGA(?:_PROGETTO)?\\s+" +
+            "(?:\\[ID\\]\\s+(?:\"(?<id>[^\"\\[\\]]*)\"|'(?<id>[^'\\[\\]]*)'|(?<id>[^\"'\\s\\[\\]]+))\\s+)?" +
+            "(?:\\[TIPO\\]\\s+(?<tipo>[^\\s\\[\\]]+)\\s+)?" +
+            "(?<subito>\\[SUBITO\\]\\s+)?" +
+            "(?:\"(?<file>[^\"]+)\"|'(?<file>[^']+)'|(?<file>[^\\s\\[].*?))\\s*$",
+            RegexOptions.IgnoreCase | RegexOptions.CultureInvariant);
+
+        /// <summary>
+        /// The attachment an ALLEGA command names: the file (attached from disk), its type (the
+        /// [TIPO] given, or the file's extension) and the quote of an [ID]; null when the command
+        /// does not follow the grammar. subito is true for an attachment to store at once rather
+        /// than with the end of the order.
+        /// </summary>
+        public static Oggetto ParseComandoAllega(string comando, out bool subito)
+        {
+            subito = false;
+            Match m = ComandoAllega.Match(comando ?? string.Empty);
+            if (!m.Success)
+                return null;
+            var oggetto = new Oggetto();
+            oggetto.sFileNome = m.Groups["file"].Value.Trim();
+            oggetto.sFileTipo = (m.Groups["tipo"].Success ? m.Groups["tipo"].Value : Path.GetExtension(oggetto.sFileNome).TrimStart('.')).ToLowerInvariant();
+            if (m.Groups["id"].Success)
+            {
+                string[] chiave = m.Groups["id"].Value.Split(';');
+                oggetto.sPreventivoId = chiave[0].Trim();
+                oggetto.sPostazioneId = chiave.Length > 1 ? chiave[1].Trim() : string.Empty;
+            }
+            subito = m.Groups["subito"].Success;
+            return oggetto;
         }
 
         #endregion
