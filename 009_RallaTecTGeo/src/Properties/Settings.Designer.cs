@@ -1622,7 +1622,7 @@ namespace RallaTec.TGeo.Properties
         [System.Configuration.UserScopedSetting]
         [System.Diagnostics.DebuggerNonUserCode]
         [System.Configuration.SpecialSetting(System.Configuration.SpecialSetting.ConnectionString)]
-        [System.Configuration.DefaultSettingValue("Data Source=TGeo.sqlite")]
+        [System.Configuration.DefaultSettingValue("Data Source=TGeo.sqlite;Version=3;BinaryGUID=False")]
         public string UserConnectionString
         {
             get
