@@ -208,7 +208,7 @@ namespace RallaTec.TGeo
 
       --mancantiAmbiente;
       // The verification flag is cleared before sending, even if the user cancels afterwards.
-      lib.TGeoDA.PreventivoSetVerifica(rigaPreventivo.Key, false);
+      lib.TGeoDA.PreventivoSetVerifica(rigaPreventivo, false);
 
       var transferContext = new TransferManagerContext(RallaTec.TGeo.Properties.Settings.Default.MetronMode == MetronMode.MultiIni);
       transferContext.Settings = pref;
@@ -511,7 +511,7 @@ namespace RallaTec.TGeo
                       // Any returned messages are shown, and anything but OK in that dialog
                       // cancels the whole run. Connection or check failures are rewrapped with a
                       // connection hint.
-                      List<CheckMessage> checkmessagelist = man.CheckInvioStaccoOrdine(prevTipoGruppo, c, ServerManager.CheckSendOrStacco.Ver);
+                      List<CheckMessage> checkmessagelist = man.CheckInvioStaccoOrdine(prevTipoGruppo, c, ServerManager.CheckSendOrStacco.Verifica);
                       if (checkmessagelist != null)
                         if (checkmessagelist.Count > 0)
                           if (System.Windows.Forms.DialogResult.OK != FormRemoteCheckMessages.PopUp(checkmessagelist, prevTipoGruppo.Key, lib, parentForm, out actioncheck))
@@ -595,7 +595,7 @@ namespace RallaTec.TGeo
 
                   // The flag becomes true only after doConfirmUpload has succeeded. Send clears it
                   // again before each new transfer.
-                  lib.TGeoDA.PreventivoSetVerifica(prevTipoGruppo.Key, true);
+                  lib.TGeoDA.PreventivoSetVerifica(prevTipoGruppo, true);
                   t.Commit();
                 }
               }
