@@ -148,7 +148,7 @@ namespace RallaTec.TGeo
                 ctx.cli = _library.TGeoDA.CreateClienteFromClienteId(prev.iClienteId);
 
                 // Costruisce l'URL del link
-                return TGeOSlotManager.Manager.getDestinationURL(current, ctx);
+                return TGeOSlotManager.Manager.getDestinationURL(current, ctx, null);
             }
             catch (Exception ex)
             {
