@@ -974,7 +974,10 @@ namespace RallaTec.TGeo
 			bindingSourceTmp["codice_fiscale"] = this.textBoxCodiceFiscale.Text;
 			CustomerValidationMessage errorsTmp = null;
 
-			ClienteHelper.ClienteModifica(bindingSourceTmp, _library, null, null, out errorsTmp, this);
+			// The new customer is stored first: the edit works on a customer of the database.
+			clientiRowBindingSource.EndEdit();
+			int idNuovo = _library.InsertClienteDetailed((dsPreventivi.clientiRow)currCliente, null);
+			ClienteHelper.ClienteModifica(idNuovo, _library, null, null, out errorsTmp, this);
 
 			if (this.tabControlCliente.SelectedTab == this.tabPageNuovoCliente)
 			{
