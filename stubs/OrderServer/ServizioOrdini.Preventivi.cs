@@ -61,6 +61,21 @@ namespace OrderServer
             Versiona(preventivoId, postazioneId, v != null ? v.CreationVersion : nuova, nuova, string.Empty);
         }
 
+        /// <summary>
+        /// A change the workstation made, under the version it gives (the server's own when it
+        /// gives none).
+        /// </summary>
+        private void Cambiata(string preventivoId, string postazioneId, ReplicaVersion versione, string autore)
+        {
+            if (versione == null || versione.VersionGuid == Guid.Empty)
+            {
+                Aggiorna(preventivoId, postazioneId);
+                return;
+            }
+            PreventivoVersion v = Versione(preventivoId, postazioneId);
+            Versiona(preventivoId, postazioneId, v != null ? v.CreationVersion : versione, versione, autore);
+        }
+
         private static bool Conosciuta(ReplicaVersion v, ReplicaVersion[] conoscenza)
         {
             return v == null || (conoscenza ?? new ReplicaVersion[0]).Any(k => k != null && k.VersionGuid == v.VersionGuid && k.VersionTick >= v.VersionTick);

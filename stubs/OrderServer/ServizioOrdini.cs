@@ -420,7 +420,7 @@ namespace OrderServer
             if (blocco.IDBlocco <= 0) blocco.IDBlocco = (int)_archivio.Conta("blocco");
             else _archivio.Alza("blocco", blocco.IDBlocco);
             _archivio.Salva("blocco", blocco.IDBlocco.ToString(CultureInfo.InvariantCulture), Chiave(blocco.PreventivoID, blocco.PostazioneID), blocco);
-            Aggiorna(blocco.PreventivoID, blocco.PostazioneID);
+            Cambiata(blocco.PreventivoID, blocco.PostazioneID, clientVersion, postazione);
         }
 
         public void RemoveBloccoAgenteRepl(int bloccoId, string postazione, string utente, string password, ReplicaVersion clientVersion)
@@ -429,7 +429,7 @@ namespace OrderServer
             Blocco b = _archivio.Leggi<Blocco>("blocco", bloccoId.ToString(CultureInfo.InvariantCulture));
             if (b == null) throw new Exception("Blocco " + bloccoId + " non presente");
             _archivio.Elimina("blocco", bloccoId.ToString(CultureInfo.InvariantCulture));
-            Aggiorna(b.PreventivoID, b.PostazioneID);
+            Cambiata(b.PreventivoID, b.PostazioneID, clientVersion, postazione);
         }
 
         public dsPreventivi.blocchiDataTable GetBlocchi(string preventivoId, string postazioneId, string identificativo, string password, string idPostazione)

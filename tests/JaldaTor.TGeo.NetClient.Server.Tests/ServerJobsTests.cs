@@ -1,0 +1,271 @@
+using System;
+using System.ComponentModel;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Web.Services.Protocols;
+using JaldaTor.TGeo.NetClient.WebLibrary;
+using RallaTec.TGeo.DataLibrary;
+using RallaTec.TGeo.DataLibrary.Data;
+using RallaTec.TGeo.Objects;
+using Xunit;
+
+namespace JaldaTor.TGeo.NetClient.Server.Tests
+{
+    /// <summary>
+    /// One test a server job, through ServerManager, the transfer workers and the pinger of 005 as
+    /// the program joins them, against the order server's replacement.
+    /// </summary>
+    [Collection("server")]
+    public class ServerJobsTests
+    {
+        private static int _ultimoId = 100;
+        private readonly ServerOrdini _server;
+
+        public ServerJobsTests(ServerOrdini server)
+        {
+            _server = server;
+        }
+
+        private static string NuovoId()
+        {
+            return Interlocked.Increment(ref _ultimoId).ToString();
+        }
+
+        /// <summary>
+        /// Runs the worker as the program's transfer form does and hands on its error.
+        /// </summary>
+        private static void Esegui(BackgroundWorker worker)
+        {
+            Exception errore = null;
+            using (ManualResetEvent fine = new ManualResetEvent(false))
+            {
+                worker.RunWorkerCompleted += (s, e) => { errore = e.Error; fine.Set(); };
+                worker.RunWorkerAsync();
+                Assert.True(fine.WaitOne(60000), "worker non terminato");
+            }
+            if (errore != null) throw errore;
+        }
+
+        private static void Attendi(Func<bool> condizione)
+        {
+            for (int i = 0; i < 100 && !condizione(); i++) Thread.Sleep(100);
+            Assert.True(condizione());
+        }
+
+        private ImpostazioniInvio Impostazioni()
+        {
+            ImpostazioniInvio s = new ImpostazioniInvio();
+            s["WebServiceUrl"] = _server.Url;
+            return s;
+        }
+
+        /// <summary>
+        /// A quote of P1 with one attachment, in the workstation's database.
+        /// </summary>
+        private static Preventivo NuovoPreventivo(Library lib, byte[] allegato, string file)
+        {
+            int clienteId = lib.TGeoDA.InsertClienteDetailed(new Cliente { sRagioneSociale = "Rossi", sCodiceCliente = "CR1" }, null, true);
+            Preventivo p = new Preventivo { sId = NuovoId(), sPostazioneId = "P1", iClienteId = clienteId, sStato = Preventivo.Inserito, sRiferimento = "rif", dDataInserimento = DateTime.Now };
+            lib.TGeoDA.InsertPreventivo(p, null);
+            File.WriteAllBytes(file, allegato);
+            lib.TGeoDA.OggettoAllegaDaFile(p.Key, file, "disegno");
+            return p;
+        }
+
+        /// <summary>
+        /// J18: the WebService send of a quote, as PreventivoHelper starts it.
+        /// </summary>
+        private void Invia(ServerManager sm, Library lib, Preventivo p, string cartella)
+        {
+            PreventivoVersion v;
+            using (ReplicationManager rm = lib.CreaReplicationManager())
+            {
+                v = new PreventivoVersion(p.Key, rm.getCreationTick(p.Key), new ReplicaVersion(rm.getDatasourceId(), rm.getTick()), false);
+            }
+            TransferManagerContext ctx = new TransferManagerContext(false)
+            {
+                Settings = Impostazioni(),
+                ServerManager = sm,
+                Library = lib,
+                TmpDirectory = Directory.CreateDirectory(cartella),
+                Credentials = WebServiceCredentials.Empty,
+                PreventivoInvio = p,
+                ClienteInvio = lib.TGeoDA.GetClientePerId(p.iClienteId),
+                Versione = v,
+                OggettiInvio = lib.TGeoDA.GetOggetti(p.Key, false, "").ToList(),
+                ChunkSize = 16 * 1024
+            };
+            BackgroundWorker worker = WorkerFactory.getFileTransferWorker(ctx);
+            Esegui(worker);
+            ((IFileTransferWorker)worker).doConfirmUpload();
+        }
+
+        [Fact]
+        public void LinkReadsTheServerCapabilities()
+        {
+            ServerManager sm = _server.Postazione("P1");
+
+            Assert.True(sm.TestWebService());
+            Assert.True(sm.EnableStaccoOrdine);
+            Assert.True(sm.EnableCospedizione);
+            Assert.False(sm.EnablePassword);
+            Assert.Equal(1, sm.MOLVersion);
+        }
+
+        [Fact]
+        public void OrderNumberIsCountedOncePerQuote()
+        {
+            ServerManager sm = _server.Postazione("P1");
+            Cliente cli = new Cliente { sCodiceCliente = "C1" };
+            Preventivo a = new Preventivo { sId = NuovoId(), sPostazioneId = "P1" };
+            Preventivo b = new Preventivo { sId = NuovoId(), sPostazioneId = "P1" };
+
+            string numero = sm.GetNumeroOrdine(a, cli, WebServiceCredentials.Empty, null);
+
+            Assert.False(string.IsNullOrEmpty(numero));
+            Assert.Equal(numero, sm.GetNumeroOrdine(a, cli, WebServiceCredentials.Empty, null));
+            Assert.NotEqual(numero, sm.GetNumeroOrdine(b, cli, WebServiceCredentials.Empty, null));
+            Assert.Contains(sm.CheckInvioStaccoOrdine(a, cli, ServerManager.CheckSendOrStacco.Stacco), m => m.Description.Contains(numero));
+        }
+
+        [Fact]
+        public void SentQuoteBecomesAnOrderWithItsAttachment()
+        {
+            byte[] dati = Enumerable.Range(0, 50000).Select(i => (byte)(i * 7)).ToArray();
+            using (Archivio p1 = new Archivio())
+            {
+                ServerManager sm = _server.Postazione("P1");
+                Preventivo p = NuovoPreventivo(p1.Library, dati, Path.Combine(_server.Cartella, "disegno_" + NuovoId() + ".bin"));
+
+                Invia(sm, p1.Library, p, Path.Combine(_server.Cartella, "invio_" + p.sId));
+
+                dsPreventivi.preventiviDataTable ordine = sm.WebService.GetPreventivo(p.sId, p.sPostazioneId);
+                Assert.Equal(Preventivo.Inviato, ordine[0].stato);
+                Assert.Equal("CR1", ordine[0].cliente_codice);
+                Assert.Equal(sm.GetServerPrevID(), int.Parse(p.sId));
+                string nome = sm.WebService.GetPreventivoAllegati(p.sId, p.sPostazioneId).Single(n => !n.EndsWith(".xml"));
+                Assert.Equal(dati.Length, sm.WebService.GetPreventivoFileSize(p.sId, p.sPostazioneId, nome));
+            }
+        }
+
+        [Fact]
+        public void OrderIsDownloadedByAnotherWorkstation()
+        {
+            byte[] dati = Enumerable.Range(0, 40000).Select(i => (byte)(i * 3)).ToArray();
+            using (Archivio p1 = new Archivio())
+            using (Archivio p2 = new Archivio())
+            {
+                Preventivo p = NuovoPreventivo(p1.Library, dati, Path.Combine(_server.Cartella, "disegno_" + NuovoId() + ".bin"));
+                Invia(_server.Postazione("P1"), p1.Library, p, Path.Combine(_server.Cartella, "invio_" + p.sId));
+
+                ServerManager sm2 = _server.Postazione("P2");
+                TransferManagerContext ctx = new TransferManagerContext(false)
+                {
+                    Settings = Impostazioni(),
+                    ServerManager = sm2,
+                    Library = p2.Library,
+                    TmpDirectory = new DirectoryInfo(Path.Combine(_server.Cartella, "scarico_" + p.sId)),
+                    Credentials = WebServiceCredentials.Empty,
+                    PreventivoInvio = new Preventivo { sId = p.sId, sPostazioneId = p.sPostazioneId },
+                    ChunkSize = 16 * 1024
+                };
+                WebServiceTransferDownload download = new WebServiceTransferDownload();
+                download.setContext(ctx);
+                Esegui(download);
+                download.doConfirmDownload();
+
+                Assert.Equal(Preventivo.Inviato, download.getPrevRow().stato);
+                Oggetto allegato = Assert.Single(ctx.OggettiInvio);
+                Assert.Equal(dati, File.ReadAllBytes(allegato.sFileNome));
+            }
+        }
+
+        [Fact]
+        public void ProductionStartsOnlyOnAConfirmedOrder()
+        {
+            ServerManager sm = _server.Postazione("P1");
+            Preventivo p = new Preventivo { sId = NuovoId(), sPostazioneId = "P1", StatoAvanzamento = Preventivo.Stato_Azienda_Confermato };
+            sm.WebService.SavePreventivoClienteUserId(p, new Cliente { sCodiceCliente = "C1" }, "P1");
+            int prima = TGeoMonitorHelper.QueryPreventiviUpdates(new AmbientData { WSUrl = _server.Url, Postazione = "P1" }, new ReplicaKnowledge());
+
+            sm.PreventivoAvviaProduzione(p.Key);
+
+            Assert.Equal(Preventivo.Stato_Azienda_Produzione, sm.WebService.GetPreventivo(p.sId, p.sPostazioneId)[0].stato_avanzamento);
+            Assert.Equal(prima + 1, TGeoMonitorHelper.QueryPreventiviUpdates(new AmbientData { WSUrl = _server.Url, Postazione = "P1" }, new ReplicaKnowledge()));
+            Assert.Throws<SoapException>(() => sm.PreventivoAvviaProduzione(p.Key));
+        }
+
+        [Fact]
+        public void AgentBlockIsSentAndCancelled()
+        {
+            using (Archivio agente = new Archivio())
+            {
+                ServerManager sm = _server.Postazione("A1");
+                Preventivo p = NuovoPreventivo(agente.Library, new byte[] { 1 }, Path.Combine(_server.Cartella, "disegno_" + NuovoId() + ".bin"));
+                Blocco blocco = new Blocco("B7", "2", "Prezzi da rivedere") { PreventivoID = p.sId, PostazioneID = p.sPostazioneId, IDBlocco = sm.GetMaxIDBlocco() };
+
+                Assert.True(sm.SendBlocco(agente.Library, blocco));
+
+                dsPreventivi.blocchiDataTable blocchi = sm.WebService.GetBlocchi(p.sId, p.sPostazioneId, null, null, "A1");
+                Assert.Equal("B7", Assert.Single(blocchi).codice_blocco);
+                Assert.Equal(blocco.IDBlocco + 1, sm.GetMaxIDBlocco());
+
+                Assert.True(sm.RemoveBlocco(agente.Library, blocchi[0]));
+                Assert.Empty(sm.WebService.GetBlocchi(p.sId, p.sPostazioneId, null, null, "A1"));
+            }
+        }
+
+        [Fact]
+        public void PingerHoldsTheLockUntilReleased()
+        {
+            ServerManager sm1 = _server.Postazione("P1");
+            ServerManager sm2 = _server.Postazione("P2");
+            Preventivo p = new Preventivo { sId = NuovoId(), sPostazioneId = "P1" };
+            Cliente cli = new Cliente { sCodiceCliente = "C1" };
+            Func<bool> inUso = () => sm2.CheckInvioStaccoOrdine(p, cli, ServerManager.CheckSendOrStacco.Send).Any(m => m.Description.Contains("P1"));
+            WebPinger pinger = WebPingerManager.Singleton[new TransferManagerContext(false) { ServerManager = sm1, Credentials = WebServiceCredentials.Empty }];
+
+            pinger.BloccaPreventivo(p.Key);
+            Attendi(inUso);
+
+            pinger.AnnullaBlocco(p.Key);
+            Attendi(() => !inUso());
+        }
+
+        [Fact]
+        public void ClarificationNoteReachesTheQuoteWorkstation()
+        {
+            using (Archivio agente = new Archivio())
+            {
+                ServerManager sm = _server.Postazione("A1");
+                Preventivo p = new Preventivo { sId = NuovoId(), sPostazioneId = "P1" };
+                sm.WebService.SavePreventivoClienteUserId(p, new Cliente { sCodiceCliente = "C1" }, "P1");
+                AmbientData p1 = new AmbientData { WSUrl = _server.Url, Postazione = "P1" };
+                int prima = TGeoMonitorHelper.QueryNoteDownload(p1, new ReplicaKnowledge());
+
+                NotaChiarimento nota = new NotaChiarimento { Id = Guid.NewGuid(), Preventivo = p.Key, StatoNota = NotaChiarimento.StatoNotaChiarimento_In_Creazione, Descrizione = "Misure?" };
+                ImpostazioniInvio impostazioni = Impostazioni();
+                impostazioni["UserIdentity"] = "A1";
+                NoteTransferManagerContext ctx = new NoteTransferManagerContext
+                {
+                    configuration = impostazioni,
+                    ServerManager = sm,
+                    Credentials = WebServiceCredentials.Empty,
+                    library = agente.Library
+                };
+                ctx.NoteChiarimento.Add(nota);
+                ctx.AllegatiNoteInvio.Add(new AllegatoNota { Id = Guid.NewGuid(), IdNota = nota.Id, Nome = "schizzo.png", DataBytes = new byte[] { 1, 2, 3 } });
+                WebServiceTransferUploadNotes worker = new WebServiceTransferUploadNotes();
+                worker.setContext(ctx);
+                Esegui(worker);
+                worker.doConfirmUpload();
+
+                Assert.Equal(prima + 1, TGeoMonitorHelper.QueryNoteDownload(p1, new ReplicaKnowledge()));
+                Assert.Equal(NotaChiarimento.StatoNotaChiarimento_Inserita, Assert.Single(sm.WebService.GetNoteChiarimento(p.sId, p.sPostazioneId)).StatoNota);
+                Assert.Equal(new byte[] { 1, 2, 3 }, Assert.Single(sm.WebService.GetAllegatiPreventivo(p.sId, p.sPostazioneId, null)).DataBytes);
+            }
+        }
+    }
+}
