@@ -75,9 +75,10 @@ namespace JaldaTor.TGeo.NetClient.Server.Tests
         }
 
         /// <summary>
-        /// J18: the WebService send of a quote, as PreventivoHelper starts it.
+        /// J18: the WebService send of a quote, or its return to the dealer, as PreventivoHelper
+        /// starts it.
         /// </summary>
-        private void Invia(ServerManager sm, Library lib, Preventivo p, string cartella)
+        private void Invia(ServerManager sm, Library lib, Preventivo p, string cartella, bool ritorno = false)
         {
             PreventivoVersion v;
             using (ReplicationManager rm = lib.CreaReplicationManager())
@@ -95,7 +96,8 @@ namespace JaldaTor.TGeo.NetClient.Server.Tests
                 ClienteInvio = lib.TGeoDA.GetClientePerId(p.iClienteId),
                 Versione = v,
                 OggettiInvio = lib.TGeoDA.GetOggetti(p.Key, false, "").ToList(),
-                ChunkSize = 16 * 1024
+                ChunkSize = 16 * 1024,
+                SendBack = ritorno
             };
             BackgroundWorker worker = WorkerFactory.getFileTransferWorker(ctx);
             Esegui(worker);
@@ -147,6 +149,24 @@ namespace JaldaTor.TGeo.NetClient.Server.Tests
                 Assert.Equal(sm.GetServerPrevID(), int.Parse(p.sId));
                 string nome = sm.WebService.GetPreventivoAllegati(p.sId, p.sPostazioneId).Single(n => !n.EndsWith(".xml"));
                 Assert.Equal(dati.Length, sm.WebService.GetPreventivoFileSize(p.sId, p.sPostazioneId, nome));
+            }
+        }
+
+        [Fact]
+        public void QuoteReturnedToTheDealerWaitsForItsWorkstation()
+        {
+            using (Archivio agente = new Archivio())
+            {
+                ServerManager sm = _server.Postazione("A1");
+                Preventivo p = NuovoPreventivo(agente.Library, new byte[] { 4, 5, 6 }, Path.Combine(_server.Cartella, "disegno_" + NuovoId() + ".bin"));
+                AmbientData p1 = new AmbientData { WSUrl = _server.Url, Postazione = "P1" };
+                int prima = TGeoMonitorHelper.QueryPreventiviDownload(p1);
+
+                Invia(sm, agente.Library, p, Path.Combine(_server.Cartella, "ritorno_" + p.sId), true);
+
+                Assert.Equal(Preventivo.Inserito, sm.WebService.GetPreventivo(p.sId, p.sPostazioneId)[0].stato);
+                Assert.Equal(prima + 1, TGeoMonitorHelper.QueryPreventiviDownload(p1));
+                Assert.Equal(0, TGeoMonitorHelper.QueryPreventiviDownload(new AmbientData { WSUrl = _server.Url, Postazione = "A1" }));
             }
         }
 
