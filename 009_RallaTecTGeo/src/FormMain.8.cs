@@ -1,9 +1,6 @@
 using BrightIdeasSoftware;
-using Google.Protobuf.Collections;
-using Grpc.Core;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using NLog;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -16,21 +13,13 @@ using System.Windows.Forms;
 using RallaTec.TGeo.DataLibrary;
 using RallaTec.TGeo.DataLibrary.DataAccess;
 using RallaTec.TGeo.Helpers;
-using RallaTec.TGeo.Helpers.GrpcExtensions;
 using RallaTec.TGeo.Helpers.Metron;
-using RallaTec.TGeo.Helpers.Settings;
-using RallaTec.TGeo.Helpers.Utils;
 using RallaTec.TGeo.Objects;
 using RallaTec.TGeo.Print;
 using JaldaTor.TGeO.GUI.Error;
-using JaldaTor.TGeO.GUI.Export;
 using JaldaTor.TGeO.GUI.GrigliaPreventivi;
 using JaldaTor.TGeO.GUI.Note;
 using JaldaTor.TGeo.NetClient;
-using JaldaTor.TGeo.Reports;
-using ApiFileAllegati = RallaTec.TGeo.Helpers.Grpc.V2.ApiFileAllegati;
-using ApiOggetti = RallaTec.TGeo.Helpers.Grpc.V2.ApiOggetti;
-using SettingManager = RallaTec.TGeo.Helpers.Settings.SettingManager;
 using TranslateManager = RallaTec.TGeo.DataLibrary.Utils.Translate.TranslateManager;
 
 namespace RallaTec.TGeo
@@ -50,7 +39,7 @@ namespace RallaTec.TGeo
             var maxistances = Properties.Settings.Default.MaxIstances;
             if (maxistances > 0)
             {
-                var currentIstances = this._library.TGeoDA.ContaPreventiviBloccati();
+                var currentIstances = this._library.TGeoDA.TblAdapterPreventiviBloccatiCount();
                 if (currentIstances >= maxistances)
                 {
                     MessageBox.Show(this, TranslateManager.Traduci("Raggiunto limite licenze disponibili"), TranslateManager.Traduci("Attenzione!"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -66,7 +55,7 @@ namespace RallaTec.TGeo
                 {
                     return;
                 }
-                PreventivoHelper.PreventivoGrafica(preventivo, MetronLaunchMode.EditMode, this, false);
+                PreventivoHelper.PreventivoGrafica(preventivo, MetronLaunchMode.FinestraPrincipale, this, false);
             }
             catch (Exception ex)
             {
@@ -458,7 +447,7 @@ namespace RallaTec.TGeo
 
         private void panelAnteprimeNote1_AllegatiGridMouseDoubleClick(object sender, NotaGridEvent e)
         {
-            if (e.tipogriglia == NotaGridEvent.TipoGriglia.Assegnazione)
+            if (e.tipogriglia == NotaGridEvent.TipoGriglia.GrigliaAllegati)
             {
                 // Reacts only when the double-click lands on a row. A click on empty grid space
                 // does nothing.
@@ -553,7 +542,7 @@ namespace RallaTec.TGeo
 
                 }
             }
-            else if (e.tipogriglia == NotaGridEvent.TipoGriglia.Allegati)
+            else if (e.tipogriglia == NotaGridEvent.TipoGriglia.GrigliaNote)
             {
                 if (((ObjectListView)sender).HitTest(e.mouseEventArgs.X, e.mouseEventArgs.Y).Item != null)
                 {

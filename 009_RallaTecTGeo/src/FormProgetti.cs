@@ -9,6 +9,7 @@ using RallaTec.TGeo.DataLibrary;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
 using RallaTec.TGeo.Objects;
 using JaldaTor.TGeO.GUI;
+using Error = JaldaTor.TGeO.GUI.Error;
 
 namespace RallaTec.TGeo
 {
@@ -311,7 +312,7 @@ namespace RallaTec.TGeo
 
 				this._indirizziCliente.AddindirizziRow(row);
 
-				using (_library.CreaAdapter(Library.TipoAdapter.TblAdIndirizzi, this._transaction))
+				using (_library.CreaAdapter(Library.TipoAdapter.TblAdapterIndirizzi, this._transaction))
 				{
 					try
 					{
@@ -340,9 +341,9 @@ namespace RallaTec.TGeo
 				
 				// The link table is filled inside both adapter scopes. Clear-before-fill is
 				// restored for sales points only.
-				using (_library.CreaAdapter(Library.TipoAdapter.TblAdPuntiVendita, this._transaction))
+				using (_library.CreaAdapter(Library.TipoAdapter.TblAdapterPuntiVendita, this._transaction))
 				{
-					using (_library.CreaAdapter(Library.TipoAdapter.TblAdPuntiVenditaIndirizzo, this._transaction))
+					using (_library.CreaAdapter(Library.TipoAdapter.TblAdapterPuntiVenditaIndirizzi, this._transaction))
 					{
 						try
 						{
@@ -526,7 +527,7 @@ namespace RallaTec.TGeo
 
 			// Filter boxes are built after the saved column layout is loaded, so they follow that
 			// order and those widths.
-			DataListSettings.LoadDatagridViewPreventiviSettings(this, this.dataListViewClienti, FormMain.TGeoStartDir);
+			DataListSettings.LoadDatagridViewPreventiviSettings(this, this.dataListViewClienti, Helpers.GlobalHelper.TGeoStartDir);
 
 			RicostruisciCombi();
 		}
@@ -660,7 +661,7 @@ namespace RallaTec.TGeo
 		{
 			this.clientiRowBindingSource.CancelEdit();
 			this.DialogResult = DialogResult.Cancel;
-			DataListSettings.SaveDatagridViewPreventiviSettings(this, this.dataListViewClienti, FormMain.TGeoStartDir);
+			DataListSettings.SaveDatagridViewPreventiviSettings(this, this.dataListViewClienti, Helpers.GlobalHelper.TGeoStartDir);
 		}
 
 		private void buttonSalva_Click(object sender, System.EventArgs e)
@@ -669,7 +670,7 @@ namespace RallaTec.TGeo
 			// its fields.
 			this._curr.EndEdit();
 
-			DataListSettings.SaveDatagridViewPreventiviSettings(this, this.dataListViewClienti, FormMain.TGeoStartDir);
+			DataListSettings.SaveDatagridViewPreventiviSettings(this, this.dataListViewClienti, Helpers.GlobalHelper.TGeoStartDir);
 
 			// AutoValidate is disabled and both buttons have CausesValidation off, so validation
 			// runs only here. tableLayoutPanel1_Validating holds the actual rules.

@@ -8,10 +8,8 @@ using System.Linq;
 using RallaTec.TGeo.DataLibrary;
 using RallaTec.TGeo.DataLibrary.Data;
 using RallaTec.TGeo.DataLibrary.Utils;
-using RallaTec.TGeo.Helpers.Grafica;
 using RallaTec.TGeo.Helpers.Metron;
 using RallaTec.TGeo.Helpers;
-using RallaTec.TGeo.Helpers.Tprint;
 using RallaTec.TGeo.Objects;
 using RallaTec.TGeo.Properties;
 
@@ -44,7 +42,7 @@ namespace RallaTec.TGeo
 
       foreach (Ambiente amb in dict.Keys)
       {
-        ServerManager serverManager = AmbientiManager.Manager.getServerManager(amb);
+        ServerManager serverManager = AmbientiManager.Manager.getServerManager(amb, default(DestinazioneConnessione));
         AmbienteExtension.getSettings(amb);
         // A missing server manager or an empty group is skipped without a message.
         if (serverManager == null || dict[amb].listaPreventivi.Count == 0) { continue; }
@@ -225,7 +223,7 @@ namespace RallaTec.TGeo
       if (preventivoSelezionato == null) { return; }
 
       Ambiente amb = AmbientiManager.Manager.getAmbiente(preventivoSelezionato);
-      ServerManager serverManager = AmbientiManager.Manager.getServerManager(amb);
+      ServerManager serverManager = AmbientiManager.Manager.getServerManager(amb, default(DestinazioneConnessione));
       // Lock removal works only in web service send mode.
       if (Settings.Default.EstimateSendMode != "WebService") { return; }
       if (serverManager == null) { return; }
@@ -252,10 +250,13 @@ namespace RallaTec.TGeo
         bool bRetVal = true;
         foreach (int iIdBlocco in frmBl.BlocchiSelezionati)
         {
-          bRetVal &= serverManager.RemoveBlocco(library, preventivoSelezionato.Key, iIdBlocco);
+          // The server removes a lock by its row.
+          var righeBlocco = new DataLibrary.dsPreventivi.blocchiDataTable();
+          library.TGeoDA.TblAdapterBlocchiFillById(righeBlocco, iIdBlocco);
+          bRetVal &= righeBlocco.Count > 0 && serverManager.RemoveBlocco(library, righeBlocco[0]);
           // The local lock is deleted whatever the server returns. bRetVal only chooses which
           // message is shown.
-          library.TGeoDA.DeleteBlocco(iIdBlocco);
+          library.TGeoDA.TblAdapterBlocchiDeleteByIdQuery(iIdBlocco);
         }
         if (bRetVal)
           MessageBox.Show(TranslateManager.Traduci("Blocco cancellato correttamente"), TranslateManager.Traduci("Blocco ordine"), MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -361,7 +362,7 @@ namespace RallaTec.TGeo
         th.CloseFormAttesaAvvio();
 
         ErrorMng.ShowError(TranslateManager.Traduci("Attenzione!"), parentForm, ex);
-        th.AnnullaBloccaPreventivoTPrint();
+        th.AnnullaBloccaPreventivoTPrint(null);
       }
     }
 
@@ -517,7 +518,7 @@ namespace RallaTec.TGeo
         mh.BloccaPreventivoGraficato(preventivo.Key);
 
         // A new 2D drawing does not raise the edit event.
-        if (mlm != MetronLaunchMode.NewDraw2D)
+        if (mlm != MetronLaunchMode.Nessuna)
         {
           TGeOEventSource.Source.EditPreventivo(preventivo, amb, preventivo.ProgettoKey);
         }

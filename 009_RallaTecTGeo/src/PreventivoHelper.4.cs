@@ -20,6 +20,7 @@ using RallaTec.TGeo.DataLibrary.Utils;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
 using System.Data.OleDb;
 using System.Windows.Forms;
+using Error = JaldaTor.TGeO.GUI.Error;
 
 namespace RallaTec.TGeo
 {
@@ -198,7 +199,7 @@ namespace RallaTec.TGeo
       {
         ReplicaVersion startVersion = rm.getCreationTick(key);
         ReplicaVersion endVersion = new ReplicaVersion() { VersionTick = rm.getTick(), VersionGuid = rm.getDatasourceId() };
-        v = new PreventivoVersion(key, startVersion, endVersion);
+        v = new PreventivoVersion(key, startVersion, endVersion, false);
         transaction.Commit();
       }
 
@@ -207,7 +208,7 @@ namespace RallaTec.TGeo
 
       --mancantiAmbiente;
       // The verification flag is cleared before sending, even if the user cancels afterwards.
-      lib.TGeoDA.PreventivoSetVerifica(rigaPreventivo.Key, false);
+      lib.TGeoDA.PreventivoSetVerifica(rigaPreventivo, false);
 
       var transferContext = new TransferManagerContext(RallaTec.TGeo.Properties.Settings.Default.MetronMode == MetronMode.MultiIni);
       transferContext.Settings = pref;
@@ -335,7 +336,7 @@ namespace RallaTec.TGeo
     /// no value to apply. With server 1200 and local 1150 the counter becomes 1200; with server
     /// 1100 it stays 1150. The transaction is committed only when a change was written.
     /// </summary>
-    internal static void PrevIDSincronizza(Library library, ServerManager serverManager, Form parentForm, DbTransaction transaction)
+    internal static void PrevIDSincronizza(Library library, ServerManager serverManager, Form parentForm, DbTransaction transaction = null)
     {
       int idPrevDalServer = serverManager.GetServerPrevID();
       if (idPrevDalServer != -1)
@@ -379,7 +380,7 @@ namespace RallaTec.TGeo
     {
       // sposto in cartella ordini il progetto dopo l'invio
 
-      int progettoInInvio = Settings.Default.KeepFolderStructOnSend ? FolderReplicate(cartellaSelezionata, library) : (int)DFolderPredef.Invii; //3
+      int progettoInInvio = Settings.Default.KeepFolderStructOnSend ? FolderReplicate(cartellaSelezionata, library) : Cartella.Ordini; //3
       library.TGeoDA.UpdateCartellaPreventivo(progettoInInvio, rigaPreventivo.sId, rigaPreventivo.sPostazioneId, 0, null);
     }
     #endregion
@@ -510,7 +511,7 @@ namespace RallaTec.TGeo
                       // Any returned messages are shown, and anything but OK in that dialog
                       // cancels the whole run. Connection or check failures are rewrapped with a
                       // connection hint.
-                      List<CheckMessage> checkmessagelist = man.CheckInvioStaccoOrdine(prevTipoGruppo, c, ServerManager.CheckSendOrStacco.Ver);
+                      List<CheckMessage> checkmessagelist = man.CheckInvioStaccoOrdine(prevTipoGruppo, c, ServerManager.CheckSendOrStacco.Verifica);
                       if (checkmessagelist != null)
                         if (checkmessagelist.Count > 0)
                           if (System.Windows.Forms.DialogResult.OK != FormRemoteCheckMessages.PopUp(checkmessagelist, prevTipoGruppo.Key, lib, parentForm, out actioncheck))
@@ -534,7 +535,7 @@ namespace RallaTec.TGeo
                   {
                     ReplicaVersion startVersion = rm.getCreationTick(prevTipoGruppo.Key);
                     ReplicaVersion endVersion = new ReplicaVersion() { VersionTick = rm.getTick(), VersionGuid = rm.getDatasourceId() };
-                    v = new PreventivoVersion(prevTipoGruppo.Key, startVersion, endVersion);
+                    v = new PreventivoVersion(prevTipoGruppo.Key, startVersion, endVersion, false);
                   }
 
                   prevTipoGruppo.InVerifica = true;
@@ -594,7 +595,7 @@ namespace RallaTec.TGeo
 
                   // The flag becomes true only after doConfirmUpload has succeeded. Send clears it
                   // again before each new transfer.
-                  lib.TGeoDA.PreventivoSetVerifica(prevTipoGruppo.Key, true);
+                  lib.TGeoDA.PreventivoSetVerifica(prevTipoGruppo, true);
                   t.Commit();
                 }
               }

@@ -4,15 +4,11 @@ namespace RallaTec.TGeo
     using global::RallaTec.TGeo.DataLibrary;
     using global::RallaTec.TGeo.DataLibrary.Data;
     using global::RallaTec.TGeo.DataLibrary.DataAccess;
-    using global::RallaTec.TGeo.DataLibrary.Helpers;
     using global::RallaTec.TGeo.DataLibrary.Utils.Translate;
     using global::RallaTec.TGeo.Forms;
     using global::RallaTec.TGeo.Helpers;
-    using global::RallaTec.TGeo.Helpers.Metron;    
     using global::RallaTec.TGeo.Objects;
-    using global::RallaTec.TGeo.Properties;
     using global::JaldaTor.TGeO.GUI.Error;
-    using global::JaldaTor.TGeO.GUI.Utils;
     using global::JaldaTor.TGeo.NetClient;    
     using ICSharpCode.SharpZipLib.Zip;
     using System;
@@ -25,6 +21,8 @@ namespace RallaTec.TGeo
     using System.Text.RegularExpressions;
     using System.Windows.Forms;
     using System.Xml.Serialization;
+    using global::RallaTec.TGeo.Properties;
+    using global::RallaTec.TGeo.Helpers.Metron;
 
     internal partial class PreventivoHelper
     {
@@ -110,7 +108,7 @@ namespace RallaTec.TGeo
                 preventivoCaricato.dDataInvio = new DateTime(0);
                 // RitSorgente takes the first attachment of type "rit" only. "tmprit" attachments
                 // are loaded but never chosen here.
-                PreventivoBuilder builder = new PreventivoBuilder(lib, parentForm, initData:preventivoCaricato, targetFolder: cartellaDestinazione)
+                PreventivoBuilder builder = new PreventivoBuilder(lib, parentForm, true, preventivoCaricato, cartellaDestinazione)
                 {
                     PreventivoSorgente = preventivoCaricato,
                     progettoPadreKey = progKey,
@@ -772,7 +770,7 @@ namespace RallaTec.TGeo
                         return false;
                     }
                     //controllo se da notificare
-                    if (manager.NotificaAnnulloOrdine != TipoNotificaAnnulloOrdine.NonNotificare)
+                    if (manager.NotificaAnnulloOrdine != TipoNotificaAnnulloOrdine.Nessuna)
                     {
                         if (MessageBox.Show("Confermi la  cancellazione? L'annullo dell'ordine staccato verrà comunicato all'azienda", "Notifica cancellazione", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
                         {

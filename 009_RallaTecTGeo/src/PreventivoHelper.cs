@@ -13,15 +13,10 @@ using RallaTec.TGeo.DataLibrary.Utils.Translate;
 using RallaTec.TGeo.Helpers;
 using RallaTec.TGeo.Helpers.Metron;
 using RallaTec.TGeo.Objects;
-using RallaTec.TGeo.Objects.ExportImportMetron10;
 using RallaTec.TGeo.Plugin.ArchivioADOImport;
 using RallaTec.TGeo.Properties;
 using JaldaTor.TGeO.GUI.Error;
 using JaldaTor.TGeo.NetClient;
-using JaldaTor.TGeo.Serializer.synctypes;
-using JaldaTor.TGeo.Serializer.synctypes.Graphic;
-using JaldaTor.TGeO.TGeoSrv.TgeoSrv;
-using JaldaTor.TGeO.TGeoSrv.TgeoSrvV4;
 
 namespace RallaTec.TGeo
 {
@@ -502,8 +497,8 @@ namespace RallaTec.TGeo
                                     using var transact = library.CreaTransaction(null);
                                     using (var adapterRepl = library.CreaReplicationManager())
                                     using (var webadapterRepl = library.CreaWebReplicationManager())
-                                    using (library.CreaAdapter(Library.TipoAdapter.Pragmatico, transact.Tran))
-                                    using (library.CreaAdapter(Library.TipoAdapter.Grafici, transact.Tran))
+                                    using (library.CreaAdapter(Library.TipoAdapter.TblAdapterPreventivi, transact.Tran))
+                                    using (library.CreaAdapter(Library.TipoAdapter.TblAdapterOggetti, transact.Tran))
                                     using (new TransactAdapter(adapterRepl, transact))
                                     using (new TransactAdapter(webadapterRepl, transact))
                                     {

@@ -8,18 +8,13 @@ using System.Windows.Forms;
 using RallaTec.TGeo.Objects;
 using RallaTec.TGeo.Helpers.Metron;
 using RallaTec.TGeo.DataLibrary;
-using RallaTec.TGeo.DataLibrary.Exceptions;
 using RallaTec.TGeo.DataLibrary.Cloud;
 using RallaTec.TGeo.DataLibrary.Utils;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
-using RallaTec.TGeo.DataLibrary.Utils.ErrorWriters;
 
-using RallaTec.TGeo.Project;
-using RallaTec.TGeo.Project.ClassiEsterne;
 
 using JaldaTor.TGeo.NetClient;
 using JaldaTor.TGeO.GUI;
-using JaldaTor.TGeo.Reports;
 using JaldaTor.TGeo.Righe.Library;
 
 namespace RallaTec.TGeo
@@ -35,7 +30,7 @@ namespace RallaTec.TGeo
             if (progettoSel.progetto)
             {
                 // Only projects under the Preventivi root, or a folder inside it, may be edited.
-                if (library.TGeoDA.CartellaRoot(idCartellaSelezionata) != Cartella.RootCartella.Preventivi)
+                if (library.TGeoDA.CartellaRoot(idCartellaSelezionata) != Cartella.Preventivi)
                 {
                     MessageBox.Show(
                         TranslateManager.Traduci("Non e' possibile  modificare un progetto che non si trova nella cartella Preventivi o una cartella figlia"),
@@ -124,9 +119,9 @@ namespace RallaTec.TGeo
                         return true;
                     }
                 }
-                // If either stage reported Modified, the verify flag is cleared on both projects
+                // If either stage reported Reset, the verify flag is cleared on both projects
                 // and plain estimates, so all of them need checking again.
-                if ((preventiviOk == PreventivoHelper.PreventivoVerificaResult.Modified) || (progettiOk == PreventivoHelper.PreventivoVerificaResult.Modified))
+                if ((preventiviOk == PreventivoHelper.PreventivoVerificaResult.Reset) || (progettiOk == PreventivoHelper.PreventivoVerificaResult.Reset))
                 {
                     lib.TGeoDA.PreventiviSetVerifica(listaProgetti, false);
                     lib.TGeoDA.PreventiviSetVerifica(listaPrev, false);
@@ -423,15 +418,15 @@ namespace RallaTec.TGeo
                                             MessageBoxIcon.Warning);
                                         CustomerValidationMessage msg = null;
                                         // ClienteModifica is called again for as long as it
-                                        // reports Retry. Only Cancel adds a warning; any other
+                                        // reports NonValidato. Only Annulla adds a warning; any other
                                         // result lets the estimate go ahead.
                                         do
                                         {
                                             msg = null;
                                             ClienteHelper.ClienteModifica(i.iClienteId, lib, null, null, out msg, parentForm);
-                                        } while (msg.Result == ValidationMessage.ValidazioneResult.Retry);
+                                        } while (msg.Result == ValidationMessage.ValidazioneResult.NonValidato);
 
-                                        if (msg.Result == ValidationMessage.ValidazioneResult.Cancel)
+                                        if (msg.Result == ValidationMessage.ValidazioneResult.Annulla)
                                         {
                                             ListaCheckMessage.Add(new CheckMessage(CheckMessage.CheckMessageValue.Warning,
                                                 TranslateManager.Traduci("Impossibile inviare con cliente non validato"),
@@ -574,7 +569,7 @@ namespace RallaTec.TGeo
             return ret;
         }
 
-        internal static void ProgettoAggiornaTestate(PreventivoKey preventivoKey, Library lib, Form parentForm, System.Data.OleDb.OleDbTransaction transaction)
+        internal static void ProgettoAggiornaTestate(PreventivoKey preventivoKey, Library lib, Form parentForm, System.Data.OleDb.OleDbTransaction transaction = null)
         {
             // An empty key does nothing. Otherwise the headers of all estimates of the project are
             // updated first, and then the user is asked to confirm them.

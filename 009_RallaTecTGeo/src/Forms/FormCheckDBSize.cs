@@ -11,6 +11,7 @@ using RallaTec.TGeo.DataLibrary.Data;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
 using RallaTec.TGeo.DataLibrary;
 using RallaTec.TGeo.DataLibrary.Utils;
+using RallaTec.TGeo.DataLibrary.DataAccess;
 
 using RallaTec.TGeo.Objects;
 
@@ -68,7 +69,7 @@ namespace RallaTec.TGeo.Forms
         {
             // Only SQL Server databases are measured. For any other type this reports "not over"
             // without showing anything.
-            if (lib.DBType != DatabaseType.SQLServer) return false;
+            if (lib.DBType != DatabaseType.MicrosoftSqlServer) return false;
             Boolean over;
 
             //Non fa il controllo alla soglia se superiore a 100
@@ -93,7 +94,7 @@ namespace RallaTec.TGeo.Forms
         /// </summary>
         public bool FaiConteggi()
         {
-            maxSizeGB = _lib.TGeoDA.GetMaxSizeGB();
+            maxSizeGB = Database.GetMaxSizeGB(_lib.ConnectionOle, null);
             DBOccupation dbo = _lib.TGeoDA.getDBOccupation();
 
             // The totals are reset before each call because Load runs again after every cleanup.
@@ -146,7 +147,7 @@ namespace RallaTec.TGeo.Forms
         private void FormCheckDBSize_Load(object sender, EventArgs e)
         {
             // For other database types the controls keep their designer values.
-            if (_lib.DBType != DatabaseType.SQLServer) return;
+            if (_lib.DBType != DatabaseType.MicrosoftSqlServer) return;
             try
             {
                 dbGauge.ThresholdPercent = _threshold;
@@ -374,7 +375,7 @@ namespace RallaTec.TGeo.Forms
         /// </summary>
         private void BTSpostaAux_Click(object sender, EventArgs e)
         {
-            if (_lib.DBType != DatabaseType.SQLServer)
+            if (_lib.DBType != DatabaseType.MicrosoftSqlServer)
             {
                 MessageBox.Show(TranslateManager.Traduci("Questa funzionalità non è abilitata per questo database"), "TGEO");
                 return;
@@ -391,6 +392,8 @@ namespace RallaTec.TGeo.Forms
                 // lastId is the cursor for GetNextOggettoDaSpostare, so each object is fetched
                 // once per run. It starts at -1 to take the first one.
                 int lastId = -1;
+                // The aux database the objects go to; SpostaOggettoSuAux moves on past full ones.
+                int idAux = 1;
                 // 3 * 1024 * 1024 = 3145728 KB. nGuadagno is divided by 1024 to add it to this
                 // budget and to the bar.
                 double guadagnoTot = 1024 * 1024 * 3; //3 GB espressi in KB
@@ -399,13 +402,13 @@ namespace RallaTec.TGeo.Forms
                 while (guadagnoCom < guadagnoTot)
                 {
                     Int32 oggetId;
-                    double nGuadagno;
-                    if (!_lib.TGeoDA.GetNextOggettoDaSpostare(lastId, out oggetId, out nGuadagno))
+                    long nGuadagno;
+                    if (!Database.GetNextOggettoDaSpostare(_lib.ConnectionOle, lastId, out oggetId, out nGuadagno))
                         break; // Fine degli oggetti con preventivo a null
                     lastId = oggetId;
 
                     List<string> repArr;
-                    if (_lib.TGeoDA.SpostaOggettoSuAux(oggetId, nGuadagno, out repArr) == false)
+                    if (Database.SpostaOggettoSuAux(_lib.ConnectionOle, ref idAux, oggetId, nGuadagno, out repArr) == false)
                     {
                         // The first failed move stops the loop. Objects already moved stay on aux
                         // storage.

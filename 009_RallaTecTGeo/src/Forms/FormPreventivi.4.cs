@@ -11,7 +11,6 @@ using System.Data.Common;
 using System.Data.SqlClient;
 using System.Security.Principal;
 using RallaTec.TGeo.Helpers;
-using RallaTec.TGeo.Helpers.Bralalin;
 using JaldaTor.TGeO.GUI.Preview;
 using System.Linq;
 using RallaTec.TGeo.Properties;
@@ -394,7 +393,7 @@ namespace RallaTec.TGeo.Forms
                 dateTimePickerDataRichiamo.Value = this.CurrentPreventivo.data_richiamo;
                 dateTimePickerDataRichiamo.Checked = true;
             }
-            DataListSettings.LoadDatagridViewPreventiviSettings(this, this.dataListViewClienti, FormMain.TGeoStartDir);
+            DataListSettings.LoadDatagridViewPreventiviSettings(this, this.dataListViewClienti, GlobalHelper.TGeoStartDir);
 
 
             // Ricostruisco le combo degli indirizzi di consegna perchè quando sono stato a confermare

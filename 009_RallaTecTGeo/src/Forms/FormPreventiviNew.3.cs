@@ -9,10 +9,9 @@ using RallaTec.TGeo.Objects;
 using RallaTec.TGeo.DataLibrary.Utils;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
 using RallaTec.TGeo.Helpers;
-using RallaTec.TGeo.DataLibrary.Utils.WinForms.Extensions;
 using System.Text.RegularExpressions;
-using RallaTec.TGeo.Helpers.Metron.AmbientiManager;
 using RallaTec.TGeo.EasyStore;
+using static RallaTec.TGeo.Helpers.Metron.AmbientiManager;
 
 namespace RallaTec.TGeo.Forms
 {
@@ -523,7 +522,7 @@ namespace RallaTec.TGeo.Forms
             // shown when the method was called.
             string Prov = textBoxProvinciaCliente.Text;
             string Comune = textBoxCittaCliente.Text;
-            if (aggComune == TAggComune.NESSUNO)
+            if (aggComune == TAggComune.TUTTI)
             {
                 textBoxProvinciaCliente.Items.Clear();
                 textBoxCittaCliente.Items.Clear();
@@ -554,11 +553,11 @@ namespace RallaTec.TGeo.Forms
 
         private bool IsControlloOK(Control controllo, TipoObbligo tipoObbligo, bool flagPrivacyChecked)
         {
-            // Blank or whitespace text fails only for SEMPRE, or for SOLO_SE_PRIVACY when the
+            // Blank or whitespace text fails only for SI, or for SOLO_SE_PRIVACY when the
             // privacy flag is checked. Any other obligation type always passes.
             if (string.IsNullOrWhiteSpace(controllo.Text))
             {
-                if (tipoObbligo == TipoObbligo.SEMPRE || (tipoObbligo == TipoObbligo.SOLO_SE_PRIVACY && flagPrivacyChecked))
+                if (tipoObbligo == TipoObbligo.SI || (tipoObbligo == TipoObbligo.SOLO_SE_PRIVACY && flagPrivacyChecked))
                 {
                     return false;
                 }

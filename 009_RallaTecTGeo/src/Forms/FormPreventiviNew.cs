@@ -10,35 +10,20 @@ using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
-using BrightIdeasSoftware.Properties;
 using ConfigurationLib;
 using RallaTec.TGeo.DataLibrary;
 using RallaTec.TGeo.DataLibrary.DataAccess;
 using RallaTec.TGeo.DataLibrary.Utils;
-using RallaTec.TGeo.Forms.Properties;
 using RallaTec.TGeo.Helpers.Metron;
 using RallaTec.TGeo.Objects;
 using RallaTec.TGeo.Properties;
 using JaldaTor.TGeO.GUI;
 using JaldaTor.TGeO.GUI.Preview;
-using JaldaTor.TGeO.GUI.VariantConfigurator;
-using JaldaTor.TGeO.Interfaces;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
 using RallaTec.TGeo.Helpers;
-using RallaTec.TGeo.Helpers.Metron.MetronObjects;
-using JaldaTor.TGeo.Helpers;
 using JaldaTor.TGeo.NetClient;
-using Validator;
-using RallaTec.TGeo.Interfaces;
-using RallaTec.TGeo.Interfaces.Pf5DTOs;
-using Ralvivo.MetronFive.Interfaces;
-using GestorePrevIN4;
-using RallaTec.TGeo.Forms.Classes;
-using RallaTec.TGeo.Objects.Metron.Objects;
 using static RallaTec.TGeo.Helpers.Metron.AmbientiManager;
 
-using static GestorePrevIN4.CustomPrevEnum;
-using Ralvivo.MetronFive.Client;
 
 namespace RallaTec.TGeo.Forms
 {
@@ -174,10 +159,10 @@ namespace RallaTec.TGeo.Forms
 
         private bool IsComuniObbligatori()
         {
-            // && binds tighter than ||, so this reads: SEMPRE, or SOLO_SE_PRIVACY with
+            // && binds tighter than ||, so this reads: SI, or SOLO_SE_PRIVACY with
             // checkBoxFlag1 checked. It is always false when there is no comuni list or no server
             // obligations, so the checkbox state only matters in the second case.
-            return ListaComuni != null && _obblighiDaServer != null && (_obblighiDaServer.Comuni == TipoObbligo.SEMPRE ||
+            return ListaComuni != null && _obblighiDaServer != null && (_obblighiDaServer.Comuni == TipoObbligo.SI ||
                                             _obblighiDaServer.Comuni == TipoObbligo.SOLO_SE_PRIVACY && checkBoxFlag1.CheckState == CheckState.Checked);
         }
 

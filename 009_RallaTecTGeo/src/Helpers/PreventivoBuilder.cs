@@ -13,7 +13,6 @@ using RallaTec.TGeo.Helpers.Metron;
 using RallaTec.TGeo.Objects;
 using RallaTec.TGeo.Properties;
 using JaldaTor.TGeO.GUI.Error;
-using JaldaTor.TGeO.GUI.Forms;
 using JaldaTor.TGeo.NetClient;
 using Translate = RallaTec.TGeo.DataLibrary.Utils.Translate.TranslateManager;
 
@@ -871,7 +870,8 @@ namespace RallaTec.TGeo.Helpers
             // inserire il nuovo preventivo
             try
             {
-                _library.SalvaPreventivoSuDB(_rigaPreventivo, _rigaPreventivo.Cartella_id, PreventivoExtraData);
+                _library.SalvaPreventivoSuDB(_rigaPreventivo, _rigaPreventivo.Cartella_id);
+                if (PreventivoExtraData != null) _library.SaveDat(PreventivoExtraData, _rigaPreventivo.Key, null);
             }
             catch (Exception ex)
             {
@@ -960,7 +960,8 @@ namespace RallaTec.TGeo.Helpers
 
             try
             {
-                _library.SalvaPreventivoSuDB(_rigaPreventivo, 0, PreventivoExtraData);
+                _library.SalvaPreventivoSuDB(_rigaPreventivo, 0);
+                if (PreventivoExtraData != null) _library.SaveDat(PreventivoExtraData, _rigaPreventivo.Key, null);
                 if (HoProgetto && ProgettoPadre.sRiferimento != DesProgettoModificato)
                 {
                     ProgettoPadre.sRiferimento = DesProgettoModificato;
@@ -1027,10 +1028,10 @@ namespace RallaTec.TGeo.Helpers
             {
                 Directory.SetCurrentDirectory(GlobalHelper.TGeoStartDir);
 
-                MetronLaunchMode launchMode = MetronLaunchMode.Normale;
+                MetronLaunchMode launchMode = MetronLaunchMode.FinestraPrincipale;
                 if (res == PreventivoResult.GraficaSingolo)
                 {
-                    launchMode = MetronLaunchMode.SoloPreventivo;
+                    launchMode = MetronLaunchMode.FinestraPrincipaleSingoloPrev;
                 }
 
                 // GraficaRecupera and GraficaSingolo both open in recover mode. Only
