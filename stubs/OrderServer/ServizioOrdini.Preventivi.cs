@@ -165,8 +165,15 @@ namespace OrderServer
             if (mittente != null) _archivio.Salva("mittente", k, mittente, mittente);
         }
 
-        public void SavePreventivoCliente(Preventivo objPreventivo, Cliente objCliente) { SalvaInvio(objPreventivo, objCliente, null); }
-        public void SavePreventivoClienteUserId(Preventivo objPreventivo, Cliente objCliente, string idPostazioneMittente) { SalvaInvio(objPreventivo, objCliente, idPostazioneMittente); }
+        public void SavePreventivoCliente(Preventivo objPreventivo, Cliente objCliente)
+        {
+            SalvaInvio(objPreventivo, objCliente, null);
+        }
+
+        public void SavePreventivoClienteUserId(Preventivo objPreventivo, Cliente objCliente, string idPostazioneMittente)
+        {
+            SalvaInvio(objPreventivo, objCliente, idPostazioneMittente);
+        }
 
         public void SavePreventivoClienteUserIdAuth(Preventivo objPreventivo, Cliente objCliente, string idPostazioneMittente, string identificativo, string password)
         {

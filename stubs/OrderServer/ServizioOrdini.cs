@@ -99,28 +99,119 @@ namespace OrderServer
             _archivio.Imposta("lingua." + postazione_id, lang_code);
         }
 
-        public TipoInvio[] GetTipiInvio(string identificativo, string password) { Verifica(identificativo, password); return Configurazione<TipoInvio[]>("GetTipiInvio"); }
-        public TipoInvio[] GetTipiVerifica(string identificativo, string password) { Verifica(identificativo, password); return Configurazione<TipoInvio[]>("GetTipiVerifica"); }
-        public TipoOrdine[] GetTipoOrdine() { return Configurazione<TipoOrdine[]>("GetTipoOrdine"); }
-        public TipoOrdine[] GetTipoOrdine2(string idPostazione) { return Configurazione<TipoOrdine[]>("GetTipoOrdine"); }
-        public TipoOrdine[] GetTipoOrdineAuth(string identificativo, string password) { Verifica(identificativo, password); return Configurazione<TipoOrdine[]>("GetTipoOrdine"); }
-        public TipoOrdine[] GetTipoOrdineSostituzione(string idPostazione) { return Configurazione<TipoOrdine[]>("GetTipoOrdineSostituzione"); }
-        public Blocco[] GetBlocchiInvio(string codLingua, string postazione) { return Configurazione<Blocco[]>("GetBlocchiInvio"); }
-        public FunzioneCustom[] GetFunzioniCustom(string language, string idPostazione) { return Configurazione<FunzioneCustom[]>("GetFunzioniCustom"); }
-        public IniContent[] GetIniContents(string postazioneID) { return Configurazione<IniContent[]>("GetIniContents"); }
-        public string[] GetNationsComboText(string codLingua, string postazione) { return Configurazione<string[]>("GetNationsComboText"); }
-        public string[] GetFiltriAllegatiAggiornamentoTestate(string postazioneID) { return Configurazione<string[]>("GetFiltriAllegatiAggiornamentoTestate"); }
-        public string[] GetPreventivoUpdateFields() { return Configurazione<string[]>("GetPreventivoUpdateFields"); }
-        public string[] GetPreventivoUpdateFieldsUserId(string codicePostazione, string chiave) { return Configurazione<string[]>("GetPreventivoUpdateFields"); }
-        public SerializableDictionary<string, object> GetControlsProps(string postazioneID, string language) { return Configurazione<SerializableDictionary<string, object>>("GetControlsProps"); }
-        public SerializableDictionary<string, object> GetControlsText(string postazioneID, string language) { return Configurazione<SerializableDictionary<string, object>>("GetControlsText"); }
-        public SerializableDictionary<string, List<string>> GetComboControlsValues(string codLingua, string postazione) { return Configurazione<SerializableDictionary<string, List<string>>>("GetComboControlsValues"); }
-        public Rivenditore GetRivenditoreInfo(string idPostazione, string identificativo, string password) { Verifica(identificativo, password); return Configurazione<Rivenditore>("GetRivenditoreInfo"); }
-        public LeadTimeData GetLeadTimeData(string codLingua, string codCollezione, Preventivo prev, Cliente cli) { return Configurazione<LeadTimeData>("GetLeadTimeData"); }
-        public int GetComuniVersione() { return Numero("comuni.versione", 0); }
-        public byte[] GetComuni(string codicePostazione, string chiave) { return File("GetComuni"); }
-        public byte[] GetClientiData(string codicePostazione, string chiave) { return File("GetClientiData"); }
-        public string GetImportComand() { return _archivio.Impostazione("comando.import") ?? string.Empty; }
+        public TipoInvio[] GetTipiInvio(string identificativo, string password)
+        {
+            Verifica(identificativo, password);
+            return Configurazione<TipoInvio[]>("GetTipiInvio");
+        }
+
+        public TipoInvio[] GetTipiVerifica(string identificativo, string password)
+        {
+            Verifica(identificativo, password);
+            return Configurazione<TipoInvio[]>("GetTipiVerifica");
+        }
+
+        public TipoOrdine[] GetTipoOrdine()
+        {
+            return Configurazione<TipoOrdine[]>("GetTipoOrdine");
+        }
+
+        public TipoOrdine[] GetTipoOrdine2(string idPostazione)
+        {
+            return Configurazione<TipoOrdine[]>("GetTipoOrdine");
+        }
+
+        public TipoOrdine[] GetTipoOrdineAuth(string identificativo, string password)
+        {
+            Verifica(identificativo, password);
+            return Configurazione<TipoOrdine[]>("GetTipoOrdine");
+        }
+
+        public TipoOrdine[] GetTipoOrdineSostituzione(string idPostazione)
+        {
+            return Configurazione<TipoOrdine[]>("GetTipoOrdineSostituzione");
+        }
+
+        public Blocco[] GetBlocchiInvio(string codLingua, string postazione)
+        {
+            return Configurazione<Blocco[]>("GetBlocchiInvio");
+        }
+
+        public FunzioneCustom[] GetFunzioniCustom(string language, string idPostazione)
+        {
+            return Configurazione<FunzioneCustom[]>("GetFunzioniCustom");
+        }
+
+        public IniContent[] GetIniContents(string postazioneID)
+        {
+            return Configurazione<IniContent[]>("GetIniContents");
+        }
+
+        public string[] GetNationsComboText(string codLingua, string postazione)
+        {
+            return Configurazione<string[]>("GetNationsComboText");
+        }
+
+        public string[] GetFiltriAllegatiAggiornamentoTestate(string postazioneID)
+        {
+            return Configurazione<string[]>("GetFiltriAllegatiAggiornamentoTestate");
+        }
+
+        public string[] GetPreventivoUpdateFields()
+        {
+            return Configurazione<string[]>("GetPreventivoUpdateFields");
+        }
+
+        public string[] GetPreventivoUpdateFieldsUserId(string codicePostazione, string chiave)
+        {
+            return Configurazione<string[]>("GetPreventivoUpdateFields");
+        }
+
+        public SerializableDictionary<string, object> GetControlsProps(string postazioneID, string language)
+        {
+            return Configurazione<SerializableDictionary<string, object>>("GetControlsProps");
+        }
+
+        public SerializableDictionary<string, object> GetControlsText(string postazioneID, string language)
+        {
+            return Configurazione<SerializableDictionary<string, object>>("GetControlsText");
+        }
+
+        public SerializableDictionary<string, List<string>> GetComboControlsValues(string codLingua, string postazione)
+        {
+            return Configurazione<SerializableDictionary<string, List<string>>>("GetComboControlsValues");
+        }
+
+        public Rivenditore GetRivenditoreInfo(string idPostazione, string identificativo, string password)
+        {
+            Verifica(identificativo, password);
+            return Configurazione<Rivenditore>("GetRivenditoreInfo");
+        }
+
+        public LeadTimeData GetLeadTimeData(string codLingua, string codCollezione, Preventivo prev, Cliente cli)
+        {
+            return Configurazione<LeadTimeData>("GetLeadTimeData");
+        }
+
+        public int GetComuniVersione()
+        {
+            return Numero("comuni.versione", 0);
+        }
+
+        public byte[] GetComuni(string codicePostazione, string chiave)
+        {
+            return File("GetComuni");
+        }
+
+        public byte[] GetClientiData(string codicePostazione, string chiave)
+        {
+            return File("GetClientiData");
+        }
+
+        public string GetImportComand()
+        {
+            return _archivio.Impostazione("comando.import") ?? string.Empty;
+        }
 
         /// <summary>
         /// A file the server hands out as it is (the towns, the customers' zip), from the store's
@@ -148,8 +239,15 @@ namespace OrderServer
             return profili.ToArray();
         }
 
-        public TGeOSlotDescriptor[] listSlotSerivces(TGeOSlotContext context) { return Configurazione<TGeOSlotDescriptor[]>("listSlotSerivces"); }
-        public TGeOSlotItemDescriptor[] getFreeSlots(TGeOSlotContext context) { return Configurazione<TGeOSlotItemDescriptor[]>("getFreeSlots").Where(s => !s.Authenticated).ToArray(); }
+        public TGeOSlotDescriptor[] listSlotSerivces(TGeOSlotContext context)
+        {
+            return Configurazione<TGeOSlotDescriptor[]>("listSlotSerivces");
+        }
+
+        public TGeOSlotItemDescriptor[] getFreeSlots(TGeOSlotContext context)
+        {
+            return Configurazione<TGeOSlotItemDescriptor[]>("getFreeSlots").Where(s => !s.Authenticated).ToArray();
+        }
 
         public TGeOSlotItemDescriptor[] getAuthSlots(TGeOSlotContext context, TGeoSlotSecurityProfile[] profiles)
         {
@@ -182,9 +280,22 @@ namespace OrderServer
             return numero;
         }
 
-        public string GetOrderNo(Preventivo preventivo, Cliente cliente) { return NumeroOrdine(preventivo); }
-        public string GetOrderNoAuth(Preventivo preventivo, Cliente cliente, string identificativo, string password) { Verifica(identificativo, password); return NumeroOrdine(preventivo); }
-        public string GetOrderNoAuthLeadTime(Preventivo preventivo, Cliente cliente, string identificativo, string password, ConfigState leadTimeConfig) { Verifica(identificativo, password); return NumeroOrdine(preventivo); }
+        public string GetOrderNo(Preventivo preventivo, Cliente cliente)
+        {
+            return NumeroOrdine(preventivo);
+        }
+
+        public string GetOrderNoAuth(Preventivo preventivo, Cliente cliente, string identificativo, string password)
+        {
+            Verifica(identificativo, password);
+            return NumeroOrdine(preventivo);
+        }
+
+        public string GetOrderNoAuthLeadTime(Preventivo preventivo, Cliente cliente, string identificativo, string password, ConfigState leadTimeConfig)
+        {
+            Verifica(identificativo, password);
+            return NumeroOrdine(preventivo);
+        }
 
         public SerializableDictionary<string, string> GetOrderNoAuthLeadTimeExtended(Preventivo preventivo, Cliente cliente, string identificativo, string password, ConfigState leadTimeConfig)
         {
@@ -298,8 +409,15 @@ namespace OrderServer
             return (oggetti ?? new Oggetto[0]).Where(o => tipi.Any(t => o.IsTipo(t))).ToArray();
         }
 
-        public Oggetto[] GetSendAttachmentsNeeded(Preventivo prev, Cliente cli, string postazione_id, Oggetto[] oggetti) { return Richiesti("allegati.invio", oggetti); }
-        public Oggetto[] GetCheckAttachmentsNeeded(Preventivo prev, Cliente cli, string postazione_id, Oggetto[] oggetti) { return Richiesti("allegati.verifica", oggetti); }
+        public Oggetto[] GetSendAttachmentsNeeded(Preventivo prev, Cliente cli, string postazione_id, Oggetto[] oggetti)
+        {
+            return Richiesti("allegati.invio", oggetti);
+        }
+
+        public Oggetto[] GetCheckAttachmentsNeeded(Preventivo prev, Cliente cli, string postazione_id, Oggetto[] oggetti)
+        {
+            return Richiesti("allegati.verifica", oggetti);
+        }
 
         public RichiestaAllineamento[] GetAllineamento(TipoRichiestaAllineamento tipoRichiesta, RichiestaAllineamento[] richieste, string identificativo, string password)
         {
