@@ -61,6 +61,21 @@ namespace OrderServer
             Versiona(preventivoId, postazioneId, v != null ? v.CreationVersion : nuova, nuova, string.Empty);
         }
 
+        /// <summary>
+        /// A change the workstation made, under the version it gives (the server's own when it
+        /// gives none).
+        /// </summary>
+        private void Cambiata(string preventivoId, string postazioneId, ReplicaVersion versione, string autore)
+        {
+            if (versione == null || versione.VersionGuid == Guid.Empty)
+            {
+                Aggiorna(preventivoId, postazioneId);
+                return;
+            }
+            PreventivoVersion v = Versione(preventivoId, postazioneId);
+            Versiona(preventivoId, postazioneId, v != null ? v.CreationVersion : versione, versione, autore);
+        }
+
         private static bool Conosciuta(ReplicaVersion v, ReplicaVersion[] conoscenza)
         {
             return v == null || (conoscenza ?? new ReplicaVersion[0]).Any(k => k != null && k.VersionGuid == v.VersionGuid && k.VersionTick >= v.VersionTick);
@@ -150,8 +165,15 @@ namespace OrderServer
             if (mittente != null) _archivio.Salva("mittente", k, mittente, mittente);
         }
 
-        public void SavePreventivoCliente(Preventivo objPreventivo, Cliente objCliente) { SalvaInvio(objPreventivo, objCliente, null); }
-        public void SavePreventivoClienteUserId(Preventivo objPreventivo, Cliente objCliente, string idPostazioneMittente) { SalvaInvio(objPreventivo, objCliente, idPostazioneMittente); }
+        public void SavePreventivoCliente(Preventivo objPreventivo, Cliente objCliente)
+        {
+            SalvaInvio(objPreventivo, objCliente, null);
+        }
+
+        public void SavePreventivoClienteUserId(Preventivo objPreventivo, Cliente objCliente, string idPostazioneMittente)
+        {
+            SalvaInvio(objPreventivo, objCliente, idPostazioneMittente);
+        }
 
         public void SavePreventivoClienteUserIdAuth(Preventivo objPreventivo, Cliente objCliente, string idPostazioneMittente, string identificativo, string password)
         {
