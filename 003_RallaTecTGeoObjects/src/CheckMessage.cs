@@ -78,7 +78,19 @@ namespace RallaTec.TGeo.Objects
             /// <summary>
             /// Success is pinned to 5, which is the value it would have by position anyway.
             /// </summary>
-            Success = 5
+            Success = 5,
+            /// <summary>
+            /// The remote check of a send: go on with the send, the check failed on the server
+            /// (its text is shown), a code of the quote to correct before sending, open the quote
+            /// again in a new or in the same version.
+            /// </summary>
+            StampaInvia,
+            KoLegacySoap,
+            InviaCorreggiCodiceSpedizione,
+            InviaCorreggiCodiceInstallazione,
+            InviaCorreggiCodiceDestinazione,
+            EDIT_NEW_VER,
+            EDIT_SAME_VER
         }
     }
 

@@ -93,6 +93,13 @@ namespace RallaTec.TGeo.Objects
                 public Guid CheckSum { get; set; }
                 #endregion
 
+                /// <summary>
+                /// The version of the drawing an online store's project gave this object (0 when
+                /// none did).
+                /// </summary>
+                [NomeCampoDB("versione")]
+                public int Versione { get; set; }
+
                 #region no db
 
                 public Boolean DelProgetto { get; set; }

@@ -231,6 +231,13 @@ namespace JaldaTor.TGeo.NetClient
 
         public int MOLVersion { get; set; }
 
+        /// <summary>
+        /// The server's version, from its capabilities; -1 when it sends none.
+        /// </summary>
+        public int Version { get; set; }
+
+        public bool EnableCampiPersonalizzatiTestata { get; set; }
+
         public bool SlotsEnabled { get; set; }
 
         public bool BloccaClientiMancanti { get; set; }
@@ -1032,6 +1039,8 @@ namespace JaldaTor.TGeo.NetClient
 
                 // -1 marks an unknown MOL version when the server does not send one.
                 MOLVersion = (serverCap.ContainsKey("MOLVersion")) ? (int)serverCap["MOLVersion"] : (int)(-1);
+                Version = (serverCap.ContainsKey("Version")) ? (int)serverCap["Version"] : (int)(-1);
+                EnableCampiPersonalizzatiTestata = serverCap.ContainsKey("EnableCampiPersonalizzatiTestata") && (bool)serverCap["EnableCampiPersonalizzatiTestata"];
 
                 // The extended stacco and the insert-time switch only count when stacco itself is
                 // enabled. Otherwise both are forced off, which EnableStaccoOnInsert relies on.
@@ -1200,6 +1209,8 @@ namespace JaldaTor.TGeo.NetClient
                 noPasswordCredential = null;
 
                 MOLVersion = -1;
+                Version = -1;
+                EnableCampiPersonalizzatiTestata = false;
                 PingTimeoutSeconds = -1;
 
                 AttachmentExtFilterString = string.Empty;

@@ -94,26 +94,26 @@ namespace RallaTec.TGeo
 			switch (leadCalcResult.Status)
 			{
 			case VerificaStatus.ErroreInComputazione:
-				result = new CheckMessage(CheckMessage.CheckMessageValue.ERROR_ABORT, TranslateManager.Traduci("Errore verifica data consegna richiesta nel server aziendale"), TranslateManager.Traduci("Controllare la data di consegna richiesta."));
+				result = new CheckMessage(CheckMessage.CheckMessageValue.Error, TranslateManager.Traduci("Errore verifica data consegna richiesta nel server aziendale"), TranslateManager.Traduci("Controllare la data di consegna richiesta."));
 				return result;
 			case VerificaStatus.ServerNonContattabile:
-				result = new CheckMessage(CheckMessage.CheckMessageValue.ERROR_ABORT, TranslateManager.Traduci("Il server non risulta contattabile."), TranslateManager.Traduci("Verificare la connessione internet"));
+				result = new CheckMessage(CheckMessage.CheckMessageValue.Error, TranslateManager.Traduci("Il server non risulta contattabile."), TranslateManager.Traduci("Verificare la connessione internet"));
 				return result;
 			case VerificaStatus.LeadTimeDataIncompleto:
-				result = new CheckMessage(CheckMessage.CheckMessageValue.ERROR_ABORT, TranslateManager.Traduci("Le domande di testata per la verifica della data consegna risultano incomplete. Ripetere la configurazione della data consegna."), TranslateManager.Traduci("Controllare la data di consegna richiesta."));
+				result = new CheckMessage(CheckMessage.CheckMessageValue.Error, TranslateManager.Traduci("Le domande di testata per la verifica della data consegna risultano incomplete. Ripetere la configurazione della data consegna."), TranslateManager.Traduci("Controllare la data di consegna richiesta."));
 				return result;
 			case VerificaStatus.LeadTimeDataNonDisponibili:
-				result = new CheckMessage(CheckMessage.CheckMessageValue.ERROR_ABORT, TranslateManager.Traduci("Il server aziendale non risulta contattabile per verificare la data consegna richiesta."), TranslateManager.Traduci("Controllare la data di consegna richiesta."));
+				result = new CheckMessage(CheckMessage.CheckMessageValue.Error, TranslateManager.Traduci("Il server aziendale non risulta contattabile per verificare la data consegna richiesta."), TranslateManager.Traduci("Controllare la data di consegna richiesta."));
 				return result;
 			case VerificaStatus.PreventivoSenzaNumerodOrdine:
-				result = new CheckMessage(CheckMessage.CheckMessageValue.ERROR_ABORT, TranslateManager.Traduci("La verifica della data consegna richiesta richiede di aver preventivamente staccato il numero d'ordine."), TranslateManager.Traduci("Controllare la data di consegna richiesta."));
+				result = new CheckMessage(CheckMessage.CheckMessageValue.Error, TranslateManager.Traduci("La verifica della data consegna richiesta richiede di aver preventivamente staccato il numero d'ordine."), TranslateManager.Traduci("Controllare la data di consegna richiesta."));
 				return result;
 			case VerificaStatus.VerificaOK:
 				// A moved date still aborts the send, but the server's date and latest send date
 				// are saved first, so the next attempt starts from them.
 				if (leadCalcResult.LeadTimeDate.DataPrevistaConsegna != preventivo.dDataConsegnaRichiesta)
 				{
-					result = new CheckMessage(CheckMessage.CheckMessageValue.ERROR_ABORT, string.Format(TranslateManager.Traduci("La data di consegna richiesta {0} è stata spostata al {1}"), preventivo.dDataConsegnaRichiesta.ToLongDateString(), leadCalcResult.LeadTimeDate.DataPrevistaConsegna.ToLongDateString()), TranslateManager.Traduci("Controllare la data di consegna richiesta."));
+					result = new CheckMessage(CheckMessage.CheckMessageValue.Error, string.Format(TranslateManager.Traduci("La data di consegna richiesta {0} è stata spostata al {1}"), preventivo.dDataConsegnaRichiesta.ToLongDateString(), leadCalcResult.LeadTimeDate.DataPrevistaConsegna.ToLongDateString()), TranslateManager.Traduci("Controllare la data di consegna richiesta."));
 					preventivo.dDataConsegnaRichiesta = leadCalcResult.LeadTimeDate.DataPrevistaConsegna;
 					if (leadCalcResult.LeadTimeDate.DataInvioMax == DateTime.MinValue)
 					{
@@ -135,7 +135,7 @@ namespace RallaTec.TGeo
 				lib.SaveDat(preventivoData, preventivo.Key, transaction);
 				break;
 			case VerificaStatus.OperazioneAnnullata:
-				result = new CheckMessage(CheckMessage.CheckMessageValue.ERROR_ABORT, TranslateManager.Traduci("Operazione annullata"), TranslateManager.Traduci("Controllare la data di consegna richiesta."));
+				result = new CheckMessage(CheckMessage.CheckMessageValue.Error, TranslateManager.Traduci("Operazione annullata"), TranslateManager.Traduci("Controllare la data di consegna richiesta."));
 				return result;
 			}
 			return result;

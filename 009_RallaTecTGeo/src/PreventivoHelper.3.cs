@@ -499,14 +499,14 @@ namespace RallaTec.TGeo
                                                 if (sm.EnableRemoteSendCheckVersione2)
                                                 {
                                                     string exitCode = string.Empty;
-                                                    // For SAVE_RETRY, and for any result the switch does
+                                                    // For StampaInvia, and for any result the switch does
                                                     // not list, execution falls through to the send.
                                                     // Only the listed edit, retry and stop results leave
                                                     // the method.
                                                     var checkRetVal = PreventivoCheckInvioVer2(prevLoaded, lib, sm, parentForm, ref exitCode);
                                                     switch (checkRetVal)
                                                     {
-                                                        case CheckMessagePostAction.SAVE_RETRY:
+                                                        case CheckMessagePostAction.StampaInvia:
                                                             break;
                                                         // The pinger is released and committed before the
                                                         // builder opens, so the quote is not reported as
@@ -531,16 +531,16 @@ namespace RallaTec.TGeo
                                                             }
                                                             PreventivoGrafica(prevLoaded, MetronLaunchMode.FinestraPrincipale, parentForm, false, 0);
                                                             return InvioResult.Failed;
-                                                        case CheckMessagePostAction.RETRY:
+                                                        case CheckMessagePostAction.RetrySend:
                                                             return InvioResult.Retry;
-                                                        case CheckMessagePostAction.NICE_TRY:
+                                                        case CheckMessagePostAction.KoLegacySoap:
                                                             // The exit code is shown as a single message. The
                                                             // popup's result is ignored and the send fails.
-                                                            var msg = new CheckMessage(CheckMessage.CheckMessageValue.NONE, exitCode, string.Empty);
+                                                            var msg = new CheckMessage(CheckMessage.CheckMessageValue.Error, exitCode, string.Empty);
                                                             CheckMessagePostAction result;
                                                             FormRemoteCheckMessages.PopUp(new List<CheckMessage>() { msg }, prevLoaded.Key, lib, parentForm, out result);
                                                             return InvioResult.Failed;
-                                                        case CheckMessagePostAction.STOP:
+                                                        case CheckMessagePostAction.Failed:
                                                             return InvioResult.Failed;
                                                     }
                                                 }

@@ -142,7 +142,7 @@ namespace RallaTec.TGeo
         }
         else
         {
-          if ((dlgres == DialogResult.Cancel) && (retAction != CheckMessage.CheckMessagePostAction.Nothing))
+          if ((dlgres == DialogResult.Cancel) && (retAction != CheckMessage.CheckMessagePostAction.None))
             return CheckMessage.CheckMessagePostAction.KoLegacySoap;
           else
             return retAction;

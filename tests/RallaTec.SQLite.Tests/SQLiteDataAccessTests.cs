@@ -81,7 +81,7 @@ namespace RallaTec.SQLite.Tests
             using (Library lib = new Library(_connectionString))
             {
                 Assert.Equal("SQLiteTgeoDataAccess", lib.TGeoDA.GetType().Name);
-                Assert.Equal("10.33", lib.TGeoDA.getDatabaseVersion(null));
+                Assert.Equal("10.34", lib.TGeoDA.getDatabaseVersion(null));
                 Assert.Equal(Cartella.Cestino, lib.TGeoDA.GetIdCartellaSistema("Cestino"));
                 Assert.True(lib.TGeoDA.IsCartellaSistema(Cartella.Preventivi));
             }

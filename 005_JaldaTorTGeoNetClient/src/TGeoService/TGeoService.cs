@@ -282,6 +282,10 @@ namespace JaldaTor.TGeo.NetClient.TGeoService {
             }
         }
         
+        public new void CancelAsync(object userState) {
+            base.CancelAsync(userState);
+        }
+        
         private bool IsLocalFileSystemWebService(string url) {
             if (((url == null) 
                         || (url == string.Empty))) {

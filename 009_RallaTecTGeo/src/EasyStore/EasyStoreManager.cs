@@ -246,7 +246,7 @@ namespace RallaTec.TGeo.EasyStore
                     }
 
 
-                    PreventivoKey prevckiave = _formMain.ChiediPreventivoDaJoin(elencoprojects);
+                    PreventivoKey prevckiave = _formMain.ChiediPreventivoDaJoin(RallaTec.TGeo.Forms.FormSelezionaProgettoCopia.DaPreventivi(elencoprojects, _library));
                     if (prevckiave.IsNullOrEmpty())
                     {
                         await InviaFeedbackEasy(false, "Nessuna scelta effettuata", chiamata);

@@ -425,7 +425,7 @@ namespace RallaTec.TGeo.Forms
                             {
                                 List<CheckMessage> lstMessage = new List<CheckMessage>();
                                 lstMessage.AddRange(result.responseMessages);
-                                CheckMessage.CheckMessagePostAction postAction = CheckMessage.CheckMessagePostAction.Back;
+                                CheckMessage.CheckMessagePostAction postAction = CheckMessage.CheckMessagePostAction.None;
                                 // If the user does not confirm the server messages, the method
                                 // returns without a complaint number.
                                 if (FormRemoteCheckMessages.PopUp(lstMessage, PreventivoKey.Empty, _library, this, out postAction) != System.Windows.Forms.DialogResult.OK)

@@ -24,3 +24,14 @@ namespace RallaTec.TGeo.Helpers
         CopiaSenzaRit,
     }
 }
+
+namespace RallaTec.TGeo.Helpers
+{
+    /// <summary>
+    /// What a single card prints: a quote.
+    /// </summary>
+    public enum TipoProgetto
+    {
+        Preventivo,
+    }
+}

@@ -593,7 +593,7 @@ namespace RallaTec.TGeo.DataLibrary.Data
         /// </summary>
         public static void CreateBaseDatabaseSQlite(string connectionString)
         {
-            const string versioneCorrente = "10.33";
+            const string versioneCorrente = "10.34";
             string[] tabelle = new string[]{
                 "infodb|versione_id nvarchar(10) NOT NULL,preventivo_id int NOT NULL,venditore_id nvarchar(255) NOT NULL,versione_web nvarchar(10),flag_web bit,flag_server bit,db_guid uniqueidentifier,versione_replica nvarchar(10),tick_count int NOT NULL DEFAULT 0,flag_detach bit NOT NULL DEFAULT 0,server_detach uniqueidentifier,db_guid_aux uniqueidentifier,data_agg_clienti datetime,data_backup datetime,data_agg_ordini datetime,tick_count_cloud int DEFAULT 0,preventivo_next_id_cloud int,versione_comuni int,versione_fs int",
                 "clienti|cliente_id integer PRIMARY KEY AUTOINCREMENT,cliente_codice nvarchar(50),cliente_stato nvarchar(50),ragione_sociale nvarchar(100),cognome nvarchar(50),nome nvarchar(50),professione nvarchar(50),data_nascita datetime,email nvarchar(50),telefono_casa nvarchar(50),telefono_ufficio nvarchar(50),telefono_cellulare nvarchar(50),fax nvarchar(50),codice_fiscale nvarchar(50),partita_iva nvarchar(50),sito_web nvarchar(255)," +
@@ -607,7 +607,7 @@ namespace RallaTec.TGeo.DataLibrary.Data
                     "codice_tipo_invio nvarchar(50),descrizione_tipo_invio nvarchar(50),codice_tipo nvarchar(50),codice_indirizzo nvarchar(50),codice_puntovendita nvarchar(50),descrizione_puntovendita nvarchar(255),creation_db uniqueidentifier,update_db uniqueidentifier,creation_tick int,update_tick int,data_invio_massimo datetime,info_consegna nvarchar(255),progetto_preventivo_id nvarchar(50),progetto_postazione_id nvarchar(50),alternativa nvarchar(50),progetto bit NOT NULL DEFAULT 0," +
                     "vettore nvarchar(50),alternativa_attiva bit NOT NULL DEFAULT 0,non_inviabile bit NOT NULL DEFAULT 0,expo nvarchar(50),data_scarico_ordine datetime,scarico_quartiere nvarchar(30),scarico_tipologia nvarchar(30),stato_avanzamento nvarchar(2),data_conferma_ordine datetime,descrizione_stato_azienda nvarchar(50),conferma_produzione bit,stanza nvarchar(10),codice_marchio nvarchar(10),codice_listino nvarchar(10),codice_valuta nvarchar(10),codice_area_listino nvarchar(10),owner nvarchar(30)," +
                     "prec_preventivo_id nvarchar(50),prec_postazione_id nvarchar(50),prec_ordine_id nvarchar(20),id_reclamo nvarchar(20),flag_sost_compl bit,cloud_updated int DEFAULT 0,update_tick_server int DEFAULT 0,cod_spazio nvarchar(50),DataInvioTransito datetime,priorita_progetto int NOT NULL DEFAULT 0,PRIMARY KEY (preventivo_id,postazione_id),FOREIGN KEY (cliente_id) REFERENCES clienti (cliente_id)",
-                "oggetti|oggetto_id integer PRIMARY KEY AUTOINCREMENT,preventivo_id nvarchar(50) NOT NULL,postazione_id nvarchar(50) NOT NULL,tipo nvarchar(50),nome nvarchar(200),blob image,compresso bit,anteprima bit,nome_invio nvarchar(200),da_metron bit,descrizione nvarchar(255),forza_invio int,nascosto bit,checksum uniqueidentifier,oggetto_id_client int,oggetto_id_server int,FOREIGN KEY (preventivo_id,postazione_id) REFERENCES preventivi (preventivo_id,postazione_id)",
+                "oggetti|oggetto_id integer PRIMARY KEY AUTOINCREMENT,preventivo_id nvarchar(50) NOT NULL,postazione_id nvarchar(50) NOT NULL,tipo nvarchar(50),nome nvarchar(200),blob image,compresso bit,anteprima bit,nome_invio nvarchar(200),da_metron bit,descrizione nvarchar(255),forza_invio int,nascosto bit,checksum uniqueidentifier,oggetto_id_client int,oggetto_id_server int,versione int,FOREIGN KEY (preventivo_id,postazione_id) REFERENCES preventivi (preventivo_id,postazione_id)",
                 "oggetti_rif|oggetto_id int NOT NULL PRIMARY KEY,database_id int",
                 "preventivi_bloccati|preventivo_id nvarchar(50) NOT NULL,postazione_id nvarchar(50) NOT NULL,data_ora_blocco datetime NOT NULL,postazione_blocco nvarchar(255),PRIMARY KEY (preventivo_id,postazione_id)",
                 "cartelle|cartella_id integer PRIMARY KEY AUTOINCREMENT,cartella_padreid int REFERENCES cartelle (cartella_id),postazione_id nvarchar(30),nome nvarchar(50),descrizione nvarchar(255),sistema bit,sistemaordine int,guid_cloud uniqueidentifier,cod_spazio nvarchar(50),cartella_id_orig int,cloud_updated bit",
@@ -2843,6 +2843,12 @@ namespace RallaTec.TGeo.DataLibrary.Data
                     textCommands.Clear();
                     textCommands.Add("ALTER TABLE preventivi_flags ADD fg_st_vis_distinta BIT NOT NULL DEFAULT 0");
                     StepUpdateDB(textCommands, "10.32", "10.33", oc);
+                    #endregion
+
+                    #region VERSIONE 10.33
+                    textCommands.Clear();
+                    textCommands.Add("ALTER TABLE oggetti ADD versione INT NULL");
+                    StepUpdateDB(textCommands, "10.33", "10.34", oc);
                     #endregion
 
                     InitDBGuid(oc);

@@ -620,6 +620,12 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         /// </summary>
         void CompattaLog();
 
+        /// <summary>
+        /// The version of the quote's drawing (its "rit" object) an online store's project gave
+        /// it; 0 when it has none.
+        /// </summary>
+        int GetVersioneRit(PreventivoKey key);
+
         #endregion
     }
 }

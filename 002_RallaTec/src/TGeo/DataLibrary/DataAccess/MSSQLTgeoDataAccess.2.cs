@@ -281,7 +281,7 @@ and cp.cartella_id = 3
             , isnull(compresso, 0) compresso, 
             isnull(anteprima, 0) anteprima, isnull(nome_invio, '') nome_invio, isnull(da_metron, 0) da_metron
             , isnull(descrizione, '') descrizione, forza_invio 
-            , nascosto , checksum ";
+            , nascosto , checksum , isnull(versione, 0) versione ";
             if (conBlob)
                 SQL += ", blob";
 

@@ -346,8 +346,8 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                             OggettoCancella(vecchio, au.Tran);
                         }
                     }
-                    id = Connection.QueryFirst<int>(@"insert into oggetti (preventivo_id, postazione_id, tipo, nome, blob, compresso, anteprima, nome_invio, da_metron, descrizione, forza_invio, nascosto, checksum)
-                        OUTPUT INSERTED.oggetto_id values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
+                    id = Connection.QueryFirst<int>(@"insert into oggetti (preventivo_id, postazione_id, tipo, nome, blob, compresso, anteprima, nome_invio, da_metron, descrizione, forza_invio, nascosto, checksum, versione)
+                        OUTPUT INSERTED.oggetto_id values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
                         new
                         {
                             prevKey.PreventivoId,
@@ -362,7 +362,8 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                             descrizione = info.sFileDescrizione,
                             forza_invio = info.iForzaInvio,
                             nascosto = info.bNascosto,
-                            checksum = hash != null ? (Guid?)new Guid(hash) : (info.CheckSum == Guid.Empty ? (Guid?)null : info.CheckSum)
+                            checksum = hash != null ? (Guid?)new Guid(hash) : (info.CheckSum == Guid.Empty ? (Guid?)null : info.CheckSum),
+                            versione = info.Versione
                         }, au.Tran);
                     au.Commit();
                 }

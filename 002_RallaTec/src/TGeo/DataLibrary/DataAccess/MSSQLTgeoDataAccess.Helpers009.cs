@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.OleDb;
 using System.Linq;
 using Dapper;
+using RallaTec.TGeo.Objects;
 using RallaTec.TGeo.DataLibrary.Data;
 
 namespace RallaTec.TGeo.DataLibrary.DataAccess
@@ -111,6 +112,12 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                 end
                 close log_files
                 deallocate log_files", null, CurrentTransaction, 600);
+        }
+
+        public int GetVersioneRit(PreventivoKey key)
+        {
+            return Connection.QueryFirstOrDefault<int?>("select max(isnull(versione, 0)) from oggetti where preventivo_id = ? and postazione_id = ? and lower(tipo) = 'rit'",
+                new { key.PreventivoId, key.PostazioneId }, CurrentTransaction) ?? 0;
         }
 
         #endregion

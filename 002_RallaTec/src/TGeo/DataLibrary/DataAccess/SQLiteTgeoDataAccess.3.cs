@@ -163,7 +163,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
             return data > new DateTime(1800, 1, 1) && data < DateTime.MaxValue;
         }
 
-        private const string ColonneOggettoNoBlob = dsPreventiviTableAdaptersSQLite.oggettiTableAdapterSQLite.ColonneNoBlob;
+        private const string ColonneOggettoNoBlob = dsPreventiviTableAdaptersSQLite.oggettiTableAdapterSQLite.ColonneNoBlob + ", ifnull(versione, 0) versione";
 
         #endregion
 
@@ -2079,8 +2079,8 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                         OggettoCancella(vecchio, au.Tran);
                     }
                 }
-                Connection.Execute(@"insert into oggetti (preventivo_id, postazione_id, tipo, nome, blob, compresso, anteprima, nome_invio, da_metron, descrizione, forza_invio, nascosto, checksum)
-                    values (@PreventivoId, @PostazioneId, @tipo, @nome, @blob, @compresso, @anteprima, @nome_invio, @da_metron, @descrizione, @forza_invio, @nascosto, @checksum)",
+                Connection.Execute(@"insert into oggetti (preventivo_id, postazione_id, tipo, nome, blob, compresso, anteprima, nome_invio, da_metron, descrizione, forza_invio, nascosto, checksum, versione)
+                    values (@PreventivoId, @PostazioneId, @tipo, @nome, @blob, @compresso, @anteprima, @nome_invio, @da_metron, @descrizione, @forza_invio, @nascosto, @checksum, @versione)",
                     new
                     {
                         prevKey.PreventivoId,
@@ -2095,7 +2095,8 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                         descrizione = info.sFileDescrizione,
                         forza_invio = info.iForzaInvio,
                         nascosto = info.bNascosto,
-                        checksum = hash != null ? (Guid?)new Guid(hash) : (info.CheckSum == Guid.Empty ? (Guid?)null : info.CheckSum)
+                        checksum = hash != null ? (Guid?)new Guid(hash) : (info.CheckSum == Guid.Empty ? (Guid?)null : info.CheckSum),
+                        versione = info.Versione
                     }, Tr(au.Tran));
                 id = Convert.ToInt32(Connection.LastInsertRowId);
                 au.Commit();

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Dapper;
+using RallaTec.TGeo.Objects;
 
 namespace RallaTec.TGeo.DataLibrary.DataAccess
 {
@@ -76,6 +77,12 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         public void CompattaLog()
         {
             Connection.Execute("pragma wal_checkpoint(TRUNCATE)", null, Tr(null));
+        }
+
+        public int GetVersioneRit(PreventivoKey key)
+        {
+            return Connection.QueryFirstOrDefault<int?>("select max(ifnull(versione, 0)) from oggetti where preventivo_id = @PreventivoId and postazione_id = @PostazioneId and lower(tipo) = 'rit'",
+                new { key.PreventivoId, key.PostazioneId }, Tr(null)) ?? 0;
         }
 
         #endregion
