@@ -88,8 +88,8 @@ namespace RallaTec.TGeo
                 if (currSub.Progetto) return;
                 InEdit = true;
                 // imposto la directory di destinazione dopo averla creata
-                if (_library.TGeoDA.CartellaRoot(IdCartellaSelezionata) != CartellePreventiviType.Preventivi)
-                    SelezionaCartella(CartellePreventiviType.Preventivi);
+                if (_library.TGeoDA.CartellaRoot(IdCartellaSelezionata) != Cartella.Preventivi)
+                    SelezionaCartella(Cartella.Preventivi);
                 // IdCartellaSelezionata is read after the possible folder switch, so the new quote
                 // goes under the Preventivi root.
                 PreventivoHelper.PreventivoCreaSostituzione(currSub, _library, this, IdCartellaSelezionata);
@@ -117,8 +117,8 @@ namespace RallaTec.TGeo
             {
                 InEdit = true;
                 // imposto la directory di destinazione dopo averla creata
-                if (_library.TGeoDA.CartellaRoot(IdCartellaSelezionata) != CartellePreventiviType.Preventivi)
-                    SelezionaCartella(CartellePreventiviType.Preventivi);
+                if (_library.TGeoDA.CartellaRoot(IdCartellaSelezionata) != Cartella.Preventivi)
+                    SelezionaCartella(Cartella.Preventivi);
                 await PreventivoHelper.PreventivoCreaSostituzioneDaOrdine(_library, this, IdCartellaSelezionata);
             }
             catch (Exception exc)

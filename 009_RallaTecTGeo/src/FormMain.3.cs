@@ -773,7 +773,7 @@ namespace RallaTec.TGeo
             toolStripMenuItemTRend.Enabled = toolStripBTVirtuo.Enabled = toolStripMenuItemTWalk.Enabled = toolStripMenuItemTPrint.Enabled =
                 prevSelezionato != null && PreventivoHelper.HaAllegatiTxe(prevSelezionato.Key, _library);
 
-            var serverManager = AmbientiManager.Manager.getServerManager(prevSelezionato, DestinazioneConnessione.NONDEFINITO);
+            var serverManager = AmbientiManager.Manager.getServerManager(prevSelezionato, JaldaTor.TGeo.NetClient.DestinazioneConnessione.NONDEFINITO);
 
             // The drop-down arrow appears only for an agent server manager that allows returning
             // dealer orders.

@@ -52,7 +52,7 @@ namespace RallaTec.TGeo
                 this.panelAnteprimeNote1.Refresh(prevsel?.Key, amb);
                 if (prevsel != null)
                 {
-                    var sm = AmbientiManager.Manager.getServerManager(prevsel);
+                    var sm = AmbientiManager.Manager.getServerManager(prevsel, DestinazioneConnessione.NONDEFINITO);
                     this.panelAnteprimeNote1.EnableNotes = sm != null && sm.EnableNoteChiarimento;
 
                     if (sm != null && sm.EnableAggiornaControlliClient)
@@ -120,7 +120,7 @@ namespace RallaTec.TGeo
                 return;
             }
 
-            ServerManager sm = AmbientiManager.Manager.getServerManager(prevsel);
+            ServerManager sm = AmbientiManager.Manager.getServerManager(prevsel, DestinazioneConnessione.NONDEFINITO);
             toolStripCustom.DropDownItems.Clear();
 
             if (sm != null && sm.EnableFunzioniCustom && listaFunzioni != null && listaFunzioni.Count > 0)
@@ -273,7 +273,7 @@ namespace RallaTec.TGeo
         #region ScaricaPreventivi
         private void ScaricaPreventivi(Ambiente ambspecifico)
         {
-            this.SelezionaCartella(CartellePreventiviType.Preventivi);
+            this.SelezionaCartella(Cartella.Preventivi);
 
             this.InEdit = true;
             try
@@ -763,9 +763,9 @@ namespace RallaTec.TGeo
         {
             // A new quote is always created under the Preventivi root; another folder is switched
             // back first.
-            if (this._library.TGeoDA.CartellaRoot(this.IdCartellaSelezionata) != CartellePreventiviType.Preventivi)
+            if (this._library.TGeoDA.CartellaRoot(this.IdCartellaSelezionata) != Cartella.Preventivi)
             {
-                this.SelezionaCartella(CartellePreventiviType.Preventivi);
+                this.SelezionaCartella(Cartella.Preventivi);
             }
             try
             {

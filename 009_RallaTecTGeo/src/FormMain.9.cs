@@ -725,7 +725,7 @@ namespace RallaTec.TGeo
 
 					PreventivoHelper.PreventivoAggiornaTestate(la, this._library, this, null);
 
-					PreventivoHelper.PreventivoConfermaAggiornamentoTestate(la, this);
+					PreventivoHelper.PreventivoConfermaAggiornamentoTestate(la, this, this._library);
 				}
 				else
 					MessageBox.Show(this, TranslateManager.Traduci("Il server non supporta questa funzionalità."), TranslateManager.Traduci("Attenzione!"), MessageBoxButtons.OK, MessageBoxIcon.Hand);

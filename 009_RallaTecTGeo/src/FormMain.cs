@@ -69,7 +69,7 @@ namespace RallaTec.TGeo
             {
                 // Each environment can have its own server manager and a head-office one; both get
                 // the same two handlers, and a null manager is simply skipped.
-                ServerManager sm = amb.GetServerManager();
+                ServerManager sm = amb.GetServerManager(DestinazioneConnessione.NONDEFINITO);
                 if (sm != null)
                 {
                     // Aggancia la procedura di attesa finché non finisce l'inizializzazione del server manager e istanzia
@@ -110,7 +110,7 @@ namespace RallaTec.TGeo
             try
             {
                 Ambiente amb = this.AmbienteSelezionato;
-                ServerManager sm = AmbientiManager.Manager.getServerManager(amb);
+                ServerManager sm = AmbientiManager.Manager.getServerManager(amb, DestinazioneConnessione.NONDEFINITO);
 
                 TGeOSlotItemDescriptor current = null;
 
@@ -194,7 +194,7 @@ namespace RallaTec.TGeo
                 // match.
                 foreach (Ambiente amb in AmbientiManager.Manager.AmbientiValidi)
                 {
-                    ServerManager sm = amb.GetServerManager();
+                    ServerManager sm = amb.GetServerManager(DestinazioneConnessione.NONDEFINITO);
                     if (sm != null)
                     {
                         // Sgancia le procedure del server manager e lo chiude

@@ -3189,6 +3189,20 @@ namespace RallaTec.TGeo.DataLibrary.Data
                 return Guid.Empty;
             }
         }
+        /// <summary>
+        /// The connection string of the database of that name on the program's SQL Server
+        /// instance of a network computer, as RefreshCurrentConnectionString finds it working;
+        /// empty when nothing connects.
+        /// </summary>
+        public static string GetConnectionStringRete(string nomeServer, string nomeDB)
+        {
+            return RefreshCurrentConnectionString(new OleDbConnectionStringBuilder(@"Provider=SQLOLEDB;Persist Security Info=True;User ID=sa;Data Source=" + nomeServer + @"\pelnoro")
+            {
+                ["Initial Catalog"] = nomeDB,
+                ["Password"] = GetPasswordRegistry(),
+            });
+        }
+
         public static string RefreshCurrentConnectionString(string connectionStr)
         {
             if (string.IsNullOrEmpty(connectionStr) || getDBType(connectionStr) == DatabaseType.SQLite) return connectionStr;
