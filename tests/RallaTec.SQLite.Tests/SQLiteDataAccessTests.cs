@@ -191,6 +191,25 @@ namespace RallaTec.SQLite.Tests
         }
 
         [Fact]
+        public void DrawingVersionIsStoredWithTheRitAlone()
+        {
+            using (Library lib = NuovaLibrary())
+            {
+                ITGeoDataAccess da = lib.TGeoDA;
+                int cliente = NuovoCliente(da, "Bruni");
+                PreventivoKey pk = NuovoPreventivo(da, cliente, "2024_A_00003");
+                Assert.Equal(0, da.GetVersioneRit(pk));
+
+                int idRit = da.OggettoAllega(pk, new Oggetto { sFileNome = "disegno.rit", sFileTipo = "rit", bFileByte = new byte[] { 1 }, Versione = 4 });
+                da.OggettoAllega(pk, new Oggetto { sFileNome = "vista.jpg", sFileTipo = "jpg", bFileByte = new byte[] { 2 }, Versione = 9 });
+
+                Assert.Equal(4, da.GetVersioneRit(pk));
+                Assert.Equal(4, da.GetOggetto(idRit, false).Versione);
+                Assert.Equal(0, da.GetVersioneRit(NuovoPreventivo(da, cliente, "2024_A_00004")));
+            }
+        }
+
+        [Fact]
         public void TrashKeepsFolderAndStateForTheRestore()
         {
             using (Library lib = NuovaLibrary())
