@@ -375,6 +375,29 @@ namespace RallaTec.TGeo.Objects
         [NomeCampoDB("bloccato", TabellaDB = "preventivi_bloccati", InDataRow = false)]
         public bool IsBloccato { get; set; }
 
+        /// <summary>
+        /// The station that holds the quote's lock, when it is locked.
+        /// </summary>
+        [NomeCampoDB("postazione_blocco", TabellaDB = "preventivi_bloccati", InDataRow = false)]
+        public string PostazioneBlocco { get; set; }
+
+        /// <summary>
+        /// Whether the quote keeps a drawing saved as a save point (an object of type "tmprit").
+        /// </summary>
+        [NomeCampoDB("ha_savepoint", TabellaDB = "oggetti", InDataRow = false)]
+        public bool HaSavePoint { get; set; }
+
+        /// <summary>
+        /// 0 when the quote is not locked, 1 when the given station holds its lock, 2 when
+        /// another station does.
+        /// </summary>
+        public int TipoBlocco(string idPostazione)
+        {
+            if (!IsBloccato)
+                return 0;
+            return string.Equals(PostazioneBlocco ?? string.Empty, idPostazione ?? string.Empty, StringComparison.OrdinalIgnoreCase) ? 1 : 2;
+        }
+
         public Cliente ClientePrev { get; set; }
 
         /// <summary>

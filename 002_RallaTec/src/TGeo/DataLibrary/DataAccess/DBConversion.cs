@@ -145,6 +145,14 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
             return prop?.PropertyType;
         }
 
+        /// <summary>
+        /// The type of the property of that name, or null when there is none.
+        /// </summary>
+        public static Type GetPropType(Type T, string nomeProprieta)
+        {
+            return string.IsNullOrEmpty(nomeProprieta) ? null : T.GetProperty(nomeProprieta)?.PropertyType;
+        }
+
         public static string GetNomeCampo(Type T, string nomecampodb)
         {
             var prop = T.GetProperties().FirstOrDefault(el => el.GetCustomAttributes(typeof(NomeCampoDB), false).Any(cl => IsCampoDB(cl, nomecampodb)));

@@ -649,7 +649,8 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
 			return @"select p.* , c.cartella_id, cospmain.descrizione cospedizione, cast(cospmain.guid_cospedizione as varchar(100)) guid_cospedizione
 										, cast(case when dr.preventivo_id is null then 0 else 1 end as BIT) da_rivedere
 										, prj.riferimento RiferimentoProgetto --, isnull(grp.NPrevInProgetto, 0) NPrevInProgetto
-										, case when pbloc.postazione_blocco is null then 0 else 1 end bloccato
+										, case when pbloc.postazione_blocco is null then 0 else 1 end bloccato, pbloc.postazione_blocco
+										, case when exists (select 1 from oggetti sp where sp.preventivo_id = p.preventivo_id and sp.postazione_id = p.postazione_id and sp.tipo = 'tmprit') then 1 else 0 end ha_savepoint
 										, ragione_sociale cliente_ragionesociale, cognome cliente_cognome, nome cliente_nome " + select_add + @"
                     from preventivi p 
                         join cartelle_preventivi c on c.preventivo_id = p.preventivo_id and c.postazione_id = p.postazione_id

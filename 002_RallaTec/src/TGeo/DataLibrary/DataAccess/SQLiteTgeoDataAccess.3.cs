@@ -68,7 +68,8 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                         prj.riferimento RiferimentoProgetto,
                         cos.descrizione cospedizione, cosp.guid_cospedizione,
                         case when rv.preventivo_id is null then 0 else 1 end da_rivedere,
-                        case when bl.preventivo_id is null then 0 else 1 end bloccato " + colonneAggiunte + @"
+                        case when bl.preventivo_id is null then 0 else 1 end bloccato, bl.postazione_blocco,
+                        case when exists (select 1 from oggetti sp where sp.preventivo_id = p.preventivo_id and sp.postazione_id = p.postazione_id and sp.tipo = 'tmprit') then 1 else 0 end ha_savepoint " + colonneAggiunte + @"
                     from preventivi p
                         join cartelle_preventivi cp on cp.preventivo_id = p.preventivo_id and cp.postazione_id = p.postazione_id
                         join cartelle c on c.cartella_id = cp.cartella_id

@@ -37,7 +37,15 @@ namespace JaldaTor.TGeO.GUI.Preview
         public bool EnableButtonAnswerNote { get; set; }
         public bool EnableProjectsMode { get; set; }
 
-        public int TipoInvioAllegati { get; set; }
+        /// <summary>
+        /// Which ways of sending the attachments the details panel offers.
+        /// </summary>
+        public enum TipoInvioAllegatiEn
+        {
+            SoloMail
+        }
+
+        public TipoInvioAllegatiEn TipoInvioAllegati { get; set; }
 
         protected System.Collections.Generic.Dictionary<int, CartelleSpeciali> mapCartelle;
 
