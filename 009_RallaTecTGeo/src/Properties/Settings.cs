@@ -83,6 +83,31 @@ namespace RallaTec.TGeo.Properties
         }
 
         /// <summary>
+        /// Mono's settings provider writes a setting that was never set as empty, so every value is
+        /// set to itself before saving and the file keeps the defaults.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (SettingsProperty property in Properties)
+            {
+                this[property.Name] = this[property.Name];
+            }
+            base.Save();
+        }
+
+        /// <summary>
+        /// Carries the settings of the earlier version over. Mono keeps one settings file for every
+        /// version and its provider's upgrade empties each setting, so there it does nothing.
+        /// </summary>
+        public new void Upgrade()
+        {
+            if (Type.GetType("Mono.Runtime") == null)
+            {
+                base.Upgrade();
+            }
+        }
+
+        /// <summary>
         /// Partial reset: every setting goes back to its default except the database connection
         /// and its history.
         /// </summary>
