@@ -197,6 +197,7 @@ namespace RallaTec.TGeo
                         ProcessUtils.MandaInPrimoPiano(Handle);
                         MessageBox.Show(Translate.TranslateManager.Traduci("E' necessario attivare la licenza per eseguire l'applicativo!"), string.Format("TGEO - {0}", Translate.TranslateManager.Traduci("Inizializzazione programma")), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         Application.Exit();
+                        return;
                     }
 
                     // The TPrint licence check runs only when USB licence management is active.

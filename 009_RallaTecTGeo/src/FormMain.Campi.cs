@@ -56,6 +56,21 @@ namespace RallaTec.TGeo
             _tPrintHelper = new TPrintHelper();
         }
 
+        /// <summary>
+        /// Load may end the program with Application.Exit (no licence, no database): Mono then
+        /// disposes the form before it is shown, and showing it must not fail.
+        /// </summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            try
+            {
+                base.SetVisibleCore(value);
+            }
+            catch (ObjectDisposedException) when (IsDisposed)
+            {
+            }
+        }
+
         #region Stato
 
         /// <summary>
