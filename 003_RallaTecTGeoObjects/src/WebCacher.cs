@@ -158,7 +158,7 @@ namespace RallaTec.TGeo.Objects
 				}
 			}
 
-			if (cacheFilesPath.Exists)
+			if (!cacheFilesPath.Exists)
 			{
 				cacheFilesPath.Create();
 			}
@@ -174,8 +174,6 @@ namespace RallaTec.TGeo.Objects
 			}
 			catch
 			{
-				// Delete(true) throws if the folder does not exist, which happens when it was
-				// never created above.
 				cacheFilesPath.Delete(true);
 				cacheFilesPath.Create();
 			}

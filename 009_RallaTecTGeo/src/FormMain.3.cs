@@ -123,6 +123,10 @@ namespace RallaTec.TGeo
                 CaricaDefaultSettingsGriglia();
                 //inizializzazione cache
                 WebCacher2.Cache.Init(GlobalHelper.TGeoStartDir, Program.ClearIniPresente);
+                if (Settings.Default.MetronMode == MetronMode.MultiIni)
+                    WebCacher.InitMulti(GlobalHelper.TGeoStartDir, Program.ClearIniPresente);
+                else
+                    WebCacher.InitMono(GlobalHelper.TGeoStartDir, Program.ClearIniPresente);
 
                 Trace.WriteLine("Load 2");
 
