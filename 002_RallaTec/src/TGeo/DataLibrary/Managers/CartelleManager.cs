@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Data.Common;
-using System.Data.OleDb;
 using RallaTec.TGeo.DataLibrary.Data;
 using RallaTec.TGeo.DataLibrary.Utils;
 
@@ -15,14 +15,30 @@ namespace RallaTec.TGeo.DataLibrary.Managers
         public DbTransaction ActiveTransaction => currentTran;
         #region Member
 
-        protected OleDbConnection con;
+        protected DbConnection con;
         // the currentTran is null, if no transaction is used
-        protected OleDbTransaction currentTran = null;
+        protected DbTransaction currentTran = null;
         #endregion
-        public CartelleManager(OleDbConnection con)
+        /// <summary>
+        /// The commands are the connection's own, so one class serves OLE DB and SQLite alike.
+        /// </summary>
+        public CartelleManager(DbConnection con)
         {
             this.con = con;
         }
+        /// <summary>
+        /// The query giving the id of the row just inserted.
+        /// </summary>
+        protected virtual string QueryUltimoId => "SELECT @@IDENTITY";
+
+        protected DbCommand Comando(string sql)
+        {
+            DbCommand cmd = con.CreateCommand();
+            cmd.CommandText = sql;
+            cmd.Transaction = currentTran;
+            return cmd;
+        }
+
         #region ITransactionAdapter Member
 
         /// <summary>
@@ -30,7 +46,7 @@ namespace RallaTec.TGeo.DataLibrary.Managers
         /// </summary>
         public void EnlistTransaction(DbTransaction tran)
         {
-            currentTran = tran as OleDbTransaction;
+            currentTran = tran;
         }
 
         #endregion
@@ -43,16 +59,16 @@ namespace RallaTec.TGeo.DataLibrary.Managers
         {
             if ((path == null) || (path.Count < 2))
                 throw new ArgumentException("Invalid folder path to create");
-            using (var cmdInserCartelle = new OleDbCommand("INSERT INTO [cartelle] ([cartella_padreid] ,[postazione_id] ,[nome] ,[descrizione] ,[sistema] ,[sistemaordine]) VALUES (?,?,?,?,?,?)", con, currentTran))
+            using (var cmdInserCartelle = Comando("INSERT INTO [cartelle] ([cartella_padreid] ,[postazione_id] ,[nome] ,[descrizione] ,[sistema] ,[sistemaordine]) VALUES (?,?,?,?,?,?)"))
             {
-                using (var cmdMaxId = new OleDbCommand("SELECT @@IDENTITY", con, currentTran))
+                using (var cmdMaxId = Comando(QueryUltimoId))
                 {
-                    cmdInserCartelle.Parameters.Add(new OleDbParameter("cartella_padreid", OleDbType.Integer));
-                    cmdInserCartelle.Parameters.Add(new OleDbParameter("postazione_id", OleDbType.VarWChar, 50));
-                    cmdInserCartelle.Parameters.Add(new OleDbParameter("nome", OleDbType.VarWChar, 50));
-                    cmdInserCartelle.Parameters.Add(new OleDbParameter("descrizione", OleDbType.VarWChar, 255));
-                    cmdInserCartelle.Parameters.Add(new OleDbParameter("sistema", OleDbType.Boolean));
-                    cmdInserCartelle.Parameters.Add(new OleDbParameter("sistemaordine", OleDbType.Integer));
+                    cmdInserCartelle.AggiungiParametro("cartella_padreid", DbType.Int32);
+                    cmdInserCartelle.AggiungiParametro("postazione_id", DbType.String, 50);
+                    cmdInserCartelle.AggiungiParametro("nome", DbType.String, 50);
+                    cmdInserCartelle.AggiungiParametro("descrizione", DbType.String, 255);
+                    cmdInserCartelle.AggiungiParametro("sistema", DbType.Boolean);
+                    cmdInserCartelle.AggiungiParametro("sistemaordine", DbType.Int32);
                     cmdInserCartelle.Prepare();
                     var path2 = new List<string>();
                     var idPadre = -1;
@@ -99,11 +115,11 @@ namespace RallaTec.TGeo.DataLibrary.Managers
                 return -1;
             var idPadre = -1;
             var idParziale = -1;
-            using (var cmd = new OleDbCommand("SELECT cartella_id FROM cartelle WHERE nome = ? AND ((cartella_padreid IS NULL AND 1=?) OR (cartella_padreid=?))", con, currentTran))
+            using (var cmd = Comando("SELECT cartella_id FROM cartelle WHERE nome = ? AND ((cartella_padreid IS NULL AND 1=?) OR (cartella_padreid=?))"))
             {
-                cmd.Parameters.Add(new OleDbParameter("nome",OleDbType.VarWChar, 50));
-                cmd.Parameters.Add(new OleDbParameter("flag_null",OleDbType.Integer));
-                cmd.Parameters.Add(new OleDbParameter("cartella_padreid", OleDbType.Integer));
+                cmd.AggiungiParametro("nome",DbType.String, 50);
+                cmd.AggiungiParametro("flag_null",DbType.Int32);
+                cmd.AggiungiParametro("cartella_padreid", DbType.Int32);
                 cmd.Prepare();
                 foreach (var p in path)
                 {
@@ -128,9 +144,9 @@ namespace RallaTec.TGeo.DataLibrary.Managers
         {
             var path = new List<string>();
             var idCartellaParziale = idCartella;
-            using (var cmd = new OleDbCommand("SELECT cartella_padreid, nome FROM cartelle WHERE cartella_id = ?", con, currentTran))
+            using (var cmd = Comando("SELECT cartella_padreid, nome FROM cartelle WHERE cartella_id = ?"))
             {
-                cmd.Parameters.Add(new OleDbParameter("cartella_id", OleDbType.Integer));
+                cmd.AggiungiParametro("cartella_id", DbType.Int32);
                 cmd.Prepare();
                 do
                 {

@@ -3,21 +3,20 @@ namespace RallaTec.TGeo.DataLibrary.Utils
     using System;
     using System.Data;
     using System.Data.Common;
-    using System.Data.OleDb;
     using RallaTec.TGeo.DataLibrary;
     using RallaTec.TGeo.DataLibrary.Data;
     using RallaTec.TGeo.Objects;
 
     public class ClientiMatchOle : IClientiMatch, ITransactionalAdapter
     {
-        private OleDbConnection _connection;
-        private OleDbCommand _findCodiceCommand;
-        private OleDbCommand _findCodiceFiscaleCommand;
-        private OleDbCommand _findPartitaIvaCommand;
-        private OleDbCommand _findRagSocCommand;
-        private OleDbCommand _findCognomeNomeCommand;
-        private OleDbCommand _findCreationTickCommand;
-        private OleDbTransaction _transaction;
+        private DbConnection _connection;
+        private DbCommand _findCodiceCommand;
+        private DbCommand _findCodiceFiscaleCommand;
+        private DbCommand _findPartitaIvaCommand;
+        private DbCommand _findRagSocCommand;
+        private DbCommand _findCognomeNomeCommand;
+        private DbCommand _findCreationTickCommand;
+        private DbTransaction _transaction;
         private bool _prepared;
 
         public System.Data.Common.DbTransaction ActiveTransaction
@@ -28,7 +27,10 @@ namespace RallaTec.TGeo.DataLibrary.Utils
         public void Dispose()
         { }
 
-        public ClientiMatchOle(OleDbConnection con)
+        /// <summary>
+        /// The commands are the connection's own, so one class serves OLE DB and SQLite alike.
+        /// </summary>
+        public ClientiMatchOle(DbConnection con)
         {
             _connection = con;
 
@@ -36,31 +38,38 @@ namespace RallaTec.TGeo.DataLibrary.Utils
             // used.
             if (con != null)
             {
-                _findCodiceCommand = new OleDbCommand("SELECT cliente_id, nome_ambiente FROM clienti WHERE cliente_codice = ?", _connection);
-                _findCodiceCommand.Parameters.Add("codice", OleDbType.VarWChar, 50);
+                _findCodiceCommand = Comando("SELECT cliente_id, nome_ambiente FROM clienti WHERE cliente_codice = ?");
+                _findCodiceCommand.AggiungiParametro("codice", DbType.String, 50);
 
-                _findCodiceFiscaleCommand = new OleDbCommand("SELECT cliente_id, cliente_codice, nome_ambiente FROM clienti WHERE codice_fiscale = ?", _connection);
-                _findCodiceFiscaleCommand.Parameters.Add("codice_fiscale", OleDbType.VarWChar, 50);
+                _findCodiceFiscaleCommand = Comando("SELECT cliente_id, cliente_codice, nome_ambiente FROM clienti WHERE codice_fiscale = ?");
+                _findCodiceFiscaleCommand.AggiungiParametro("codice_fiscale", DbType.String, 50);
 
-                _findPartitaIvaCommand = new OleDbCommand("SELECT cliente_id, cliente_codice, nome_ambiente FROM clienti WHERE partita_iva = ?", _connection);
-                _findPartitaIvaCommand.Parameters.Add("partita_iva", OleDbType.VarWChar, 50);
+                _findPartitaIvaCommand = Comando("SELECT cliente_id, cliente_codice, nome_ambiente FROM clienti WHERE partita_iva = ?");
+                _findPartitaIvaCommand.AggiungiParametro("partita_iva", DbType.String, 50);
 
-                _findRagSocCommand = new OleDbCommand("SELECT cliente_id, cliente_codice, nome_ambiente FROM clienti WHERE ragione_sociale = ?", _connection);
-                _findRagSocCommand.Parameters.Add("ragione_sociale", OleDbType.VarWChar, 50);
+                _findRagSocCommand = Comando("SELECT cliente_id, cliente_codice, nome_ambiente FROM clienti WHERE ragione_sociale = ?");
+                _findRagSocCommand.AggiungiParametro("ragione_sociale", DbType.String, 50);
 
                 // OLE DB binds "?" placeholders by position, not by name. Parameters must be added
                 // in the same order as they appear in the SQL, here surname before name.
-                _findCognomeNomeCommand = new OleDbCommand("SELECT cliente_id, cliente_codice, nome_ambiente FROM clienti WHERE cognome = ? AND nome = ?", _connection);
-                _findCognomeNomeCommand.Parameters.Add("cognome", OleDbType.VarWChar, 50);
-                _findCognomeNomeCommand.Parameters.Add("nome", OleDbType.VarWChar, 50);
+                _findCognomeNomeCommand = Comando("SELECT cliente_id, cliente_codice, nome_ambiente FROM clienti WHERE cognome = ? AND nome = ?");
+                _findCognomeNomeCommand.AggiungiParametro("cognome", DbType.String, 50);
+                _findCognomeNomeCommand.AggiungiParametro("nome", DbType.String, 50);
 
                 // Matches on the pair (creation_db, creation_tick). Both parameters must be set
                 // before execution.
-                _findCreationTickCommand = new OleDbCommand("SELECT cliente_id, cliente_codice, nome_ambiente FROM clienti WHERE creation_db = ? AND creation_tick = ?", _connection);
-                _findCreationTickCommand.Parameters.Add("creation_db", OleDbType.Guid, 16);
-                _findCreationTickCommand.Parameters.Add("creation_tick", OleDbType.UnsignedInt);
+                _findCreationTickCommand = Comando("SELECT cliente_id, cliente_codice, nome_ambiente FROM clienti WHERE creation_db = ? AND creation_tick = ?");
+                _findCreationTickCommand.AggiungiParametro("creation_db", DbType.Guid, 16);
+                _findCreationTickCommand.AggiungiParametro("creation_tick", DbType.UInt32);
 
             }
+        }
+
+        private DbCommand Comando(string sql)
+        {
+            DbCommand cmd = _connection.CreateCommand();
+            cmd.CommandText = sql;
+            return cmd;
         }
 
         private void prepare()
@@ -90,7 +99,7 @@ namespace RallaTec.TGeo.DataLibrary.Utils
 
             // Every command must carry the same transaction. Commands on a connection with an open
             // transaction fail if their Transaction is not set to it.
-            _transaction = transaction as OleDbTransaction;
+            _transaction = transaction;
 
             _findCodiceCommand.Transaction = _transaction;
             _findCodiceFiscaleCommand.Transaction = _transaction;
@@ -121,7 +130,7 @@ namespace RallaTec.TGeo.DataLibrary.Utils
             if (!cli.Iscliente_codiceNull() && !string.IsNullOrEmpty(cli.cliente_codice.Trim()))
             {
                 _findCodiceCommand.Parameters[0].Value = cli.cliente_codice.Trim();
-                using (OleDbDataReader r = _findCodiceCommand.ExecuteReader())
+                using (DbDataReader r = _findCodiceCommand.ExecuteReader())
                 {
                     if (r.Read())
                     {
@@ -139,7 +148,7 @@ namespace RallaTec.TGeo.DataLibrary.Utils
                 if (!cli.Ispartita_ivaNull() && !string.IsNullOrEmpty(cli.partita_iva.Trim()) && cli.partita_iva.Trim().Length > 6)
                 {
                     _findPartitaIvaCommand.Parameters[0].Value = cli.partita_iva.Trim();
-                    using (OleDbDataReader r = _findPartitaIvaCommand.ExecuteReader())
+                    using (DbDataReader r = _findPartitaIvaCommand.ExecuteReader())
                     {
                         // Only rows whose stored code is null or blank are accepted. The first
                         // such row wins, and rows that carry a code are skipped.
@@ -165,7 +174,7 @@ namespace RallaTec.TGeo.DataLibrary.Utils
                 if (!cli.Iscodice_fiscaleNull() && !string.IsNullOrEmpty(cli.codice_fiscale.Trim()) && cli.codice_fiscale.Trim().Length > 6)
                 {
                     _findCodiceFiscaleCommand.Parameters[0].Value = cli.codice_fiscale.Trim();
-                    using (OleDbDataReader r = _findCodiceFiscaleCommand.ExecuteReader())
+                    using (DbDataReader r = _findCodiceFiscaleCommand.ExecuteReader())
                     {
                         while (r.Read())
                         {
@@ -189,7 +198,7 @@ namespace RallaTec.TGeo.DataLibrary.Utils
                 if (!cli.Isragione_socialeNull() && !string.IsNullOrEmpty(cli.ragione_sociale.Trim()))
                 {
                     _findRagSocCommand.Parameters[0].Value = cli.ragione_sociale.Trim();
-                    using (OleDbDataReader r = _findRagSocCommand.ExecuteReader())
+                    using (DbDataReader r = _findRagSocCommand.ExecuteReader())
                     {
                         while (r.Read())
                         {
@@ -213,7 +222,7 @@ namespace RallaTec.TGeo.DataLibrary.Utils
                 {
                     _findCognomeNomeCommand.Parameters[0].Value = cli.cognome.Trim();
                     _findCognomeNomeCommand.Parameters[1].Value = cli.nome.Trim();
-                    using (OleDbDataReader r = _findCognomeNomeCommand.ExecuteReader())
+                    using (DbDataReader r = _findCognomeNomeCommand.ExecuteReader())
                     {
                         while (r.Read())
                         {
@@ -269,7 +278,7 @@ namespace RallaTec.TGeo.DataLibrary.Utils
             {
                 _findCreationTickCommand.Parameters[0].Value = cli.CreationTick.VersionGuid;
                 _findCreationTickCommand.Parameters[1].Value = cli.CreationTick.VersionTick;
-                using (OleDbDataReader r = _findCreationTickCommand.ExecuteReader())
+                using (DbDataReader r = _findCreationTickCommand.ExecuteReader())
                 {
                     while (r.Read())
                     {
@@ -292,7 +301,7 @@ namespace RallaTec.TGeo.DataLibrary.Utils
             if (!string.IsNullOrEmpty(cli.sCodiceCliente.Trim()))
             {
                 _findCodiceCommand.Parameters[0].Value = cli.sCodiceCliente.Trim();
-                using (OleDbDataReader r = _findCodiceCommand.ExecuteReader())
+                using (DbDataReader r = _findCodiceCommand.ExecuteReader())
                 {
                     while (r.Read())
                     {
@@ -316,7 +325,7 @@ namespace RallaTec.TGeo.DataLibrary.Utils
                 if (!string.IsNullOrEmpty(cli.sPartitaIva.Trim()) && cli.sPartitaIva.Length > 6)
                 {
                     _findPartitaIvaCommand.Parameters[0].Value = cli.sPartitaIva.Trim();
-                    using (OleDbDataReader r = _findPartitaIvaCommand.ExecuteReader())
+                    using (DbDataReader r = _findPartitaIvaCommand.ExecuteReader())
                     {
                         while (r.Read())
                         {
@@ -346,7 +355,7 @@ namespace RallaTec.TGeo.DataLibrary.Utils
                 if (!string.IsNullOrEmpty(cli.sCodiceFiscale.Trim()) && cli.sCodiceFiscale.Length > 6)
                 {
                     _findCodiceFiscaleCommand.Parameters[0].Value = cli.sCodiceFiscale.Trim();
-                    using (OleDbDataReader r = _findCodiceFiscaleCommand.ExecuteReader())
+                    using (DbDataReader r = _findCodiceFiscaleCommand.ExecuteReader())
                     {
                         while (r.Read())
                         {
@@ -373,7 +382,7 @@ namespace RallaTec.TGeo.DataLibrary.Utils
                 if (!string.IsNullOrEmpty(cli.sRagioneSociale.Trim()))
                 {
                     _findRagSocCommand.Parameters[0].Value = cli.sRagioneSociale.Trim();
-                    using (OleDbDataReader r = _findRagSocCommand.ExecuteReader())
+                    using (DbDataReader r = _findRagSocCommand.ExecuteReader())
                     {
                         while (r.Read())
                         {
@@ -401,7 +410,7 @@ namespace RallaTec.TGeo.DataLibrary.Utils
                 {
                     _findCognomeNomeCommand.Parameters[0].Value = cli.sCognome.Trim();
                     _findCognomeNomeCommand.Parameters[1].Value = cli.sNome.Trim();
-                    using (OleDbDataReader r = _findCognomeNomeCommand.ExecuteReader())
+                    using (DbDataReader r = _findCognomeNomeCommand.ExecuteReader())
                     {
                         while (r.Read())
                         {
