@@ -130,8 +130,10 @@ namespace RallaTec.SQLite.Tests
                 Assert.Equal(Cartella.Preventivi, letto.Cartella_id);
 
                 letto.sRiferimento = "cambiato";
+                letto.sNumeroOrdine = "ORD-7";
                 da.UpdatePreventivo(letto, null);
                 Assert.Equal("cambiato", da.GetListaPreventiviFromCartellaID(Cartella.Preventivi).Single().sRiferimento);
+                Assert.Equal("ORD-7", da.CreatePreventivoFromPrevId(pk.PreventivoId, pk.PostazioneId, null).sNumeroOrdine);
                 Assert.Single(da.GetListaPreventiviSearch("cambia", null, null, null, null, false));
             }
         }

@@ -344,6 +344,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
 					preventivo.Alternativa,
 					preventivo.sId,
 						preventivo.sPostazioneId);
+				UpdatePreventivoCampo(preventivo.Key, "ordine_id", preventivo.sNumeroOrdine);
 				// Any date that fails IsValid is written as null, so an invalid value on the
 				// object clears the column.
 				DateTime? defaultDate = null;

@@ -576,6 +576,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                     preventivo.DataConfermaOrdine, preventivo.DescrizioneStatoAzienda, preventivo.ConfermaProduzione, preventivo.Stanza, preventivo.CodiceMarchio,
                     preventivo.CodiceListino, preventivo.CodiceValuta, preventivo.CodiceAreaListino, preventivo.Owner, preventivo.Alternativa,
                     preventivo.sId, preventivo.sPostazioneId);
+                UpdatePreventivoCampo(preventivo.Key, "ordine_id", preventivo.sNumeroOrdine);
                 ScriviDatePreventivo(preventivo, false);
                 au.Commit();
             }
