@@ -248,6 +248,8 @@ namespace RallaTec.SQLite.Tests
                 da.InsertCospedizione(c, null);
                 Assert.True(da.AddToCospedizione(a, c.Guid, null));
                 Assert.True(da.AddToCospedizione(b, c.Guid, null));
+                Assert.Equal(2, da.GetListaPreventiviFromCartellaID(Cartella.Preventivi).Count(p => p.Cospedizione == "spedizione"));
+                Assert.Equal(c.Guid.ToString(), da.CreatePreventivoFromPrevId(a.PreventivoId, a.PostazioneId, null).CospedizioneGuid, true);
 
                 Cospedizione conta = new Cospedizione { Guid = c.Guid };
                 da.CountTotaliCospedizione(a, ref conta, null);

@@ -66,7 +66,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                         case when c.cartella_padreid is null or c.cartella_padreid = 1 then c.cartella_id else c.cartella_padreid end cartella_root_id,
                         cli.ragione_sociale cliente_ragionesociale, cli.cognome cliente_cognome, cli.nome cliente_nome,
                         prj.riferimento RiferimentoProgetto,
-                        cos.descrizione cospedizione, cosp.guid_cospedizione,
+                        cos.descrizione cospedizione, cast(cosp.guid_cospedizione as text) guid_cospedizione,
                         case when rv.preventivo_id is null then 0 else 1 end da_rivedere,
                         case when bl.preventivo_id is null then 0 else 1 end bloccato, bl.postazione_blocco,
                         case when exists (select 1 from oggetti sp where sp.preventivo_id = p.preventivo_id and sp.postazione_id = p.postazione_id and sp.tipo = 'tmprit') then 1 else 0 end ha_savepoint " + colonneAggiunte + @"
