@@ -151,7 +151,7 @@ namespace RallaTec.Tests
                 int esistente = lib.TGeoDA.InsertClienteDetailed(new Cliente { sRagioneSociale = "Gialli", sCodiceCliente = "C1" }, null, true);
                 List<int> elaborati = new List<int>();
                 int inseriti = 0, aggiornati = 0, errori = 0;
-                lib.ListClientiInsert(null, new List<Cliente>
+                lib.ListClientiInsert(new Ambiente("DEALER1", null), new List<Cliente>
                 {
                     new Cliente { sRagioneSociale = "Gialli spa", sCodiceCliente = "C1" },
                     new Cliente { sRagioneSociale = "Blu", sCodiceCliente = "C2" },

@@ -308,7 +308,7 @@ namespace RallaTec.TGeo.DataLibrary.Utils
                         // Column 1 of this query is nome_ambiente. A row with no environment
                         // matches any requested environment, and a blank or missing environment
                         // accepts every row.
-                        if (amb == null || string.IsNullOrEmpty(amb.NomeVisibile) || r.IsDBNull(1) || string.Equals(r[1].ToString(), amb.NomeVisibile))
+                        if (amb == null || string.IsNullOrEmpty(amb.NomeVisibile) || string.IsNullOrEmpty(r[1].ToString()) || string.Equals(r[1].ToString(), amb.NomeVisibile))
                         {
                             return r.GetInt32(0);
                         }
