@@ -233,8 +233,9 @@ namespace OrderServer
         }
 
         /// <summary>
-        /// Header changes of orders already on the server: their versions are taken. The answer
-        /// names the quotes the server does not hold, empty when all were there.
+        /// Header changes of orders already on the server: their versions are taken (the server's
+        /// own when none is given). The answer names the quotes the server does not hold, empty
+        /// when all were there.
         /// </summary>
         public string PreventivoConfermaAggiornamentoTestate(PreventivoKey[] listaPreventivi, string idPostazioneMittente, string identificativo, string password, ReplicaVersion creationVersion, ReplicaVersion updateVersion)
         {
@@ -243,7 +244,7 @@ namespace OrderServer
             foreach (PreventivoKey pk in listaPreventivi ?? new PreventivoKey[0])
             {
                 if (Prev(pk.PreventivoId, pk.PostazioneId) == null) mancanti.Add(pk.ToString());
-                else Versiona(pk.PreventivoId, pk.PostazioneId, creationVersion, updateVersion, idPostazioneMittente);
+                else Cambiata(pk.PreventivoId, pk.PostazioneId, updateVersion, idPostazioneMittente);
             }
             return string.Join(", ", mancanti);
         }

@@ -306,7 +306,8 @@ namespace OrderServer
         }
 
         /// <summary>
-        /// The highest quote id the server holds from this workstation, so its counter can be raised.
+        /// The highest quote number the server holds from this workstation (the id's last part, as
+        /// in 2026_DEALER1_00001), so its counter can be raised.
         /// </summary>
         public int GetSyncPrevID(string postazione, string postazioneCod)
         {
@@ -314,7 +315,7 @@ namespace OrderServer
             foreach (Preventivo p in _archivio.Elenco<Preventivo>("preventivo", postazione))
             {
                 int n;
-                if (int.TryParse(p.sId, out n) && n > max) max = n;
+                if (int.TryParse(p.sId.Substring(p.sId.LastIndexOf('_') + 1), out n) && n > max) max = n;
             }
             return max;
         }

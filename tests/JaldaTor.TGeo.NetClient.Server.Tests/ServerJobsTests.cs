@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Configuration;
 using System.IO;
@@ -30,7 +31,7 @@ namespace JaldaTor.TGeo.NetClient.Server.Tests
 
         private static string NuovoId()
         {
-            return Interlocked.Increment(ref _ultimoId).ToString();
+            return DateTime.Now.Year + "_DEALER1_" + Interlocked.Increment(ref _ultimoId).ToString("00000");
         }
 
         /// <summary>
@@ -146,10 +147,24 @@ namespace JaldaTor.TGeo.NetClient.Server.Tests
                 dsPreventivi.preventiviDataTable ordine = sm.WebService.GetPreventivo(p.sId, p.sPostazioneId);
                 Assert.Equal(Preventivo.Inviato, ordine[0].stato);
                 Assert.Equal("CR1", ordine[0].cliente_codice);
-                Assert.Equal(sm.GetServerPrevID(), int.Parse(p.sId));
+                Assert.EndsWith("_" + sm.GetServerPrevID().ToString("00000"), p.sId);
                 string nome = sm.WebService.GetPreventivoAllegati(p.sId, p.sPostazioneId).Single(n => !n.EndsWith(".xml"));
                 Assert.Equal(dati.Length, sm.WebService.GetPreventivoFileSize(p.sId, p.sPostazioneId, nome));
             }
+        }
+
+        /// <summary>
+        /// J19: the confirmation of a header update, with the null versions PreventivoHelper sends;
+        /// empty means every quote was there, null that the call failed.
+        /// </summary>
+        [Fact]
+        public void HeaderUpdateOfAnOrderIsConfirmed()
+        {
+            ServerManager sm = _server.Postazione("P1");
+            Preventivo p = new Preventivo { sId = NuovoId(), sPostazioneId = "P1" };
+            sm.WebService.SavePreventivoClienteUserId(p, new Cliente { sCodiceCliente = "C1" }, "P1");
+
+            Assert.Equal(string.Empty, sm.PreventivoConfermaAggiornamentoTestate(new List<PreventivoKey> { p.Key }, null, null));
         }
 
         [Fact]
