@@ -197,10 +197,12 @@ namespace RallaTec.TGeo.Forms
 
         private void ResettaErrorProvider(Control elem)
         {
-            // Errors are cleared on the control and all its descendants.
-            errorProvider.SetError(elem, null);
-            foreach (Control child in elem.Controls)
+            // Errors are cleared on all the descendants of the control (the tab page holds none
+            // itself). Under Mono clearing adds an error window to the parent's controls: a copy
+            // of the collection is walked, without those windows.
+            foreach (Control child in elem.Controls.Cast<Control>().Where(c => c.GetType().DeclaringType != typeof(ErrorProvider)).ToArray())
             {
+                errorProvider.SetError(child, null);
                 ResettaErrorProvider(child);
             }
         }
@@ -278,9 +280,11 @@ namespace RallaTec.TGeo.Forms
 
         private void GetAllErrorMessages(ref string Msg, Control parent)
         {
-            foreach (var tmp in parent.Controls)
+            // As in ResettaErrorProvider: under Mono reading an error adds an error window to the
+            // parent's controls, and a TabControl refuses it, so the tab pages are not asked.
+            foreach (var tmp in parent.Controls.Cast<Control>().Where(c => c.GetType().DeclaringType != typeof(ErrorProvider)).ToArray())
             {
-                string Errore = errorProvider.GetError((Control)tmp);
+                string Errore = tmp is TabPage ? null : errorProvider.GetError((Control)tmp);
                 // A message is added only if it is not already listed as a "- " line. For example,
                 // "campi obbligatori" set on email, phone, street and number appears once in the
                 // summary.
