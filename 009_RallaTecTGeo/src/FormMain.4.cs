@@ -589,11 +589,10 @@ namespace RallaTec.TGeo
             if (CurrentConnectionString != string.Empty)
             {
                 toolStripStatusLabelDatabase.Text = "Database: ";
-                var oleDBSCB = new OleDbConnectionStringBuilder();
                 var dbType = Database.getDBType(CurrentConnectionString);
                 if (dbType == DatabaseType.MicrosoftAccess)
                 {
-
+                    var oleDBSCB = new OleDbConnectionStringBuilder();
                     oleDBSCB.ConnectionString = CurrentConnectionString;
                     var fi = new FileInfo(oleDBSCB.DataSource);
                     toolStripStatusLabelDatabase.Text += $"Microsoft Access ( {fi.Name} )"; //Microsoft Access ( nomedb.mdb )
@@ -603,7 +602,7 @@ namespace RallaTec.TGeo
                 }
                 else if (dbType == DatabaseType.MicrosoftSqlServer)
                 {
-
+                    var oleDBSCB = new OleDbConnectionStringBuilder();
                     oleDBSCB.ConnectionString = CurrentConnectionString;
                     toolStripStatusLabelDatabase.Text += $"Microsoft SQL Server ( {oleDBSCB["Initial Catalog"].ToString()} @ {oleDBSCB.DataSource} )";
 

@@ -88,6 +88,23 @@ namespace RallaTec.SQLite.Tests
         }
 
         [Fact]
+        public void UpgradeAddsTheQuoteLineTablesAFileLacks()
+        {
+            using (Library lib = NuovaLibrary())
+            using (var cmd = lib.Connection.CreateCommand())
+            {
+                cmd.CommandText = "DROP TABLE preventivi_righe";
+                cmd.ExecuteNonQuery();
+                using (Database db = new Database(_connectionString))
+                {
+                    db.UpdateDatabase();
+                }
+                cmd.CommandText = "SELECT COUNT(*) FROM preventivi_righe";
+                Assert.Equal(0L, cmd.ExecuteScalar());
+            }
+        }
+
+        [Fact]
         public void FoldersAreCreatedMovedAndDeleted()
         {
             using (Library lib = NuovaLibrary())

@@ -11,8 +11,9 @@ using Xunit;
 namespace RallaTec.TGeo.Helpers.Tests
 {
     /// <summary>
-    /// The quote locks of an edit (AppHelper, kept alive by the pinger) and the heavy-attachment
-    /// cleanup of the database-size form, on SQLite files as the program opens them.
+    /// The quote locks of an edit (AppHelper, kept alive by the pinger), the heavy-attachment
+    /// cleanup of the database-size form and the deletion for good from the bin, on SQLite files
+    /// as the program opens them.
     /// </summary>
     public class LocksAndCleanupTests : IDisposable
     {
@@ -106,6 +107,20 @@ namespace RallaTec.TGeo.Helpers.Tests
                 BackgroundPingerWorker.Pinger.IdPostazione = "STAZIONE-B";
                 Assert.Equal(string.Empty, AppHelper.AvviaPinger(p.Key, lib, null));
                 AppHelper.AnnullaPinger(p.Key, lib, null);
+            }
+        }
+
+        [Fact]
+        public void AQuoteInTheBin_IsDeletedForGood_WithItsQuoteLines()
+        {
+            using (Library lib = NuovaLibrary())
+            {
+                Preventivo p = Salva(lib, "C1", "Inserito", DateTime.Now, null);
+                lib.TGeoDA.PreventivoCancellaCestino(p.Key);
+
+                PreventivoHelper.PreventivoCancellaNoConferma(new[] { p.Key }, lib, null);
+
+                Assert.Null(lib.TGeoDA.CreatePreventivoFromPrevId(p.sId, p.sPostazioneId, null));
             }
         }
 

@@ -631,7 +631,16 @@ namespace RallaTec.TGeo.DataLibrary.Data
                 "cospedizioni|guid_cospedizione uniqueidentifier NOT NULL PRIMARY KEY,descrizione ntext,totale int,totale_ambiente int,data_creazione datetime DEFAULT CURRENT_TIMESTAMP,codice_gestionale nvarchar(30)",
                 "cospedizioni_preventivi|preventivo_id nvarchar(50) NOT NULL,postazione_id nvarchar(50) NOT NULL,guid_cospedizione uniqueidentifier NOT NULL REFERENCES cospedizioni (guid_cospedizione),PRIMARY KEY (preventivo_id,postazione_id)",
                 "COMUNI|CAP varchar(10) NOT NULL,COMUNE nvarchar(50) NOT NULL,PROVINCIA varchar(5) NOT NULL,CODICE_ISTAT varchar(10),PRIMARY KEY (CAP,COMUNE,PROVINCIA)",
-                "anag_operatori|operatore_id integer PRIMARY KEY AUTOINCREMENT,descrizione ntext"
+                "anag_operatori|operatore_id integer PRIMARY KEY AUTOINCREMENT,descrizione ntext",
+                // the quote-line tables, with only the keys by which a quote deleted for good clears them
+                // (Helpers.ClearDBRigheAll on the library's connection)
+                "preventivi_righe|preventivo_id nvarchar(50) NOT NULL,postazione_id nvarchar(50) NOT NULL",
+                "preventivi_flags|preventivo_id nvarchar(50) NOT NULL,postazione_id nvarchar(50) NOT NULL",
+                "preventivi_accrediti|preventivo_id nvarchar(50) NOT NULL,postazione_id nvarchar(50) NOT NULL",
+                "preventivi_addebiti|preventivo_id nvarchar(50) NOT NULL,postazione_id nvarchar(50) NOT NULL",
+                "preventivi_sconti|preventivo_id nvarchar(50) NOT NULL,postazione_id nvarchar(50) NOT NULL",
+                "preventivi_tempi|preventivo_id nvarchar(50) NOT NULL,postazione_id nvarchar(50) NOT NULL",
+                "preventivi_statistiche|preventivo_id nvarchar(50) NOT NULL,postazione_id nvarchar(50) NOT NULL"
             };
             // commas inside parentheses (keys of several columns) do not split
             Regex separatore = new Regex(@",(?![^()]*\))");
