@@ -366,6 +366,7 @@ namespace RallaTec.TGeo
                 }
                 // Copio la lista ambienti nella directory di Metron da usare come ambiente preferenziale
                 try { WebCacher2.Cache.SalvaListaAmbienti(); } catch { }
+                try { WebCacher.Cache.WriteCache(); } catch { }
 
                 try
                 {

@@ -27,7 +27,7 @@ namespace RallaTec.TGeo {
         private void CaricaGriglia() {
             // Redraw is suspended while the list is reloaded and resumed at the end.
             dataListViewPreventiviInviati.Frozen=true;
-            _preventivi=_lib.TGeoDA.GetListaPreventiviInviati(dateTimePickerStart.Value, dateTimePickerEnd.Value).ToList();
+            _preventivi=_lib.TGeoDA.GetListaPreventiviInviati(dateTimePickerStart.Value, dateTimePickerEnd.Value.Date.AddDays(1).AddTicks(-1)).ToList();
             // Clients are attached before SetObjects so that the client column getters already
             // find ClientePrev.
             _lib.TGeoDA.RiempiClientiPrev(_preventivi);

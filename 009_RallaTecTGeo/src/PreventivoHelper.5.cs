@@ -482,9 +482,9 @@ namespace RallaTec.TGeo
                             library.TGeoDA.CreaNuovoPreventivo(p);
                             library.TGeoDA.InserisciPrevInCartella(p.Key, cartellaDestinazione);
                             rm.PreventivoInserted(p.Key);
-                            string finale = "oggetto.xml";
+                            string finale = ".oggetto.xml";
                             bool hasRit = false;
-                            foreach (var file in dir.GetFiles(prev.Key + ".*." + finale))
+                            foreach (var file in dir.GetFiles(prev.Key + ".*" + finale))
                             {
                                 Oggetto ogg = DeSerializza<Oggetto>(file.FullName);
                                 string fileOgg = file.FullName.Substring(0, file.FullName.Length - finale.Length);

@@ -111,7 +111,11 @@ namespace RallaTec.TGeo
             if (Environment.OSVersion.Platform == PlatformID.Win32NT)
                 Process.Start("explorer.exe", "/select,\"" + fileName + "\"");
             else
-                Process.Start(new ProcessStartInfo(folder) { UseShellExecute = true });
+            {
+                // Without a desktop opener (xdg-open) the folder is not shown and the job goes on.
+                try { Process.Start(new ProcessStartInfo(folder) { UseShellExecute = true }); }
+                catch (System.ComponentModel.Win32Exception) { }
+            }
         }
     }
 }

@@ -1,6 +1,10 @@
 using System;
 using System.IO;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BrightIdeasSoftware;
 using ICSharpCode.SharpZipLib.Zip;
 using RallaTec.TGeo.DataLibrary;
 using RallaTec.TGeo.DataLibrary.Data;
@@ -18,12 +22,14 @@ namespace RallaTec.TGeo.Helpers.Tests
     {
         private readonly string _db = Path.Combine(Path.GetTempPath(), "tgeo_export_" + Guid.NewGuid().ToString("N") + ".sqlite");
         private readonly string _zip = Path.Combine(Path.GetTempPath(), "tgeo_export_" + Guid.NewGuid().ToString("N") + ".tgeoprg");
+        private readonly string _metron = Path.Combine(Path.GetTempPath(), "tgeo_export_" + Guid.NewGuid().ToString("N"));
 
         public void Dispose()
         {
             AmbientiManager.Manager?.Clear();
             try { File.Delete(_db); } catch { }
             try { File.Delete(_zip); } catch { }
+            try { Directory.Delete(_metron, true); } catch { }
         }
 
         private static Preventivo Salva(Library lib, int cliente, string id, string riferimento, string stato, Preventivo progetto)
@@ -91,6 +97,74 @@ namespace RallaTec.TGeo.Helpers.Tests
                 int prima = lib.TGeoDA.GetListaPreventiviRiferimento("Casa Rossi").Count();
                 Assert.True(PreventivoHelper.ImportaProgetto(_zip, lib, 2).IsNullOrEmpty());
                 Assert.Equal(prima, lib.TGeoDA.GetListaPreventiviRiferimento("Casa Rossi").Count());
+            }
+        }
+
+        /// <summary>
+        /// The project menu's export on the main window: the save dialog takes the file name, the
+        /// program's confirmation is read and closed; the file is then imported with the
+        /// environment "Cucine" read from its ini (no licence).
+        /// </summary>
+        [Fact]
+        public void ProgettoEsportatoDalMenuConfermatoEReimportatoConIDisegni()
+        {
+            Directory.CreateDirectory(_metron);
+            File.WriteAllText(Path.Combine(_metron, "Metron4.exe"), "");
+            File.WriteAllText(Path.Combine(_metron, "cucine.ini"), "[ambiente]\r\nnome=Cucine\r\nPathMetron=" + Path.Combine(_metron, "Metron4.exe") + "\r\nWorkingDirMetron=" + _metron + "\r\n");
+            AmbientiManager.CreaAmbientiManager();
+            AmbientiManager.Manager.Clear();
+            AmbientiManager.Manager.FillMulti(new DirectoryInfo(_metron), _metron, null);
+            string cs = "Data Source=" + _db + ";Version=3";
+            using (Database db = new Database(cs))
+            {
+                db.CreateBaseDatabase(true);
+            }
+            using (Library lib = new Library(cs))
+            using (FormMain main = new FormMain())
+            using (var timer = new Timer { Interval = 200 })
+            {
+                int cliente = lib.TGeoDA.InsertClienteDetailed(new Cliente { sRagioneSociale = "Rossi", sCodiceCliente = "C1" }, null, true);
+                Preventivo progetto = Salva(lib, cliente, "PRJ1", "Casa Rossi", "Inserito", null);
+                Preventivo cucina = Salva(lib, cliente, "Q1", "Cucina", "Inserito", progetto);
+                Allega(lib, cucina, "Q1.rit", "rit", false);
+                Allega(lib, cucina, "Q1.jpg", "jpg", true);
+
+                // a quote of the project selected in the main window's grid
+                BindingFlags privato = BindingFlags.NonPublic | BindingFlags.Instance;
+                typeof(FormMain).GetField("_library", privato).SetValue(main, lib);
+                var griglia = (JaldaTor.TGeO.GUI.GrigliaPreventivi.GrigliaPreventivi)typeof(FormMain).GetField("usrGrigliaPreventivi", privato).GetValue(main);
+                griglia.Init(lib, main, _metron, false, "P1");
+                var lista = (DataListView)griglia.Controls.Find("dataListViewPreventivi", true).Single();
+                Assert.NotEqual(IntPtr.Zero, lista.Handle);
+                lista.SetObjects(new[] { cucina });
+                lista.SelectedObject = cucina;
+
+                var messaggi = new List<string>();
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList())
+                    {
+                        if (f.GetType().Name == "MessageBoxForm")
+                        {
+                            messaggi.Add((string)f.GetType().GetField("msgbox_text", privato).GetValue(f));
+                            f.Close();
+                        }
+                        else if (f.AcceptButton != null)
+                        {
+                            f.Controls.Cast<Control>().OfType<ComboBox>().Single(c => c.Text == "Casa Rossi").Text = _zip;
+                            f.AcceptButton.PerformClick();
+                        }
+                    }
+                };
+                timer.Start();
+                typeof(FormMain).GetMethod("toolStripMenuItemExport_Click", privato).Invoke(main, new object[] { typeof(FormMain).GetField("toolStripMenuItemProgettoEsporta", privato).GetValue(main), EventArgs.Empty });
+                timer.Stop();
+                Assert.Equal(new[] { "Esportazione eseguita in " + _zip }, messaggi);
+
+                // each quote comes back with its drawing, renamed after its new id, and its preview
+                Assert.False(PreventivoHelper.ImportaProgetto(_zip, lib, 2).IsNullOrEmpty());
+                Preventivo copia = lib.TGeoDA.GetPreventiviDelProgetto2(lib.TGeoDA.GetListaPreventiviRiferimento("Casa Rossi COPIA (1)").Single().Key, false).Single();
+                Assert.Equal(new[] { copia.sId + ".rit", "Q1.jpg" }, lib.TGeoDA.GetOggetti(copia.Key, false, "").Select(o => o.sFileNome).OrderBy(n => n, StringComparer.Ordinal));
             }
         }
     }
