@@ -312,6 +312,8 @@ namespace RallaTec.TGeo
         {
             // The folder is remembered on entering search so the exit handler can restore it.
             preccartella = IdCartellaSelezionata;
+            // The search form the grid has just opened, owned by this form, holds search mode.
+            _formRicercaAvanzata = OwnedForms.OfType<JaldaTor.TGeO.GUI.RicercaAvanzata.FormRicercaAvanzata>().LastOrDefault();
             treeViewArchivio.CollapseAll();
         }
 

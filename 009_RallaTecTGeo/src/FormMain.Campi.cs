@@ -181,8 +181,15 @@ namespace RallaTec.TGeo
             return usrGrigliaPreventivi.GetPreventivoPrecedenteKey(prev);
         }
 
+        /// <summary>
+        /// Shows the quote where it stands now: its folder is selected (its reload selects the
+        /// quote), then the quote in the grid.
+        /// </summary>
         public void SelezionaSuGriglia(PreventivoKey key)
         {
+            int idCartella = _library.TGeoDA.GetCartellaFromPreventivo(key);
+            usrGrigliaPreventivi.ImpostaPreferitoCartella(idCartella, key);
+            SelezionaCartella(idCartella);
             usrGrigliaPreventivi.SelezionaSuGriglia(key);
         }
 

@@ -108,6 +108,13 @@ namespace DevExpress.XtraLayout
 
         public void BeginInit() { }
         public void EndInit() { }
+
+        /// <summary>A disposed item leaves its group.</summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) Parent?.Items.Remove(this);
+            base.Dispose(disposing);
+        }
     }
 
     public class LayoutControlItem : BaseLayoutItem

@@ -38,6 +38,7 @@ namespace BrightIdeasSoftware
         private ToolTip _cellToolTip;
         private ListViewItem _toolTipItem;
         private int _toolTipColumn = -1;
+        private IList _selectionAtMouseDown;
 
         public ObjectListView()
         {
@@ -999,7 +1000,8 @@ namespace BrightIdeasSoftware
             base.OnMouseMove(e);
             if (CellToolTipShowing == null)
                 return;
-            ListViewHitTestInfo hit = HitTest(e.X, e.Y);
+            // A drag carries the mouse outside the list, where Mono's HitTest throws.
+            ListViewHitTestInfo hit = ClientRectangle.Contains(e.Location) ? HitTest(e.X, e.Y) : new ListViewHitTestInfo(null, null, ListViewHitTestLocations.None);
             int columnIndex = hit.Item == null || hit.SubItem == null ? -1 : hit.Item.SubItems.IndexOf(hit.SubItem);
             if (hit.Item == _toolTipItem && columnIndex == _toolTipColumn)
                 return;
@@ -1015,6 +1017,32 @@ namespace BrightIdeasSoftware
                 text = args.Text;
             }
             _cellToolTip.SetToolTip(this, text);
+        }
+
+        /// <summary>
+        /// Mono's list keeps only the pressed row selected once this returns; Windows keeps the
+        /// selection for a drag of one of its rows.
+        /// </summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            _selectionAtMouseDown = SelectedObjects;
+            base.OnMouseDown(e);
+        }
+
+        /// <summary>
+        /// As a simple drag source, a left-button drag of a row drags the selected objects (all
+        /// those selected when the drag began on one of them); the drop target may copy, move or
+        /// link them.
+        /// </summary>
+        protected override void OnItemDrag(ItemDragEventArgs e)
+        {
+            base.OnItemDrag(e);
+            if (!IsSimpleDragSource || e.Button != MouseButtons.Left)
+                return;
+            if (_selectionAtMouseDown != null && _selectionAtMouseDown.Contains(((OLVListItem)e.Item).RowObject))
+                SelectObjects(_selectionAtMouseDown);
+            if (SelectedIndices.Count > 0)
+                DoDragDrop(new DataObject(SelectedObjects), DragDropEffects.All | DragDropEffects.Link);
         }
 
         protected override void WndProc(ref Message m)

@@ -106,6 +106,40 @@ namespace JaldaTor.TGeO.GUI.Tests
         }
 
         [Fact]
+        public void CaricaAltriECaricaTutti_AggiungonoIlBloccoSeguenteAlleRigheMostrate()
+        {
+            foreach (string id in new[] { "1", "2", "3", "4", "5" })
+                Inserisci(id, "Rif " + id);
+            _griglia.Refresh(Cartella.Preventivi, 2);
+            var barra = (ToolStrip)_griglia.Controls.Find("toolStripMostraRicerca", true).Single();
+            Assert.Equal(new[] { "1", "2" }, Righe().OrderBy(id => id));
+
+            barra.Items["BTLoadMore"].PerformClick();
+            Assert.Equal(new[] { "1", "2", "3", "4" }, Righe().OrderBy(id => id));
+
+            barra.Items["BTCaricaTutti"].PerformClick();
+            Assert.Equal(new[] { "1", "2", "3", "4", "5" }, Righe().OrderBy(id => id));
+        }
+
+        [Fact]
+        public void PreventivoChiestoDaUnaCartellaSpeciale_FinisceSelezionatoNellaSuaCartella()
+        {
+            Inserisci("1", "A");
+            Inserisci("2", "B");
+            Preventivo chiesto = Inserisci("3", "C");
+            int scadenzario = _library.TGeoDA.GetCartelleFiglie(8).Single(c => c.TipoCartellaSpeciale == CartelleSpeciali.ScandeziarioInvio).Id;
+            _griglia.Refresh(Cartella.Preventivi, 100);
+            _lista.SelectedIndex = 1;
+
+            // As the main window answers a double click in the special folder.
+            _griglia.Refresh(scadenzario, 100);
+            _griglia.ImpostaPreferitoCartella(Cartella.Preventivi, chiesto.Key);
+            _griglia.Refresh(Cartella.Preventivi, 100);
+
+            Assert.Equal("3", ((Preventivo)_lista.SelectedObject).sId);
+        }
+
+        [Fact]
         public void OrdinePerData_IProgettiSeguonoLeDateDeiLoroPreventivi()
         {
             Preventivo vecchio = Inserisci("90", "Vecchio", isProgetto: true);

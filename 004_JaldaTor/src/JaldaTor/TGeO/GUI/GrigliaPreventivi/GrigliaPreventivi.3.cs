@@ -173,7 +173,10 @@ namespace JaldaTor.TGeO.GUI.GrigliaPreventivi {
 
             var newBlock = forzato == 0 ? _BlockSize : forzato;
 
-            _listaPreventivi = _library.TGeoDA.GetListaPreventiviFromCartellaID(cartellaAttuale, _PrevCaricati, newBlock).ToList();
+            // The first block starts the list; each next block joins the rows already loaded.
+            var blocco = _library.TGeoDA.GetListaPreventiviFromCartellaID(cartellaAttuale, _PrevCaricati, newBlock);
+            _listaPreventivi = _PrevCaricati == 0 ? blocco.ToList() : _listaPreventivi.Concat(blocco).ToList();
+            dataListViewPreventivi.SetObjects(_listaPreventivi);
 
             // The offset moves on by the requested size, not by the count actually returned.
             _PrevCaricati += newBlock;

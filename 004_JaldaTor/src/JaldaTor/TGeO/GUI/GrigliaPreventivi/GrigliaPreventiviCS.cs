@@ -343,8 +343,8 @@ namespace JaldaTor.TGeO.GUI.GrigliaPreventivi
 
         /// <summary>
         /// Reloads the grid for a folder and restores that folder's last selection. Special folders
-        /// only switch to their summary page and return early, so the previous folder's remembered
-        /// selection and cartellaAttuale stay untouched. Errors are shown in a message box, and the
+        /// only switch to their summary page and return early, once the previous folder's
+        /// selection is remembered. Errors are shown in a message box, and the
         /// combo panel is still rebuilt afterwards if empty.
         /// </summary>
         public void Refresh(int cartella_id, int dimPagina, bool seleziona = true)
@@ -363,16 +363,17 @@ namespace JaldaTor.TGeO.GUI.GrigliaPreventivi
                 // the inner page is then picked by SelezionaTabSpeciale.
                 wizardPages2.SelectedTab = cartella.TipoCartellaSpeciale == CartelleSpeciali.NonDefinita ? tabPageGrigliaPrev : tabPageRiassunti;
 
+                // Saves the key of the selection in the folder being left, before cartellaAttuale
+                // moves on; -1 means no folder has been loaded yet. A special folder becomes the
+                // current one too, so leaving it keeps the quote preferred meanwhile.
+                if (cartellaAttuale != -1 && PreventivoSelezionatoPrev != null)
+                    memoriaPosizione[cartellaAttuale] = PreventivoSelezionatoPrev.Key;
+                cartellaAttuale = cartella_id;
+
                 if (SelezionaTabSpeciale(cartella.TipoCartellaSpeciale))
                 {
                     return;
                 }
-
-                // Saves the key of the selection in the folder being left, before cartellaAttuale
-                // moves on; -1 means no folder has been loaded yet.
-                if (cartellaAttuale != -1 && PreventivoSelezionatoPrev != null)
-                    memoriaPosizione[cartellaAttuale] = PreventivoSelezionatoPrev.Key;
-                cartellaAttuale = cartella_id;
 
                 // Search results show the folder-name column first at width 200; a normal folder
                 // pushes it to the last position and collapses it to zero width.
