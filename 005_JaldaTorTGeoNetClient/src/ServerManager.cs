@@ -837,6 +837,7 @@ namespace JaldaTor.TGeo.NetClient
                     blocchiNuovi.UriString = _baseURL;
 
                     WebCacher.Cache.BlocchiAgente[_baseURL] = blocchiNuovi;
+                    WebCacher2.Cache.SetBlocchi(GetAmbiente().CodAmbiente, _listaBlocchi);
                 }
                 catch
                 {
@@ -1040,6 +1041,8 @@ namespace JaldaTor.TGeo.NetClient
                 // -1 marks an unknown MOL version when the server does not send one.
                 MOLVersion = (serverCap.ContainsKey("MOLVersion")) ? (int)serverCap["MOLVersion"] : (int)(-1);
                 Version = (serverCap.ContainsKey("Version")) ? (int)serverCap["Version"] : (int)(-1);
+                SlotsEnabled = serverCap.ContainsKey("SlotsEnabled") && (bool)serverCap["SlotsEnabled"];
+                SlotsVersion = (serverCap.ContainsKey("SlotsVersion")) ? (int)serverCap["SlotsVersion"] : (int)(-1);
                 EnableCampiPersonalizzatiTestata = serverCap.ContainsKey("EnableCampiPersonalizzatiTestata") && (bool)serverCap["EnableCampiPersonalizzatiTestata"];
 
                 // The extended stacco and the insert-time switch only count when stacco itself is
@@ -2517,11 +2520,13 @@ namespace JaldaTor.TGeo.NetClient
 
                                 _statoHandshakeServer = ServerManagerEventType.ServerControlsValuesDownloaded;
 
-                                // The worker blocks here until some code calls Set on the static
-                                // AutoEvent. Because the event is static and auto-reset, each Set
-                                // releases one waiting worker of any ServerManager instance, and
-                                // the state has already advanced so the next step runs after
-                                // release.
+                                // The worker reports GetAbilitationList to the form and blocks here
+                                // until the form, having applied the downloaded settings, calls Set
+                                // on the static AutoEvent. Because the event is static and
+                                // auto-reset, each Set releases one waiting worker of any
+                                // ServerManager instance, and the state has already advanced so the
+                                // next step runs after release.
+                                bw.ReportProgress(0, ServerManagerEventType.GetAbilitationList);
                                 AutoEvent.WaitOne();
 
                             }
@@ -3192,6 +3197,9 @@ namespace JaldaTor.TGeo.NetClient
                         break;
                     case ServerManagerEventType.ServerControlsValuesDownloaded:
                         RaiseOnServerWorkEvent(eventType, TranslateManager.Traduci("Passo 3: Scaricati dati rivenditore"));
+                        break;
+                    case ServerManagerEventType.GetAbilitationList:
+                        RaiseOnServerWorkEvent(eventType, TranslateManager.Traduci("Passo 3: Scaricate abilitazioni"));
                         break;
                     case ServerManagerEventType.ServerLeadTimeDataDownloaded:
                         RaiseOnServerWorkEvent(eventType, TranslateManager.Traduci("Dati per il calcolo del lead time scaricati"));

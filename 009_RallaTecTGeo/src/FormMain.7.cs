@@ -605,8 +605,10 @@ namespace RallaTec.TGeo
             string FilePath = ic.FilePath.Replace("[METRON_DIR]", metronDir);
             if (!string.IsNullOrEmpty(amb.PathTGeOExe))
             {
+                // PathTGeOExe holds the program's folder, or its exe where a multi-environment
+                // ini gives PathTGeo.
                 FileInfo fi = new FileInfo(amb.PathTGeOExe);
-                tgeoDir = fi.DirectoryName;
+                tgeoDir = Directory.Exists(amb.PathTGeOExe) ? fi.FullName : fi.DirectoryName;
                 FilePath = FilePath.Replace("[TGEO_DIR]", tgeoDir);
             }
             FileInfo result = new FileInfo(FilePath);

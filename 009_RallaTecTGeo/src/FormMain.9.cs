@@ -558,6 +558,7 @@ namespace RallaTec.TGeo
 
 						transaction.Commit();
 					}
+					PreventivoHelper.NoteInvia(p, wizd.NotaCreata, wizd.AllegatiCreati.ToList(), _library, this);
 				}
 			}
 

@@ -62,6 +62,10 @@ namespace RallaTec.TGeo
             }
             catch { }
 
+            // Aggancia gli slot (contenuti online) che i server manager scaricano al nodo "Contenuti online"
+            TGeOSlotManager.Manager.OnSlotItemsUpdated += new TGeOSlotManager.TGeOSlotManagerEventHandler(SlotManager_OnSlotItemsUpdated);
+            TGeOSlotManager.Manager.OnSlotSummaryItemsUpdated += new TGeOSlotManager.TGeOSlotManagerEventHandler(Manager_OnSlotSummaryItemsUpdated);
+
             // Inizializza i server manager dei vari ambienti
             // NB: Questa lista include anche gli ambienti non attivi, perché per il pregresso potrebbe esistere un file di preventivo salvato
             //     con questo ambiente, quindi dobbiamo mantenere un server manager per poter gestire anche questi preventivi "incompatibili" (la funzione servizi DEVE ESISTERE)

@@ -102,6 +102,56 @@ namespace RallaTec.TGeo
         }
 
         /// <summary>
+        /// Sends a note just written or answered, with its new attachments, to the quote's server
+        /// and confirms it, as the other transfers are sent. Nothing is sent when that server has no
+        /// clarification notes; a failure is shown and the note stays as saved locally.
+        /// </summary>
+        internal static void NoteInvia(Preventivo preventivo, NotaChiarimento nota, List<AllegatoNota> allegati, Library library, Form parentForm)
+        {
+            ServerManager server = AmbientiManager.Manager.getServerManager(preventivo, DestinazioneConnessione.CartellaCorrente);
+            if (server == null || !server.EnableNoteChiarimento)
+                return;
+
+            try
+            {
+                if (server.EnablePassword && !FormWebServiceRequestPassword.ServerLogin(server, parentForm, Properties.Settings.Default.WebServicePasswordTimeout))
+                    return;
+
+                NoteTransferManagerContext context = new NoteTransferManagerContext
+                {
+                    configuration = AmbientiManager.Manager.getAmbiente(preventivo).Settings,
+                    ServerManager = server,
+                    Credentials = WebServiceCredentials.GetWebServiceCredentials(server.ServerURL, 0),
+                    library = library,
+                    NoteChiarimento = new List<NotaChiarimento> { nota },
+                    AllegatiNoteInvio = allegati
+                };
+
+                using (FormTrasferimentoFile formTrasferimento = new FormTrasferimentoFile())
+                using (WebServiceTransferUploadNotes worker = new WebServiceTransferUploadNotes())
+                {
+                    formTrasferimento.Show(parentForm);
+                    formTrasferimento.setMainMessage(Translate.TranslateManager.Traduci("Invio note di chiarimento"));
+                    formTrasferimento.Worker = worker;
+                    worker.setContext(context);
+                    worker.RunWorkerAsync();
+                    while (worker.IsBusy)
+                        Application.DoEvents();
+
+                    if (formTrasferimento.LastException != null)
+                        throw formTrasferimento.LastException;
+
+                    formTrasferimento.Worker = null;
+                    worker.doConfirmUpload();
+                }
+            }
+            catch (Exception ex)
+            {
+                JaldaTor.TGeO.GUI.Error.ErrorMng.ShowError(Translate.TranslateManager.Traduci("Invio nota non riuscito"), parentForm, ex);
+            }
+        }
+
+        /// <summary>
         /// Any failure while resolving either connection string cancels with a message and returns
         /// false. True means only that the transfer dialog closed with OK.
         /// </summary>

@@ -3,9 +3,12 @@ using System.ComponentModel;
 using System.Configuration;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using System.Web.Services.Protocols;
 using JaldaTor.TGeo.NetClient.WebLibrary;
+using RallaTec.TGeo;
 using RallaTec.TGeo.DataLibrary;
 using RallaTec.TGeo.DataLibrary.Data;
 using RallaTec.TGeo.Objects;
@@ -13,6 +16,9 @@ using Xunit;
 
 namespace JaldaTor.TGeo.NetClient.Server.Tests
 {
+    // 009 brings in the namespace JaldaTor.TGeo.Library, which would hide the data library's class.
+    using Library = RallaTec.TGeo.DataLibrary.Library;
+
     /// <summary>
     /// One test a server job, through ServerManager, the transfer workers and the pinger of 005 as
     /// the program joins them, against the order server's replacement.
@@ -222,9 +228,13 @@ namespace JaldaTor.TGeo.NetClient.Server.Tests
         {
             using (Archivio agente = new Archivio())
             {
-                ServerManager sm = _server.Postazione("A1");
+                ServerManager sm = _server.Postazione("A1", new Ambiente("Agenti", null));
                 Preventivo p = NuovoPreventivo(agente.Library, new byte[] { 1 }, Path.Combine(_server.Cartella, "disegno_" + NuovoId() + ".bin"));
-                Blocco blocco = new Blocco("B7", "2", "Prezzi da rivedere") { PreventivoID = p.sId, PostazioneID = p.sPostazioneId, IDBlocco = sm.GetMaxIDBlocco() };
+                // The send dialog offers the blocks the link downloaded, from the cache it reads.
+                Blocco blocco = Assert.Single(WebCacher2.Cache.GetBlocchi("Agenti"));
+                blocco.PreventivoID = p.sId;
+                blocco.PostazioneID = p.sPostazioneId;
+                blocco.IDBlocco = sm.GetMaxIDBlocco();
 
                 Assert.True(sm.SendBlocco(agente.Library, blocco));
 
@@ -234,6 +244,69 @@ namespace JaldaTor.TGeo.NetClient.Server.Tests
 
                 Assert.True(sm.RemoveBlocco(agente.Library, blocchi[0]));
                 Assert.Empty(sm.WebService.GetBlocchi(p.sId, p.sPostazioneId, null, null, "A1"));
+            }
+        }
+
+        /// <summary>
+        /// J39: the form applies what step 3 downloaded (a setting, an ini file for the program's
+        /// folder) and the link goes on to Idle.
+        /// </summary>
+        [Fact]
+        public void LinkAppliesTheDownloadedSettingAndIniThenGoesIdle()
+        {
+            using (Programma programma = new Programma(_server.Url))
+            {
+                ServerManager sm = _server.Postazione("P7", programma.Ambiente, programma.Aggancia);
+
+                Assert.Equal(77, programma.Ambiente.Settings["DimPagina"]);
+                Assert.Equal("si", new IniFile(Path.Combine(programma.Cartella, "server.ini")).IniReadValue("Server", "Scaricato"));
+                FieldInfo stato = typeof(ServerManager).GetField("_statoHandshakeServer", BindingFlags.NonPublic | BindingFlags.Instance);
+                Attendi(() => (ServerManagerEventType)stato.GetValue(sm) == ServerManagerEventType.Idle);
+            }
+        }
+
+        /// <summary>
+        /// J25: the server's slots under the main form's "Contenuti online" node.
+        /// </summary>
+        [Fact]
+        public void ServerSlotsShowUnderOnlineContents()
+        {
+            using (Programma programma = new Programma(_server.Url))
+            {
+                typeof(FormMain).GetMethod("InitializeServerManagers", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(programma.Form, null);
+
+                _server.Postazione("P8", programma.Ambiente, programma.Aggancia);
+
+                TreeNode ambiente = Assert.Single(programma.Form.NodoSlots.Nodes.Cast<TreeNode>());
+                Assert.Equal("Catalogo online", Assert.Single(ambiente.Nodes.Cast<TreeNode>()).Text);
+            }
+        }
+
+        /// <summary>
+        /// J24: a note answered in its dialog is sent to the server.
+        /// </summary>
+        [Fact]
+        public void AnsweredNoteReachesTheServer()
+        {
+            using (Programma programma = new Programma(_server.Url))
+            using (Archivio archivio = new Archivio())
+            {
+                ServerManager sm = _server.Postazione("A3", programma.Ambiente, programma.Aggancia);
+                Preventivo p = NuovoPreventivo(archivio.Library, new byte[] { 1 }, Path.Combine(_server.Cartella, "disegno_" + NuovoId() + ".bin"));
+                NotaChiarimento nota = new NotaChiarimento { Id = Guid.NewGuid(), Preventivo = p.Key, StatoNota = NotaChiarimento.StatoNotaChiarimento_Inserita, Descrizione = "Misure?" };
+                using (IxteriaDbAutoTransaction t = archivio.Library.CreaTransaction())
+                {
+                    archivio.Library.TGeoDA.SaveNotaChiarimento(nota, t.Tran);
+                    t.Commit();
+                }
+
+                using (FormRispondiNota risposta = new FormRispondiNota(nota, archivio.Library, "Mario"))
+                {
+                    risposta.Controls.Find("textBoxRisposta", true)[0].Text = "90x60";
+                    typeof(FormRispondiNota).GetMethod("buttonOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(risposta, new object[] { risposta, EventArgs.Empty });
+                }
+
+                Assert.Equal("90x60", Assert.Single(sm.WebService.GetNoteChiarimento(p.sId, p.sPostazioneId)).Risposta);
             }
         }
 

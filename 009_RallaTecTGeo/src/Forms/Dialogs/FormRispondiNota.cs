@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using RallaTec.TGeo.DataLibrary;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
@@ -8,7 +9,7 @@ namespace RallaTec.TGeo
 {
     /// <summary>
     /// Answers a clarification note. On OK the answer and the answering user are written into the
-    /// note, which goes back to the other side, and the note is saved.
+    /// note, which goes back to the other side, and the note is saved and sent to the server.
     /// </summary>
     public partial class FormRispondiNota : Form
     {
@@ -69,6 +70,7 @@ namespace RallaTec.TGeo
                 _library.TGeoDA.SaveNotaChiarimento(_nota, transaction.Tran);
                 transaction.Commit();
             }
+            PreventivoHelper.NoteInvia(_library.TGeoDA.CreatePreventivoFromPrevId(_nota.Preventivo.PreventivoId, _nota.Preventivo.PostazioneId), _nota, new List<AllegatoNota>(), _library, this);
             DialogResult = DialogResult.OK;
         }
     }
