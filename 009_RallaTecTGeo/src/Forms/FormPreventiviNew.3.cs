@@ -198,13 +198,21 @@ namespace RallaTec.TGeo.Forms
         private void ResettaErrorProvider(Control elem)
         {
             // Errors are cleared on all the descendants of the control (the tab page holds none
-            // itself). Under Mono clearing adds an error window to the parent's controls: a copy
-            // of the collection is walked, without those windows.
-            foreach (Control child in elem.Controls.Cast<Control>().Where(c => c.GetType().DeclaringType != typeof(ErrorProvider)).ToArray())
+            // itself).
+            foreach (Control child in ControlliFigli(elem))
             {
                 errorProvider.SetError(child, null);
                 ResettaErrorProvider(child);
             }
+        }
+
+        /// <summary>
+        /// A copy of the child controls, without the error windows that Mono's ErrorProvider adds
+        /// to a parent's controls whenever an error is set or read.
+        /// </summary>
+        private static Control[] ControlliFigli(Control parent)
+        {
+            return parent.Controls.Cast<Control>().Where(c => c.GetType().DeclaringType != typeof(ErrorProvider)).ToArray();
         }
         private void dataListViewClienti_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -280,9 +288,9 @@ namespace RallaTec.TGeo.Forms
 
         private void GetAllErrorMessages(ref string Msg, Control parent)
         {
-            // As in ResettaErrorProvider: under Mono reading an error adds an error window to the
-            // parent's controls, and a TabControl refuses it, so the tab pages are not asked.
-            foreach (var tmp in parent.Controls.Cast<Control>().Where(c => c.GetType().DeclaringType != typeof(ErrorProvider)).ToArray())
+            // Under Mono reading an error adds an error window to the parent's controls, and a
+            // TabControl refuses it, so the tab pages are not asked.
+            foreach (var tmp in ControlliFigli(parent))
             {
                 string Errore = tmp is TabPage ? null : errorProvider.GetError((Control)tmp);
                 // A message is added only if it is not already listed as a "- " line. For example,

@@ -173,10 +173,18 @@ namespace JaldaTor.TGeO.GUI.GrigliaPreventivi {
 
             var newBlock = forzato == 0 ? _BlockSize : forzato;
 
-            // The first block starts the list; each next block joins the rows already loaded.
+            // The first block starts the list, which the folder load hands to the grid once its
+            // columns are set; each next block joins the rows already shown.
             var blocco = _library.TGeoDA.GetListaPreventiviFromCartellaID(cartellaAttuale, _PrevCaricati, newBlock);
-            _listaPreventivi = _PrevCaricati == 0 ? blocco.ToList() : _listaPreventivi.Concat(blocco).ToList();
-            dataListViewPreventivi.SetObjects(_listaPreventivi);
+            if (_PrevCaricati == 0)
+            {
+                _listaPreventivi = blocco.ToList();
+            }
+            else
+            {
+                _listaPreventivi.AddRange(blocco);
+                dataListViewPreventivi.SetObjects(_listaPreventivi);
+            }
 
             // The offset moves on by the requested size, not by the count actually returned.
             _PrevCaricati += newBlock;
