@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using Newtonsoft.Json;
 using RallaTec.TGeo.Objects;
 
 namespace RallaTec.TGeo.Objects
@@ -34,7 +36,9 @@ namespace RallaTec.TGeo.Objects
         }
         /// <summary>
         /// The quote's answers to the custom fields, by question; null when the quote has none.
+        /// Written to JSON through ValoriCampiPersonalizzatiJson.
         /// </summary>
+        [JsonIgnore]
         public Dictionary<ConfigurationLib.ConfigResponse, string> ValoriCampiPersonalizzati
         {
             get
@@ -49,6 +53,16 @@ namespace RallaTec.TGeo.Objects
             {
                 _data["ValoriCampiPersonalizzati"] = value;
             }
+        }
+        /// <summary>
+        /// The answers as JSON keeps them: a list of {"Key": question, "Value": answer}, since a
+        /// dictionary key would be written as its type name only.
+        /// </summary>
+        [JsonProperty("ValoriCampiPersonalizzati")]
+        private List<KeyValuePair<ConfigurationLib.ConfigResponse, string>> ValoriCampiPersonalizzatiJson
+        {
+            get { return ValoriCampiPersonalizzati?.ToList(); }
+            set { ValoriCampiPersonalizzati = value?.ToDictionary(p => p.Key, p => p.Value); }
         }
 #endregion
     }

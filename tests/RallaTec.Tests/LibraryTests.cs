@@ -79,6 +79,25 @@ namespace RallaTec.Tests
         }
 
         [Fact]
+        public void SaveDat_KeepsEachCustomAnswerWithItsQuestion()
+        {
+            using (Library lib = NuovaLibrary())
+            {
+                Preventivo p = NuovoPreventivo(lib, "A5", "Gialli");
+                lib.SalvaPreventivoSuDB(p);
+                PreventivoData dati = new PreventivoData { ValoriCampiPersonalizzati = new Dictionary<ConfigurationLib.ConfigResponse, string>
+                {
+                    { new ConfigurationLib.ConfigResponse("COL", "Colore ante") { Gruppo = "G1" }, "bianco opaco" },
+                    { new ConfigurationLib.ConfigResponse("PIANO", "Piano di lavoro") { Gruppo = "G1", TipoRisposta = ConfigurationLib.ConfigResponse.RespType.StrMemo }, "quarzo grigio" },
+                } };
+                lib.SaveDat(dati, p.Key, null);
+
+                Assert.Equal(new[] { "G1 COL bianco opaco", "G1 PIANO quarzo grigio" },
+                    lib.TGeoDA.LoadDat(p.Key).ValoriCampiPersonalizzati.Select(v => v.Key.Gruppo + " " + v.Key.Codice + " " + v.Value).OrderBy(v => v));
+            }
+        }
+
+        [Fact]
         public void ReplicationManager_GivesEachChangeTheNextTickOfTheDatabase()
         {
             using (Library lib = NuovaLibrary())
