@@ -328,9 +328,24 @@ namespace OrderServer
 
         public TGeOCompositeResponse beginSostituzione(Preventivo origPrev, Cliente origCli, string postazioneId, RallaTec.TGeo.DataLibrary.Data.PreventivoVersion pv, string k)
         {
-            Preventivo stored = Prev(origPrev.sId, origPrev.sPostazioneId);
+            // Without an id the order is found by its number.
+            Preventivo stored = string.IsNullOrEmpty(origPrev.sId)
+                ? _archivio.Elenco<Preventivo>("preventivo").FirstOrDefault(p => p.sNumeroOrdine == origPrev.sNumeroOrdine)
+                : Prev(origPrev.sId, origPrev.sPostazioneId);
             TGeOCompositeResponse r = new TGeOCompositeResponse { prev = stored ?? origPrev, cliente = origCli };
-            r.returnValue1 = stored != null ? _archivio.Leggi<string>("numero_ordine", Chiave(origPrev.sId, origPrev.sPostazioneId)) : null;
+            if (stored != null)
+            {
+                string chiave = Chiave(stored.sId, stored.sPostazioneId);
+                r.returnValue1 = _archivio.Leggi<string>("numero_ordine", chiave);
+                r.cliente = _archivio.Leggi<Cliente>("cliente_preventivo", chiave) ?? origCli;
+                // The order's attachments with their files' contents, which the store keeps uncompressed.
+                r.allegati = _archivio.Elenco<Oggetto>("oggetto", chiave).ToArray();
+                foreach (Oggetto o in r.allegati)
+                {
+                    o.bFileByte = System.IO.File.ReadAllBytes(_archivio.PercorsoFile(stored.sId, stored.sPostazioneId, o.sFileNome));
+                    o.bFileCompresso = false;
+                }
+            }
             r.responseMessages = stored == null
                 ? new[] { new CheckMessage(CheckMessage.CheckMessageValue.Error, "Ordine originale non presente sul server", string.Empty) }
                 : new CheckMessage[0];

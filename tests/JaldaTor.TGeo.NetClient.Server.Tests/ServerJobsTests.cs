@@ -325,6 +325,71 @@ namespace JaldaTor.TGeo.NetClient.Server.Tests
             }
         }
 
+        /// <summary>
+        /// J11: a replacement from an order number, begun behind the environment's licence check:
+        /// PreventivoBuilder's step after it, with the builder as CreaPreventivoSostAsync leaves it.
+        /// The quote dialog is saved as it opens; an unknown number is refused by the server.
+        /// </summary>
+        [Fact]
+        public void ReplacementFromOrderNumberTakesTheOrdersCustomerAndDrawing()
+        {
+            byte[] dati = Enumerable.Range(0, 30000).Select(i => (byte)(i * 11)).ToArray();
+            using (Archivio archivio = new Archivio())
+            {
+                // Quote A, with its drawing, gets its order number and is sent before the form
+                // exists (the form's context would hold the worker's completion).
+                Library lib = archivio.Library;
+                ServerManager sm = _server.Postazione("P6");
+                Preventivo a = NuovoPreventivo(lib, dati, Path.Combine(_server.Cartella, "disegno_" + NuovoId() + ".rit"));
+                string numero = sm.GetNumeroOrdine(a, lib.TGeoDA.GetClientePerId(a.iClienteId), WebServiceCredentials.Empty, null);
+                Invia(sm, lib, a, Path.Combine(_server.Cartella, "invio_" + a.sId));
+
+                using (Programma programma = new Programma(_server.Url))
+                using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    _server.Postazione("P6", programma.Ambiente, programma.Aggancia);
+                    RallaTec.TGeo.Helpers.MetronHelperFactory.Instance.Init(lib, programma.Form);
+                    List<string> visti = new List<string>();
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                        {
+                            RallaTec.TGeo.Forms.FormPreventiviNew d = f as RallaTec.TGeo.Forms.FormPreventiviNew;
+                            visti.Add(d != null ? d.CurrentCliente.sCodiceCliente + " " + d.Controls.Find("textBoxRiferimento", true)[0].Text
+                                : f.Text + string.Concat(f.Controls.Find("listViewMessaggi", true).OfType<ListView>().SelectMany(l => l.Items.Cast<ListViewItem>()).Select(i => ": " + i.SubItems[1].Text)));
+                            if (d != null) ((Button)d.Controls.Find("buttonSalva", true)[0]).PerformClick();
+                            else f.Close();
+                        }
+                    };
+                    timer.Start();
+                    Func<string, PreventivoKey> sostituisci = n =>
+                    {
+                        RallaTec.TGeo.Helpers.PreventivoBuilder b = new RallaTec.TGeo.Helpers.PreventivoBuilder(lib, programma.Form, true, new Preventivo { FlagSostCompl = true }, Cartella.Preventivi)
+                        {
+                            SostituzioneDaNumeroOrdine = true,
+                            PreventivoSorgente = new Preventivo { sNumeroOrdine = n, Owner = programma.Ambiente.OwnerAmbiente }
+                        };
+                        b.GetType().GetField("ambienteScelto", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(b, programma.Ambiente);
+                        b.GetType().GetMethod("CreaPreventivoEffettivo", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(b, null);
+                        return b.PreventivoKeyCreata;
+                    };
+
+                    PreventivoKey chiave = sostituisci(numero);
+                    int quanti = lib.TGeoDA.GetListaPreventiviRiferimento("rif").Count();
+                    sostituisci("ORD-9999");
+                    timer.Stop();
+
+                    Preventivo nuovo = lib.TGeoDA.CreatePreventivoFromPrevId(chiave.PreventivoId, chiave.PostazioneId);
+                    Assert.Equal("CR1 rif", visti[0]);
+                    Assert.Equal(numero, nuovo.PrecedenteOrdineId);
+                    Assert.True(nuovo.FlagSostCompl);
+                    Assert.Equal(dati, lib.TGeoDA.getOggettoBytes(lib.TGeoDA.GetOggettoTipo(nuovo.Key, "rit", false).iId, null));
+                    Assert.Contains("Segnalazioni del server: Ordine originale non presente sul server", visti);
+                    Assert.Equal(quanti, lib.TGeoDA.GetListaPreventiviRiferimento("rif").Count());
+                }
+            }
+        }
+
         [Fact]
         public void PingerHoldsTheLockUntilReleased()
         {
