@@ -342,7 +342,7 @@ namespace OrderServer
                 r.allegati = _archivio.Elenco<Oggetto>("oggetto", chiave).ToArray();
                 foreach (Oggetto o in r.allegati)
                 {
-                    o.bFileByte = System.IO.File.ReadAllBytes(_archivio.PercorsoFile(stored.sId, stored.sPostazioneId, o.sFileNome));
+                    o.bFileByte = System.IO.File.ReadAllBytes(FileEsistente(stored.sId, stored.sPostazioneId, o.sFileNome));
                     o.bFileCompresso = false;
                 }
             }
