@@ -78,6 +78,7 @@ namespace RallaTec.Metron.Pipes
 
          if (_backgroundWorkerReader != null)
          {
+            Close();
             // The old worker is disposed and a new one is built, because RunWorkerAsync cannot be
             // started again on a worker that is still busy.
             _backgroundWorkerReader.Dispose();
@@ -216,6 +217,8 @@ namespace RallaTec.Metron.Pipes
                _callbackDelegate2 = new ThreadCallback2(callbackFunction2.Invoke);
             }
 
+            _closing = false;
+
             System.Object threadParameter = new ThreadParameters(_callbackDelegate, _inPipe, _callbackDelegate2);
 
             // Run thread
@@ -256,8 +259,8 @@ namespace RallaTec.Metron.Pipes
 
          try
          {
-            // Cancellation is only requested; the read loop does not check CancellationPending and
-            // stops when reading the closed handle fails.
+            // Cancellation is only requested; the read loop stops when reading the closed handle
+            // fails, and CancellationPending keeps it from reporting PIPEQUIT.
             _backgroundWorkerReader.CancelAsync();
          }
          catch { }
@@ -428,7 +431,7 @@ namespace RallaTec.Metron.Pipes
                {
                   // PIPEQUIT reaches the callbacks as an ordinary message and tells them the
                   // connection is lost, unless Close started the shutdown.
-                  if (!_closing)
+                  if (!_closing && !worker.CancellationPending)
                   {
                      try
                      {

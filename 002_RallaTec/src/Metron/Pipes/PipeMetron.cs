@@ -72,6 +72,7 @@ namespace RallaTec.Metron.Pipes
          }
          if (_backgroundWorkerReader != null)
          {
+            Close();
             _backgroundWorkerReader.Dispose();
          }
 
