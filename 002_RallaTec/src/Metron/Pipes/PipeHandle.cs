@@ -15,18 +15,18 @@ namespace RallaTec.Metron.Pipes
 
       public PipeHandle(int hnd)
       {
-         // These constructors set the private _handle, which Handle does not return.
-         _handle = new IntPtr(hnd);
+         // These constructors set both the private _handle and the public Handle.
+         Handle = _handle = new IntPtr(hnd);
          _state = InterProcessConnectionState.NotSet;
       }
       public PipeHandle(int hnd, InterProcessConnectionState state)
       {
-         _handle = new IntPtr(hnd);
+         Handle = _handle = new IntPtr(hnd);
          _state = state;
       }
       public PipeHandle()
       {
-         _handle = new IntPtr(-1);
+         Handle = _handle = new IntPtr(-1);
          _state = InterProcessConnectionState.NotSet;
       }
    }
