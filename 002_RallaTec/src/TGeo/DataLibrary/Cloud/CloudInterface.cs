@@ -75,8 +75,7 @@ namespace RallaTec.TGeo.DataLibrary.Cloud
         public event OnCompletedHandlerMsg OnFailure;
 
         /// <summary>
-        /// Blocks for at most 10 seconds. A fault during that wait goes to OnFailure, but a plain
-        /// timeout does not, and task.Result then keeps blocking.
+        /// Blocks for at most 10 seconds. A fault or a timeout during that wait goes to OnFailure.
         /// </summary>
         public void GetAmbienteAsync(string username, string password)
         {
@@ -86,7 +85,11 @@ namespace RallaTec.TGeo.DataLibrary.Cloud
 
             try
             {
-                task.Wait(10000);
+                if (!task.Wait(10000))
+                {
+                    OnFailure?.Invoke("Connessione fallita");
+                    return;
+                }
             }
             catch
             {
