@@ -21,8 +21,9 @@ namespace RallaTec.TGeo.DataLibrary.Cloud
         {
             string path = Path.GetTempPath();
 
-            HttpRequestMessage request = new HttpRequestMessage();
-            MultipartFormDataContent form = new MultipartFormDataContent();
+            using (HttpRequestMessage request = new HttpRequestMessage())
+            using (MultipartFormDataContent form = new MultipartFormDataContent())
+            {
             string LstPreventivi = "";
 
             foreach (var o in oggetti)
@@ -58,6 +59,7 @@ namespace RallaTec.TGeo.DataLibrary.Cloud
                 return false;
 
             return true;
+            }
         }
     }
 }
