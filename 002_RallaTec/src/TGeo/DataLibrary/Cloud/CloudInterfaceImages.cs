@@ -16,9 +16,9 @@ namespace RallaTec.TGeo.DataLibrary.Cloud
         /// </summary>
         public async Task<string> DownloadFileAsync(string preventivo_id, string nome)
         {
-            // The values are concatenated into the query string without URL-encoding, so "&" or
-            // "#" in a name changes the request.
-            string uri = "api/TGeoCloud/DownloadFile?preventivo_id=" + preventivo_id + "&nome=" + nome;
+            // The name is URL-encoded in the query string, so "&" or "#" in a name does not
+            // change the request.
+            string uri = "api/TGeoCloud/DownloadFile?preventivo_id=" + preventivo_id + "&nome=" + Uri.EscapeDataString(nome ?? string.Empty);
 
             var task = await ClientWeb.GetAsync(uri).ConfigureAwait(continueOnCapturedContext: false);
 
