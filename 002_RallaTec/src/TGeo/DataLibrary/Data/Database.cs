@@ -2975,6 +2975,7 @@ namespace RallaTec.TGeo.DataLibrary.Data
                             return false;
                         }
                         int maxCartId = dr.GetInt32(0);
+                        dr.Close();
                         #region commands
 
                         List<string> commands = new List<string>();
