@@ -595,11 +595,12 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
 				// Verifico che questo id non sia già presente fra i preventivi
 				try
 				{
-					// On a collision or an error, the method returns before Commit, so the counter
-					// increase is not committed by this call.
+					// On a collision the counter increase is committed, so the next call tries a new
+					// id. On an error, the method returns before Commit.
 					if ((int)TblAdapterPreventivi.CountQuery(res, idPostazione) > 0)
 					{
 						// Problema! Non posso creare il preventivo!
+						autoTransaction.Commit();
 						return string.Empty;
 					}
 				}

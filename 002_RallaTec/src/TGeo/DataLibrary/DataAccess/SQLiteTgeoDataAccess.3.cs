@@ -678,9 +678,10 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                 string res = DateTime.Now.Year.ToString() + "_" + idPostazione + "_" + id.ToString().PadLeft(5, '0');
                 try
                 {
-                    // a number already taken returns before the commit
+                    // a number already taken commits the counter, so the next call tries a new one
                     if (Convert.ToInt32(TblAdapterPreventivi.CountQuery(res, idPostazione)) > 0)
                     {
+                        autoTransaction.Commit();
                         return string.Empty;
                     }
                 }

@@ -309,19 +309,20 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                                 // same license user before the increment is committed.
                                 if (Convert.ToInt32(TblAdapterPreventivi.CountQuery(Sb.ToString(), amb.Metron.ParseLicenseUser())) > 0)
                                 {
-                                    // When the number is already taken, the method returns without
-                                    // reaching Tran.Commit.
+                                    // When the number is already taken, the increment is committed,
+                                    // so the next call tries a new number.
+                                    Tran.Commit();
                                     return string.Empty;
                                 }
                             }
                             catch
                             {
-                                // Any failure of the duplicate check is reported the same way as a
-                                // duplicate: an empty string and no commit.
+                                // Any failure of the duplicate check is reported as an empty
+                                // string, with no commit.
                                 return string.Empty;
                             }
-                            // The commit happens only after the number has passed the duplicate
-                            // check. This makes the counter increment and the check a single unit.
+                            // The number passed the duplicate check, so it is committed with the
+                            // counter increment.
                             Tran.Commit();
                         }
                     }
