@@ -15,8 +15,8 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
             string preventivo_id, string ordine_id, string stato, bool or)
         {
             // A reference that already contains % is passed as it is. Otherwise it is wrapped to
-            // match anywhere, so "AB" becomes "%AB%". A null reference throws here.
-            if (!riferimento.Contains("%")) riferimento = "%" + riferimento + "%";
+            // match anywhere, so "AB" becomes "%AB%". A null reference stays null and is not filtered.
+            if (riferimento != null && !riferimento.Contains("%")) riferimento = "%" + riferimento + "%";
 
             const string condAND = @" ; WITH  cartelle_with_roots AS (
   SELECT cartella_id, cartella_padreid, nome, nome as root_name, cartella_id as root_id
