@@ -157,9 +157,10 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                 }
                 catch
                 {
+                    throw;
                 }
-                // If the identity query failed, mylastid keeps its initial -1 and that value is
-                // written into the row.
+                // If the identity query fails, the error propagates and no key is written into
+                // the row.
                 e.Row["cliente_id"] = mylastid;
                 // This marks the row Unchanged, so the key written back here is not treated as a
                 // pending edit on the next Update.

@@ -182,7 +182,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
             // cliente_id.
             if (e.StatementType == StatementType.Insert)
             {
-                // If the query fails, the error is swallowed and the row receives -1 as its id.
+                // If the query fails, the error propagates and no id is written into the row.
                 int NuovoClienteId = -1;
                 try
                 {
@@ -196,6 +196,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                 }
                 catch
                 {
+                    throw;
                 }
                 e.Row["cliente_id"] = NuovoClienteId;
                 // AcceptChanges marks the row as unchanged again. Writing the id back therefore
