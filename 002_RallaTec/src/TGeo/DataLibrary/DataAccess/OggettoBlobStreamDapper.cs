@@ -189,8 +189,9 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         //---
         static byte[] Carica(OggettoBlobStreamDapper oggetto, Stream streamInput)
         {
+            Stream s = oggetto;
             if (oggetto.OggettoCompresso)
-                new GZipOutputStream(oggetto);
+                s = new GZipOutputStream(oggetto);
             byte[] buffer = new byte[1024 * 1024 * 1];
             int totalBytes = 0;
             int bytesRead = 0;
@@ -203,10 +204,11 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                     if (bytesRead > 0)
                     {
                         totalBytes += bytesRead;
-                        oggetto.Write(buffer, 0, bytesRead);
+                        s.Write(buffer, 0, bytesRead);
                         hash.TransformBlock(buffer, 0, bytesRead, null, 0);
                     }
                 } while (bytesRead > 0);
+                (s as GZipOutputStream)?.Finish();
                 // An empty final block is needed before hash.Hash can be read.
                 hash.TransformFinalBlock(buffer, 0, 0);
                 return hash.Hash;
