@@ -86,9 +86,9 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                    if (System.IO.File.Exists(fileDownld))
                    {
                        byte[] filezip = System.IO.File.ReadAllBytes(fileDownld);     
-                       // This update runs outside the passed transaction, on the connection
+                       // This update runs inside the passed transaction, on the connection
                        // returned by GetConnection.
-                       Dapper.SqlMapper.Execute(TGeoDA.GetConnection(), "update oggetti set blob=? where oggetto_id=?", new { blob = filezip, oggetto_id = oggettoId });            
+                       Dapper.SqlMapper.Execute(TGeoDA.GetConnection(), "update oggetti set blob=? where oggetto_id=?", new { blob = filezip, oggetto_id = oggettoId }, tran);            
                        // The temporary download is removed only after it has been written to the
                        // database.
                        System.IO.File.Delete(fileDownld);            
