@@ -210,9 +210,9 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                             }
 
 
-                            // Inserts every object still in SincOut.Oggetti, whichever quote each
-                            // one names, on every pass of the outer loop.
-                            foreach (var dt in SincOut.Oggetti)
+                            // Inserts the objects still in SincOut.Oggetti that belong to this
+                            // quote, then drops them from the list.
+                            foreach (var dt in SincOut.Oggetti.Where((o) => o.preventivo_id.ToString() == pid && o.postazione_id.ToString() == posid).ToList())
                             {
                                 Connection.Execute(@"insert into oggetti (preventivo_id,postazione_id,tipo,nome,compresso,anteprima,nome_invio,da_metron,descrizione,forza_invio,nascosto,checksum, oggetto_id_server)
 								    values(?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
@@ -232,6 +232,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                                         checksum = dt.checksum,
                                         oggetto_id_server = dt.oggetto_id_server
                                     }, tran);
+                                SincOut.Oggetti.Remove(dt);
                             }
                         }
                     }
