@@ -297,10 +297,9 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                             NuovoIdPrevDb = DsPreventivi.infodb[0].preventivo_id;
                             Sb.AppendFormat("{0}_{1}_", DateTime.Now.Year, amb.Metron.ParseLicenseUser());
                             // Zero padding reaches a width of 5 digits: 7 becomes 00007 and 12345
-                            // stays as it is. A counter with more than 5 digits makes the count
-                            // negative, and StringBuilder.Append(char, int) throws
-                            // ArgumentOutOfRangeException for a negative repeat count.
-                            int zeri = 5 - NuovoIdPrevDb.ToString().Length;
+                            // stays as it is. A counter with more than 5 digits gets no padding
+                            // and is appended in full.
+                            int zeri = Math.Max(0, 5 - NuovoIdPrevDb.ToString().Length);
                             Sb.Append('0', zeri);
                             Sb.Append(NuovoIdPrevDb);
 
