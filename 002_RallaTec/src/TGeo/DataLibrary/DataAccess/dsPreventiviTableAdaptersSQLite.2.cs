@@ -475,7 +475,7 @@ FROM            preventivi INNER JOIN
                 ",?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?" +
                 ",?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?" +
                 ",?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?" +
-                ",,,,,)";
+                ",?,?,?,?,?)";
             this._commandCollection[19].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[19].Parameters.Add(new global::System.Data.SQLite.SQLiteParameter("venditore_id", global::System.Data.DbType.String, 255, global::System.Data.ParameterDirection.Input, 0, 0, "venditore_id", global::System.Data.DataRowVersion.Current, false, null));
             this._commandCollection[19].Parameters.Add(new global::System.Data.SQLite.SQLiteParameter("preventivo_id", global::System.Data.DbType.String, 50, global::System.Data.ParameterDirection.Input, 0, 0, "preventivo_id", global::System.Data.DataRowVersion.Current, false, null));
@@ -545,6 +545,11 @@ FROM            preventivi INNER JOIN
             this._commandCollection[19].Parameters.Add(new global::System.Data.SQLite.SQLiteParameter("codice_area_listino", global::System.Data.DbType.String, 10, global::System.Data.ParameterDirection.Input, 0, 0, "codice_area_listino", global::System.Data.DataRowVersion.Current, false, null));
             this._commandCollection[19].Parameters.Add(new global::System.Data.SQLite.SQLiteParameter("owner", global::System.Data.DbType.String, 30, global::System.Data.ParameterDirection.Input, 0, 0, "owner", global::System.Data.DataRowVersion.Current, false, null));
             this._commandCollection[19].Parameters.Add(new global::System.Data.SQLite.SQLiteParameter("alternativa", global::System.Data.DbType.String, 50, global::System.Data.ParameterDirection.Input, 0, 0, "alternativa", global::System.Data.DataRowVersion.Current, false, null));
+            this._commandCollection[19].Parameters.Add(new global::System.Data.SQLite.SQLiteParameter("prec_preventivo_id", global::System.Data.DbType.String, 50, global::System.Data.ParameterDirection.Input, 0, 0, "prec_preventivo_id", global::System.Data.DataRowVersion.Current, false, null));
+            this._commandCollection[19].Parameters.Add(new global::System.Data.SQLite.SQLiteParameter("prec_postazione_id", global::System.Data.DbType.String, 50, global::System.Data.ParameterDirection.Input, 0, 0, "prec_postazione_id", global::System.Data.DataRowVersion.Current, false, null));
+            this._commandCollection[19].Parameters.Add(new global::System.Data.SQLite.SQLiteParameter("prec_ordine_id", global::System.Data.DbType.String, 20, global::System.Data.ParameterDirection.Input, 0, 0, "prec_ordine_id", global::System.Data.DataRowVersion.Current, false, null));
+            this._commandCollection[19].Parameters.Add(new global::System.Data.SQLite.SQLiteParameter("id_reclamo", global::System.Data.DbType.String, 20, global::System.Data.ParameterDirection.Input, 0, 0, "id_reclamo", global::System.Data.DataRowVersion.Current, false, null));
+            this._commandCollection[19].Parameters.Add(new global::System.Data.SQLite.SQLiteParameter("flag_sost_compl", global::System.Data.DbType.Boolean, 1, global::System.Data.ParameterDirection.Input, 0, 0, "flag_sost_compl", global::System.Data.DataRowVersion.Current, false, null));
             this._commandCollection[20] = new global::System.Data.SQLite.SQLiteCommand();
             this._commandCollection[20].Connection = this.Connection;
             this._commandCollection[20].CommandText = "UPDATE       preventivi\r\nSET                alternativa_attiva = ?\r\nWHERE  " +
