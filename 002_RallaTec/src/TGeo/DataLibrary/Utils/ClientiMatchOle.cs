@@ -288,7 +288,7 @@ namespace RallaTec.TGeo.DataLibrary.Utils
                         // spaces on the customer side prevent a match.
                         if (string.Equals(cli.sCodiceCliente ?? string.Empty, sCodice))
                         {
-                            if (amb == null || (!r.IsDBNull(1) || string.IsNullOrEmpty(amb.NomeVisibile)) && string.Equals(r[1].ToString(), amb.NomeVisibile))
+                            if (amb == null || (!r.IsDBNull(2) || string.IsNullOrEmpty(amb.NomeVisibile)) && string.Equals(r[2].ToString(), amb.NomeVisibile))
                             {
                                 return r.GetInt32(0);
                             }
