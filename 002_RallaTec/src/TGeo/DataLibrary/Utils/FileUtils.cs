@@ -18,10 +18,9 @@ namespace RallaTec.TGeo.DataLibrary.Utils
 
 			foreach ( DirectoryInfo info in subdirs )
 			{
-				// Because of the && short-circuit, once one subfolder fails, the remaining
-				// subfolders are no longer visited. Files and the folder itself are still
-				// attempted.
-				res = res && DeleteAllSubFolders( info.FullName );
+				// Every subfolder is visited even after one fails. Files and the folder itself
+				// are still attempted.
+				res = DeleteAllSubFolders( info.FullName ) && res;
 			}
 
 			foreach ( FileInfo fInfo in subfiles )
@@ -67,9 +66,8 @@ namespace RallaTec.TGeo.DataLibrary.Utils
 
 			foreach ( DirectoryInfo info in subdirs )
 			{
-				// The same short-circuit applies: after the first failing subfolder, later
-				// subfolders are left untouched.
-				res = res && DeleteAllSubFolders( info.FullName );
+				// Likewise, every subfolder is visited even after one fails.
+				res = DeleteAllSubFolders( info.FullName ) && res;
 			}
 
 			foreach ( FileInfo fInfo in subfiles )
