@@ -247,12 +247,11 @@ namespace RallaTec.TGeo.DataLibrary.Utils.Translate
                     nextArgStart = text.IndexOf('\"', nextArgStart + 1);
                     if (nextArgStart != -1)
                     {
-                        // Escaped closing quote: setting -1 ends the loop, so the next quote is
-                        // never tried and an exception follows.
+                        // Escaped closing quote: the search goes on from the next character.
                         if (text[nextArgStart - 1] != '\\')
                             break;
                         else
-                            nextArgStart = -1;
+                            continue;
                     }
                 } while (nextArgStart != -1);
 
@@ -384,6 +383,7 @@ namespace RallaTec.TGeo.DataLibrary.Utils.Translate
                             // same length.
                             target.AddTraduzione(Marshal.PtrToStringUni((IntPtr)ListStrKeysW.Item(i)), Marshal.PtrToStringUni((IntPtr)ListStrValuesW.Item(i)));
                         }
+                        res = TDllOperationResult.TDllSuccess;
                         System.Diagnostics.Trace.WriteLine("getMsg3");
 
                     }
@@ -401,8 +401,7 @@ namespace RallaTec.TGeo.DataLibrary.Utils.Translate
                         { target._traduzioni.Clear(); Init(logFileName, false, target); }
                     }
                     // The chosen language replaces the caller's code only after success. On the
-                    // newDLL path without a prompt, res stays TDllNone, so false is returned even
-                    // though translations were loaded.
+                    // newDLL path, res is set to success once the translations are loaded.
                     if (!string.IsNullOrEmpty(selectedLang) && res == TDllOperationResult.TDllSuccess)
                         languageCode = selectedLang;
 
