@@ -516,7 +516,7 @@ FROM            preventivi INNER JOIN
                 "?,?,?,?,?,?,?,?,?,?," +
                 "?,?,?,?,?,?,?,?,?,?," +
                 "?,?,?,?,?,?,?,?,?,?," +
-                "?,?,?,?,?,?,?,?,,,,,)";
+                "?,?,?,?,?,?,?,?,?,?,?,?,?)";
             this._commandCollection[19].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[19].Parameters.Add(new global::System.Data.OleDb.OleDbParameter("venditore_id", global::System.Data.OleDb.OleDbType.VarWChar, 255, global::System.Data.ParameterDirection.Input, 0, 0, "venditore_id", global::System.Data.DataRowVersion.Current, false, null));
             this._commandCollection[19].Parameters.Add(new global::System.Data.OleDb.OleDbParameter("preventivo_id", global::System.Data.OleDb.OleDbType.VarWChar, 50, global::System.Data.ParameterDirection.Input, 0, 0, "preventivo_id", global::System.Data.DataRowVersion.Current, false, null));
@@ -586,6 +586,11 @@ FROM            preventivi INNER JOIN
             this._commandCollection[19].Parameters.Add(new global::System.Data.OleDb.OleDbParameter("codice_area_listino", global::System.Data.OleDb.OleDbType.VarWChar, 10, global::System.Data.ParameterDirection.Input, 0, 0, "codice_area_listino", global::System.Data.DataRowVersion.Current, false, null));
             this._commandCollection[19].Parameters.Add(new global::System.Data.OleDb.OleDbParameter("owner", global::System.Data.OleDb.OleDbType.VarWChar, 30, global::System.Data.ParameterDirection.Input, 0, 0, "owner", global::System.Data.DataRowVersion.Current, false, null));
             this._commandCollection[19].Parameters.Add(new global::System.Data.OleDb.OleDbParameter("alternativa", global::System.Data.OleDb.OleDbType.VarWChar, 50, global::System.Data.ParameterDirection.Input, 0, 0, "alternativa", global::System.Data.DataRowVersion.Current, false, null));
+            this._commandCollection[19].Parameters.Add(new global::System.Data.OleDb.OleDbParameter("prec_preventivo_id", global::System.Data.OleDb.OleDbType.VarWChar, 50, global::System.Data.ParameterDirection.Input, 0, 0, "prec_preventivo_id", global::System.Data.DataRowVersion.Current, false, null));
+            this._commandCollection[19].Parameters.Add(new global::System.Data.OleDb.OleDbParameter("prec_postazione_id", global::System.Data.OleDb.OleDbType.VarWChar, 50, global::System.Data.ParameterDirection.Input, 0, 0, "prec_postazione_id", global::System.Data.DataRowVersion.Current, false, null));
+            this._commandCollection[19].Parameters.Add(new global::System.Data.OleDb.OleDbParameter("prec_ordine_id", global::System.Data.OleDb.OleDbType.VarWChar, 20, global::System.Data.ParameterDirection.Input, 0, 0, "prec_ordine_id", global::System.Data.DataRowVersion.Current, false, null));
+            this._commandCollection[19].Parameters.Add(new global::System.Data.OleDb.OleDbParameter("id_reclamo", global::System.Data.OleDb.OleDbType.VarWChar, 20, global::System.Data.ParameterDirection.Input, 0, 0, "id_reclamo", global::System.Data.DataRowVersion.Current, false, null));
+            this._commandCollection[19].Parameters.Add(new global::System.Data.OleDb.OleDbParameter("flag_sost_compl", global::System.Data.OleDb.OleDbType.Boolean, 1, global::System.Data.ParameterDirection.Input, 0, 0, "flag_sost_compl", global::System.Data.DataRowVersion.Current, false, null));
             this._commandCollection[20] = new global::System.Data.OleDb.OleDbCommand();
             this._commandCollection[20].Connection = new global::System.Data.OleDb.OleDbConnection(global::RallaTec.TGeo.DataLibrary.Properties.Settings.Default.DevConnectionString);
             // From here on, most commands update one or two fields of a single quote, found by
