@@ -51,9 +51,9 @@ namespace RallaTec.Twain.TwainLib
     #endregion
 
     /// <summary>
-    /// This struct has no explicit StructLayout, so it gets the default alignment rather than Pack
-    /// = 2.
+    /// This struct uses Pack = 2 to match the TWAIN structure alignment.
     /// </summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 2)]
     internal struct TwArray
     {
         public short ItemType;
