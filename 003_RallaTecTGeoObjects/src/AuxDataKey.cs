@@ -52,13 +52,13 @@ namespace RallaTec.TGeo.Objects
         }
 
         /// <summary>
-        /// Returns false whenever either operand is null, including when both are null.
+        /// Returns true when both operands are null, and false when exactly one is null.
         /// </summary>
         public static bool operator ==(AuxDataKey pk1, AuxDataKey pk2)
         {
             if ((object)pk1 == null || (object)pk2 == null)
             {
-                return false;
+                return (object)pk1 == (object)pk2;
             }
 
             return pk1._azienda == pk2._azienda
