@@ -187,8 +187,8 @@ namespace RallaTec.TGeo.Objects
         }
 
         /// <summary>
-        /// Runs at most once per instance, so collections added later are not grouped. It stops
-        /// entirely at the first environment whose Collezioni is null.
+        /// Runs at most once per instance, so collections added later are not grouped. It skips
+        /// environments whose Collezioni is null.
         /// </summary>
         private void AggiornaGruppiCollezioni(string linguaAttiva)
         {
@@ -197,7 +197,7 @@ namespace RallaTec.TGeo.Objects
             foreach (Ambiente amb in Ambienti)
             {
                 if (amb.Collezioni == null) {
-                    return;
+                    continue;
                 }
                 foreach (Collezione coll in amb.Collezioni)
                 {
