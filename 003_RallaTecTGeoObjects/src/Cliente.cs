@@ -415,7 +415,7 @@ namespace RallaTec.TGeo.Objects
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return iId.GetHashCode();
         }
 
 
