@@ -382,7 +382,7 @@ namespace RallaTec.TGeo.Objects
                     else if (mi != null && !string.IsNullOrEmpty(mi.StartingPath.FullName))
                         m_BDMFile = Path.Combine(mi.StartingPath.FullName, m_BDMFile);
                     else
-                        m_BDMFile = Path.Combine(m_Padre.Metron.ExePath.Directory.FullName, m_BDMFile);
+                        m_BDMFile = Path.Combine(Path.GetDirectoryName(iniFullName), m_BDMFile);
                 }
             }
 
