@@ -73,7 +73,7 @@ namespace RallaTec.TGeo.Objects
                 [XmlIgnore]
                 public Type Tipo { get; set; }
                 [XmlAttribute("type")]
-                public string TipoSurrogato { get { return Tipo.FullName; } set { Tipo = Type.GetType(value, false, true); } }
+                public string TipoSurrogato { get { return Tipo == null ? null : Tipo.FullName; } set { Tipo = Type.GetType(value, false, true); } }
                 [XmlElement]
                 public string Valore { get; set; }
         }
