@@ -210,8 +210,9 @@ namespace RallaTec.TGeo.Objects
             riv.RivenditoreTipologia = appSettings["RivenditoreTipologia"].ToString();                
             try
             {
-                using(var stream = new MemoryStream()) {
-                    Image.FromFile(appSettings["RivenditoreLogoPath"].ToString()).Save(stream, ImageFormat.Jpeg);
+                using(var stream = new MemoryStream())
+                using(var img = Image.FromFile(appSettings["RivenditoreLogoPath"].ToString())) {
+                    img.Save(stream, ImageFormat.Jpeg);
                     riv.RivenditoreLogo = stream.ToArray();
                 }
             }
@@ -233,8 +234,9 @@ namespace RallaTec.TGeo.Objects
                 {
                     var fi = new FileInfo(logoPath);
                     if(fi.Exists && CheckImageExt(fi)) {
-                        using(var memStr = new MemoryStream()) {
-                            Image.FromFile(fi.FullName).Save(memStr, ImageFormat.Jpeg);
+                        using(var memStr = new MemoryStream())
+                        using(var img = Image.FromFile(fi.FullName)) {
+                            img.Save(memStr, ImageFormat.Jpeg);
                             this.RivenditoreLogo = memStr.ToArray();
                         }
                         // Deletes the exported files so the next export writes the new logo and
