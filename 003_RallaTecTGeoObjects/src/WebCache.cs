@@ -65,11 +65,9 @@ namespace RallaTec.TGeo.Objects
                 wa.TipiOrdine = new List<TipoOrdine>();
             }
 
-            // Replaces the contents in place, so enumerables previously returned by GetTipiOrdine
-            // see the new items; passing null to AddRange throws after the list is already
-            // cleared.
-            wa.TipiOrdine.Clear();
-            wa.TipiOrdine.AddRange(tipi);
+            // Builds a new list and swaps it in, so enumerables previously returned by GetTipiOrdine
+            // keep the old items; passing null throws and leaves the previous list in place.
+            wa.TipiOrdine = new List<TipoOrdine>(tipi);
         }
 
         public void SetTipiOrdineSostituzione(string ambiente, IEnumerable<TipoOrdine> tipi)
