@@ -326,10 +326,15 @@ namespace RallaTec.TGeo.Objects
 				this._cacheFilesPath.Create();
 			}
 
-			// Only order types and agent blocks are cleared in memory; the other dictionaries keep
-			// their entries until the process reloads from the now empty folder.
+			// Every in-memory collection is cleared so it matches the now empty folder.
 			this.ResetTipiOrdine();
 			this.ResetBlocchiAgente();
+			this.RivenditoreCache.Clear();
+			this.ForceReadOnlyClienti.Clear();
+			this.ListaNazioni.Clear();
+			this.ControlsValues.Clear();
+			this.ServerCapabilitesCache.Clear();
+			this.AmIAgent.Clear();
 		}
 
 		/// <summary>
@@ -497,9 +502,9 @@ namespace RallaTec.TGeo.Objects
 			var descr = TypeDescriptor.GetProperties(this).Find(property, true);
 			if (descr != null)
 			{
-				// ResetValue only acts where the property allows a reset, so the in-memory value
-				// may stay as it is while its file is still deleted.
-				descr.ResetValue(this);
+				// The in-memory value is replaced by a new empty instance of its type, and its
+				// file is deleted.
+				descr.SetValue(this, Activator.CreateInstance(descr.PropertyType));
 				if (!_noSave)
 				{
 					var fileName = descr.Name + ".xml";
