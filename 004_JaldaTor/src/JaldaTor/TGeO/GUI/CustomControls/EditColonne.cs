@@ -34,6 +34,16 @@ namespace JaldaTor.TGeO.GUI.CustomControls
         }
         void CaricaColonne()
         {
+            int i = 0;
+            foreach (ListViewItem li in LV.Items)
+            {
+                OLVColumn ff = li.Tag as OLVColumn;
+                try
+                {
+                    ff.LastDisplayIndex = i++;
+                }
+                catch { }
+            }
             LV.Items.Clear();
             // Ordered by LastDisplayIndex so the list matches the columns' current on-screen
             // order.
