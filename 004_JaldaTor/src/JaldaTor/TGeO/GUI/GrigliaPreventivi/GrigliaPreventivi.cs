@@ -555,10 +555,12 @@ namespace JaldaTor.TGeO.GUI.GrigliaPreventivi
             {
                 // On a full rebuild all filters are dropped: txt is empty and col is null, so the
                 // call returns at once and the ModelFilter reset below does the actual clearing.
-                // The stored filter lists keep their entries until the next filter change rebuilds
-                // the composite.
+                // The stored filter lists are emptied as well, so later filter changes start
+                // from a clean composite.
                 FiltraSuColonnaCombi(this.dataListViewPreventivi, string.Empty, null);
                 this.dataListViewPreventivi.ModelFilter = null;
+                _listaFiltriText?.Clear();
+                _listaFiltriBool?.Clear();
             }
 
             // Adding all columns reordered by display index
@@ -602,7 +604,7 @@ namespace JaldaTor.TGeO.GUI.GrigliaPreventivi
                         this.panelCombi.Controls.Add(cb);
                         cb.Tag = olv;
                         // The handler is attached before the old state is copied, so copying
-                        // Checked after a resize immediately reapplies that column's filter.
+                        // CheckState after a resize immediately reapplies that column's filter.
                         cb.CheckStateChanged += CheckBoxRicerca_CheckedChanged;
 
                         if (isPostResize)
@@ -612,7 +614,7 @@ namespace JaldaTor.TGeO.GUI.GrigliaPreventivi
                             var oldCB = olv.Tag as CheckBox;
                             if (oldCB != null)
                             {
-                                cb.Checked = oldCB.Checked;
+                                cb.CheckState = oldCB.CheckState;
                             }
                         }
 
