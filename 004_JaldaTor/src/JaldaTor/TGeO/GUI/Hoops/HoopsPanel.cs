@@ -764,8 +764,9 @@ namespace JaldaTor.TGeO.GUI.Hoops
 
         public bool LoadHSFCopy(string fileName)
         {
-            // m_is2ndCopy is set only after the load succeeds, so the Empty() inside this load
-            // still runs with the previous value.
+            // m_is2ndCopy is set before the load, so the Empty() inside this load
+            // leaves the shared textures defined.
+            m_is2ndCopy = true;
             bool ret = LoadHSF(fileName);
             if (ret)
             {
