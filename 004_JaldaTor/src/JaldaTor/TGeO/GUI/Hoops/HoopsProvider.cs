@@ -35,9 +35,12 @@ namespace JaldaTor.TGeO.GUI.Hoops
                         "'<HOOPS_LICENSE_KEY>'");
                 }
             catch (TypeInitializationException)
-                {}
+                {
+                throw;
+                }
             catch (Exception)
                 {
+                throw;
                 }
             
             }
