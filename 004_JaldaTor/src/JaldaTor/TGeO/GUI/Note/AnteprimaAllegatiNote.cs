@@ -64,16 +64,24 @@ namespace JaldaTor.TGeO.GUI.Note
                         this.listViewAllegatiNote.SuspendLayout();
                         foreach (AllegatoNota allegato in value)
                         {
-                            // An attachment that cannot be read as an image ends the loop, and the
-                            // items added before it stay listed.
-                            Image immagine = Image.FromStream(new MemoryStream(allegato.DataBytes));
-                            this.imageList1.Images.Add(immagine);
+                            // An attachment that cannot be read as an image is listed without a
+                            // thumbnail, and the loop goes on.
+                            int indiceImmagine = -1;
+                            try
+                            {
+                                Image immagine = Image.FromStream(new MemoryStream(allegato.DataBytes));
+                                this.imageList1.Images.Add(immagine);
+                                indiceImmagine = this.imageList1.Images.Count - 1;
+                            }
+                            catch (ArgumentException)
+                            {
+                            }
                             ListViewItem listViewItem = new ListViewItem();
                             // The item key is the attachment Id as text, which getAllegato matches
                             // ignoring case.
                             listViewAllegatiNote.Items.Add(
                                 allegato.Id.ToString(),
-                                allegato.Nome, this.imageList1.Images.Count - 1);
+                                allegato.Nome, indiceImmagine);
                         }
                     }
                     else
