@@ -248,9 +248,9 @@ namespace JaldaTor.TGeO.GUI.Note
 	  public List<ContainerAllegati> AllegatiNotePreventivo
 	  {
 		get { return _allegatiNote; }
-		// The grid is filled before any note is loaded, so if a load throws, the exception is
-		// swallowed, the rows stay on screen, but _allegatiNote and the checkbox keep their
-		// previous values.
+		// The grid is filled before any note is loaded, so if a load throws, the grid is reset to
+		// the previous rows and the exception is passed on; _allegatiNote and the checkbox keep
+		// their previous values.
 		set
 		{
 		  if (value != null)
@@ -281,6 +281,8 @@ namespace JaldaTor.TGeO.GUI.Note
 			}
 			catch
 			{
+			  this.objectListViewAllegatiNote.SetObjects(_allegatiNote);
+			  throw;
 			}
 		  }
 		  else
