@@ -338,6 +338,8 @@ namespace JaldaTor.TGeo.NetClient
                     if (WebCacher.Cache.ServerCapabilitesCache.ContainsKey(BaseURL))
                     {
                         return (
+                            WebCacher.Cache.ServerCapabilitesCache[BaseURL].ContainsKey("EnableTipoOrdine")
+                            &&
                             WebCacher.Cache.ServerCapabilitesCache[BaseURL]["EnableTipoOrdine"] != null
                             &&
                             (bool)WebCacher.Cache.ServerCapabilitesCache[BaseURL]["EnableTipoOrdine"]);
@@ -386,7 +388,8 @@ namespace JaldaTor.TGeo.NetClient
                 {
                     if (WebCacher.Cache.ServerCapabilitesCache.ContainsKey(BaseURL))
                     {
-                        if (WebCacher.Cache.ServerCapabilitesCache[BaseURL]["TipoNotificaAnnulloOrdine"] != null)
+                        if (WebCacher.Cache.ServerCapabilitesCache[BaseURL].ContainsKey("TipoNotificaAnnulloOrdine")
+                            && WebCacher.Cache.ServerCapabilitesCache[BaseURL]["TipoNotificaAnnulloOrdine"] != null)
                         {
                             return (TipoNotificaAnnulloOrdine)WebCacher.Cache.ServerCapabilitesCache[BaseURL]["TipoNotificaAnnulloOrdine"];
                         }
