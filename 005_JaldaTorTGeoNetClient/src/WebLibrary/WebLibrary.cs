@@ -151,7 +151,7 @@ namespace JaldaTor.TGeo.NetClient.WebLibrary
                                 Logger.Info("SOAPEXC ST: {0}", sex.StackTrace);
                                 Net.ThrowSoapError(sex);
                             }
-                            catch (WebException exw)
+                            catch (WebException exw) when (exw.Status == WebExceptionStatus.Timeout)
                             {
                                 if (exw.Status == WebExceptionStatus.Timeout)
                                 {
@@ -376,7 +376,7 @@ namespace JaldaTor.TGeo.NetClient.WebLibrary
                         Logger.Info("SOAPEXC ST: {0}", sex.StackTrace);
                         Net.ThrowSoapError(sex);
                     }
-                    catch (WebException exw)
+                    catch (WebException exw) when (exw.Status == WebExceptionStatus.Timeout)
                     {
                         if (exw.Status == WebExceptionStatus.Timeout)
                         {
@@ -390,7 +390,7 @@ namespace JaldaTor.TGeo.NetClient.WebLibrary
                                     chunkSize = chunkSize / 2;
                                 }
 
-                                fileStream.Position -= receivedBytes;
+                                fileStream.Position = receivedBytes;
                             }
                             else
                             {
@@ -406,7 +406,7 @@ namespace JaldaTor.TGeo.NetClient.WebLibrary
                         Logger.Info("EXCE ST: {0}", exn.StackTrace);
                         if (_retries++ < _retriesTotal)
                         {
-                            fileStream.Position -= receivedBytes;
+                            fileStream.Position = receivedBytes;
                         }
                         else
                         {
@@ -504,10 +504,11 @@ namespace JaldaTor.TGeo.NetClient.WebLibrary
                 var l = id.Split(new char[] { ';' });
 
                 dsPreventivi.oggettiDataTable objTable = null;
+                PreventivoKey keyOggetti = keyPreventivo;
                 if (mt.Success && !string.IsNullOrEmpty(id))
                 {
                     if (l.Length == 2)
-                        objTable = theService.getListaOggetti(new PreventivoKey(l[0], l[1]));
+                        objTable = theService.getListaOggetti(keyOggetti = new PreventivoKey(l[0], l[1]));
                     else
                         throw new Exception("[ID] syntax error in [NTFY] ESTRAI: " + id);
                 }
@@ -575,9 +576,8 @@ namespace JaldaTor.TGeo.NetClient.WebLibrary
                                 string pathFileDest = mt.Result("${path_file}");
                                 if (bDir)
                                     pathFileDest = CombineInDirectory(pathFileDest, row.nome);
-                                // Downloads always use keyPreventivo, even when [ID] chose a
-                                // different quote for the listing.
-                                OggettoEsporta(pathFileDest, row.nome, keyPreventivo);
+                                // Downloads use the same quote that the listing came from.
+                                OggettoEsporta(pathFileDest, row.nome, keyOggetti);
                                 lfi.WriteEntry(new FileInfo(pathFileDest), Library.CreateOggettoFromRow(row, false));
                             }
                         }
@@ -590,7 +590,7 @@ namespace JaldaTor.TGeo.NetClient.WebLibrary
                             string pathFileDest = mt.Result("${path_file}");
                             if (bDir)
                                 pathFileDest = CombineInDirectory(pathFileDest, row.nome);
-                            OggettoEsporta(pathFileDest, row.nome, keyPreventivo);
+                            OggettoEsporta(pathFileDest, row.nome, keyOggetti);
                         }
                     }
 
