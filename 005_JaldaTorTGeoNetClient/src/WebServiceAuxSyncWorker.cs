@@ -203,12 +203,12 @@ namespace JaldaTor.TGeo.NetClient
             }
             catch (SoapException ex)
             {
-                CancelAsync();
+                if (IsBusy) CancelAsync();
                 Net.ThrowSoapError(ex);
             }
             catch (Exception ex)
             {
-                CancelAsync();
+                if (IsBusy) CancelAsync();
                 Logger.Error(ex.Message + "\r\n" + ex.StackTrace);
                 // Rethrown as ArgumentException with the original message. The original exception
                 // itself is not kept as the inner exception, only its InnerException.
