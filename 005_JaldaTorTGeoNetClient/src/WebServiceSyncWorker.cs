@@ -87,6 +87,11 @@ namespace JaldaTor.TGeo.NetClient
 		/// </summary>
 		protected Exception _workerException;
 
+		/// <summary>
+		/// Set by the inner worker completion handler once the result has been recorded
+		/// </summary>
+		private volatile bool _downloadCompleted;
+
 
 		/// <summary>
 		/// Run worker
@@ -282,10 +287,11 @@ namespace JaldaTor.TGeo.NetClient
 									// The completion handler stores any error or cancellation of
 									// the inner download in _workerException.
 									download.RunWorkerCompleted += new RunWorkerCompletedEventHandler(worker_RunWorkerCompleted);
+									_downloadCompleted = false;
 									download.RunWorkerAsync();
 
 									//aspetto che finisca
-									while (download.IsBusy)
+									while (download.IsBusy || !_downloadCompleted)
 									{
 										System.Windows.Forms.Application.DoEvents();
 									}
@@ -488,12 +494,14 @@ namespace JaldaTor.TGeo.NetClient
 			{
 				// Both handlers cancel so the finally block reports Cancel; non-SOAP errors are
 				// rethrown as ArgumentException keeping only the message and the inner exception.
-				CancelAsync();
+				if (IsBusy)
+					CancelAsync();
 				Net.ThrowSoapError(soap);
 			}
 			catch (Exception ex)
 			{
-				CancelAsync();
+				if (IsBusy)
+					CancelAsync();
 				Logger.Error(ex.Message + "\r\n" + ex.StackTrace);
 				throw new ArgumentException(ex.Message, ex.InnerException);
 			}
@@ -625,6 +633,7 @@ namespace JaldaTor.TGeo.NetClient
 					_workerException = new Exception(TranslateManager.Traduci("Operazione interrotta"));
 				else
 					_workerException = null;
+			_downloadCompleted = true;
 		}
 	}
 }
