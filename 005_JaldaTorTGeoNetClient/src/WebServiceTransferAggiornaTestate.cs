@@ -158,7 +158,7 @@ namespace JaldaTor.TGeo.NetClient
 				// starts.
 				for (int i = 0; i < _context.OggettiInvio.Count && !CancellationPending; i++)
 				{
-					OnProgressChanged(new ProgressChangedEventArgs(0, string.Format("Allegato {0} di {1}", (i + 1), _context.OggettiInvio.Count)));
+					ReportProgress(0, string.Format("Allegato {0} di {1}", (i + 1), _context.OggettiInvio.Count));
 					Oggetto oggetto = _context.OggettiInvio[i];
 					Logger.Info("Invio dell'oggetto: " + oggetto.iId);
 
@@ -221,7 +221,7 @@ namespace JaldaTor.TGeo.NetClient
                                 bytesTransferred += read;
 
                                 //invia il chunk alla classe ThreadTransfer che include eventhandler
-                                OnProgressChanged(new ProgressChangedEventArgs(Convert.ToInt32((100.0 * bytesTransferred) / file.Length), string.Format("Allegato {0} di {1}", (i + 1), _context.OggettiInvio.Count))); //aggiorna la barra di progresso del file
+                                ReportProgress(Convert.ToInt32((100.0 * bytesTransferred) / file.Length), string.Format("Allegato {0} di {1}", (i + 1), _context.OggettiInvio.Count)); //aggiorna la barra di progresso del file
                             }
                             catch (System.Web.Services.Protocols.SoapException exSoap) { Net.ThrowSoapError(exSoap); }
                             catch (System.Net.WebException exWeb)
@@ -254,6 +254,15 @@ namespace JaldaTor.TGeo.NetClient
                                         fs.Close();
                                         throw new Exception(exWeb.Message, exWeb.InnerException);
                                     }
+                                }
+                                else if (_retries++ < _retriesTotal)
+                                {
+                                    fs.Position -= read;
+                                }
+                                else
+                                {
+                                    fs.Close();
+                                    throw new Exception(exWeb.Message, exWeb.InnerException);
                                 }
                             }
                             catch (Exception ex)
@@ -362,11 +371,11 @@ namespace JaldaTor.TGeo.NetClient
                     }
                 }
             }
-            catch (System.Web.Services.Protocols.SoapException exSoap) { CancelAsync(); Net.ThrowSoapError(exSoap); }
+            catch (System.Web.Services.Protocols.SoapException exSoap) { if (IsBusy) CancelAsync(); Net.ThrowSoapError(exSoap); }
             catch (Exception ex)
             {
                 //annulla operazione di trasferimento
-                CancelAsync();
+                if (IsBusy) CancelAsync();
                 Logger.Error(ex.Message + "\r\n" + ex.StackTrace);
                 throw new ArgumentException(ex.Message, ex.InnerException);
             }
