@@ -168,8 +168,8 @@ namespace JaldaTor.TGeo.NetClient
         /// <summary>
         /// Builds the list of attachment names to fetch during an update. A name is skipped only
         /// when a local object with the same name, compared case-insensitively, has a checksum
-        /// equal to the server hash. Otherwise the name is added. It can be added twice, and its
-        /// ".xml" companion too, when local rows match the name but the hashes differ.
+        /// equal to the server hash. Otherwise the name is added. Each name, and its ".xml"
+        /// companion, is added at most once, even when several local rows differ in hash.
         /// </summary>
         private List<string> GetLocalFileNamesWithHashCheck()
         {
@@ -198,11 +198,11 @@ namespace JaldaTor.TGeo.NetClient
                             }
                             else
                             {
-                                if (!trovato)
+                                if (!allegatiList.Contains(key))
                                 {
                                     allegatiList.Add(key);
 
-                                    if (hashList.ContainsKey(key + ".xml"))
+                                    if (hashList.ContainsKey(key + ".xml") && !allegatiList.Contains(key + ".xml"))
                                     {
                                         allegatiList.Add(key + ".xml");
                                     }
@@ -213,7 +213,7 @@ namespace JaldaTor.TGeo.NetClient
                     }
                 }
 
-                if (!trovato)
+                if (!trovato && !allegatiList.Contains(key))
                 {
                     allegatiList.Add(key);
                 }
@@ -453,8 +453,8 @@ namespace JaldaTor.TGeo.NetClient
                                 catch (WebException webExc)
                                 {
                                     // Only timeouts are retried here, halving the chunk size.
-                                    // Other WebException statuses are swallowed and the loop tries
-                                    // the same offset again without counting a retry.
+                                    // Other WebException statuses count a retry and the loop tries
+                                    // the same offset again without shrinking the chunk.
                                     if (webExc.Status == WebExceptionStatus.Timeout)
                                     {
                                         Logger.Info("Invio fallito {0}", DateTime.Now.ToLongTimeString());
@@ -468,16 +468,21 @@ namespace JaldaTor.TGeo.NetClient
                                                 chunksize = chunksize / 2;
                                                 _context.ChunkSize = chunksize;
                                             }
-                                            // This moves the stream back by receivedBytes, and
+                                            // This keeps the stream at receivedBytes, and
                                             // receivedBytes does not change. A retry therefore
                                             // requests the same offset.
-                                            fileInputStream.Position -= receivedBytes;
+                                            fileInputStream.Position = receivedBytes;
                                         }
                                         else
                                         {
                                             fileInputStream.Close();
                                             throw new Exception(webExc.Message, webExc.InnerException);
                                         }
+                                    }
+                                    else if (_retries++ >= _retriesTotal)
+                                    {
+                                        fileInputStream.Close();
+                                        throw new Exception(webExc.Message, webExc.InnerException);
                                     }
                                 }
                                 catch (Exception ex)
@@ -491,7 +496,7 @@ namespace JaldaTor.TGeo.NetClient
                                     // error is rethrown with its inner exception.
                                     if (_retries++ < _retriesTotal)
                                     {
-                                        fileInputStream.Position -= receivedBytes;
+                                        fileInputStream.Position = receivedBytes;
                                     }
                                     else
                                     {
