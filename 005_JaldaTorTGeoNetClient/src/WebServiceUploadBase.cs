@@ -140,7 +140,7 @@ namespace JaldaTor.TGeo.NetClient
 
                 for (int i = 0; (i < _context.OggettiInvio.Count) && !CancellationPending; i++)
                 {
-                    this.OnProgressChanged(new ProgressChangedEventArgs(0, string.Format("Allegato {0} di {1}", i + 1, _context.OggettiInvio.Count)));
+                    this.ReportProgress(0, string.Format("Allegato {0} di {1}", i + 1, _context.OggettiInvio.Count));
                     
                     Oggetto o = _context.OggettiInvio[i];
 
@@ -206,7 +206,7 @@ namespace JaldaTor.TGeo.NetClient
 
 		                                writtenBytes += NextRead;
 
-		                                this.OnProgressChanged(new ProgressChangedEventArgs(Convert.ToInt32(100 * (writtenBytes / (double) f.Length)), string.Format("Allegato {0} di {1}", i + 1, _context.OggettiInvio.Count)));
+		                                this.ReportProgress(Convert.ToInt32(100 * (writtenBytes / (double) f.Length)), string.Format("Allegato {0} di {1}", i + 1, _context.OggettiInvio.Count));
 	                                }
 	                                catch (SoapException soapExc)
 	                                {
@@ -217,9 +217,9 @@ namespace JaldaTor.TGeo.NetClient
 	                                }
 	                                catch (WebException webExc)
 	                                {
-		                                // Only timeouts are retried here, with a smaller chunk.
-		                                // Other WebExceptions are swallowed without rewinding the
-		                                // stream, and the loop goes on to the next chunk.
+		                                // Timeouts are retried here with a smaller chunk.
+		                                // Other WebExceptions retry the same chunk at the same
+		                                // size until the shared retry budget runs out.
 		                                if (webExc.Status == WebExceptionStatus.Timeout)
 		                                {
 			                                Logger.Info("Invio fallito {0}", DateTime.Now.ToLongTimeString());
@@ -241,6 +241,20 @@ namespace JaldaTor.TGeo.NetClient
 				                                frb.Position -= NextRead;
 				                                Logger.Info("CHUNKSIZE REDUCED = {0}", readBytes.ToString());
 				                                Logger.Info("FILESREAM POSITION = {0}", frb.Position.ToString());
+			                                }
+			                                else
+			                                {
+				                                frb.Close();
+				                                throw new Exception(webExc.Message, webExc.InnerException);
+			                                }
+		                                }
+		                                else
+		                                {
+			                                Logger.Info("Invio fallito {0}", DateTime.Now.ToLongTimeString());
+			                                Logger.Info("WEBEXC MSG: {0}", webExc.Message);
+			                                if (_retries++ < _retriesTotal)
+			                                {
+				                                frb.Position -= NextRead;
 			                                }
 			                                else
 			                                {
@@ -356,14 +370,14 @@ namespace JaldaTor.TGeo.NetClient
             }
             catch (SoapException soapExc)
             {
-                // On any failure the worker is marked cancelled, so the finally block reports
-                // Cancel as true.
-                CancelAsync();
+                // On any failure a running worker is marked cancelled, so the finally block
+                // reports Cancel as true.
+                if (IsBusy) CancelAsync();
                 Net.ThrowSoapError(soapExc);
             }
             catch (Exception exc)
             {
-                CancelAsync();
+                if (IsBusy) CancelAsync();
                 Logger.Error(exc.Message + "\r\n" + exc.StackTrace);
                 // Every non-SOAP error is rethrown as an ArgumentException carrying the original
                 // message.
