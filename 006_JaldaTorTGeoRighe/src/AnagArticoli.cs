@@ -346,6 +346,16 @@ internal class AnagArticoli : GridBase
             {
                 foreach (ExcelWorksheet ws in pkg.Workbook.Worksheets)
                 {
+                    if (ws.Dimension is null)
+                    {
+                        continue;
+                    }
+
+                    foreach (item i in campi)
+                    {
+                        i.Posizione = 0;
+                    }
+
                     bool errWS = false;
                     for (int c = 1; c <= ws.Dimension.Columns; c++)
                     {
@@ -367,8 +377,8 @@ internal class AnagArticoli : GridBase
                         }
                     }
 
-                    // Positions found on one sheet stay in campi while the next sheets are read,
-                    // because headers absent from a later sheet do not reset them.
+                    // Positions are reset for every sheet, so a header absent from this sheet
+                    // leaves its field at 0.
                     int colCODARTPB = campi.FirstOrDefault(i => i.Campo == "c_articolo").Posizione;
                     // The article code column is required; without it the whole import stops at
                     // this sheet.
@@ -392,6 +402,10 @@ internal class AnagArticoli : GridBase
                         }
 
                         string? cp = ws.Cells[r, colCODARTPB].Value?.ToString();
+                        if (string.IsNullOrEmpty(cp))
+                        {
+                            continue;
+                        }
 
                         string? cf = null;
                         if (colCODFOR > 0)
@@ -472,6 +486,15 @@ internal class AnagArticoli : GridBase
                                     b.CancelEdit();
                                     break;
                                 }
+                            }
+
+                            if (recErr)
+                            {
+                                if (!isnew)
+                                {
+                                    b.RejectChanges();
+                                }
+                                continue;
                             }
 
                             if (string.IsNullOrEmpty(b.c_fornitore?.ToString()))
@@ -656,9 +679,9 @@ internal class AnagArticoli : GridBase
             {
                 foreach (DataSetAnag.anag_fornitoriRow f in ft.DataTable.Rows)
                 {
-                    // One worksheet per supplier, named by its description; rows are routed to
+                    // One worksheet per supplier, named after its description; rows are routed to
                     // their sheet by supplier code through listaFornitori.
-                    ExcelWorksheet ws = pkg.Workbook.Worksheets.Add(f.ds_fornitore);
+                    ExcelWorksheet ws = pkg.Workbook.Worksheets.Add(nomeFoglio(pkg.Workbook, f.ds_fornitore, f.c_fornitore));
                     // posizione is the next free row on that sheet; it starts at 2 below the
                     // header row and grows by one per exported article.
                     listaFornitori[f.c_fornitore] = new fogli()
@@ -726,6 +749,22 @@ internal class AnagArticoli : GridBase
                 Process.Start(new ProcessStartInfo(filepath) { UseShellExecute = true });
             }
         }
+    }
+
+    private static string nomeFoglio(ExcelWorkbook wb, string nome, string codice)
+    {
+        string b = new string(nome.Where(ch => "[]:*?/\\".IndexOf(ch) < 0).ToArray()).Trim().Trim('\'');
+        if (b.Length == 0)
+        {
+            b = codice;
+        }
+        string n = b.Length > 31 ? b.Substring(0, 31).TrimEnd('\'') : b;
+        for (int k = 2; wb.Worksheets.Any(w => w.Name.Equals(n, StringComparison.OrdinalIgnoreCase)); k++)
+        {
+            string s = $" ({k})";
+            n = (b.Length + s.Length > 31 ? b.Substring(0, 31 - s.Length) : b) + s;
+        }
+        return n;
     }
 
     private static void scriviIntestazione(ExcelWorksheet ws, int y, string? dsc)
