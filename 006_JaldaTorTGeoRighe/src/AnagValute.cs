@@ -90,7 +90,7 @@ namespace JaldaTor.TGeo.Righe
 			// other row of the table.
 			if (rigaSelezionata.valuta_listino)
 			{
-				foreach (var riga in t.DataTable.Where(i => i != rigaSelezionata))
+				foreach (var riga in t.DataTable.Where(i => i != rigaSelezionata && i.RowState != DataRowState.Deleted))
 				{
 					riga.valuta_listino = false;
 				}
@@ -100,7 +100,7 @@ namespace JaldaTor.TGeo.Righe
 				// Unticking is only allowed while another row still holds the flag; if none does,
 				// the flag is put back on this row, so the last price-list currency can never be
 				// cleared.
-				foreach (var riga in t.DataTable.Where(i => i != rigaSelezionata))
+				foreach (var riga in t.DataTable.Where(i => i != rigaSelezionata && i.RowState != DataRowState.Deleted))
 				{
 					if (riga.valuta_listino)
 						return;
