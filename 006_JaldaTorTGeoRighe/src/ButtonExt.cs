@@ -453,8 +453,8 @@ namespace JaldaTor.TGeo.Righe
                         sb = sb + word;
                     else
                         sb = sb + "\r\n" + word;
-                    first = true;
-                    line = sb;
+                    first = false;
+                    line = word;
                 }
             }
 
@@ -548,7 +548,7 @@ namespace JaldaTor.TGeo.Righe
             // Only an empty ToolTip is filled from the hovered cell. Once set, by the caller or an
             // earlier hover, it is shown as is.
             if (string.IsNullOrEmpty(ToolTip))
-                ToolTip = view.GetRowCellValue(info.RowHandle, info.Column).ToString();
+                ToolTip = view.GetRowCellValue(info.RowHandle, info.Column)?.ToString();
             // .... and prepare tooltip
             var res = new ToolTipControlInfo(hit, ToolTip)
             {
