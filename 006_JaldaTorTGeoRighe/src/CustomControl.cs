@@ -135,10 +135,12 @@ namespace JaldaTor.TGeo.Righe {
         protected override string ViewName { get { return "CustomGridView"; } }
 
         protected override void RaisePopupMenuShowing(DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e) {
-            // Only the column header menu gets the item. Other menu types return without calling
-            // the base method.
-            if (e.MenuType != GridMenuType.Column)
+            // Only the column header menu gets the item. Other menu types call the base method
+            // and return.
+            if (e.MenuType != GridMenuType.Column) {
+                base.RaisePopupMenuShowing(e);
                 return;
+            }
 
             {
                 DXMenuItem item = new DXMenuItem(RallaTec.TGeo.DataLibrary.Utils.Translate.TranslateManager.Traduci("Ripristina layout"));
