@@ -284,7 +284,7 @@ namespace JaldaTor.TGeo.Righe
                                 (i as DevExpress.Utils.ToolTipTitleItem).Text = RallaTec.TGeo.DataLibrary.Utils.Translate.TranslateManager.Traduci((i as DevExpress.Utils.ToolTipTitleItem).Text);
                         }
                     foreach (var cf in (c as Control).Controls)
-                        Task.Factory.StartNew(() => tradST(cf));
+                        tradST(cf);
                 }
                 catch
                 { }
@@ -292,7 +292,7 @@ namespace JaldaTor.TGeo.Righe
             try
             {
                 foreach (var cf in this.Controls)
-                    Task.Factory.StartNew(() => tradST(cf));
+                    tradST(cf);
             }
             catch
             {
