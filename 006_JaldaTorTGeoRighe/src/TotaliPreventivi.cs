@@ -221,15 +221,15 @@ namespace JaldaTor.TGeo.Righe
                 {
                     tCategoria c = TotaliPerCategoria.Where(i => i.Codice == cat.First().Categoria).FirstOrDefault();
                     if (c == null) continue;
-                    // Totale already includes the category VAT but is divided by the list VAT, so
-                    // the two cancel only when the rates are equal.
-                    decimal d = c.Totale/ (1 + Flags.DatiRow.valore_iva_listino / 100);
+                    // TotaleImpo is already net of the list VAT, so it is the discount base.
+                    decimal d = c.TotaleImpo;
                     foreach (dati s in cat)
                     { 
                         // Only the last discount amount is kept per category, while sconti adds up
                         // all of them.
                         c.TotaleScontoImpo = d * (s.Valore / 100);
                         sconti = sconti + c.TotaleScontoImpo;
+                        ListIva.Aggiungi(c.ValoreIva, 0 - c.TotaleScontoImpo);
                         d= d - c.TotaleScontoImpo ;
              
                     }
@@ -282,6 +282,7 @@ namespace JaldaTor.TGeo.Righe
             {
                 sconti = sconti + (td * (d.Valore / 100));
                 TotArticoliCategorieImp = TotArticoliCategorieImp - (td * (d.Valore / 100));
+                ListIva.Aggiungi(Flags.DatiRow.valore_iva, 0 - (td * (d.Valore / 100)));
             }
             ScontiImp =ScontiImp + sconti;
             AZero.TotaleScontoImpo = sconti;
