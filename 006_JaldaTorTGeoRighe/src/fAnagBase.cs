@@ -230,6 +230,7 @@ namespace JaldaTor.TGeo.Righe
             {
                 Trace.TraceError(ex.ToString());
                 Close();
+                throw;
             }
             finally
             {
