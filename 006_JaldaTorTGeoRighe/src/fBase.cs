@@ -75,6 +75,7 @@ public partial class fBase : XtraForm
     this.bdControlBottom = new DevExpress.XtraBars.BarDockControl();
     this.bdControlLeft = new DevExpress.XtraBars.BarDockControl();
     this.bdControlRight = new DevExpress.XtraBars.BarDockControl();
+    this.components ??= new System.ComponentModel.Container();
     this.bman = new DevExpress.XtraBars.BarManager(this.components);
     this.SuspendLayout();
     // 
@@ -262,7 +263,7 @@ public partial class fBase : XtraForm
 
   /// <summary>
   /// Walks the control tree and translates each supertip's title and text items. Every child is
-  /// queued as a separate task, and any exception is swallowed per control.
+  /// handled in turn on the calling thread, and any exception is swallowed per control.
   /// </summary>
   protected void TraduciSuperTip(ToolTipController st)
   {
@@ -295,10 +296,7 @@ public partial class fBase : XtraForm
 
         foreach (var cf in (c as Control).Controls)
         {
-          Task.Factory.StartNew(() =>
-          {
-            tradST(cf);
-          });
+          tradST(cf);
         }
       }
       catch
@@ -309,7 +307,7 @@ public partial class fBase : XtraForm
     {
       foreach (var cf in Controls)
       {
-        Task.Factory.StartNew(() => { tradST(cf); });
+        tradST(cf);
       }
     }
     catch
@@ -480,13 +478,20 @@ public partial class fBase : XtraForm
     foreach (Control c in controls)
     {
       // For a CustomGrid only its first view is stored. Other views keep their designer layout.
-      if (c.GetType() == typeof(CustomGrid))
+      try
       {
-        loadLayout((c as CustomGrid).Views[0]);
+        if (c.GetType() == typeof(CustomGrid))
+        {
+          loadLayout((c as CustomGrid).Views[0]);
+        }
+        else
+        {
+          loadLayout(c);
+        }
       }
-      else
+      catch (Exception ex)
       {
-        loadLayout(c);
+        System.Diagnostics.Trace.TraceError(ex.ToString());
       }
 
       loadlayoutCtrl(c.Controls);
