@@ -457,7 +457,13 @@ namespace JaldaTor.TGeo.Righe
 
                     ((TotaliPreventivo)current.cTotale).Righe.Update();
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    foreach (DataRow dr in ((TotaliPreventivo)current.cTotale).Righe.DataTable.Select(null, null, DataViewRowState.Deleted))
+                        dr.RejectChanges();
+
+                    XtraMessageBox.Show(this, ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
                 finally
                 {
                     this.aggiorna_totali_prev();
