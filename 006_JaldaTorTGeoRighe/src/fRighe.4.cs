@@ -70,8 +70,8 @@ namespace JaldaTor.TGeo.Righe {
                     oToAdd.bDaMetron = false;
                     oToAdd.sFileTipo = "pdf";
 
-                    oToAdd.sPostazioneId = this.current.preventivo_id;
-                    oToAdd.sPreventivoId = this.current.postazione_id;
+                    oToAdd.sPostazioneId = this.current.postazione_id;
+                    oToAdd.sPreventivoId = this.current.preventivo_id;
 
                     if (this.current.Preventivo.Progetto)
                     {
