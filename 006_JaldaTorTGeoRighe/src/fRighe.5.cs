@@ -11,6 +11,9 @@ namespace JaldaTor.TGeo.Righe
 {
     public partial class fRighe  : fBase
     {
+        private Action affFieldsRefresh;
+        private bool affFieldsHooked;
+
         /// <summary>
         /// Rebuilds the extra-field panel for the current quote; returns early with no quote, and
         /// the panel stays hidden when neither row nor header extra fields exist.
@@ -28,6 +31,13 @@ namespace JaldaTor.TGeo.Righe
             lgTabExtra.Visibility = (ced.Exists || cet.Exists? DevExpress.XtraLayout.Utils.LayoutVisibility.Always: DevExpress.XtraLayout.Utils.LayoutVisibility.Never);
             lgCampiExtraTestata.Visibility = ( cet.Exists ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never);
             lgCampiExtra.Visibility = (ced.Exists ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never);
+
+            affFieldsRefresh = null;
+            if (!affFieldsHooked)
+            {
+                tv.FocusedNodeChanged += (s, e) => { affFieldsRefresh?.Invoke(); };
+                affFieldsHooked = true;
+            }
 
             if ( (ced.Exists == false) && ( cet.Exists == false)) return;
             lgCampiExtra.BeginUpdate();
@@ -75,9 +85,9 @@ namespace JaldaTor.TGeo.Righe
                         chk.Checked = GetDato(campo.Codice) == "1";
                         lgCampiExtra.AddItem(campo.Descrizione, chk);
                         chk.CheckedChanged += (s, e) => { SetDato(campo.Codice, chk.Checked?"1":""); };
-                        // Each rebuild adds another FocusedNodeChanged handler here, so moving
+                        // Each rebuild replaces the refresh actions run on FocusedNodeChanged, so moving
                         // between lines reloads the value shown from the newly focused line.
-                        tv.FocusedNodeChanged += (s, e) => { chk.Checked = (GetDato(campo.Codice) == "1"); };
+                        affFieldsRefresh += () => { chk.Checked = (GetDato(campo.Codice) == "1"); };
                         break;
                     case tipo_campo_extra.Memo:
                         var mem = new DevExpress.XtraEditors.MemoEdit() {  Name = $"mem{i++}" };
@@ -87,7 +97,7 @@ namespace JaldaTor.TGeo.Righe
                         mem.Properties.EditValueChangedDelay = 1000;
                         lgCampiExtra.AddItem(campo.Descrizione, mem);
                         mem.EditValueChanged += (s, e) => { SetDato(campo.Codice, mem.Text); };
-                        tv.FocusedNodeChanged += (s, e) => { mem.Text = GetDato(campo.Codice); };
+                        affFieldsRefresh += () => { mem.Text = GetDato(campo.Codice); };
                         break;                        
                     case tipo_campo_extra.Stringa:
                         var txt = new DevExpress.XtraEditors.TextEdit() {  Name = $"txt{i++}" };
@@ -95,7 +105,7 @@ namespace JaldaTor.TGeo.Righe
                         txt.Properties.EditValueChangedDelay = 1000;
                         lgCampiExtra.AddItem(campo.Descrizione, txt);
                         txt.EditValueChanged += (s,e)=> { SetDato(campo.Codice, txt.Text); };
-                        tv.FocusedNodeChanged += (s, e) => { txt.Text = GetDato(campo.Codice); };
+                        affFieldsRefresh += () => { txt.Text = GetDato(campo.Codice); };
                         break;
                     // Any other field type becomes a bold heading with no caption, using the
                     // description as its text.
