@@ -433,7 +433,7 @@ namespace JaldaTor.TGeo.Righe
                     uProjRiferimento.ValueString = ca.Preventivo.sRiferimento;
                     pgrid.preventivo_id = ca.Preventivo.sId;
                     pgrid.postazione_id = ca.Preventivo.sPostazioneId;
-                    pgrid.cTotale = new TotaliProgetto(connectionString, ca.Preventivo, totaliBases, ca.Ambiente.CodAmbiente);
+                    pgrid.cTotale = new TotaliProgetto(connectionString, ca.Preventivo, totaliBases, ca.Ambiente?.CodAmbiente);
                     pgrid.Preventivo = ca.Preventivo;
                     pgrid.Ambiente = ca.Ambiente;
                     // Starts with every restriction off, then takes the union of the linked
@@ -528,7 +528,7 @@ namespace JaldaTor.TGeo.Righe
                     pb.ButtonOption.Add(bProgetto);
                     bProgetto.ButtonOption.Add(pb);
                     // Ambiente may be null here, and so may the environment code. The project
-                    // branch above dereferences it without a check.
+                    // branch above allows it in the same way.
                     var totale = new TotaliPreventivo(connectionString, ca.Preventivo, ca.Ambiente?.CodAmbiente);
                     // Totals are computed now so the project grid and the project sums have values
                     // before any quote is opened.
