@@ -176,7 +176,7 @@ namespace JaldaTor.TGeo.Righe.Data
         {
             // Bit 1 of flag marks rows added by the metron plugin; rows created by
             // AggiungiModifica have flag 0.
-            foreach (var r in DataTable.Where(i => (i.flag & 1) == 1))
+            foreach (var r in DataTable.Where(i => (i.flag & 1) == 1).ToList())
             {
                 r.Delete();
             }

@@ -207,7 +207,7 @@ namespace JaldaTor.TGeo.Righe.Data
         {
             // Bit 1 of flag marks the rows this method removes; rows added by AggiungiModifica
             // have flag 0 and are kept.
-            foreach (var addebito in DataTable.Where(i => (i.flag & 1) == 1))
+            foreach (var addebito in DataTable.Where(i => (i.flag & 1) == 1).ToList())
             {
                 addebito.Delete();
             }
