@@ -84,11 +84,11 @@ namespace JaldaTor.TGeo.Righe.Data
 
             t = new preventivi_accreditiTableAdapter();
             t.Connection.ConnectionString = connectionString;
-            t.FillByPreventivo(dt, preventivo_id, postazione_id);
             // Reassigning both properties pushes the current connection and transaction into the
             // new adapter, since their setters copy the values only when t exists.
             Connection = Connection;
             Transaction = Transaction;
+            t.FillByPreventivo(dt, preventivo_id, postazione_id);
         }
         public void RefreshData()
         {

@@ -94,11 +94,11 @@ namespace JaldaTor.TGeo.Righe.Data
             {
                 t = new DataSetRigheTableAdapters.preventivi_addebitiTableAdapter();
                 t.Connection.ConnectionString = connectionString;
-                t.FillByPreventivo(dt, preventivo_id, postazione_id);
                 // Self-assignment on purpose: it runs the setters again now that the adapter
                 // exists, so a connection or transaction set earlier reaches it.
                 Connection = Connection;
                 Transaction = Transaction;
+                t.FillByPreventivo(dt, preventivo_id, postazione_id);
             }
         }
 

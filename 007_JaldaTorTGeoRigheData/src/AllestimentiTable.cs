@@ -91,12 +91,12 @@ namespace JaldaTor.TGeo.Righe.Data
             {
                 t = new DataSetRigheTableAdapters.preventivi_allestimentiTableAdapter();
                 t.Connection.ConnectionString = connectionString;
-                t.FillByPreventivo(dt, preventivo_id, postazione_id);
 
                 // Self-assignment re-runs the setters so a connection or transaction set before
                 // the adapter existed reaches it.
                 Connection = Connection;
                 Transaction = Transaction;
+                t.FillByPreventivo(dt, preventivo_id, postazione_id);
             }
         }
 
@@ -106,9 +106,9 @@ namespace JaldaTor.TGeo.Righe.Data
         public void RefreshData()
         {
             dt.Clear();
-            // Reloads with Fill, not FillByPreventivo, so the refreshed table is not limited to
+            // Reloads with FillByPreventivo, so the refreshed table stays limited to
             // this quote.
-            t.Fill(dt);
+            t.FillByPreventivo(dt, preventivo_id, postazione_id);
         }
 
         /// <summary>

@@ -111,14 +111,14 @@ namespace JaldaTor.TGeo.Righe.Data
             /// Aggiorna la connessione
             t.Connection.ConnectionString = connectionString;
 
-            /// Riempe la tabella
-            t.FillByPreventivo(dt, preventivo_id, postazione_id);
-
             /// Aggiorna la connessione
             Connection = Connection;
 
             /// Aggiorna la transazione
             Transaction = Transaction;
+
+            /// Riempe la tabella
+            t.FillByPreventivo(dt, preventivo_id, postazione_id);
         }
 
         /// <summary>
