@@ -99,6 +99,9 @@ namespace JaldaTor.TGeo.Righe.Data
             {
                 t = new DataSetRigheTableAdapters.preventivi_allestimenti_variantiTableAdapter();
                 t.Connection.ConnectionString = connectionString;
+                // Self-assignment re-runs the setters so earlier values reach the new adapter.
+                Connection = Connection;
+                Transaction = Transaction;
                 // Null or empty code means the whole quote; otherwise only that fitting's variants
                 // are loaded.
                 if (string.IsNullOrEmpty(c_allestimento))
@@ -109,9 +112,6 @@ namespace JaldaTor.TGeo.Righe.Data
                 {
                     t.FillByAllestimento(dt, preventivo_id, postazione_id, c_allestimento);
                 }
-                // Self-assignment re-runs the setters so earlier values reach the new adapter.
-                Connection = Connection;
-                Transaction = Transaction;
             }
         }
 
@@ -121,9 +121,15 @@ namespace JaldaTor.TGeo.Righe.Data
         public void RefreshData()
         {
             dt.Clear();
-            // Reloads with Fill, so after a refresh the table is not limited to this quote or
-            // fitting.
-            t.Fill(dt);
+            // Reloads with the same filter used for the first load of this quote or fitting.
+            if (string.IsNullOrEmpty(c_allestimento))
+            {
+                t.FillByPreventivo(dt, preventivo_id, postazione_id);
+            }
+            else
+            {
+                t.FillByAllestimento(dt, preventivo_id, postazione_id, c_allestimento);
+            }
         }
 
         /// <summary>
