@@ -156,13 +156,20 @@ namespace JaldaTor.TGeo.Righe.Data
         }
 
         /// <summary>
-        /// This always refills with riga_id, even when the table was loaded for the whole quote.
+        /// Refills with the same scope the table was loaded with.
         /// </summary>
         public void RefreshData()
         {
             dt.Clear();
 
-            t.Fill(dt, preventivo_id, postazione_id, riga_id);
+            if (string.IsNullOrEmpty(riga_id))
+            {
+                t.FillByPreventivo(dt, preventivo_id, postazione_id);
+            }
+            else
+            {
+                t.Fill(dt, preventivo_id, postazione_id, riga_id);
+            }
         }
         #region IDisposable Support
         public void Dispose()
