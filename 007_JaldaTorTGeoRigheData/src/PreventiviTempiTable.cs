@@ -116,12 +116,19 @@ namespace JaldaTor.TGeo.Righe.Data
         }
 
         /// <summary>
-        /// This always refills by api, even when the table was loaded by quote.
+        /// This refills with the same query that loaded the table, by api or by quote.
         /// </summary>
         public void RefreshData()
         {
             dt.Clear();
-            t.FillByApiNonSpediti(dt, this.api);
+            if (!string.IsNullOrEmpty(api))
+            {
+                t.FillByApiNonSpediti(dt, this.api);
+            }
+            else
+            {
+                t.FillByPrevPostProg(dt, preventivo_id, postazione_id, progressivo);
+            }
         }
         #region IDisposable Support
         public void Dispose()
