@@ -86,6 +86,10 @@ namespace JaldaTor.TGeo.Righe.Data
             {
                 t = new DataSetRigheTableAdapters.preventivi_flagsTableAdapter();
                 t.Connection.ConnectionString = connectionstring;
+                // Self-assignment runs the setters, so a connection or transaction set earlier
+                // reaches the adapter before it fills.
+                Connection = Connection;
+                Transaction = Transaction;
                 t.FillByPreventivo(dt, preventivo_id, postazione_id);
             }
         }
