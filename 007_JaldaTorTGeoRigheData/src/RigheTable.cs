@@ -70,10 +70,6 @@ namespace JaldaTor.TGeo.Righe.Data
 
         private void creaAdapter()
         {
-            if (dt == null)
-            {
-                dt = new DataSetRighe.preventivi_righeDataTable();
-            }
             if (t == null)
             {
                 // Connection and transaction are handed to the adapter when it is built, since
@@ -83,6 +79,10 @@ namespace JaldaTor.TGeo.Righe.Data
                     Connection = Connection,
                     Transaction = (OleDbTransaction)Transaction
                 };
+            }
+            if (dt == null)
+            {
+                dt = new DataSetRighe.preventivi_righeDataTable();
                 t.FillByPreventivo(dt, preventivo_id, postazione_id);
                 // Self-assignment with no effect here, as these setters only store the value.
                 Connection = Connection;
@@ -95,6 +95,7 @@ namespace JaldaTor.TGeo.Righe.Data
         /// </summary>
         public void RefreshData()
         {
+            creaAdapter();
             dt.Clear();
             t.FillByPreventivo(dt, preventivo_id, postazione_id);
         }
@@ -152,12 +153,15 @@ namespace JaldaTor.TGeo.Righe.Data
         /// <returns></returns>
         public bool Spedibile()
         {
-            // Builds the adapter from the connection string without loading rows, so the check
+            // Builds the adapter with the connection and transaction without loading rows, so the check
             // works before DataTable is read.
             if (t == null)
             {
-                t = new DataSetRigheTableAdapters.preventivi_righeTableAdapter();
-                t.Connection.ConnectionString = connectionString;
+                t = new DataSetRigheTableAdapters.preventivi_righeTableAdapter()
+                {
+                    Connection = Connection,
+                    Transaction = (OleDbTransaction)Transaction
+                };
             }
             // The query result is cast straight to int; only exactly 1 means true.
             return (int)t.spedibile(preventivo_id, postazione_id) == 1;
