@@ -129,17 +129,17 @@ namespace JaldaTor.TGeo.Righe.Data
             /// Aggiorna la connessione
             t.Connection.ConnectionString = this.connectionString;
 
-            /// Riempe la tabella
-            if (!string.IsNullOrWhiteSpace(riga_id))
-                t.FillByRiga(dt, preventivo_id, postazione_id, riga_id);
-            else
-                t.FillByPreventivo(dt, preventivo_id, postazione_id);
-
             /// Aggiorna la connessione
             Connection = Connection;
 
             /// Aggiorna la transazione
             Transaction = Transaction;
+
+            /// Riempe la tabella
+            if (!string.IsNullOrWhiteSpace(riga_id))
+                t.FillByRiga(dt, preventivo_id, postazione_id, riga_id);
+            else
+                t.FillByPreventivo(dt, preventivo_id, postazione_id);
         }
 
         /// <summary>
@@ -149,9 +149,11 @@ namespace JaldaTor.TGeo.Righe.Data
         {
             // Requires DataTable to have been read at least once; otherwise dt and t are null.
             dt.Clear();
-            // Reloads with Fill rather than the preventivo or riga filter that creaAdapter uses,
-            // so the rows can differ from the first load.
-            t.Fill(dt);
+            // Reloads with the same preventivo or riga filter that creaAdapter uses.
+            if (!string.IsNullOrWhiteSpace(riga_id))
+                t.FillByRiga(dt, preventivo_id, postazione_id, riga_id);
+            else
+                t.FillByPreventivo(dt, preventivo_id, postazione_id);
         }
 
         /// <summary>
