@@ -127,7 +127,7 @@ namespace JaldaTor.TGeo.Righe.Library
                             // Each child of TESTATA/ALLESTIMENTO becomes one header option. n_pos
                             // counts from 1 in document order.
                             foreach (var varTestata in item.Element("TESTATA")?.Element("ALLESTIMENTO")
-                                ?.Elements())
+                                ?.Elements() ?? Enumerable.Empty<XElement>())
                             {
                                 var var = _allestimentoVariantiTable.DataTable
                                     .Newpreventivi_allestimenti_variantiRow();
@@ -216,7 +216,7 @@ namespace JaldaTor.TGeo.Righe.Library
                                 _righeTable.DataTable.Rows.Add(r);
 
                                 //Aggiungo varianti
-                                foreach (var cv in em.Element("CARATTERISTICHE")?.Elements("CARATTERISTICA").Where(rl => !string.IsNullOrWhiteSpace(rl.Element("COD_NOME")?.Value)))
+                                foreach (var cv in em.Element("CARATTERISTICHE")?.Elements("CARATTERISTICA").Where(rl => !string.IsNullOrWhiteSpace(rl.Element("COD_NOME")?.Value)) ?? Enumerable.Empty<XElement>())
                                 {
                                     var v = _variantiTable.DataTable.Newpreventivi_righe_variantiRow();
                                     v.preventivo_id = preventivo_id;
@@ -239,7 +239,7 @@ namespace JaldaTor.TGeo.Righe.Library
                                 // options on this line. The count starts again for each line.
                                 var cartCod_Prog = "var_";
                                 var prog = 1;
-                                foreach (var cv in em.Element("CARATTERISTICHE")?.Elements("CARATTERISTICA").Where(rl => string.IsNullOrWhiteSpace(rl.Element("COD_NOME")?.Value)))
+                                foreach (var cv in em.Element("CARATTERISTICHE")?.Elements("CARATTERISTICA").Where(rl => string.IsNullOrWhiteSpace(rl.Element("COD_NOME")?.Value)) ?? Enumerable.Empty<XElement>())
                                 {
                                     var v = _variantiTable.DataTable.Newpreventivi_righe_variantiRow();
                                     v.preventivo_id = preventivo_id;
@@ -365,7 +365,7 @@ namespace JaldaTor.TGeo.Righe.Library
                         }
 
                         var i_var = 0;
-                        var varglob = item.Element("TESTA")?.Element("VARGLOB").Value;
+                        var varglob = item.Element("TESTA")?.Element("VARGLOB")?.Value;
                         var varTestata = item.Element("TESTA")?.Element("VAR")?.Element("VARTESTATA")?.Value;
                         // VARTESTATA is one text value with options separated by "<br>". Each
                         // option has the form "name=code-description". For example,
