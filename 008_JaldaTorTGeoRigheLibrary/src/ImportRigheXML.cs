@@ -120,6 +120,7 @@ namespace JaldaTor.TGeo.Righe.Library
                                                                 idx_gestList.Add(matricola.ToLower());
                                                             }
                                                         }
+                                                    }
 
                                                         // An article line whose serial number is missing or
                                                         // absent from the file is removed. A matched line
@@ -140,7 +141,6 @@ namespace JaldaTor.TGeo.Righe.Library
                                                                 righe.CambiaID(key.riga_id, "tmp_" + key.idx_gest);
                                                             }
                                                         }
-                                                    }
 
                                                     //Refresh della tabella dopo aver cancellato le righe possibili
                                                     righe.RefreshData();
@@ -567,9 +567,13 @@ namespace JaldaTor.TGeo.Righe.Library
                 }
                 if (!string.IsNullOrEmpty(idx))
                 {
-                    // Matched case-sensitively against the stored value, while the removal step
-                    // above compared in lower case.
-                    r = righe.DataTable.Where(w => !DBNull.Value.Equals(w.idx_gest) && w.idx_gest == idx).FirstOrDefault();
+                    // Matched in lower case against the stored value, as in the removal step
+                    // above.
+                    r = righe.DataTable.Where(w => !w.Isidx_gestNull() && w.idx_gest.ToLower() == idx.ToLower()).FirstOrDefault();
+                    if (r != null)
+                    {
+                        idx = r.idx_gest;
+                    }
                 }
                 if (r == null)
                 {
