@@ -71,7 +71,7 @@ namespace JaldaTor.TGeo.Righe
           var val = applicationSettingsSection.Settings.Get("ModelloRigheLst");
           // A present but empty value falls back to the default layout path, while a missing
           // setting or section returns an empty string through the catch.
-          if (string.IsNullOrEmpty(val.Value.ValueXml.LastChild.InnerText))
+          if (string.IsNullOrEmpty(val.Value.ValueXml.LastChild?.InnerText))
             return ".\\Print\\LayoutRighe.lst";
           return val.Value.ValueXml.LastChild.InnerText;
         }

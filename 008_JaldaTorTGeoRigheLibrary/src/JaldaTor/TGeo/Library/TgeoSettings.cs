@@ -76,7 +76,7 @@ namespace JaldaTor.TGeo.Library
                 try
                 {
                     SettingElement element = applicationSettingsSection.Settings.Get("ModelloRigheLst");
-                    if (string.IsNullOrEmpty(element.Value.ValueXml.LastChild.InnerText))
+                    if (string.IsNullOrEmpty(element.Value.ValueXml.LastChild?.InnerText))
                         return ".\\Print\\LayoutRighe.lst";
                     return element.Value.ValueXml.LastChild.InnerText;
                 }
