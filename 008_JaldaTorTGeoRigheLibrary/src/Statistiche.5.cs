@@ -164,6 +164,7 @@ namespace JaldaTor.TGeo.Righe.Library
                         StreamUtils.Copy(stream, zipStream, new byte[4096]);
                         zipStream.CloseEntry();
                         zipStream.IsStreamOwner = false;
+                        zipStream.Finish();
                         byte[] outbuf = new Byte[output.Length];
                         output.Position = 0;
                         output.Read(outbuf, 0, (int)outbuf.Length);
