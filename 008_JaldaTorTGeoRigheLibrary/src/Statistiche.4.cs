@@ -169,8 +169,13 @@ namespace JaldaTor.TGeo.Righe.Library
 		public void PreventivoCancellato(StatisticheManager statman)
 		{
 			// Set before the task starts, so callers see the work as in progress at once; errors
-			// are only traced.
-			in_corso = true;
+			// are only traced. As in Send, a send already in progress makes it return at once.
+			lock (lockInvio)
+			{
+				if (in_corso)
+					return;
+				in_corso = true;
+			}
 			Task.Run(() =>
 				{
 					inviaCancellati(statman);

@@ -23,6 +23,7 @@ namespace JaldaTor.TGeo.Righe.Library
         private bool chiusura;
         private Ambiente ambiente;
         private readonly bool dblocale = true;
+        private readonly object lockInvio = new object();
 
         public Statistiche(string connectionString)
         {
@@ -42,14 +43,17 @@ namespace JaldaTor.TGeo.Righe.Library
         {
             this.ambiente = ambiente;
             // Reentrancy guard: a Send already in progress makes later calls return at once, so
-            // overlapping SendAsync calls do not walk the same rows twice. The flag is a plain
-            // bool, so two threads can still both pass this check.
-            if (in_corso)
+            // overlapping SendAsync calls do not walk the same rows twice. The check and the set
+            // are done under a lock, so only one thread can pass.
+            lock (lockInvio)
             {
-                return;
-            }
+                if (in_corso)
+                {
+                    return;
+                }
 
-            in_corso = true;
+                in_corso = true;
+            }
 
             // Rows are sent before inviaCancellati runs, and the connection is released only after
             // both.
@@ -204,6 +208,15 @@ namespace JaldaTor.TGeo.Righe.Library
                             Trace.TraceError(ex.ToString());
                             riga.flag = 4;
                         }
+                    }
+
+                    try
+                    {
+                        t.Update();
+                    }
+                    catch (Exception ex)
+                    {
+                        Trace.TraceError(ex.ToString());
                     }
                 }
             }
