@@ -106,6 +106,7 @@ namespace RallaTec.TGeo.EasyStore
                     {
                         Oggetto oggetto = new Oggetto()
                         {
+                            Versione = datiogg.Versione,
                             sFileNome = datiogg.Nome,
                             sFileTipo = datiogg.Tipo,
                             bNascosto = datiogg.Nascosto,
