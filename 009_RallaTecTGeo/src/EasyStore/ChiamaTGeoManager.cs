@@ -57,13 +57,13 @@ namespace RallaTec.TGeo.EasyStore
             if (IsInstalled()) return true;
             if (!IsPresente()) return false;
             if (!File.Exists(NomeInstall)) return false;
-            return EseguiComeAdmin(NomeInstall+" "+ CartellaExe);
+            return EseguiComeAdmin("\"\"" + NomeInstall + "\" \"" + CartellaExe + "\"\"");
         }
         public static bool Disinstalla()
         {
             if (!IsInstalled()) return true;
             if (!File.Exists(NomeUninstall)) return true;
-            return EseguiComeAdmin(NomeUninstall);
+            return EseguiComeAdmin("\"\"" + NomeUninstall + "\"\"");
         }
     }
 }
