@@ -56,8 +56,8 @@ namespace RallaTec.TGeo.EasyStore
             IsValid = false;
             _manager=manager;
             string[] parametri = cmd.Split(new[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
-            IdPreventivo = parametri[2];
-            if (parametri.Length < 6) return;
+            if (parametri.Length > 2) IdPreventivo = parametri[2];
+            if (parametri.Length < 7) return;
             IsValid =true;
             SettaAzione(parametri[1]);
             UrlEasy = parametri[3];
@@ -67,8 +67,8 @@ namespace RallaTec.TGeo.EasyStore
             UserEasy = imm;
             IdDaCopiare = null;
             VersioneRit = 0;
-            if (Azione==EAzione.COPY) IdDaCopiare = parametri[7];
-            if (Azione==EAzione.OPEN || Azione == EAzione.RESTORE|| Azione== EAzione.SEND) { int.TryParse(parametri[7], out var ver); VersioneRit = ver; }
+            if (Azione==EAzione.COPY && parametri.Length > 7) IdDaCopiare = parametri[7];
+            if ((Azione==EAzione.OPEN || Azione == EAzione.RESTORE|| Azione== EAzione.SEND) && parametri.Length > 7) { int.TryParse(parametri[7], out var ver); VersioneRit = ver; }
 
         }
         public TestataEasy Testata { get; set; }
