@@ -1049,7 +1049,25 @@ namespace RallaTec.TGeo.EasyStore
                 throw new Exception("TerminaPreventivo Preventivo non trovato in lista");
             }
 
-            Task.Run(async () => await TerminaPreventivoAsync(chiamata, modalita));
+            Task.Run(async () =>
+            {
+                try
+                {
+                    await TerminaPreventivoAsync(chiamata, modalita);
+                }
+                catch (Exception ex)
+                {
+                    Logger("TerminaPreventivo Eccezione " + ex.Message);
+                    try
+                    {
+                        await AnnullaPreventivoEasy(chiamata, "Errore terminando il preventivo");
+                    }
+                    catch (Exception ex2)
+                    {
+                        Logger("TerminaPreventivo AnnullaPreventivoEasy Eccezione " + ex2.Message);
+                    }
+                }
+            });
 
         }
 
