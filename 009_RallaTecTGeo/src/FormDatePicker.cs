@@ -157,7 +157,7 @@ namespace RallaTec.TGeo
                 bool enabled;
                 DateTime dt;
                 date.Initialize();
-                for (int i = 1; i < this._batchSize; i++)
+                for (int i = 0; i < this._batchSize; i++)
                 {
                     dt = dataRif.AddDays(i).Date;
                     date[i] = new DateItem();
@@ -226,7 +226,7 @@ namespace RallaTec.TGeo
             DateItem[] dataGiornoMese = new DateItem[this._batchSize];
             dataGiornoMese.Initialize();
 
-            for (int i = 1; i < this._batchSize; i++)
+            for (int i = 0; i < this._batchSize; i++)
             {
                 DateTime date = dataRif.AddDays(i).Date;
                 dataGiornoMese[i] = new DateItem();
@@ -274,7 +274,6 @@ namespace RallaTec.TGeo
                     if (dt.Date.CompareTo(dataMinima.Date) >= 0)
                     {
                         enabled = true;
-                        break;
                     }
                     if (enabled)
                     {
@@ -445,6 +444,7 @@ namespace RallaTec.TGeo
         {
             // The service is detached before validation, so no callback can change the calendar
             // while the choice is being checked.
+            var service = this.ServiceWeb;
             this.ServiceWeb = null;
             if (this.ValidateChildren(ValidationConstraints.Enabled))
             {
@@ -454,6 +454,7 @@ namespace RallaTec.TGeo
             {
                 // button1 carries DialogResult.OK from the designer. Setting None here keeps the
                 // dialog open when validation fails.
+                this.ServiceWeb = service;
                 DialogResult = DialogResult.None;
             }
         }
