@@ -139,9 +139,9 @@ namespace RallaTec.TGeo
             }
             else
             {
-                // When editing, only the folder of the existing file is shown; the path box is
+                // When editing, the full path of the existing file is shown; the path box is
                 // disabled, so the user cannot change it.
-                FilePath = _file.Directory.FullName;
+                FilePath = _file.FullName;
             }
 
             openFileDialogLayoutFile.InitialDirectory = FilePath;
