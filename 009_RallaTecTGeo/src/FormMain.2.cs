@@ -394,8 +394,15 @@ namespace RallaTec.TGeo
         /// </summary>
         void timerDBProc(object s)
         {
-            using (RallaTec.TGeo.DataLibrary.Library l = new DataLibrary.Library(_library.ConnectionString))
-                l.TGeoDA.GetInfoDB();
+            try
+            {
+                using (RallaTec.TGeo.DataLibrary.Library l = new DataLibrary.Library(_library.ConnectionString))
+                    l.TGeoDA.GetInfoDB();
+            }
+            catch (System.Exception err)
+            {
+                Trace.TraceError(err.ToString());
+            }
         }
 
         System.Threading.Timer timerDB = null;
