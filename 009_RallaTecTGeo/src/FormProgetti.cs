@@ -203,6 +203,7 @@ namespace RallaTec.TGeo
 			_curr.progetto = true;
 			// This fills codCliSort once for rows that lack it. The customer binding source sorts
 			// on codCliSort, so numeric codes have to sort as numbers.
+			_clienti = _library.DsPreventivi.clienti;
 			_clienti.BeginLoadData();
 			foreach (var cliente in _clienti)
 			{
@@ -796,20 +797,26 @@ namespace RallaTec.TGeo
 				}
 				else
 					errorProviderPreventivi.SetError(this.tabPageNuovoCliente, null);
-
+			}
+			else
+			{
 				// A count above 1 means the customer has real addresses beyond the placeholder, so
 				// one must be chosen.
 				if (this.comboBoxSelectIndirizzi.Enabled
 					&& this._indirizziCliente.Rows.Count > 1
-					&& string.IsNullOrEmpty(this.comboBoxSelectIndirizzi.SelectedValue.ToString()))
+					&& string.IsNullOrEmpty(Convert.ToString(this.comboBoxSelectIndirizzi.SelectedValue)))
 				{
 					errorProviderPreventivi.SetError(this.comboBoxSelectIndirizzi, TranslateManager.Traduci("Selezionare indirizzo"));
 					e.Cancel = true;
 				}
-			}
-			else
-			{
-				if (!(_curr.Iscliente_idNull()))
+
+				errorProviderPreventivi.SetError(this.tabPageClienteEsistente, null);
+				if (this.CurrentCliente == null)
+				{
+					errorProviderPreventivi.SetError(this.tabPageClienteEsistente, TranslateManager.Traduci("Bisogna associare al preventivo un cliente"));
+					e.Cancel = true;
+				}
+				else if (!(_curr.Iscliente_idNull()))
 				{
 					if (_curr.cliente_id != this.CurrentCliente.cliente_id)
 					{
@@ -838,7 +845,7 @@ namespace RallaTec.TGeo
 					if (this.comboBoxPV.SelectedValue != null)
 						_curr.codice_puntovendita = this.comboBoxPV.SelectedValue.ToString();
 
-					_curr.descrizione_puntovendita = this.comboBoxPV.SelectedText;
+					_curr.descrizione_puntovendita = this.comboBoxPV.Text;
 
 					errorProviderPreventivi.SetError(this.comboBoxPV, null);
 				}
@@ -925,9 +932,9 @@ namespace RallaTec.TGeo
 			// Apostrophes are doubled so they do not end the string literal in the filter
 			// expression. Each click appends another clause to the current filter, so repeated
 			// searches narrow the list further.
-			this.clientiRowBindingSource.Filter +=
-				string.Format("AND (ragione_sociale like '%{0}%' or cognome like '%{0}%' or nome like '%{0}%')",
-							txtBox);
+			this.clientiRowBindingSource.Filter =
+				string.Format("({1}) AND (ragione_sociale like '%{0}%' or cognome like '%{0}%' or nome like '%{0}%')",
+							txtBox, this.clientiRowBindingSource.Filter);
 
 			if (this.clientiRowBindingSource.Count > 0)
 			{
@@ -940,7 +947,7 @@ namespace RallaTec.TGeo
 		/// </summary>
 		private void buttonStopFilter_Click(object sender, EventArgs e)
 		{
-			this.clientiRowBindingSource.Filter = "cliente_stato <> 'Bloccato' AND cliente_stato <> 'Cancellato'";
+			this.clientiRowBindingSource.Filter = "cliente_stato IS NULL OR (cliente_stato <> 'Bloccato' AND cliente_stato <> 'Cancellato')";
 			if (this.clientiRowBindingSource.Count > 0)
 			{
 				clientiRowBindingSource_PositionChanged(clientiRowBindingSource, EventArgs.Empty);
