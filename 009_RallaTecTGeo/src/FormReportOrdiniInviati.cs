@@ -124,7 +124,7 @@ namespace RallaTec.TGeo {
                 dsPreventivi.clientiDataTable dtclienti=new dsPreventivi.clientiDataTable();
                 foreach (object row in dataListViewPreventiviInviati.FilteredObjects) {
                     Preventivo prev=row as Preventivo;
-                    if (prev!=null) {
+                    if (prev!=null && prev.ClientePrev!=null) {
                         DataRow dr=dtclienti.NewRow();
                         DBConversion.FillDataRowDaClasse(prev.ClientePrev, ref dr);
                         // One row per client, matched on cliente_id against iId; the first order
