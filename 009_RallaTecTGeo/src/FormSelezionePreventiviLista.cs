@@ -419,9 +419,9 @@ namespace RallaTec.TGeo
 
                 if (!string.IsNullOrEmpty(allegato))
                 {
-                    // The cache file is named by PreventivoId alone, for example "1234.pdf". A
-                    // file already there is opened without downloading again.
-                    string fileNameCache = Path.Combine(GlobalHelper.GetCacheDir(), pkey.PreventivoId + ".pdf");
+                    // The cache file is named by PreventivoId and PostazioneId, for example
+                    // "1234_1.pdf". A file already there is opened without downloading again.
+                    string fileNameCache = Path.Combine(GlobalHelper.GetCacheDir(), pkey.PreventivoId + "_" + pkey.PostazioneId + ".pdf");
                     if (!File.Exists(fileNameCache))
                     {
                         WebLibrary web = new WebLibrary(sm.BaseURL);
@@ -449,7 +449,7 @@ namespace RallaTec.TGeo
 
         private void mostraPdfToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (PreventivoSelezionato == null)
+            if (PreventivoSelezionato == null || AmbienteAttuale == null)
                 return;
             ShowPdfDaWeb(AmbienteAttuale, PreventivoSelezionato.Key, this);
         }
