@@ -81,6 +81,7 @@ namespace RallaTec.TGeo.Forms
 
                     // Draw image resized to fit the cell while preserving aspect ratio
                     g.DrawImage(image, imageBounds);
+                    image.Dispose();
                 }
                 else
                 {
