@@ -85,6 +85,7 @@ namespace RallaTec.TGeo.Forms
                     imageBounds.Height = h1;
                     // Draw image resized to fit the cell while preserving aspect ratio
                     g.DrawImage(image, imageBounds);
+                    image.Dispose();
                     // A tile with a logo gets no name text.
                     return;
                 }  
