@@ -667,22 +667,22 @@ namespace RallaTec.TGeo.Forms
                                 {
                                     if (string.Equals(sceltaValue1.Descrizione, "Checked", StringComparison.InvariantCultureIgnoreCase))
                                     {
-                                        prevData.ValoriCampiPersonalizzati[domanda] = sceltaValue1.Codice;
+                                        prevData.ValoriCampiPersonalizzati[key] = sceltaValue1.Codice;
                                     }
                                     if (string.Equals(sceltaValue2.Descrizione, "Checked", StringComparison.InvariantCultureIgnoreCase))
                                     {
-                                        prevData.ValoriCampiPersonalizzati[domanda] = sceltaValue2.Codice;
+                                        prevData.ValoriCampiPersonalizzati[key] = sceltaValue2.Codice;
                                     }
                                 }
                                 else
                                 {
                                     if (string.Equals(sceltaValue1.Descrizione, "Checked", StringComparison.InvariantCultureIgnoreCase))
                                     {
-                                        prevData.ValoriCampiPersonalizzati[domanda] = sceltaValue2.Codice;
+                                        prevData.ValoriCampiPersonalizzati[key] = sceltaValue2.Codice;
                                     }
                                     if (string.Equals(sceltaValue2.Descrizione, "Checked", StringComparison.InvariantCultureIgnoreCase))
                                     {
-                                        prevData.ValoriCampiPersonalizzati[domanda] = sceltaValue1.Codice;
+                                        prevData.ValoriCampiPersonalizzati[key] = sceltaValue1.Codice;
                                     }
                                 }
                             }
