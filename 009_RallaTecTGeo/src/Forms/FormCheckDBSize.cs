@@ -77,7 +77,8 @@ namespace RallaTec.TGeo.Forms
             {
                 using (FormCheckDBSize frmx = new FormCheckDBSize(lib, threshold, allow))
                 {
-                    over = frmx.ShowDialog(parent) == System.Windows.Forms.DialogResult.OK;
+                    frmx.ShowDialog(parent);
+                    over = frmx.spaceUsedMB > frmx.limitSize && frmx.limitSize > 0;
                 }
             }
             else
