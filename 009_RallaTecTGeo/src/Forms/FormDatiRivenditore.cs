@@ -80,7 +80,10 @@ namespace RallaTec.TGeo.Forms
             MemoryStream mStream = new MemoryStream();
             byte[] pData = blob;
             mStream.Write(pData, 0, Convert.ToInt32(pData.Length));
-            Bitmap bm = new Bitmap(mStream, false);
+            mStream.Position = 0;
+            Bitmap bm;
+            using (Bitmap tmp = new Bitmap(mStream, false))
+                bm = new Bitmap(tmp);
             mStream.Dispose();
             return bm;
         }
