@@ -305,7 +305,7 @@ namespace RallaTec.TGeo.Forms
         public List<TipoOrdine> ListaTipiOrdine
         {
             get { return _listaTipiOrdine; }
-            set { _listaTipiOrdine.Clear(); _listaTipiOrdine = value;
+            set { _listaTipiOrdine = value;
                 // The refresh touches the combo, so from another thread it is queued to the UI
                 // thread. BeginInvoke returns at once, so the combo is refreshed later, not before
                 // the setter ends.
