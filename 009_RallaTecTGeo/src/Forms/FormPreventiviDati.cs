@@ -518,6 +518,7 @@ namespace RallaTec.TGeo.Forms
                                     else
                                     {
                                         ErrorMng.ShowError(Translate.TranslateManager.Traduci("Attenzione!"), this, new Exception(Translate.TranslateManager.Traduci("Nessuna risposta dal server")));
+                                        return;
                                     }
                                 }
                                 catch (Exception exc)
