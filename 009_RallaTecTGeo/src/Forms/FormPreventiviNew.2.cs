@@ -277,7 +277,7 @@ namespace RallaTec.TGeo.Forms
                 // of sale are loaded.
                 if (_manageIndRivenditore)
                 {
-                    _indirizziCliente = _ambienteScelto.DatiRivenditore.Indirizzi;
+                    _indirizziCliente = _ambienteScelto.DatiRivenditore.Indirizzi.ToList();
                 }
                 else if (CurrentCliente != null)
                 {
