@@ -215,7 +215,10 @@ namespace RallaTec.TGeo.Forms
                     }
                     else
                     {
-                        dataListViewClienti.SelectedIndex = 0;
+                        if (dataListViewClienti.SelectedObject == null)
+                        {
+                            dataListViewClienti.SelectedIndex = 0;
+                        }
                         SetPagina2();
                         Pagina = 2;
                         buttonIndietro.Text = "< " + TranslateManager.Traduci("Cliente");
