@@ -449,7 +449,7 @@ namespace RallaTec.TGeo.Forms
             // Projects have no priority field, so the combo is left untouched.
             if (this.CurrentPreventivo.progetto) { return; }
 
-            StringCollection priorityAvailableItemsStrings = AmbientiManager.Manager.getSettings(_ambienteScelto).PriorityValues;
+            StringCollection priorityAvailableItemsStrings = _settingsAmbiente.PriorityValues;
 
             List<PriorityComboItem> priorityAvailableItemsCombo = new List<PriorityComboItem>();
 

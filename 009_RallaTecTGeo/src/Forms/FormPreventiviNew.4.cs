@@ -402,7 +402,7 @@ namespace RallaTec.TGeo.Forms
             }
 
             // se posto settato si computa la prossima data di consegna
-            if (_ambienteScelto.getSettings().EstimateSendMode == "WebService")
+            if (_settingsAmbiente.EstimateSendMode == "WebService")
             {
                 if (server != null)
                 {
@@ -495,7 +495,7 @@ namespace RallaTec.TGeo.Forms
                         // A negative MinDeliveryDateDays means there is no lower bound, so
                         // MinValue is passed. For example, 3 makes today plus 3 days the earliest
                         // date that can be picked.
-                        var minNewDeliveryDateString = _ambienteScelto.getSettings().MinDeliveryDateDays;
+                        var minNewDeliveryDateString = _settingsAmbiente.MinDeliveryDateDays;
                         DateTime minNewDeliveryDate = DateTime.MinValue;
                         if (minNewDeliveryDateString >= 0)
                         {
@@ -525,7 +525,7 @@ namespace RallaTec.TGeo.Forms
                     dataConsegnaCheck = DateTime.Today;
                 }
                 DateTime minNewDeliveryDate = DateTime.MinValue;
-                var minNewDeliveryDateString = _ambienteScelto.getSettings().MinDeliveryDateDays;
+                var minNewDeliveryDateString = _settingsAmbiente.MinDeliveryDateDays;
                 if (minNewDeliveryDateString >= 0)
                 {
                     minNewDeliveryDate = DateTime.Today.AddDays(minNewDeliveryDateString);

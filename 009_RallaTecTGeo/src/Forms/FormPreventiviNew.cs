@@ -217,7 +217,7 @@ namespace RallaTec.TGeo.Forms
             }
 
            
-            StringCollection _arrayPriority = _ambienteScelto.getSettings().PriorityValues;
+            StringCollection _arrayPriority = _settingsAmbiente.PriorityValues;
             var _listPriority = new List<PriorityComboItem>();
             // The entry format is "code, description": "A1, Urgent" gives codice "A1" and
             // descrizione "Urgent". At least one whitespace must follow the comma, and the code
@@ -446,7 +446,6 @@ namespace RallaTec.TGeo.Forms
                 // the base method runs and no PreventivoResult comes back. The method returns
                 // whatever DialogResultCustom holds when the modal loop ends.
                 if (_listaTipiOrdine == null) { _listaTipiOrdine = new List<TipoOrdine>(); }
-                _listaTipiOrdine.Clear();
                 _listaTipiOrdine = value;
 
                 // Off the UI thread, the refresh is queued with BeginInvoke and runs later. The
