@@ -58,7 +58,9 @@ namespace RallaTec.TGeo.Forms
             byte[] imgByteArray = r.RivenditoreLogo;
             if (imgByteArray != null)
             {
-                Image img = Image.FromStream(new MemoryStream(imgByteArray));
+                using (MemoryStream ms = new MemoryStream(imgByteArray))
+                using (Image img = Image.FromStream(ms))
+                {
                 if (img.Width > imageBounds.Width)
                 {
                     // Wider logos are scaled to width 80: 160x40 becomes 80x20. Narrower ones keep
@@ -70,6 +72,7 @@ namespace RallaTec.TGeo.Forms
                     imageBounds.Height = img.Height;
                 }
                 g.DrawImage(img, imageBounds);
+                }
             }
             else
             {
