@@ -129,7 +129,7 @@ namespace RallaTec.TGeo.Forms
         {
             //se sono in inserimento non devo caricare le note del cliente se abilitato per avere
             //solo i dati del cliente valorizzati nell'inserimento
-            if (!_loadingData && _settingsAmbiente.EnableCollezioni && !_insertingNewCliente)
+            if (!_loadingData && _settingsAmbiente.EnableCollezioni && !_insertingNewCliente && CurrentCliente != null)
             {
                 // The adapter works inside _transaction and is disposed once the notes are loaded.
                 using (_library.CreaAdapter(DataLibrary.Library.TipoAdapter.ClientiCollezioniGlob, _transaction))
@@ -861,7 +861,7 @@ namespace RallaTec.TGeo.Forms
                 }
                 else
                 {
-                    CurrentPreventivo.Setdata_consegna_richiestaNull();
+                    CurrentPreventivo.data_consegna_richiesta = DataConsegnaCheck;
                 }
             }
 
