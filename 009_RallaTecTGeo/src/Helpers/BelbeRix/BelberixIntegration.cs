@@ -837,6 +837,9 @@ namespace RallaTec.TGeo.Helpers.BelbeRix
                     //
                     else
                     {
+                        _callbacksDict.Remove(_opGuid);
+                        _opGuid = string.Empty;
+                        _status = BelberixStatus.Idle;
                         MessageFault messageFault = new MessageFault();
                         messageFault.Message = @"Formato dati non supportato";
                         messageFault.UserMessage = TranslateManager.Traduci("Formato dati non supportato. Aggiornare il programma");
@@ -1114,6 +1117,7 @@ namespace RallaTec.TGeo.Helpers.BelbeRix
                 pkInEdit = PreventivoKey.Empty;
                 _status = BelberixStatus.Idle;
                 lastWallPath = string.Empty;
+                _opGuid = string.Empty;
                 ClientInfo ci = null;
                 if ((guidCallback != string.Empty) && (_callbacksDict.ContainsKey(guidCallback)))
                 {
@@ -1186,6 +1190,8 @@ namespace RallaTec.TGeo.Helpers.BelbeRix
                 pkInEdit = PreventivoKey.Empty;
                 _status = BelberixStatus.Idle;
                 lastWallPath = string.Empty;
+                _callbacksDict.Remove(_opGuid);
+                _opGuid = string.Empty;
             }
         }
 
