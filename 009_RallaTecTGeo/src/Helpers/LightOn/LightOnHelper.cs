@@ -291,10 +291,14 @@ namespace RallaTec.TGeo.Helpers.LightOn
                 string fileProgetto = string.Empty;
                 if (salvataggioProgetto != null)
                 {
-                    // The project save goes into the project's temp folder, which is created only
-                    // if the project was also dispatched as a quote; otherwise the export path may
-                    // not exist.
-                    fileProgetto = Path.Combine(Path.Combine(Path.GetTempPath(), progetto.preventivo_id), salvataggioProgetto.nome);
+                    // The project save goes into the project's temp folder, which is created here
+                    // if it does not exist yet.
+                    string cartellaProgetto = Path.Combine(Path.GetTempPath(), progetto.preventivo_id);
+                    if (!Directory.Exists(cartellaProgetto))
+                    {
+                        Directory.CreateDirectory(cartellaProgetto);
+                    }
+                    fileProgetto = Path.Combine(cartellaProgetto, salvataggioProgetto.nome);
                     lib.TGeoDA.OggettoEsporta(fileProgetto, salvataggioProgetto.oggetto_id, null);
                 }
                 string comandoProgetto = string.Format("set_progetto \"{0}\" \"{1}\" \"{2}\" ", progetto.preventivo_id, progetto.postazione_id, fileProgetto);
