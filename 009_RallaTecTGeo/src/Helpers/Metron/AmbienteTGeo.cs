@@ -81,7 +81,8 @@ namespace RallaTec.TGeo.Helpers.Metron
                     {
                         // Takes the last line containing FileConfig= from the most recently
                         // written file in logs.
-                        var line = File.ReadAllLines(dirLogs.GetFiles().OrderByDescending(f => f.LastWriteTime).First().FullName).LastOrDefault(r => r.Contains("FileConfig="));
+                        var lastLog = dirLogs.GetFiles().OrderByDescending(f => f.LastWriteTime).FirstOrDefault();
+                        var line = lastLog == null ? null : File.ReadAllLines(lastLog.FullName).LastOrDefault(r => r.Contains("FileConfig="));
                         if (line != null)
                         {
                             // Splits into at most 4 fields. The third field holds key=value, and
