@@ -972,7 +972,7 @@ namespace RallaTec.TGeo.Helpers.Metron
                 {
                     if (IsValidTGeo(tgeoExe, out tgeover))
                     {
-                        CallRegisterTGeo(tgeoExe, $"-register {fileIni.FullName}", true, true);
+                        CallRegisterTGeo(tgeoExe, $"-register \"{fileIni.FullName}\"", true, true);
                     }
                     else
                     {
