@@ -348,11 +348,19 @@ namespace RallaTec.TGeo.Helpers
             if (!GetTipiESostituzioniDalServer())
             {
                 ErrorMng.ShowError(Translate.Traduci("Attenzione!"), _parentForm, new Exception(msgErr));
+                if (!_isNew)
+                {
+                    AppHelper.AnnullaBloccaPreventivo(_preventivoKeyOri, sold, _library);
+                }
                 return false;
             }
 
             if (!CaricaClienti())
             {
+                if (!_isNew)
+                {
+                    AppHelper.AnnullaBloccaPreventivo(_preventivoKeyOri, sold, _library);
+                }
                 return false;
             }
 
@@ -1006,6 +1014,10 @@ namespace RallaTec.TGeo.Helpers
                 {
                     TGeOEventSource.Source.PreventivoCreated(_rigaPreventivo, ambienteScelto, _rigaPreventivo.ProgettoKey);
                 }
+                else
+                {
+                    return false;
+                }
             }
             else
             {
@@ -1015,6 +1027,10 @@ namespace RallaTec.TGeo.Helpers
                     res == PreventivoResult.GraficaSingolo))
                 {
                     TGeOEventSource.Source.PreventivoEdited(_rigaPreventivo, ambienteScelto, _rigaPreventivo.ProgettoKey);
+                }
+                else
+                {
+                    return false;
                 }
             }
 
