@@ -90,7 +90,7 @@ namespace RallaTec.TGeo.Helpers
         {
 			using (var client = GetClient())
 			{
-				var response = await client.GetAsync(GetLink(METHOD_RICERCA_ORDINIPERRIF, "riferimento=" + riferimento + "&cliente=" + codcliente + "&collezione=" + codcollezione));
+				var response = await client.GetAsync(GetLink(METHOD_RICERCA_ORDINIPERRIF, "riferimento=" + Uri.EscapeDataString(riferimento ?? "") + "&cliente=" + Uri.EscapeDataString(codcliente ?? "") + "&collezione=" + Uri.EscapeDataString(codcollezione ?? "")));
 
 				if (response.IsSuccessStatusCode)
 				{
