@@ -6,9 +6,9 @@ namespace RallaTec.TGeo.Objects
     public static class StringUtils
     {
         /// <summary>
-        /// Turns a wildcard into an anchored regex: "a*.txt" gives "^a.*\.txt$". '?' maps to ".?",
-        /// so it also matches no character. The result is lowercased, so the caller must lowercase
-        /// the text it matches.
+        /// Turns a wildcard into an anchored regex: "a*.txt" gives "^a.*\.txt$". '?' maps to ".",
+        /// exactly one character. The result is lowercased, so the caller must lowercase the text
+        /// it matches.
         /// </summary>
         public static String WildcardToRegex(string wildcard) 
         {
@@ -29,7 +29,7 @@ namespace RallaTec.TGeo.Objects
                 }
                 else if (chars[i] == '?') 
                 {
-                    result.Append(".?");
+                    result.Append(".");
                 }
                 else if ("+()^$.{}[]|\\".IndexOf(chars[i]) != -1) 
                 {

@@ -2061,7 +2061,7 @@ namespace RallaTec.TGeo.Helpers
                 }
                 else if (chars[i] == '?')
                 {
-                    sb.Append(".?");
+                    sb.Append(".");
                 }
                 else if ("+()^$.{}[]|\\".IndexOf(chars[i]) != -1)
                 {
