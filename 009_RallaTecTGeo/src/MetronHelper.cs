@@ -1070,7 +1070,7 @@ namespace RallaTec.TGeo
                 args1[2] = _formAvvioMetron.progressBarMain;
                 args1[3] = progress;
                 args1[4] = _formAvvioMetron.labelStatus;
-                args1[5] = _statoMetronPipe.StatoCorrente;
+                args1[5] = _statoMetronPipe;
             }
             switch (logOptions)
             {
