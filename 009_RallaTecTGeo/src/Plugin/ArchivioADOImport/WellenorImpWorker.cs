@@ -71,6 +71,7 @@ namespace RallaTec.TGeo.Plugin.ArchivioADOImport
 		private string NomeServer = "(local)";
 		ServerManager _sm;
 		private string _PercorsoLegacy = "";
+		private object _risultatoImport;
 		protected ImportStatistics _statistics;
 		public string GetLogLines()
 		{
@@ -170,7 +171,10 @@ namespace RallaTec.TGeo.Plugin.ArchivioADOImport
 		}
 		public bool SettaServer( string nomeServer, string percorsoLegacy)
 		{
+			string vecchioPercorso = _PercorsoLegacy;
+			_PercorsoLegacy = percorsoLegacy;
 			string connString = GetConnectionStringSource(nomeServer);
+			_PercorsoLegacy = vecchioPercorso;
 			using (OleDbConnection conn = new OleDbConnection(connString))
 			{
 				try
@@ -182,7 +186,7 @@ namespace RallaTec.TGeo.Plugin.ArchivioADOImport
 					return false;
 				}
 				// The server and path are kept only when the connection opens. The test reads
-				// sap.ini from the path set before this call, not from percorsoLegacy.
+				// sap.ini from percorsoLegacy.
 				this.NomeServer = nomeServer;
 				this._PercorsoLegacy = percorsoLegacy;
 				return true;
@@ -197,7 +201,9 @@ namespace RallaTec.TGeo.Plugin.ArchivioADOImport
 			{
 				return;
 			}
+			_risultatoImport = null;
 			ImportaOrdiniLegacy();
+			e.Result = _risultatoImport;
 		}
 		private string GetConnectionStringSource(string nomeServerLoc)
 		{
@@ -433,8 +439,7 @@ namespace RallaTec.TGeo.Plugin.ArchivioADOImport
 			}
 			ReportProgress(100, TranslateManager.Traduci("Importazione completata!"));
 
-			RunWorkerCompletedEventArgs ee = new RunWorkerCompletedEventArgs(TranslateManager.Traduci("Importazione terminata."), null, false);
-			this.OnRunWorkerCompleted(ee);
+			_risultatoImport = TranslateManager.Traduci("Importazione terminata.");
 		}
 		private void AllegaOggetti2(RallaTec.TGeo.DataLibrary.Library lib, PreventivoKey prevKey, string nrord, string PathBase, System.Data.Common.DbTransaction tran)
 		{
