@@ -63,7 +63,7 @@ namespace RallaTec.TGeo.Plugin.DatabaseBackup
 			try
 			{
 				// Reading Result rethrows a worker failure wrapped in TargetInvocationException.
-				// Only a wrapped ArgumentException is shown; anything else propagates.
+				// Only a wrapped ArgumentException is shown; anything else goes to the report method.
 				_ = e.Result;
 				ReportWorkerCompleted(e);
 			}
@@ -75,8 +75,12 @@ namespace RallaTec.TGeo.Plugin.DatabaseBackup
 				}
 				else
 				{
-					throw;
+					ReportWorkerCompleted(e);
 				}
+			}
+			catch (InvalidOperationException)
+			{
+				ReportWorkerCompleted(e);
 			}
 		}
 
