@@ -548,6 +548,14 @@ namespace RallaTec.TGeo.Plugin.Replication
                 comboSqlServerInstances.SelectedIndex = posizione;
 
 
+            object sspi;
+            checkBoxSqlServerAuth.Checked = builder.TryGetValue("Integrated Security", out sspi) &&
+                                            !string.IsNullOrEmpty(Convert.ToString(sspi));
+            textBoxSqlServerPassword.Enabled = !checkBoxSqlServerAuth.Checked;
+            textBoxSqlServerUtente.Enabled = !checkBoxSqlServerAuth.Checked;
+            rbSQLNCLI.Checked = Database.getProviderType(builder) == ProviderType.SQLNativeClient;
+            rbSQLOLEDB.Checked = !rbSQLNCLI.Checked;
+
             // Empty values in the string leave the fields as they are.
             if (!string.IsNullOrEmpty(builder["User ID"].ToString()))
                 textBoxSqlServerUtente.Text = builder["User ID"].ToString();
@@ -574,9 +582,10 @@ namespace RallaTec.TGeo.Plugin.Replication
                 var x = SqlDataSourceEnumerator.Instance.GetDataSources();
                 foreach (DataRow row in x.Rows)
                 {
-                    // Entries take the form "server\instance". Names already in the list are
-                    // skipped, and the list is never cleared, so manually typed servers remain.
-                    var s = row[0] + @"\" + row[1];
+                    // Entries take the form "server\instance", or "server" for a default
+                    // instance. Names already in the list are skipped, and the list is never
+                    // cleared, so manually typed servers remain.
+                    var s = string.IsNullOrEmpty(row[1].ToString()) ? row[0].ToString() : row[0] + @"\" + row[1];
                     if (comboSqlServerInstances.FindStringExact(s) == -1)
                         comboSqlServerInstances.Items.Add(s);
                 }
@@ -782,6 +791,8 @@ namespace RallaTec.TGeo.Plugin.Replication
             // connDest during InitTrasf. CambiaPagina(3) then runs the whole transfer
             // synchronously, before ShowDialog, so the dialog opens already on the summary page.
             fta.CambiaPagina(2);
+            if (fta.Pagina != 2)
+                return DialogResult.Abort;
             fta.CambiaPagina(3);
 
             fta.ShowDialog(owner);
