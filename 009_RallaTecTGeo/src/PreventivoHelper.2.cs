@@ -423,10 +423,12 @@ namespace RallaTec.TGeo
               // image at width 100 gives 100 * 600 / 800 = 75.
               item.Image = imgBackup.GetThumbnailImage(iWidth, iWidth * imgBackup.Height / imgBackup.Width, null, IntPtr.Zero);
             }
-            File.Delete(Path.Combine(sWorkPath, sFileName));
             item.ImageScaling = ToolStripItemImageScaling.None;
           }
         }
+
+        foreach (string sJpg in lstJpg)
+          File.Delete(Path.Combine(sWorkPath, sJpg));
 
         // The placeholder has no Tag and no click handler, so choosing it does nothing.
         if (MenuItem.DropDownItems.Count == 0)
