@@ -49,7 +49,17 @@ namespace RallaTec.TGeo
                     // All pingers are registered in one transaction based on the caller's and
                     // committed before any transfer starts.
                     foreach (var item in listaPreventivi)
-                        AppHelper.AvviaPinger(item.Key, lib, sqlTran.Tran);
+                    {
+                        string path = AppHelper.AvviaPinger(item.Key, lib, sqlTran.Tran);
+                        if (!string.IsNullOrEmpty(path))
+                        {
+                            MessageBox.Show(parentForm, string.Format(TranslateManager.Traduci("Impossibile inviare il preventivo perchè in modifica da {0}"), path),
+                            TranslateManager.Traduci("Attenzione!"),
+                            MessageBoxButtons.OK,
+                            MessageBoxIcon.Asterisk);
+                            return false;
+                        }
+                    }
                     sqlTran.Commit();
                 }
 
@@ -138,7 +148,6 @@ namespace RallaTec.TGeo
                     }
 
                     parentForm.Enabled = true;
-                    return true;
                 }
                 return true;
             }
@@ -253,7 +262,6 @@ namespace RallaTec.TGeo
                 }
 
                 var amb = AmbientiManager.Manager.getAmbiente(item);
-                var currentSettings = amb.getSettings();
 
                 if (amb == null)
                 {
@@ -263,6 +271,8 @@ namespace RallaTec.TGeo
                                     MessageBoxIcon.Asterisk);
                     return InvioResult.Failed;
                 }
+
+                var currentSettings = amb.getSettings();
 
                 switch (currentSettings.BlockSendMode)
                 {
