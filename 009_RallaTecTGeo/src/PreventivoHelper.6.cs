@@ -354,6 +354,7 @@ namespace RallaTec.TGeo
                 {
                     throw new Exception(TranslateManager.Traduci("Impossibile individuare ambiente legato al preventivo"));
                 }
+                return false;
             }
 
             if (ambiente.getSettings().EstimateSendMode == "WebService")
