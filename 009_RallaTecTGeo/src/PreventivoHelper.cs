@@ -126,6 +126,7 @@ namespace RallaTec.TGeo
             catch (Exception ex)
             {
                 // Errors are shown to the user and not passed on to the caller.
+                parentForm.Enabled = true;
                 ErrorMng.ShowError(TranslateManager.Traduci("Errore!"), parentForm, ex);
             }
 
