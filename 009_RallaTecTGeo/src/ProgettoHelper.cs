@@ -588,9 +588,10 @@ namespace RallaTec.TGeo
                 return;
             foreach (var kk in listaPreventivi
                                 .Where(x => !x.ProgettoKey.IsNullOrEmpty())
-                                .Select(p => p.Key)
+                                .Select(p => p.ProgettoKey)
                                 .Distinct()
-                                .Where(k => !listaPreventivi.Any(p => p.Key == k)))
+                                .Where(k => !listaPreventivi.Any(p => p.Key == k))
+                                .ToList())
             {
                 listaPreventivi.Add(lib.TGeoDA.CreatePreventivoFromPrevId(kk.PreventivoId, kk.PostazioneId, transact));
             }
