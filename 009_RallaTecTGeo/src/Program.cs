@@ -142,11 +142,12 @@ namespace RallaTec.TGeo
                         return;
                     }
 
-                    if (Array.IndexOf<string>(args, "-register") >= 0)
+                    int registerIndex = Array.IndexOf<string>(args, "-register");
+                    if (registerIndex >= 0)
                     {
                         System.Diagnostics.Trace.WriteLine("Program register");
-                        // The settings file path is taken from the second argument.
-                        if (!AmbientiManager.RegisterSettings(new FileInfo(args[1])))
+                        // The settings file path is taken from the argument after the switch.
+                        if (registerIndex + 1 >= args.Length || !AmbientiManager.RegisterSettings(new FileInfo(args[registerIndex + 1])))
                         {
                             MessageBox.Show("Errore durante la registrazione dei settings", "Errore di inizializzazione", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         }
