@@ -183,6 +183,27 @@ namespace RallaTec.Tests
                 Assert.Equal("Gialli spa", lib.TGeoDA.GetClientePerId(esistente).sRagioneSociale);
             }
         }
+
+        [Fact]
+        public void ListClientiInsert_FindsARenamedCustomerByItsCreationTick_InItsEnvironment()
+        {
+            using (Library lib = NuovaLibrary())
+            {
+                int id = lib.TGeoDA.InsertClienteDetailed(new Cliente { sRagioneSociale = "Rame", NomeAmbiente = "DEALER1" }, null, true);
+                ReplicaVersion creazione;
+                using (ReplicationManager rm = lib.CreaReplicationManager())
+                {
+                    rm.ClienteInserted(id);
+                    creazione = new ReplicaVersion(rm.getDatasourceId(), rm.getTick());
+                }
+                int inseriti = 0, aggiornati = 0, errori = 0;
+                lib.ListClientiInsert(new Ambiente("DEALER1", null), new List<Cliente> { new Cliente { sRagioneSociale = "Rame srl", CreationTick = creazione } },
+                    null, ref inseriti, ref aggiornati, ref errori, null);
+
+                Assert.Equal(1, aggiornati);
+                Assert.Equal("Rame srl", lib.TGeoDA.GetClientePerId(id).sRagioneSociale);
+            }
+        }
         [Fact]
         public void SavePoint_BecomesTheDrawing_InPlaceOfTheRitsDeleted()
         {
