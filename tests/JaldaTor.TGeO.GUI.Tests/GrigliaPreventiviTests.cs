@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
 using JaldaTor.TGeO.GUI.GrigliaPreventivi;
@@ -183,6 +184,22 @@ namespace JaldaTor.TGeO.GUI.Tests
             riferimento.Text = string.Empty;
             graficato.CheckState = CheckState.Indeterminate;
             Assert.Equal(new[] { "1", "2", "3" }, Righe().OrderBy(id => id));
+        }
+
+        [Fact]
+        public void FiltriTolti_DalRiordinoDelleColonne_NonTornanoAlFiltroSeguente()
+        {
+            Inserisci("1", "Cucina Rossi", true);
+            Inserisci("2", "Cucina Bianchi");
+            Inserisci("3", "Bagno Rossi", true);
+            _griglia.Refresh(Cartella.Preventivi, 100);
+            Func<Control[]> filtri = () => _griglia.Controls.Find("panelCombi", true).Single().Controls.Cast<Control>().ToArray();
+            filtri().OfType<TextBox>().Single(t => ((OLVColumn)t.Tag).AspectName == "sRiferimento").Text = "cucina";
+
+            // As the grid answers a column reorder.
+            typeof(GrigliaPreventivi.GrigliaPreventivi).GetMethod("RicostruisciCombi", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_griglia, new object[] { false });
+            filtri().OfType<CheckBox>().Single(c => ((OLVColumn)c.Tag).AspectName == "bGraficato").CheckState = CheckState.Checked;
+            Assert.Equal(new[] { "1", "3" }, Righe().OrderBy(id => id));
         }
 
         [Fact]
