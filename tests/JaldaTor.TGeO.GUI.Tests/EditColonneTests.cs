@@ -43,5 +43,35 @@ namespace JaldaTor.TGeO.GUI.Tests
                 Assert.Equal(new[] { "Riferimento", "Cartella" }, dlv.Columns.Cast<OLVColumn>().Select(c => c.AspectName));
             }
         }
+
+        [Fact]
+        public void OrdineTrascinatoNellEditor_ResisteAllaRicerca()
+        {
+            using (var form = new Form())
+            {
+                var dlv = new DataListView();
+                foreach (string nome in new[] { "Riferimento", "Stato", "Cliente" })
+                {
+                    var col = new OLVColumn(nome, nome);
+                    dlv.AllColumns.Add(col);
+                    dlv.Columns.Add(col);
+                }
+                form.Controls.Add(dlv);
+                form.Show();
+
+                var editor = new EditColonne(new List<OLVColumn>(dlv.AllColumns));
+                editor.Show();
+                var lv = (ListView)editor.Controls.Find("LV", true).Single();
+                // Cliente dragged on top, as LV_MouseUp moves it, then the search button.
+                ListViewItem cliente = lv.Items[2];
+                lv.Items.Remove(cliente);
+                lv.Items.Insert(0, cliente);
+                ((Button)editor.Controls.Find("button1", true).Single()).PerformClick();
+                editor.Close();
+                dlv.RebuildColumns();
+
+                Assert.Equal(new[] { "Cliente", "Riferimento", "Stato" }, dlv.Columns.Cast<OLVColumn>().OrderBy(c => c.DisplayIndex).Select(c => c.AspectName));
+            }
+        }
     }
 }
