@@ -223,6 +223,37 @@ namespace JaldaTor.TGeo.NetClient.Server.Tests
             }
         }
 
+        /// <summary>
+        /// J20: the update of a quote whose local attachment no longer matches the server's hash.
+        /// </summary>
+        [Fact]
+        public void ChangedAttachmentIsFetchedOnceByTheUpdate()
+        {
+            using (Archivio p1 = new Archivio())
+            {
+                ServerManager sm = _server.Postazione("P1");
+                Preventivo p = NuovoPreventivo(p1.Library, new byte[] { 1, 2, 3 }, Path.Combine(_server.Cartella, "disegno_" + NuovoId() + ".bin"));
+                Invia(sm, p1.Library, p, Path.Combine(_server.Cartella, "invio_" + p.sId));
+                p1.Library.TGeoDA.OggettoSetCheckSum(Enumerable.Repeat((byte)9, 16).ToArray(), p1.Library.TGeoDA.GetOggetti(p.Key, false, "").Single().iId, null);
+                sm.UpdateWithHashCheck = true;
+                TransferManagerContext ctx = new TransferManagerContext(false)
+                {
+                    Settings = Impostazioni(),
+                    ServerManager = sm,
+                    Library = p1.Library,
+                    TmpDirectory = new DirectoryInfo(Path.Combine(_server.Cartella, "aggiorna_" + p.sId)),
+                    Credentials = WebServiceCredentials.Empty,
+                    PreventivoInvio = new Preventivo { sId = p.sId, sPostazioneId = p.sPostazioneId }
+                };
+                WebServiceTransferDownload download = new WebServiceTransferDownload();
+                download.setContext(ctx);
+                download.isUpdate(true);
+                Esegui(download);
+
+                Assert.Single(ctx.OggettiInvio);
+            }
+        }
+
         [Fact]
         public void ProductionStartsOnlyOnAConfirmedOrder()
         {
