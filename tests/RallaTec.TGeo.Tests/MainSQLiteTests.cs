@@ -11,7 +11,8 @@ namespace RallaTec.TGeo.Tests
 {
     /// <summary>
     /// The main window on a SQLite file under Mono, where every OleDb class is refused: the
-    /// status bar that each start, database switch and customer edit refreshes.
+    /// status bar that each start, database switch and customer edit refreshes, and the timer
+    /// that reads the database's info in the background.
     /// </summary>
     public class MainSQLiteTests : IDisposable
     {
@@ -43,6 +44,20 @@ namespace RallaTec.TGeo.Tests
 
                 var clienti = (ToolStripStatusLabel)typeof(FormMain).GetField("toolStripStatusLabelClienti", Privati).GetValue(form);
                 Assert.Equal("Clienti totali: 1", clienti.Text);
+            }
+        }
+
+        [Fact]
+        public void DatabaseTimer_WithTheDatabaseUnreachable_DoesNotEndTheProgram()
+        {
+            string cartella = Directory.CreateDirectory(_file + ".dir").FullName;
+            using (Library lib = new Library("Data Source=" + Path.Combine(cartella, "tgeo.sqlite") + ";Version=3"))
+            using (FormMain form = new FormMain())
+            {
+                typeof(FormMain).GetField("_library", Privati).SetValue(form, lib);
+                Directory.Delete(cartella, true);
+
+                typeof(FormMain).GetMethod("timerDBProc", Privati).Invoke(form, new object[] { null });
             }
         }
     }
