@@ -33,6 +33,40 @@ namespace RallaTec.TGeo.Tests
             return (T)typeof(FormPreventiviNew).GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
         }
 
+        /// <summary>
+        /// An existing quote of Rossi, whom the customer list shows after Bianchi, opened as
+        /// PreventivoBuilder opens it.
+        /// </summary>
+        private FormPreventiviNew ApriEsistente(Library lib, Preventivo p, List<TipoOrdine> tipi)
+        {
+            var clienti = new List<Cliente> { new Cliente { iId = 1, sCognome = "Rossi" }, new Cliente { iId = 2, sCognome = "Bianchi" } };
+            var d = new FormPreventiviNew(p, lib, null, tipi, TipoCopia.NonInCopia, new AmbienteTGeo("Azienda1", null) { Settings = Settings.Default }, clienti, "Da rivedere", "", false, false);
+            d.Show();
+            return d;
+        }
+
+        private Library Archivio()
+        {
+            string cs = "Data Source=" + _file + ";Version=3";
+            using (Database db = new Database(cs))
+            {
+                db.CreateBaseDatabase(true);
+            }
+            return new Library(cs);
+        }
+
+        [Fact]
+        public void PreventivoEsistente_SiApreSulSuoCliente()
+        {
+            var p = new Preventivo { iClienteId = 1 };
+            using (Library lib = Archivio())
+            using (var d = ApriEsistente(lib, p, new List<TipoOrdine>()))
+            {
+                Assert.Equal(1, d.CurrentCliente.iId);
+                Assert.Equal(1, p.iClienteId);
+            }
+        }
+
         [Fact]
         public void NuovoCliente_SiSalva_EUnRiferimentoVuotoERifiutato()
         {
