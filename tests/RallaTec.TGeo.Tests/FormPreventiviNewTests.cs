@@ -68,6 +68,20 @@ namespace RallaTec.TGeo.Tests
         }
 
         [Fact]
+        public void TipiOrdine_LaStessaListaRiassegnata_RestaNellaTendina()
+        {
+            var tipi = new List<TipoOrdine> { new TipoOrdine("T1", "Tipo 1", true) };
+            using (Library lib = Archivio())
+            using (var d = ApriEsistente(lib, new Preventivo { iClienteId = 1 }, tipi))
+            {
+                // as the server's TipiOrdineChanged hands the dialog the list it already holds
+                d.ListaTipiOrdine = tipi;
+                Assert.Single(tipi);
+                Assert.Equal(ComboBoxStyle.DropDownList, Campo<ComboBox>(d, "comboBoxTipo").DropDownStyle);
+            }
+        }
+
+        [Fact]
         public void NuovoCliente_SiSalva_EUnRiferimentoVuotoERifiutato()
         {
             string cs = "Data Source=" + _file + ";Version=3";
