@@ -80,5 +80,25 @@ namespace RallaTec.TGeo.Metron.Tests
             var ambiente = AmbientiManager.Manager.AmbientiTutti.Single();
             Assert.Equal("http://127.0.0.1:8090/cucine", ((Properties.Settings)ambiente.Settings).WebServiceUrl);
         }
+
+        [Fact]
+        public void InTGeoUnico_UnaCartellaLogsVuotaNonEscludeLAmbiente()
+        {
+            string tgeo = Directory.CreateDirectory(Path.Combine(_root, "tgeo", "logs")).Parent.FullName;
+            ScriviAmbiente("cucine", "nome=Cucine", "PathMetron=" + Path.Combine(_metron, "Metron4.exe"), "WorkingDirMetron=" + _metron, "PathTGeo=" + tgeo);
+            AmbientiManager.RegisterSettings(new FileInfo(Path.Combine(_multi, "cucine.ini")));
+            bool unico = Properties.Settings.Default.TGeoUnico;
+            Properties.Settings.Default.TGeoUnico = true;
+            try
+            {
+                AmbientiManager.Manager.FillMulti(new DirectoryInfo(_multi), _root, null);
+            }
+            finally
+            {
+                Properties.Settings.Default.TGeoUnico = unico;
+            }
+
+            Assert.Equal("Cucine", Assert.Single(AmbientiManager.Manager.AmbientiTutti).CodAmbiente);
+        }
     }
 }
