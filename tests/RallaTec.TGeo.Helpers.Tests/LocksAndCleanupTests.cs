@@ -12,8 +12,8 @@ namespace RallaTec.TGeo.Helpers.Tests
 {
     /// <summary>
     /// The quote locks of an edit (AppHelper, kept alive by the pinger), the heavy-attachment
-    /// cleanup of the database-size form and the deletion for good from the bin, on SQLite files
-    /// as the program opens them.
+    /// cleanup of the database-size form, the deletion for good from the bin and the attachments a
+    /// delete pattern names, on SQLite files as the program opens them.
     /// </summary>
     public class LocksAndCleanupTests : IDisposable
     {
@@ -151,6 +151,17 @@ namespace RallaTec.TGeo.Helpers.Tests
                 Assert.Equal(1, lib.TGeoDA.CancellaAllegatiPesanti(true, 12));
                 Assert.Empty(lib.TGeoDA.GetOggetti(maiInviato.Key));
                 Assert.Equal(0, lib.TGeoDA.ContaAllegatiPesanti(true, 12));
+            }
+        }
+
+        [Fact]
+        public void AQuestionMarkInADeletePattern_StandsForExactlyOneCharacter()
+        {
+            // the CANCELLA of TPrint and of the configurator: "foto?.jpg" takes foto1.jpg only
+            foreach (string regex in new[] { TPrintHelper.WildcardToRegex("foto?.jpg"), StringUtils.WildcardToRegex("foto?.jpg") })
+            {
+                Assert.Matches(regex, "foto1.jpg");
+                Assert.DoesNotMatch(regex, "foto.jpg");
             }
         }
     }
