@@ -12,8 +12,9 @@ namespace RallaTec.TGeo.Helpers.Tests
 {
     /// <summary>
     /// The quote locks of an edit (AppHelper, kept alive by the pinger), the heavy-attachment
-    /// cleanup of the database-size form, the deletion for good from the bin and the attachments a
-    /// delete pattern names, on SQLite files as the program opens them.
+    /// cleanup of the database-size form, the deletion for good from the bin, the attachments a
+    /// delete pattern names and the projects a list of quotes brings in, on SQLite files as the
+    /// program opens them.
     /// </summary>
     public class LocksAndCleanupTests : IDisposable
     {
@@ -162,6 +163,20 @@ namespace RallaTec.TGeo.Helpers.Tests
             {
                 Assert.Matches(regex, "foto1.jpg");
                 Assert.DoesNotMatch(regex, "foto.jpg");
+            }
+        }
+
+        [Fact]
+        public void AQuoteOfAProject_BringsItsProjectIntoTheList()
+        {
+            using (Library lib = NuovaLibrary())
+            {
+                Salva(lib, "PR1", "Inserito", DateTime.Now, null);
+                var lista = new List<Preventivo> { new Preventivo { sId = "Q1", sPostazioneId = "P1", ProgettoPreventivoId = "PR1", ProgettoPostazioneId = "P1" } };
+
+                ProgettoHelper.AggiungiProgetti(lista, lib, null);
+
+                Assert.Equal(new[] { "Q1", "PR1" }, lista.Select(p => p.sId));
             }
         }
     }
