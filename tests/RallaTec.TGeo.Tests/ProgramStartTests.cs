@@ -24,12 +24,12 @@ namespace RallaTec.TGeo.Tests
         /// <summary>
         /// Runs the program with -register for Azienda1.ini and returns its settings as written.
         /// </summary>
-        private XElement Register()
+        private XElement Register(string argomenti = "-register \"{0}\" -nomutex")
         {
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RallaTec.TGeo.exe");
             string ini = Path.Combine(_dir.FullName, "Azienda1.ini");
             bool windows = Environment.OSVersion.Platform == PlatformID.Win32NT;
-            var info = new ProcessStartInfo(windows ? exe : "mono", (windows ? "" : "\"" + exe + "\" ") + "-register \"" + ini + "\" -nomutex")
+            var info = new ProcessStartInfo(windows ? exe : "mono", (windows ? "" : "\"" + exe + "\" ") + string.Format(argomenti, ini))
             {
                 UseShellExecute = false,
                 WorkingDirectory = _dir.FullName,
@@ -61,6 +61,12 @@ namespace RallaTec.TGeo.Tests
             var settings = Register();
             Assert.Contains("TGeo.sqlite", Valore(settings, "UserConnectionString"));
             Assert.Equal("NotSet", Valore(settings, "EstimateSendMode"));
+        }
+
+        [Fact]
+        public void Register_AfterTheNoMutexSwitch_TakesThePathThatFollowsIt()
+        {
+            Assert.Contains("TGeo.sqlite", Valore(Register("-nomutex -register \"{0}\""), "UserConnectionString"));
         }
 
         [Fact]
