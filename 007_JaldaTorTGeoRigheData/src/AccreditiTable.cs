@@ -84,11 +84,11 @@ namespace JaldaTor.TGeo.Righe.Data
 
             t = new preventivi_accreditiTableAdapter();
             t.Connection.ConnectionString = connectionString;
-            t.FillByPreventivo(dt, preventivo_id, postazione_id);
             // Reassigning both properties pushes the current connection and transaction into the
             // new adapter, since their setters copy the values only when t exists.
             Connection = Connection;
             Transaction = Transaction;
+            t.FillByPreventivo(dt, preventivo_id, postazione_id);
         }
         public void RefreshData()
         {
@@ -176,7 +176,7 @@ namespace JaldaTor.TGeo.Righe.Data
         {
             // Bit 1 of flag marks rows added by the metron plugin; rows created by
             // AggiungiModifica have flag 0.
-            foreach (var r in DataTable.Where(i => (i.flag & 1) == 1))
+            foreach (var r in DataTable.Where(i => (i.flag & 1) == 1).ToList())
             {
                 r.Delete();
             }

@@ -182,7 +182,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
             // cliente_id.
             if (e.StatementType == StatementType.Insert)
             {
-                // If the query fails, the error is swallowed and the row receives -1 as its id.
+                // If the query fails, the error propagates and no id is written into the row.
                 int NuovoClienteId = -1;
                 try
                 {
@@ -196,6 +196,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                 }
                 catch
                 {
+                    throw;
                 }
                 e.Row["cliente_id"] = NuovoClienteId;
                 // AcceptChanges marks the row as unchanged again. Writing the id back therefore
@@ -296,10 +297,9 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                             NuovoIdPrevDb = DsPreventivi.infodb[0].preventivo_id;
                             Sb.AppendFormat("{0}_{1}_", DateTime.Now.Year, amb.Metron.ParseLicenseUser());
                             // Zero padding reaches a width of 5 digits: 7 becomes 00007 and 12345
-                            // stays as it is. A counter with more than 5 digits makes the count
-                            // negative, and StringBuilder.Append(char, int) throws
-                            // ArgumentOutOfRangeException for a negative repeat count.
-                            int zeri = 5 - NuovoIdPrevDb.ToString().Length;
+                            // stays as it is. A counter with more than 5 digits gets no padding
+                            // and is appended in full.
+                            int zeri = Math.Max(0, 5 - NuovoIdPrevDb.ToString().Length);
                             Sb.Append('0', zeri);
                             Sb.Append(NuovoIdPrevDb);
 
@@ -309,19 +309,20 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
                                 // same license user before the increment is committed.
                                 if (Convert.ToInt32(TblAdapterPreventivi.CountQuery(Sb.ToString(), amb.Metron.ParseLicenseUser())) > 0)
                                 {
-                                    // When the number is already taken, the method returns without
-                                    // reaching Tran.Commit.
+                                    // When the number is already taken, the increment is committed,
+                                    // so the next call tries a new number.
+                                    Tran.Commit();
                                     return string.Empty;
                                 }
                             }
                             catch
                             {
-                                // Any failure of the duplicate check is reported the same way as a
-                                // duplicate: an empty string and no commit.
+                                // Any failure of the duplicate check is reported as an empty
+                                // string, with no commit.
                                 return string.Empty;
                             }
-                            // The commit happens only after the number has passed the duplicate
-                            // check. This makes the counter increment and the check a single unit.
+                            // The number passed the duplicate check, so it is committed with the
+                            // counter increment.
                             Tran.Commit();
                         }
                     }
