@@ -1,6 +1,0 @@
-namespace RallaTec.TGeo.DataLibrary.DataAccess
-{
-    public partial class MSSQLTgeoDataAccess : ITGeoDataAccess
-    {
-    }
-}
