@@ -1,6 +1,6 @@
 // Stand-in for the AeroWizard form (FixSoft.Fixed.Forms), which no registry serves: a wizard
 // form with a title, pages on a tab control without tabs, a back arrow and Next/Finish and Cancel
-// buttons; the members that 004's WizardTraduciNota calls.
+// buttons; the members that JaldaTor.TGeO.GUI's WizardTraduciNota calls.
 using System;
 using System.ComponentModel;
 using System.Drawing;

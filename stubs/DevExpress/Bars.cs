@@ -1,6 +1,6 @@
 // Stands in for DevExpress (DevExpress.XtraBars): bar manager, bars, bar items and popup menus
 // on ToolStrip and ContextMenuStrip, with ItemClick and item shortcuts; own code written from
-// the callers in 006.
+// the callers in JaldaTor.TGeo.Righe.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

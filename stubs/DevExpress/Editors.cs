@@ -1,5 +1,5 @@
 // Stands in for DevExpress (DevExpress.XtraEditors): forms, editors, labels, buttons, panels,
-// message box and file dialogs as 006 uses them, own code written from the callers, each on the
+// message box and file dialogs as JaldaTor.TGeo.Righe uses them, own code written from the callers, each on the
 // matching WinForms control, with its settings in a `Properties` repository item.
 using System;
 using System.Collections;

@@ -1,6 +1,6 @@
 // Stands in for DevExpress (DevExpress.XtraGrid): GridControl on a DataGridView that shows and
 // edits the rows of its DataSource through its main GridView (columns, focused row, cell values,
-// row events, format rules, layout files), own code written from the callers in 006.
+// row events, format rules, layout files), own code written from the callers in JaldaTor.TGeo.Righe.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,6 +1,6 @@
 // Stands in for DevExpress (DevExpress.XtraLayout): a layout control that places its items'
 // controls on a panel by the items' designed bounds, scaled to the control's size, with item
-// captions, hidden items and tabbed groups; own code written from the callers in 006.
+// captions, hidden items and tabbed groups; own code written from the callers in JaldaTor.TGeo.Righe.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

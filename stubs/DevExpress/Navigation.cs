@@ -1,6 +1,6 @@
 // Stands in for DevExpress (DevExpress.XtraBars.Navigation and DevExpress.XtraSplashScreen): an
 // accordion of clickable elements on a panel, a frame of pages that shows the selected one, and
-// a splash form shown while work runs; own code written from the callers in 006.
+// a splash form shown while work runs; own code written from the callers in JaldaTor.TGeo.Righe.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

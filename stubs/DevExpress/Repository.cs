@@ -1,6 +1,6 @@
 // Stands in for DevExpress (editor settings: DevExpress.XtraEditors.Repository, .Controls, .Mask,
 // .Registrator and the names an editor registration takes): own code written from the callers in
-// 006. A repository item holds an editor's settings; the editors and grid columns read them.
+// JaldaTor.TGeo.Righe. A repository item holds an editor's settings; the editors and grid columns read them.
 using System;
 using System.Collections;
 using System.Collections.Generic;

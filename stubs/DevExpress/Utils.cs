@@ -1,5 +1,5 @@
 // Stands in for DevExpress (DevExpress.Utils and its small neighbours): appearance, format and
-// tooltip objects as 006 uses them, own code written from the callers, on WinForms.
+// tooltip objects as JaldaTor.TGeo.Righe uses them, own code written from the callers, on WinForms.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,5 +1,5 @@
 // Plain stand-in for the HOOPS 3D renderer (HOOPS/3dGS, MVO and HNPanel), which no registry
-// serves: it accepts the calls that 004's 3D panel makes, keeps the selection, and draws nothing.
+// serves: it accepts the calls that JaldaTor.TGeO.GUI's 3D panel makes, keeps the selection, and draws nothing.
 // The renderer's classes stand in the global namespace, as the program's files reach them.
 using System;
 using System.Collections.Generic;

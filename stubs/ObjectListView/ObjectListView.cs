@@ -1,6 +1,6 @@
 // Stand-in for ObjectListView (BrightIdeasSoftware), which no registry serves: a WinForms
 // ListView that shows a list of model objects, one row each, with columns read by OLVColumn,
-// and does the sorting, filtering, grouping, selection and saved layout that 004 and 009 call.
+// and does the sorting, filtering, grouping, selection and saved layout that JaldaTor.TGeO.GUI and RallaTec.TGeo call.
 using System;
 using System.Collections;
 using System.Collections.Generic;

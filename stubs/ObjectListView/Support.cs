@@ -1,5 +1,5 @@
 // Stand-in for ObjectListView's items, groups, event arguments, filters and comparers
-// (BrightIdeasSoftware), which no registry serves: the members that 004 and 009 call.
+// (BrightIdeasSoftware), which no registry serves: the members that JaldaTor.TGeO.GUI and RallaTec.TGeo call.
 using System;
 using System.Collections;
 using System.Collections.Generic;

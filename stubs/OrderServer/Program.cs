@@ -2,7 +2,7 @@
 // be had: an HttpListener on 127.0.0.1 only.
 //   mono OrderServer.exe [-porta N] [-archivio cartella] [-imposta nome=valore ...] [-carica Metodo file.xml ...]
 // With no port a free one is taken. The first line written is the service's address, which the
-// environment's WebServiceURL (or the 005 setting) points at.
+// environment's WebServiceURL (or the JaldaTor.TGeo.NetClient setting) points at.
 using System;
 using System.IO;
 using System.Net;

@@ -1,5 +1,5 @@
-// Stands in for the order server's REST API: the routes of 009 Helpers/TGeoWebApi (api/TGeo/Ping,
-// TipoRicercaSostituzione, GetOrdiniPerRiferimento) and the statistics API that 008 Statistiche
+// Stands in for the order server's REST API: the routes of RallaTec.TGeo Helpers/TGeoWebApi (api/TGeo/Ping,
+// TipoRicercaSostituzione, GetOrdiniPerRiferimento) and the statistics API that JaldaTor.TGeo.Righe.Library Statistiche
 // posts to (api/Statistiche, api/StatisticheStato). The statistics arrive packed, and are kept as
 // they came, one document each.
 using System;

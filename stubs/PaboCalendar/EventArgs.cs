@@ -1,5 +1,5 @@
 // Stand-in for the event arguments of the Pabo Calendar control, which no registry serves: the
-// types that the delegates in 004's Calendar.cs name. The program reads only the month change.
+// types that the delegates in JaldaTor.TGeO.GUI's Calendar.cs name. The program reads only the month change.
 using System;
 
 namespace Pabo.Calendar

@@ -1,6 +1,6 @@
 // Stand-in for the Pabo Calendar MonthCalendar control, which no registry serves: a month view
 // that shows the dates given by AddDateInfo in their colours, moves between months and lets the
-// user select an enabled day; the members that 009's FormDatePicker calls.
+// user select an enabled day; the members that RallaTec.TGeo's FormDatePicker calls.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -17,11 +17,11 @@ using Xunit;
 
 namespace JaldaTor.TGeo.NetClient.Server.Tests
 {
-    // 009 brings in the namespace JaldaTor.TGeo.Library, which would hide the data library's class.
+    // RallaTec.TGeo brings in the namespace JaldaTor.TGeo.Library, which would hide the data library's class.
     using Library = RallaTec.TGeo.DataLibrary.Library;
 
     /// <summary>
-    /// One test a server job, through ServerManager, the transfer workers and the pinger of 005 as
+    /// One test a server job, through ServerManager, the transfer workers and the pinger of JaldaTor.TGeo.NetClient as
     /// the program joins them, against the order server's replacement.
     /// </summary>
     [Collection("server")]
