@@ -82,7 +82,7 @@ namespace JaldaTor.TGeo.NetClient.Server.Tests
         }
 
         /// <summary>
-        /// J18: the WebService send of a quote, or its return to the dealer, as PreventivoHelper
+        /// The WebService send of a quote, or its return to the dealer, as PreventivoHelper
         /// starts it.
         /// </summary>
         private void Invia(ServerManager sm, Library lib, Preventivo p, string cartella, bool ritorno = false)
@@ -160,7 +160,7 @@ namespace JaldaTor.TGeo.NetClient.Server.Tests
         }
 
         /// <summary>
-        /// J19: the confirmation of a header update, with the null versions PreventivoHelper sends;
+        /// The confirmation of a header update, with the null versions PreventivoHelper sends;
         /// empty means every quote was there, null that the call failed.
         /// </summary>
         [Fact]
@@ -224,7 +224,7 @@ namespace JaldaTor.TGeo.NetClient.Server.Tests
         }
 
         /// <summary>
-        /// J20: the update of a quote whose local attachment no longer matches the server's hash.
+        /// The update of a quote whose local attachment no longer matches the server's hash.
         /// </summary>
         [Fact]
         public void ChangedAttachmentIsFetchedOnceByTheUpdate()
@@ -294,7 +294,7 @@ namespace JaldaTor.TGeo.NetClient.Server.Tests
         }
 
         /// <summary>
-        /// J39: the form applies what step 3 downloaded (a setting, an ini file for the program's
+        /// The form applies what step 3 downloaded (a setting, an ini file for the program's
         /// folder) and the link goes on to Idle.
         /// </summary>
         [Fact]
@@ -312,7 +312,7 @@ namespace JaldaTor.TGeo.NetClient.Server.Tests
         }
 
         /// <summary>
-        /// J25: the server's slots under the main form's "Contenuti online" node.
+        /// The server's slots under the main form's "Contenuti online" node.
         /// </summary>
         [Fact]
         public void ServerSlotsShowUnderOnlineContents()
@@ -329,7 +329,7 @@ namespace JaldaTor.TGeo.NetClient.Server.Tests
         }
 
         /// <summary>
-        /// J24: a note answered in its dialog is sent to the server.
+        /// A note answered in its dialog is sent to the server.
         /// </summary>
         [Fact]
         public void AnsweredNoteReachesTheServer()
@@ -357,7 +357,7 @@ namespace JaldaTor.TGeo.NetClient.Server.Tests
         }
 
         /// <summary>
-        /// J11: a replacement from an order number, begun behind the environment's licence check:
+        /// A replacement from an order number, begun behind the environment's licence check:
         /// PreventivoBuilder's step after it, with the builder as CreaPreventivoSostAsync leaves it.
         /// The quote dialog is saved as it opens; an unknown number is refused by the server.
         /// </summary>
