@@ -574,7 +574,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
         Guid? GetClienteCloudPerId(int cliente_id, DbTransaction transaction);
         bool SetPreventivoLocked(string preventivo_id, DbTransaction transaction);
 
-        #region 009 helpers
+        #region dimensione database e aux
 
         /// <summary>
         /// The size of the database's data files, the space their data use and their size limit

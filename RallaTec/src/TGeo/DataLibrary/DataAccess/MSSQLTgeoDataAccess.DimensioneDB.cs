@@ -14,7 +14,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
     /// </summary>
     public partial class MSSQLTgeoDataAccess
     {
-        #region 009 helpers
+        #region dimensione database e aux
 
         /// <summary>
         /// The attachments that weigh: the kinds that GetNextOggettoDaSpostare moves to aux.

@@ -13,7 +13,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
     /// </summary>
     internal partial class SQLiteTgeoDataAccess
     {
-        #region 009 helpers
+        #region dimensione database e aux
 
         private const string FiltroAllegatiPesanti = "o.tipo in ('zip_txe_modello', 'jpg', 'pdf', 'hsf') and o.anteprima = 0 and o.blob is not null";
 
