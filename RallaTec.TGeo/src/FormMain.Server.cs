@@ -524,7 +524,7 @@ namespace RallaTec.TGeo
                 else
                 {
                     ServerManagerEvent sme = new ServerManagerEvent(er.Message, ServerManagerEventType.GenericEvent);
-                    // W#96984 - aggiorno la url per avere il server di riferimento
+                    // aggiorno la url per avere il server di riferimento
                     sme.URL = e.URL;
                     sm.AddMessage(sme);
 

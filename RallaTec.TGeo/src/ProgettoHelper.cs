@@ -277,7 +277,7 @@ namespace RallaTec.TGeo
                     }
                     // controllo per preventivi di un progetto non inviabile
                     if (pp != null && pp.NonInviabile)
-                    {// #1084
+                    {
                         ListaCheckMessage.Add(new CheckMessage(
                             CheckMessage.CheckMessageValue.Error,
                             string.Format(TranslateManager.Traduci("Il preventivo '{0}' è in un progetto che non è inviabile."), i.sRiferimento),

@@ -711,7 +711,7 @@ namespace RallaTec.TGeo.Helpers
                 throw e;
             }
 
-            // 11.02.25 correzione bug ID 4740 - invii multipli a Metron in caso di failure di avvio: test obbligatorio via UsePIDPipe.
+            // invii multipli a Metron in caso di failure di avvio: test obbligatorio via UsePIDPipe.
             if (numProcesses == 0 || PipeMetron.UsePIDPipe(_tPrintPath.FullName) && p == null)
             {
                 Trace.WriteLine("Trend Non attivo");
@@ -815,7 +815,7 @@ namespace RallaTec.TGeo.Helpers
             // back to null. Avvia must have run first, because _tPrintProcess supplies the
             // executable and the PID.
             if (_pipeTPrint == null)
-                // 11.02.25 correzione bug ID 4740 - nuova classe per gestione pipe, anche in caso di multipli start a Metron
+                // nuova classe per gestione pipe, anche in caso di multipli start a Metron
                 _pipeTPrint = new PipeCom(_tPrintProcess.StartInfo.FileName, "TXE_IPC", _tPrintProcess.Id);
 
             _pipeComPercentage = 0;
