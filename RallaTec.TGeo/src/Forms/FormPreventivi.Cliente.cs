@@ -335,7 +335,7 @@ namespace RallaTec.TGeo.Forms
         {
             errorProvider.SetError(comboBoxTipo, null);
 
-            var srvMgr = Helpers.Bralalin.AmbientiManager.Manager.getServerManager(_ambienteScelto, JaldaTor.TGeo.NetClient.DestinazioneConnessione.TGeoServer);
+            var srvMgr = Helpers.Metron.AmbientiManager.Manager.getServerManager(_ambienteScelto, JaldaTor.TGeo.NetClient.DestinazioneConnessione.TGeoServer);
 
             var needCancel = true;
             var newDataConsegna = this.DataConsegnaCheck;
@@ -347,7 +347,7 @@ namespace RallaTec.TGeo.Forms
                 newDataConsegna = DateTime.Today;
             }
 
-            var settings = Helpers.Bralalin.AmbientiManager.Manager.getSettings(_ambienteScelto);
+            var settings = Helpers.Metron.AmbientiManager.Manager.getSettings(_ambienteScelto);
 
 
             // lead time web service
@@ -480,7 +480,7 @@ namespace RallaTec.TGeo.Forms
                         DateTime minDeliveryDate = DateTime.MinValue;
                         // A negative setting means no lower limit; with 3 days and today the 10th,
                         // the earliest allowed date is the 13th.
-                        int minDeliveryDays = Helpers.Bralalin.AmbientiManager.Manager.getSettings(_ambienteScelto).MinDeliveryDateDays;
+                        int minDeliveryDays = Helpers.Metron.AmbientiManager.Manager.getSettings(_ambienteScelto).MinDeliveryDateDays;
                         if (minDeliveryDays >= 0) minDeliveryDate = DateTime.Today.AddDays(minDeliveryDays);
 
                         //seleziona la data da dove il lead time comincia a contare partendo da oggi.
@@ -514,7 +514,7 @@ namespace RallaTec.TGeo.Forms
 
                 // dettermina la data minima possibile per la consegna
                 DateTime minDeliveryDate = DateTime.MinValue;
-                int minDeliveryDays = Helpers.Bralalin.AmbientiManager.Manager.getSettings(_ambienteScelto).MinDeliveryDateDays;
+                int minDeliveryDays = Helpers.Metron.AmbientiManager.Manager.getSettings(_ambienteScelto).MinDeliveryDateDays;
                 if (minDeliveryDays >= 0) minDeliveryDate = DateTime.Today.AddDays(minDeliveryDays);
 
                 //seleziona la data da dove il lead time comincia a contare partendo da oggi.

@@ -170,7 +170,7 @@ namespace RallaTec.TGeo.Forms
                     descriptor.cli = _cli;
 
                     SerializableDictionary<string, string> dict_conditions = new SerializableDictionary<string, string>();
-                    dict_conditions["TGeo_azione"] = Library.TGeoAzioneToString(_azioneBralalin);
+                    dict_conditions["TGeo_azione"] = Library.TGeoAzioneToString(_azioneMetron);
 
                     // Each slot item of type Tab that passes the filter gets its own TabPage. Its
                     // URL is stored in _tabInitialPages rather than loaded here. An item that
