@@ -372,7 +372,7 @@ namespace RallaTec.TGeo
         {
             // Tracks whether SuspendLayout was called, so the finally block resumes layout only
             // for the abilitation event.
-            bool janulayout = false;
+            bool layoutSospeso = false;
             var sm = sender as ServerManager;
             if (sm == null)
                 return;
@@ -382,7 +382,7 @@ namespace RallaTec.TGeo
                 {
                     case ServerManagerEventType.GetAbilitationList:
                             this.SuspendLayout();
-                            janulayout = true;
+                            layoutSospeso = true;
                             sm.GetIsAgenteFromWeb();
                             this.SettaVisibilitaButAggiornamenti(sm.EnableAggiornaClienti, sm.EnableAggiornaOrdini, sm.EnableTrasferisciOrdiniAgente);
                             // The flags are ORed across servers, so once any server enables
@@ -535,7 +535,7 @@ namespace RallaTec.TGeo
             {
                 try
                 {
-                    if (janulayout)
+                    if (layoutSospeso)
                         this.ResumeLayout(true);
                 }
                 catch
