@@ -170,14 +170,14 @@ namespace JaldaTor.TGeo.Righe
 
                     // A running subtotal after each step, e.g. articles 1000, discounts 100 ->
                     // 900, charges 50 -> 950, credits 20 -> 930.
-                    decimal numeretto = current.cTotale.TotArticoli;
-                    numeretto -= current.cTotale.Sconti;
-                    eSconto.Text = string.Format("{0:#,###,##0.00}", numeretto);
-                    numeretto += current.cTotale.Addebiti;
-                    eAddebiti.Text = string.Format("{0:#,###,##0.00}", numeretto);
-                    numeretto -= current.cTotale.Accrediti;
-                    eAccrediti.Text = string.Format("{0:#,###,##0.00}", numeretto);
-                    numeretto -= current.cTotale.TotaleIva;
+                    decimal parziale = current.cTotale.TotArticoli;
+                    parziale -= current.cTotale.Sconti;
+                    eSconto.Text = string.Format("{0:#,###,##0.00}", parziale);
+                    parziale += current.cTotale.Addebiti;
+                    eAddebiti.Text = string.Format("{0:#,###,##0.00}", parziale);
+                    parziale -= current.cTotale.Accrediti;
+                    eAccrediti.Text = string.Format("{0:#,###,##0.00}", parziale);
+                    parziale -= current.cTotale.TotaleIva;
                     // In this branch the VAT label shows the Imponibile total rather than the
                     // running subtotal.
                     eIva.Text = string.Format("{0}\r\n{1:#,###,##0.00}", TranslateManager.Traduci("Imponibile"), current.cTotale.Imponibile);
@@ -191,19 +191,19 @@ namespace JaldaTor.TGeo.Righe
                     uAddebiti.ValueDecimal = current.cTotale.AddebitiImp;
                     uTotArticoli.ValueDecimal = current.cTotale.TotArticoliImp;
 
-                    decimal numeretto = current.cTotale.TotArticoliImp;
+                    decimal parziale = current.cTotale.TotArticoliImp;
                     // The adjustments are reduced by the price-list VAT rate before they are
                     // applied, e.g. 122 at 22% -> 100.
-                    numeretto -= senzaIva(current.cTotale.ScontiImp, current.cTotale.Flags.DatiRow.valore_iva_listino);
-                    eSconto.Text = string.Format("{0:#,###,##0.00}", numeretto);
-                    numeretto += senzaIva(current.cTotale.AddebitiImp, current.cTotale.Flags.DatiRow.valore_iva_listino);
-                    eAddebiti.Text = string.Format("{0:#,###,##0.00}", numeretto);
-                    numeretto -= senzaIva(current.cTotale.AccreditiImp, current.cTotale.Flags.DatiRow.valore_iva_listino);
-                    eAccrediti.Text = string.Format("{0:#,###,##0.00}", numeretto);
+                    parziale -= senzaIva(current.cTotale.ScontiImp, current.cTotale.Flags.DatiRow.valore_iva_listino);
+                    eSconto.Text = string.Format("{0:#,###,##0.00}", parziale);
+                    parziale += senzaIva(current.cTotale.AddebitiImp, current.cTotale.Flags.DatiRow.valore_iva_listino);
+                    eAddebiti.Text = string.Format("{0:#,###,##0.00}", parziale);
+                    parziale -= senzaIva(current.cTotale.AccreditiImp, current.cTotale.Flags.DatiRow.valore_iva_listino);
+                    eAccrediti.Text = string.Format("{0:#,###,##0.00}", parziale);
                     // Here the VAT is added back, so the last label shows the amount including
                     // VAT.
-                    numeretto += current.cTotale.TotaleIva;
-                    eIva.Text = string.Format("{0:#,###,##0.00}", numeretto);
+                    parziale += current.cTotale.TotaleIva;
+                    eIva.Text = string.Format("{0:#,###,##0.00}", parziale);
                 }
 
                 // The quote data is refreshed before the project total is recomputed, so that
@@ -261,17 +261,17 @@ namespace JaldaTor.TGeo.Righe
                     uProjTotale.Caption = TranslateManager.Traduci("Totale preventivi");
                     uProjTotale.ValueDecimal = current.cTotale.TotArticoli;
 
-                    decimal numeretto = current.cTotale.TotArticoli;
-                    numeretto -= current.cTotale.Sconti;
-                    eJSconto.Text = string.Format("{0:#,###,##0.00}", numeretto);
-                    numeretto += current.cTotale.Addebiti;
-                    eJAddebiti.Text = string.Format("{0:#,###,##0.00}", numeretto);
-                    numeretto -= current.cTotale.Accrediti;
-                    eJAccrediti.Text = string.Format("{0:#,###,##0.00}", numeretto);
-                    numeretto -= current.cTotale.TotaleIva;
+                    decimal parziale = current.cTotale.TotArticoli;
+                    parziale -= current.cTotale.Sconti;
+                    eJSconto.Text = string.Format("{0:#,###,##0.00}", parziale);
+                    parziale += current.cTotale.Addebiti;
+                    eJAddebiti.Text = string.Format("{0:#,###,##0.00}", parziale);
+                    parziale -= current.cTotale.Accrediti;
+                    eJAccrediti.Text = string.Format("{0:#,###,##0.00}", parziale);
+                    parziale -= current.cTotale.TotaleIva;
                     // Unlike the single-quote view, the project VAT label shows the running
                     // subtotal net of VAT.
-                    eJIva.Text = string.Format("{0}\r\n{1:#,###,##0.00}", TranslateManager.Traduci("Imponibile"), numeretto);
+                    eJIva.Text = string.Format("{0}\r\n{1:#,###,##0.00}", TranslateManager.Traduci("Imponibile"), parziale);
 
                     // The per-quote grid columns are rebound to match the chosen VAT mode: totals
                     // including VAT here, VAT-excluded fields in the else branch.
@@ -286,15 +286,15 @@ namespace JaldaTor.TGeo.Righe
                     uProjTotale.Caption = TranslateManager.Traduci("Totale preventivi") + "<br>(" + TranslateManager.Traduci("iva esclusa") + ")";
                     uProjTotale.ValueDecimal = current.cTotale.TotArticoliImp;
 
-                    decimal numeretto = current.cTotale.TotArticoliImp;
-                    numeretto -= senzaIva(current.cTotale.ScontiImp, current.cTotale.Flags.DatiRow.valore_iva_listino);
-                    eJSconto.Text = string.Format("{0:#,###,##0.00}", numeretto);
-                    numeretto += senzaIva(current.cTotale.AddebitiImp, current.cTotale.Flags.DatiRow.valore_iva_listino);
-                    eJAddebiti.Text = string.Format("{0:#,###,##0.00}", numeretto);
-                    numeretto -= senzaIva(current.cTotale.AccreditiImp, current.cTotale.Flags.DatiRow.valore_iva_listino);
-                    eJAccrediti.Text = string.Format("{0:#,###,##0.00}", numeretto);
-                    numeretto += current.cTotale.TotaleIva;
-                    eJIva.Text = string.Format("{0:#,###,##0.00}", numeretto);
+                    decimal parziale = current.cTotale.TotArticoliImp;
+                    parziale -= senzaIva(current.cTotale.ScontiImp, current.cTotale.Flags.DatiRow.valore_iva_listino);
+                    eJSconto.Text = string.Format("{0:#,###,##0.00}", parziale);
+                    parziale += senzaIva(current.cTotale.AddebitiImp, current.cTotale.Flags.DatiRow.valore_iva_listino);
+                    eJAddebiti.Text = string.Format("{0:#,###,##0.00}", parziale);
+                    parziale -= senzaIva(current.cTotale.AccreditiImp, current.cTotale.Flags.DatiRow.valore_iva_listino);
+                    eJAccrediti.Text = string.Format("{0:#,###,##0.00}", parziale);
+                    parziale += current.cTotale.TotaleIva;
+                    eJIva.Text = string.Format("{0:#,###,##0.00}", parziale);
 
                     colTotaliPrevArt.FieldName = "TotaleArticoliImp";
                     colTotaliPrev.FieldName = "Imponibile";
