@@ -101,16 +101,16 @@ namespace RallaTec.TGeo.Helpers
 
             while (metronHelpers.Count >= MAX_METRON_APERTI)
             {
-                MetronHelper militeSantissimo = metronHelpers.First(m => !m.HoPreventivoInGrafica);
+                MetronHelper daChiudere = metronHelpers.First(m => !m.HoPreventivoInGrafica);
 
-                if (militeSantissimo == null)
+                if (daChiudere == null)
                 {
                     return null;
                 }
 
-                metronHelpers.Remove(militeSantissimo);
+                metronHelpers.Remove(daChiudere);
                 // Each pass closes one idle session and gives it 5 seconds.
-                militeSantissimo.CloseAll(false, 5000);
+                daChiudere.CloseAll(false, 5000);
             }
 
             var result = new MetronHelper(amb, _library, _parentForm);
