@@ -142,15 +142,15 @@ namespace JaldaTor.TGeo.NetClient
 			{
 				//Verifico che ci sia felix. Se ci fosse dovrò cambiare il path dove mettere l'oggetto sul server
 				//Altrimenti inserisco in testate solo l'inserimento della cartella
-				bool isFelix = false;
+				bool isAgente = false;
 				// The station's agent status decides whether the customer record is sent with the
 				// quote.
-				try { isFelix = _context.ServerManager.WebService.IsAgente(_context.ServerManager.IDPostazione); }
+				try { isAgente = _context.ServerManager.WebService.IsAgente(_context.ServerManager.IDPostazione); }
 				catch (System.Web.Services.Protocols.SoapException exSoap) { Net.ThrowSoapError(exSoap); }
 				catch (Exception ex) { throw ex; }
 
 				//Inizializzo Preventivo e Cliente
-				try { SavePreventivoCliente(isFelix); }
+				try { SavePreventivoCliente(isAgente); }
                 catch (System.Web.Services.Protocols.SoapException exSoap) { Net.ThrowSoapError(exSoap); }
                 catch (Exception ex) { throw ex; }
 
