@@ -9,11 +9,8 @@ using RallaTec.TGeo.DataLibrary.dsPreventiviTableAdapters;
 using ConfigurationLib;
 using System.Data;
 using RallaTec.TGeo.Objects;
-using hrow = RallaTec.TGeo.DataLibrary.dsPreventivi;
 using RallaTec.TGeo.DataLibrary.DataAccess;
 using RallaTec.TGeo.DataLibrary.Utils.Translate;
-using oo = RallaTec.TGeo.Objects.Oggetto;
-using cli = RallaTec.TGeo.Objects.Cliente;
 using JaldaTor.TGeo.NetClient.TGeoService;
 using RallaTec.TGeo.DataLibrary.Data;
 using System.Collections.Generic;
@@ -762,7 +759,7 @@ namespace JaldaTor.TGeo.NetClient
         /// Returns null when not configured or on any call error, and an empty list when the server
         /// reports nothing. Callers can tell "could not check" from "no messages".
         /// </summary>
-        public List<RallaTec.TGeo.Objects.CheckMessage> CheckInvioStaccoOrdine(Preventivo preventivo, cli cliente, ServerManager.CheckSendOrStacco sendstacco)
+        public List<RallaTec.TGeo.Objects.CheckMessage> CheckInvioStaccoOrdine(Preventivo preventivo, Cliente cliente, ServerManager.CheckSendOrStacco sendstacco)
         {
             List<RallaTec.TGeo.Objects.CheckMessage> ret = new List<RallaTec.TGeo.Objects.CheckMessage>();
 
@@ -1328,7 +1325,7 @@ namespace JaldaTor.TGeo.NetClient
         }
 
         //indica a web di rimuovere il blocco
-        public bool RemoveBlocco(Library lib, hrow.blocchiRow rigaBlocco)
+        public bool RemoveBlocco(Library lib, dsPreventivi.blocchiRow rigaBlocco)
         {
             if (string.IsNullOrEmpty(ServerURL) || string.IsNullOrEmpty(_idPostazione))
             {
@@ -1987,7 +1984,7 @@ namespace JaldaTor.TGeo.NetClient
         /// Throws if not configured. Returns null when lead time is disabled, so null here does not
         /// mean failure.
         /// </summary>
-        public LeadTimeData GetLeadTimeData(string codLingua, string codCollezione, Preventivo prev, cli cli)
+        public LeadTimeData GetLeadTimeData(string codLingua, string codCollezione, Preventivo prev, Cliente cli)
         {
             if (string.IsNullOrEmpty(ServerURL) || string.IsNullOrEmpty(_idPostazione))
             {
@@ -2018,7 +2015,7 @@ namespace JaldaTor.TGeo.NetClient
             }
         }
 
-        public LeadTimeDateInfo ComputeLeadTime(string codLingua, string codCollezione, Preventivo prev, cli cli, DateTime consegnaRichiesta, ConfigState leadTimeConfig)
+        public LeadTimeDateInfo ComputeLeadTime(string codLingua, string codCollezione, Preventivo prev, Cliente cli, DateTime consegnaRichiesta, ConfigState leadTimeConfig)
         {
             if (string.IsNullOrEmpty(ServerURL) || string.IsNullOrEmpty(_idPostazione))
             {
@@ -2046,9 +2043,9 @@ namespace JaldaTor.TGeo.NetClient
         /// even when the feature is off. Null means the feature is disabled, and an empty list
         /// means nothing is needed.
         /// </summary>
-        public List<oo> GetCheckAttachmentsNeeded(Preventivo rigaPrev, cli cli, List<oo> listaOggetti)
+        public List<Oggetto> GetCheckAttachmentsNeeded(Preventivo rigaPrev, Cliente cli, List<Oggetto> listaOggetti)
         {
-            List<oo> ret = new List<RallaTec.TGeo.Objects.Oggetto>();
+            List<Oggetto> ret = new List<RallaTec.TGeo.Objects.Oggetto>();
             if (string.IsNullOrEmpty(ServerURL) || string.IsNullOrEmpty(_idPostazione))
                 throw new Exception("Server non configurato");
 
@@ -2063,10 +2060,10 @@ namespace JaldaTor.TGeo.NetClient
             Logger.Info("listaOggetti!=null : {0}", (listaOggetti != null).ToString());
             Logger.Info("listaOggetti.Count : {0}", listaOggetti.Count.ToString());
 
-            oo[] objs = WebService.GetCheckAttachmentsNeeded(rigaPrev, cli, _idPostazione, listaOggetti.ToArray());
+            Oggetto[] objs = WebService.GetCheckAttachmentsNeeded(rigaPrev, cli, _idPostazione, listaOggetti.ToArray());
             if (objs != null)
             {
-                ret = new List<oo>(objs);
+                ret = new List<Oggetto>(objs);
             }
             return ret;
         }
@@ -2075,21 +2072,21 @@ namespace JaldaTor.TGeo.NetClient
         /// Here the feature check comes first, so with the filter disabled the method returns null
         /// without requiring a configured server.
         /// </summary>
-        public List<oo> GetSendAttachmentsNeeded(Preventivo rigaPrev, cli cli, List<oo> listaOggetti)
+        public List<Oggetto> GetSendAttachmentsNeeded(Preventivo rigaPrev, Cliente cli, List<Oggetto> listaOggetti)
         {
             if (!EnableSendObjectRemoteFilter)
             {
                 return null;
             }
 
-            List<oo> ret = new List<RallaTec.TGeo.Objects.Oggetto>();
+            List<Oggetto> ret = new List<RallaTec.TGeo.Objects.Oggetto>();
             if (string.IsNullOrEmpty(ServerURL) || string.IsNullOrEmpty(_idPostazione))
                 throw new Exception("Server non configurato");
 
-            oo[] objs = WebService.GetSendAttachmentsNeeded(rigaPrev, cli, _idPostazione, listaOggetti.ToArray());
+            Oggetto[] objs = WebService.GetSendAttachmentsNeeded(rigaPrev, cli, _idPostazione, listaOggetti.ToArray());
             if (objs != null)
             {
-                ret = new List<oo>(objs);
+                ret = new List<Oggetto>(objs);
             }
             return ret;
         }
@@ -2180,7 +2177,7 @@ namespace JaldaTor.TGeo.NetClient
         /// Throws both when not configured and when centralized customers are off, so callers need
         /// not check the flag first.
         /// </summary>
-        public RallaTec.TGeo.Objects.CustomerValidationMessage ValidateCustomer(cli cliente)
+        public RallaTec.TGeo.Objects.CustomerValidationMessage ValidateCustomer(Cliente cliente)
         {
             if (string.IsNullOrEmpty(ServerURL) || string.IsNullOrEmpty(_idPostazione))
                 throw new Exception("Server non configurato");
@@ -3513,7 +3510,7 @@ namespace JaldaTor.TGeo.NetClient
                 }
 
                 Preventivo prev = lib.TGeoDA.CreatePreventivoFromPrevId(prevKey.PreventivoId, prevKey.PostazioneId, null);
-                cli c = lib.TGeoDA.CreateClienteFromClienteId(prev.iClienteId, null);
+                Cliente c = lib.TGeoDA.CreateClienteFromClienteId(prev.iClienteId, null);
 
                 SerializableDictionary<string, object> res = null;
                 byte[] data = null;
@@ -3568,7 +3565,7 @@ namespace JaldaTor.TGeo.NetClient
             else
             {
                 Preventivo prev = lib.TGeoDA.CreatePreventivoFromPrevId(prevKey.PreventivoId, prevKey.PostazioneId, null);
-                cli c = lib.TGeoDA.CreateClienteFromClienteId(prev.iClienteId, null);
+                Cliente c = lib.TGeoDA.CreateClienteFromClienteId(prev.iClienteId, null);
 
                 Oggetto dd = lib.TGeoDA.GetOggetti(prevKey, false).Where(o => o.sFileTipo.ToLower() == FuncName.ToLower()).FirstOrDefault();
                 if (dd == null)
