@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 using JaldaTor.TGeo.Righe.Library;
 

@@ -7,7 +7,6 @@ using System.Security.Principal;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using Newtonsoft.Json;
-using RM = System.Resources.ResourceManager;
 
 // Used to simplify Threading
 
@@ -28,7 +27,6 @@ using JaldaTor.TGeo.NetClient;
 using JaldaTor.TGeo.Righe;
 using JaldaTor.TGeo.Righe.Library;
 
-using Code = RallaTec.TGeo.Objects.ValidationMessage.ValidazioneResult;
 using CustomError = RallaTec.TGeo.Objects.CustomerValidationMessage.ValidazioneResult;
 
 

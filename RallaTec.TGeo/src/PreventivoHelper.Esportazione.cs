@@ -18,7 +18,6 @@ using RallaTec.TGeo.Plugin.Replication;
 using JaldaTor.TGeO.GUI;
 using JaldaTor.TGeo.NetClient;
 using JaldaTor.TGeo.Righe.Library;
-using COMMONLIB = RallaTec.TGeo.Helpers;
 using System.Data.Common;
 using System.Diagnostics;
 using Translate = RallaTec.TGeo.DataLibrary.Utils.Translate;
