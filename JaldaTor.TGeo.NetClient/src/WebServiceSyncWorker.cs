@@ -377,14 +377,14 @@ namespace JaldaTor.TGeo.NetClient
 									dsPreventivi.cartelle_preventiviDataTable cartellePreventivi = _context.Library.TGeoDA.TblAdapterCartellePreventiviGetDataByPrevID(newPrev.preventivo_id, newPrev.postazione_id);
 									// Without a folder link the quote is treated as being in
 									// folder 2.
-									int cartO = cartellePreventivi.Count > 0 ? cartellePreventivi[0].cartella_id : 2;
+									int cartO = cartellePreventivi.Count > 0 ? cartellePreventivi[0].cartella_id : Cartella.Preventivi;
 
 									if (newPrev.Isdata_invioNull())
 									{
 										//se il preventivo non è ancora stato inviato e si trova nelle cartelle consegnati
 										if (!newPrev.IsstatoNull() && (newPrev.stato == "Da rivedere" || newPrev.stato == "Inserito")
-											&& _context.Library.TGeoDA.CartellaRoot(cartO) == 3)
-											_context.Library.TGeoDA.UpdateCartellaPreventivo(2, newPrev.preventivo_id, newPrev.postazione_id, (int)0, (string)null);
+											&& _context.Library.TGeoDA.CartellaRoot(cartO) == Cartella.Ordini)
+											_context.Library.TGeoDA.UpdateCartellaPreventivo(Cartella.Preventivi, newPrev.preventivo_id, newPrev.postazione_id, 0, null);
 									}
 									//altrimenti se è stato inviato aggiorno lo stato
 									else

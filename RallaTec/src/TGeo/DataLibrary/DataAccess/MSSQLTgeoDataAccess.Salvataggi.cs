@@ -533,7 +533,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
 				// restore the quote.
 				var p = CreatePreventivoFromPrevId(pkey.PreventivoId, pkey.PostazioneId, null);
 				// Folder 5 is the recycle bin, the same value RipristinaDaCestino checks.
-				UpdateCartellaPreventivo(5, pkey.PreventivoId, pkey.PostazioneId, p.Cartella_id, p.sStato);
+				UpdateCartellaPreventivo(Cartella.Cestino, pkey.PreventivoId, pkey.PostazioneId, p.Cartella_id, p.sStato);
 				Connection.Execute("update preventivi set stato = ? where preventivo_id = ? and postazione_id = ?",
 					new { stato = "Cancellato", preventivo_id = pkey.PreventivoId, postazione_id = pkey.PostazioneId }, CurrentTransaction);
 				au.Commit();
@@ -547,7 +547,7 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
 			// its previous state are recorded. Otherwise the method returns false and changes
 			// nothing.
 			if (cartPrev == null
-				|| cartPrev.CartellaId != 5 //Verifico che sia nel cestino
+				|| cartPrev.CartellaId != Cartella.Cestino //Verifico che sia nel cestino
 				|| !(cartPrev.CartellaIdPrec is int)
 				|| string.IsNullOrEmpty(cartPrev.StatoPrec)
 				)
