@@ -136,7 +136,7 @@ namespace RallaTec.TGeo
 
 			// In folder 5 the prompt asks for permanent deletion. In every other folder it asks to
 			// move the quotes to the bin.
-			if (IdCartellaSelezionata == 5)
+			if (IdCartellaSelezionata == Cartella.Cestino)
 			{
 				if (MessageBox.Show(TranslateManager.Traduci("Si desidera cancellare definitivamente i preventivi selezionati?"), TranslateManager.Traduci("Cancellazione preventivi"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
 					return;
@@ -632,11 +632,11 @@ namespace RallaTec.TGeo
 				{
 					if(RootDellaCartella > 0)
 					{
-						this.panelAnteprimeNote1.ShowButtonCreateNote = NodeId == 3 || RootDellaCartella == 3;
+						this.panelAnteprimeNote1.ShowButtonCreateNote = NodeId == Cartella.Ordini || RootDellaCartella == Cartella.Ordini;
 					}
 					else
 					{
-						this.panelAnteprimeNote1.ShowButtonCreateNote = NodeId == 3;
+						this.panelAnteprimeNote1.ShowButtonCreateNote = NodeId == Cartella.Ordini;
 					}
 				}
 				else
@@ -647,7 +647,7 @@ namespace RallaTec.TGeo
 				}
 
 				// Show / Hide Attachments Buttons
-				var TakeEnabled = RootDellaCartella == 2;
+				var TakeEnabled = RootDellaCartella == Cartella.Preventivi;
 				this.panelAnteprimeNote1.AbilitaModificheAllegati = TakeEnabled;
 
 				// Any text in the filter combo resets it to its first entry before the grid

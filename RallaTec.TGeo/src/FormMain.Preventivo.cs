@@ -401,7 +401,7 @@ namespace RallaTec.TGeo
             }
 
             // Folder id 5 is the trash. There every item is hidden except the one that empties it.
-            isCestino = (this.IdCartellaSelezionata == 5);
+            isCestino = (this.IdCartellaSelezionata == Cartella.Cestino);
             foreach (ToolStripItem tsi in this.contextMenuArchivio.Items)
             {
                 tsi.Visible = !isCestino;
@@ -658,7 +658,7 @@ namespace RallaTec.TGeo
                     return;
                 // In the trash, deleting is permanent. In any other folder, the project's quotes
                 // are moved to the trash instead.
-                if (IdCartellaSelezionata == 5)
+                if (IdCartellaSelezionata == Cartella.Cestino)
                 {
                     //cestino elimina davvero
                     if (MessageBox.Show(TranslateManager.Traduci("Si desidera cancellare definitivamente i preventivi del progetto selezionato?"),

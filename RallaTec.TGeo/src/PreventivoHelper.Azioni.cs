@@ -570,8 +570,8 @@ namespace RallaTec.TGeo
             if (prev.sStato == "Inviato" || prev.sStato == "Protocollato")
             {
               prev.sStato = "Consegnato";
-              prev.Cartella_id = 4; // Spedizioni
-              library.SalvaPreventivoSuDB(prev, 4);
+              prev.Cartella_id = Cartella.Consegnati; // Spedizioni
+              library.SalvaPreventivoSuDB(prev, Cartella.Consegnati);
             }
             else
             {

@@ -430,9 +430,9 @@ namespace RallaTec.TGeo
         {
             string tmp = Path.GetTempPath();
             // A destination that does not belong to root 2 is replaced by folder 2.
-            if (library.TGeoDA.CartellaRoot(cartellaDestinazione) != 2)
+            if (library.TGeoDA.CartellaRoot(cartellaDestinazione) != Cartella.Preventivi)
             {
-                cartellaDestinazione = 2; // principale
+                cartellaDestinazione = Cartella.Preventivi; // principale
             }
 
             string wdir = Path.Combine(tmp, "ImportaTGEO");

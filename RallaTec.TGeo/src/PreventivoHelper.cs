@@ -542,13 +542,13 @@ namespace RallaTec.TGeo
                                                 library.TGeoDA.AddToCospedizione(new PreventivoKey(prev_row.preventivo_id, prev_row.postazione_id), cosp.Guid, transact.Tran);
                                             }
 
-                                            library.TGeoDA.TblAdapterCartellePreventiviInsert(2, prev_row.preventivo_id, prev_row.postazione_id);
+                                            library.TGeoDA.TblAdapterCartellePreventiviInsert(Cartella.Preventivi, prev_row.preventivo_id, prev_row.postazione_id);
                                         }
                                         else
                                         {
                                             prev_row.SetModified();
                                             library.TGeoDA.TblAdapterPreventiviUpdate(prev_row);
-                                            library.TGeoDA.UpdateCartellaPreventivo(2, prev_row.preventivo_id, prev_row.postazione_id, 0, null);
+                                            library.TGeoDA.UpdateCartellaPreventivo(Cartella.Preventivi, prev_row.preventivo_id, prev_row.postazione_id, 0, null);
                                             // For an existing quote, its current objects are
                                             // removed before the downloaded ones are attached, so
                                             // a repeated download does not duplicate them.

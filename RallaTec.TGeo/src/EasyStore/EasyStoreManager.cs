@@ -47,7 +47,7 @@ namespace RallaTec.TGeo.EasyStore
         /// <summary>
         /// The folder given to projects and quotes created here.
         /// </summary>
-        private readonly int _cartellaDiCreazione = 2;
+        private readonly int _cartellaDiCreazione = Cartella.Preventivi;
 
         public string GetIdCorrente(PreventivoKey prevkey)
         {

@@ -402,10 +402,10 @@ namespace RallaTec.TGeo.Plugin.ArchivioADOImport
 								};
 								// Folder 2 holds unshipped orders. Shipped ones go to folder 3
 								// with status "Inviato" and the ship date as send date.
-								int cartella = 2;
+								int cartella = Cartella.Preventivi;
 								if (!string.IsNullOrEmpty(record.DTSPE))
 								{
-									cartella = 3;
+									cartella = Cartella.Ordini;
 									newPrev.sStato = "Inviato";
 									newPrev.dDataInvio = new DateTime(Convert.ToInt32(((string)record.DTSPE).Substring(6, 4)), Convert.ToInt32(((string)record.DTSPE).Substring(3, 2)), Convert.ToInt32(((string)record.DTSPE).Substring(0, 2)));
 								}
@@ -413,7 +413,7 @@ namespace RallaTec.TGeo.Plugin.ArchivioADOImport
 								rplManager.PreventivoInserted(newPrev.Key);
 								Lib.TGeoDA.InserisciPrevInCartella(newPrev.Key, cartella);
 								AllegaOggetti2(Lib, new PreventivoKey(newPrev.sId, newPrev.sPostazioneId), nrord, PercorsoLegacy, autoTran.Tran);
-								if (cartella == 3)
+								if (cartella == Cartella.Ordini)
 								{
 									Lib.TGeoDA.TblAdapterPreventiviUpdateEstimateDateSent2(newPrev.dDataInvio, null, newPrev.sId, newPrev.sPostazioneId);
 								}
