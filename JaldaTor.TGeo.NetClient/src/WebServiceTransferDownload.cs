@@ -564,7 +564,7 @@ namespace JaldaTor.TGeo.NetClient
 
                                 // For new quotes, forced resend is cleared on each object that was
                                 // read.
-                                if (!_isUpdate) ogg.iForzaInvio = 0;
+                                if (!_isUpdate) ogg.iForzaInvio = Oggetto.Libero;
                                 _context.OggettiInvio.Add(ogg);
                                 break;
                             }

@@ -89,7 +89,7 @@ namespace JaldaTor.TGeo.Righe {
 
                     // This value is passed through to OggettoAllega without being interpreted
                     // here.
-                    oToAdd.iForzaInvio = 2;
+                    oToAdd.iForzaInvio = Oggetto.NonInvia;
                     oToAdd.bFileCompresso = false;
 
                     PreventivoKey prevKey = new PreventivoKey(this.current.preventivo_id, this.current.postazione_id);

@@ -1585,7 +1585,7 @@ namespace RallaTec.TGeo
                         ,
                         bFileCompresso = false
                         ,
-                        iForzaInvio = 2
+                        iForzaInvio = Oggetto.NonInvia
                         ,
                         sFileNome = fi.FullName
                         ,
