@@ -548,7 +548,7 @@ namespace JaldaTor.TGeo.NetClient
                             // Comparison ignores case.
                             if (j != i && (allegatiList[j] + ".XML").Equals(allegatiList[i], StringComparison.InvariantCultureIgnoreCase))
                             {
-                                Oggetto ogg = (Oggetto)null;
+                                Oggetto ogg = null;
                                 using (XmlTextReader reader = new XmlTextReader(File.OpenRead(currentLocalFileName)))
                                 {
                                     // DTDs and external resolution are turned off, so the
@@ -558,7 +558,7 @@ namespace JaldaTor.TGeo.NetClient
                                     XmlSerializer obj = new XmlSerializer(typeof(Oggetto));
                                     ogg = (Oggetto)obj.Deserialize(reader);
                                 }
-                                if (ogg == (Oggetto)null)
+                                if (ogg == null)
                                     throw new Exception("Null downloaded oggetto");
                                 ogg.sFileNome = Path.Combine(_context.TmpDirectory.FullName, allegatiList[j]);
 

@@ -167,7 +167,7 @@ namespace JaldaTor.TGeo.Righe.Library
                         zipStream.Finish();
                         byte[] outbuf = new Byte[output.Length];
                         output.Position = 0;
-                        output.Read(outbuf, 0, (int)outbuf.Length);
+                        output.Read(outbuf, 0, outbuf.Length);
                         return Convert.ToBase64String(outbuf);
                     }
                 }

@@ -178,7 +178,7 @@ WHERE        preventivi.data_richiamo BETWEEN ? AND ?";
             const string q0 = @"
 select c.*, cc.codice_collezione, cc.nota nota_collezione from clienti c
 	left join clienti_collezioni cc on c.cliente_id = cc.cliente_id ";
-            var p = (object) null;
+            object p = null;
             string q = q0;
             if (cliente_id > 0)
             {

@@ -185,8 +185,7 @@ namespace JaldaTor.TGeO.GUI.GrigliaPreventivi
             noteAperteColumn.AspectToStringConverter = row => String.Empty;
             noteAperteColumn.ImageGetter = delegate(object rowObject)
             {
-                string imageKey = String.Empty;
-                return imageKey;
+                return String.Empty;
 
             };
             stato_avanzamentoColumn.ImageGetter = delegate(object rowObject)
