@@ -149,11 +149,11 @@ namespace RallaTec.TGeo
                 {
                     // Root 2 is the only editable root; with ShowReadOnly, roots 3 and 5 also
                     // enable the graphics button.
-                    toolStripButtonGraficaPreventivo.Enabled = (id_root == 2);
+                    toolStripButtonGraficaPreventivo.Enabled = (id_root == Cartella.Preventivi);
                 }
                 else
                 {
-                    toolStripButtonGraficaPreventivo.Enabled = (id_root == 2 || id_root == 3 || id_root == 5);
+                    toolStripButtonGraficaPreventivo.Enabled = (id_root == Cartella.Preventivi || id_root == Cartella.Ordini || id_root == Cartella.Cestino);
                 }
             }
             else
@@ -171,14 +171,14 @@ namespace RallaTec.TGeo
                     if (env.getSettings().EstimateSendMode == "EMail")
                         toolStripSplitButtonInviaPreventivo.Enabled = true;
                     else
-                        toolStripSplitButtonInviaPreventivo.Enabled = id_root == 2;
+                        toolStripSplitButtonInviaPreventivo.Enabled = id_root == Cartella.Preventivi;
                 }
                 else
-                    toolStripSplitButtonInviaPreventivo.Enabled = id_root == 2;
+                    toolStripSplitButtonInviaPreventivo.Enabled = id_root == Cartella.Preventivi;
             }
 
 			toolStripButtonModificaPreventivo.Enabled= 
-                (id_root == 2 || id_root == 3);
+                (id_root == Cartella.Preventivi || id_root == Cartella.Ordini);
 
             toolStripButtonPrintTots.Enabled = true;
 
@@ -549,41 +549,41 @@ namespace RallaTec.TGeo
 
 
             toolStripMenuItemProgetto.Visible = !isEasy && prev != null && prev.ProgettoKey != PreventivoKey.Empty;
-            toolStripMenuItemProgettoInvia.Visible = root_id == 2 ;
+            toolStripMenuItemProgettoInvia.Visible = root_id == Cartella.Preventivi ;
             toolStripMenuItemProgettoCancella.Visible = numPreventiviSelezionati == 1;
             toolStripMenuItemProgettoAggiornaTestateServer.Visible = prevServer != null && prevServer.EnableAggiornamentoTestate;
             toolStripMenuItemProgettoEsporta.Visible = numPreventiviSelezionati == 1;
             toolStripMenuItemProgettoSeparator1.Visible = toolStripMenuItemRighePreventivi.Visible = !isEasy && numPreventiviSelezionati == 1 && GlobalHelper.IsRigheEnabled();
 
-            toolStripMenuItemPreventivoModifica.Visible = !isEasy && numPreventiviSelezionati == 1 && root_id != 5;
-            toolStripMenuItemPreventivoInvia.Visible = !isEasy && numPreventiviSelezionati == 1 && root_id == 2;
-            toolStripMenuItemPreventivoRitorna.Visible = !isEasy && numPreventiviSelezionati == 1 && root_id == 2 && _abilitaRitornaOrdiniRivenditore;
+            toolStripMenuItemPreventivoModifica.Visible = !isEasy && numPreventiviSelezionati == 1 && root_id != Cartella.Cestino;
+            toolStripMenuItemPreventivoInvia.Visible = !isEasy && numPreventiviSelezionati == 1 && root_id == Cartella.Preventivi;
+            toolStripMenuItemPreventivoRitorna.Visible = !isEasy && numPreventiviSelezionati == 1 && root_id == Cartella.Preventivi && _abilitaRitornaOrdiniRivenditore;
             toolStripMenuItemPreventivoCopiaGrafica.Visible = !isEasy && numPreventiviSelezionati == 1;
             toolStripMenuItemPreventivoInviaAllegati.Visible = numPreventiviSelezionati == 1 && !String.IsNullOrEmpty(AmbienteSelezionato?.getSettings().EMailAddress);
             toolStripMenuItemPreventivoConsegnato.Visible = numPreventiviSelezionati == 1 && prev?.sStato == "Inviato";
             toolStripMenuItemPreventivoCancella.Visible = !isEasy && numPreventiviSelezionati > 0;
-            toolStripMenuItemPreventivoRipristinaDaCestino.Visible = (numPreventiviSelezionati > 0) && (root_id == 5);
-            toolStripMenuItemPreventivoAggiorna.Visible = (root_id == 3);
+            toolStripMenuItemPreventivoRipristinaDaCestino.Visible = (numPreventiviSelezionati > 0) && (root_id == Cartella.Cestino);
+            toolStripMenuItemPreventivoAggiorna.Visible = (root_id == Cartella.Ordini);
             toolStripSeparatorPreventivi1.Visible = (numPreventiviSelezionati > 0);
 
-            toolStripMenuItemClienteModifica.Visible = !isEasy && numPreventiviSelezionati == 1 && root_id == 2;
+            toolStripMenuItemClienteModifica.Visible = !isEasy && numPreventiviSelezionati == 1 && root_id == Cartella.Preventivi;
             toolStripMenuItemPreventivoStampa.Visible = !isEasy && numPreventiviSelezionati == 1 && Settings.Default.EnablePrint;
             // Depends on the two items set just above, so it must stay after them.
             toolStripSeparatorPreventivi3.Visible = (toolStripMenuItemClienteModifica.Visible || toolStripMenuItemPreventivoStampa.Visible);
 
-            toolStripMenuItemPreventivoDaRivedere.Visible = !isEasy && numPreventiviSelezionati == 1 && root_id != 5;
-            toolStripMenuItemPreventivoVisto.Visible = !isEasy && numPreventiviSelezionati == 1 && root_id != 5;
-            toolStripSeparatorPreventivi4.Visible = !isEasy && (numPreventiviSelezionati > 0) && root_id != 5;
+            toolStripMenuItemPreventivoDaRivedere.Visible = !isEasy && numPreventiviSelezionati == 1 && root_id != Cartella.Cestino;
+            toolStripMenuItemPreventivoVisto.Visible = !isEasy && numPreventiviSelezionati == 1 && root_id != Cartella.Cestino;
+            toolStripSeparatorPreventivi4.Visible = !isEasy && (numPreventiviSelezionati > 0) && root_id != Cartella.Cestino;
 
-            toolStripMenuItemAlternativaAttiva.Visible = !isEasy && numPreventiviSelezionati == 1 && root_id == 2;
+            toolStripMenuItemAlternativaAttiva.Visible = !isEasy && numPreventiviSelezionati == 1 && root_id == Cartella.Preventivi;
             toolStripMenuItemAlternativaAttiva.Text = prev!=null && prev.AlternativaAttiva ? TranslateManager.Traduci("Disattiva alternativa") : TranslateManager.Traduci("Attiva alternativa");
             // Must follow the line that sets the alternative item's visibility.
             toolStripSeparatorPreventivi6.Visible = toolStripMenuItemAlternativaAttiva.Visible;
 
             toolStripMenuItemExport.Visible = numPreventiviSelezionati > 0;
-            toolStripMenuItemImport.Visible = root_id != 5;
+            toolStripMenuItemImport.Visible = root_id != Cartella.Cestino;
 
-            toolStripSeparatorPreventiviRighe.Visible = !isEasy && numPreventiviSelezionati == 1 && root_id != 5;
+            toolStripSeparatorPreventiviRighe.Visible = !isEasy && numPreventiviSelezionati == 1 && root_id != Cartella.Cestino;
             toolStripMenuItemRighePreventivo.Visible = !isEasy && numPreventiviSelezionati == 1 && GlobalHelper.IsRigheEnabled();
 
             if (!isEasy && prevServer != null && numPreventiviSelezionati == 1)
@@ -606,17 +606,17 @@ namespace RallaTec.TGeo
             // Each assignment sets one item's visibility and also feeds its value into
             // altriVisibili, so the "others" submenu shows only if at least one of its items is
             // visible.
-            altriVisibili |= toolStripMenuItemPreventivoStaccaNrOdine.Visible = ((numPreventiviSelezionati == 1) && (prevServer != null) && prevServer.EnableStaccoOrdine && (root_id == 2));
-            altriVisibili |= toolStripMenuItemPreventivoVerifica.Visible = ((numPreventiviSelezionati == 1) && (prevServer != null) && prevServer.EnableInviiVerifiche && (root_id == 2) );
-            altriVisibili |= toolStripMenuItemCospedizione.Visible = (numPreventiviSelezionati == 1 && root_id==2 && prevServer != null && prevServer.EnableCospedizione);
+            altriVisibili |= toolStripMenuItemPreventivoStaccaNrOdine.Visible = ((numPreventiviSelezionati == 1) && (prevServer != null) && prevServer.EnableStaccoOrdine && (root_id == Cartella.Preventivi));
+            altriVisibili |= toolStripMenuItemPreventivoVerifica.Visible = ((numPreventiviSelezionati == 1) && (prevServer != null) && prevServer.EnableInviiVerifiche && (root_id == Cartella.Preventivi) );
+            altriVisibili |= toolStripMenuItemCospedizione.Visible = (numPreventiviSelezionati == 1 && root_id==Cartella.Preventivi && prevServer != null && prevServer.EnableCospedizione);
             altriVisibili |= toolStripMenuItemCancellaBlocco.Visible = 
                             toolStripMenuItemPreventivoInviaBlocco.Visible = 
-                            (numPreventiviSelezionati == 1) && (root_id == 2) && (prevServer != null) && (prevServer.EnableInvioBlocchiAgente );
+                            (numPreventiviSelezionati == 1) && (root_id == Cartella.Preventivi) && (prevServer != null) && (prevServer.EnableInvioBlocchiAgente );
             altriVisibili |= toolStripMenuItemAggiornaTestateServer.Visible =
-                             (numPreventiviSelezionati == 1 && root_id == 2 && _abilitaAggiornamentoTestate );
-            altriVisibili |= sostituzionereclamoMenuItem.Visible = ((root_id == 3 || root_id == 4) && (prevServer != null) && (prevServer.EnableSostituzioni) &&  (numPreventiviSelezionati == 1));
+                             (numPreventiviSelezionati == 1 && root_id == Cartella.Preventivi && _abilitaAggiornamentoTestate );
+            altriVisibili |= sostituzionereclamoMenuItem.Visible = ((root_id == Cartella.Ordini || root_id == Cartella.Consegnati) && (prevServer != null) && (prevServer.EnableSostituzioni) &&  (numPreventiviSelezionati == 1));
             altriVisibili |= sostituzioneReclamoDaOrdineMenuItem.Visible = existsAmbienteWithSostituzione;
-            altriVisibili |= toolStripMenuItemAvviaProduzione.Visible = (numPreventiviSelezionati == 1 && root_id == 7 && prev != null && prev.StatoAvanzamento == "C");
+            altriVisibili |= toolStripMenuItemAvviaProduzione.Visible = (numPreventiviSelezionati == 1 && root_id == Cartella.Confermati && prev != null && prev.StatoAvanzamento == "C");
             toolStripALTRI.Visible = !isEasy & altriVisibili;
 
             copiaDatoCellaToolStripMenuItem.Visible = numPreventiviSelezionati == 1;

@@ -414,7 +414,7 @@ namespace RallaTec.TGeo
                 // This override checks the root of the current folder, not of idCart. Whenever
                 // that root is not 2, the copy lands in folder 2, even if a parent project was
                 // picked.
-                if (_library.TGeoDA.CartellaRoot(IdCartellaSelezionata) != 2)
+                if (_library.TGeoDA.CartellaRoot(IdCartellaSelezionata) != Cartella.Preventivi)
                     idCart = 2;
 
                 SelezionaCartella(idCart);

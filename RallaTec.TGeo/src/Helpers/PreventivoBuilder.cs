@@ -366,7 +366,7 @@ namespace RallaTec.TGeo.Helpers
 
             // isAgente is true only when the root of the creation folder is one of these four
             // values.
-            bool isAgente = new[] { 3, 4, 5, 7 }.Contains(_library.TGeoDA.CartellaRoot(_cartellaCreazione));
+            bool isAgente = new[] { Cartella.Ordini, Cartella.Consegnati, Cartella.Cestino, Cartella.Confermati }.Contains(_library.TGeoDA.CartellaRoot(_cartellaCreazione));
             if (_isNew)
             {
                 TGeOEventSource.Source.NewPreventivoStarted(ambienteScelto);

@@ -25,7 +25,7 @@ namespace JaldaTor.TGeO.GUI.GrigliaPreventivi
 
             // A root folder of 2 makes the group counts read as quotes; every other root makes
             // them read as orders.
-            if (RootFolder == 2)
+            if (RootFolder == Cartella.Preventivi)
             {
                 dataListViewPreventivi.GroupWithItemCountFormat = "{0}{1} " + TranslateManager.Traduci("Preventivi");
                 dataListViewPreventivi.GroupWithItemCountSingularFormat = "{0}1 " + TranslateManager.Traduci("Preventivo");
