@@ -357,10 +357,6 @@ namespace RallaTec.TGeo.Helpers
 
             if (!CaricaClienti())
             {
-                if (!_isNew)
-                {
-                    AppHelper.AnnullaBloccaPreventivo(_preventivoKeyOri, sold, _library);
-                }
                 return false;
             }
 
