@@ -84,14 +84,9 @@ namespace RallaTec.TGeo.Tests
         [Fact]
         public void NuovoCliente_SiSalva_EUnRiferimentoVuotoERifiutato()
         {
-            string cs = "Data Source=" + _file + ";Version=3";
-            using (Database db = new Database(cs))
-            {
-                db.CreateBaseDatabase(true);
-            }
             var amb = new AmbienteTGeo("Azienda1", null) { Settings = Settings.Default };
             var titoli = new List<string>();
-            using (Library lib = new Library(cs))
+            using (Library lib = Archivio())
             using (var d = new FormPreventiviNew(new Preventivo(), lib, null, new List<TipoOrdine>(), TipoCopia.NonInCopia, amb, new List<Cliente>(), "Da rivedere", "", false, true))
             using (var chiudi = new Timer { Interval = 100 })
             {
