@@ -84,18 +84,21 @@ namespace JaldaTor.TGeo.Library
             }
         }
         /// <summary>
-        /// Unlike the other getters this has no try, so a missing section or setting throws to the
-        /// caller.
+        /// A missing section or setting gives false, like an empty value.
         /// </summary>
         public bool ShowVarianti
         {
             get
             {
-                SettingElement element = applicationSettingsSection.Settings.Get("ShowVarianti");
-                if (string.IsNullOrEmpty(element.Value.ValueXml.LastChild.InnerText))
-                    return false;
-                // Only a case-insensitive "true" counts as true; any other text is false.
-                return Utility.EqualsCI(element.Value.ValueXml.LastChild.InnerText, "true");
+                try
+                {
+                    SettingElement element = applicationSettingsSection.Settings.Get("ShowVarianti");
+                    if (string.IsNullOrEmpty(element.Value.ValueXml.LastChild.InnerText))
+                        return false;
+                    // Only a case-insensitive "true" counts as true; any other text is false.
+                    return Utility.EqualsCI(element.Value.ValueXml.LastChild.InnerText, "true");
+                }
+                catch { return false; }
             }
         }
         /// <summary>
