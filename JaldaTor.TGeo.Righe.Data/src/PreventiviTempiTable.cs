@@ -214,7 +214,7 @@ namespace JaldaTor.TGeo.Righe.Data
         /// <param name="chiusura"></param>
         /// <param name="flag"></param>
         /// <param name="api"></param>
-        /// <returns>Ritorna il progressivo del nuovo tempo inserito</returns>
+        /// <returns>Ritorna il progressivo del nuovo tempo inserito, -1 se non salvato</returns>
         public int Crea(DateTime data_inizio, int tempo_graficazione, string chiusura, int flag, string api)
         {
             var newrow = DataTable.Newpreventivi_tempiRow();
@@ -230,14 +230,14 @@ namespace JaldaTor.TGeo.Righe.Data
             newrow.flag = flag;
             newrow.api = api;
             DataTable.Addpreventivi_tempiRow(newrow);
-            // Save errors are ignored, so the returned number may belong to a row that was never
-            // written.
+            // A failed save gives -1, which no timing row has, instead of the new number.
             try
             {
                 t.Update(newrow);
             }
             catch
             {
+                return -1;
             }
 
 
