@@ -371,7 +371,8 @@ namespace JaldaTor.TGeo.Righe.Library
                         // option has the form "name=code-description". For example,
                         // "Colore=R01-Rosso" gives ds_variante "Colore", c_valore "R01" and
                         // ds_valore "Rosso". Only the first two pieces around '-' are kept, so
-                        // "R01-Rosso-Scuro" still gives "Rosso".
+                        // "R01-Rosso-Scuro" still gives "Rosso". An option without '=' gets an
+                        // empty value; a value without '-' is its own description.
                         if (!string.IsNullOrEmpty(varTestata))
                             foreach (var cart in varTestata.Split(new[] {"<br>"}, StringSplitOptions.RemoveEmptyEntries))
                             {
@@ -387,8 +388,9 @@ namespace JaldaTor.TGeo.Righe.Library
                                 // position ("VAR1", "VAR2", ...), and n_pos matches the number.
                                 v.c_variante = "VAR" + i_var.ToString();
                                 v.ds_variante = cara[0];
-                                v.c_valore = cara[1].Split('-')[0];
-                                v.ds_valore = cara[1].Split('-')[1];
+                                var valore = (cara.Length > 1 ? cara[1] : "").Split('-');
+                                v.c_valore = valore[0];
+                                v.ds_valore = valore.Length > 1 ? valore[1] : valore[0];
                                 v.presente = true;
                                 v.forzato = true;
                                 v.stampa = true;
