@@ -672,6 +672,9 @@ namespace JaldaTor.TGeo.Righe
             }
             finally
             {
+                // aggiorna_totali_prev attaches the handler again in its own finally, so it is
+                // detached first to keep a single subscription.
+                tv.FocusedNodeChanged -= tv_FocusedNodeChanged;
                 tv.FocusedNodeChanged += tv_FocusedNodeChanged;
                 Cursor.Current = oc;
             }
