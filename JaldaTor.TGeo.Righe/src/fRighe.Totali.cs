@@ -76,18 +76,17 @@ namespace JaldaTor.TGeo.Righe
                 }
                 // With currency locked, the defaults are forced to the price-list currency: the
                 // exchange rate becomes 1 and the currency code is taken from the first currency
-                // flagged valuta_listino.
+                // flagged valuta_listino, or left empty when none is flagged.
                 if (current.ServerFlags.RigheReadOnlyValuta)
                 {
                     using (AnagValuteTable avt = new AnagValuteTable(connectionString))
                     {
                         using (PreventivoDefaultFlagsTable pdf = new PreventivoDefaultFlagsTable(connectionString, current.Ambiente.CodAmbiente))
                         {
-                            // FirstOrDefault returns null when no currency has valuta_listino set,
-                            // and the next lines read av without checking for that.
+                            // FirstOrDefault returns null when no currency has valuta_listino set.
                             var av = avt.DataTable.FirstOrDefault(i => i.valuta_listino);
                             pdf.DatiRow.cambio_valuta = 1;
-                            pdf.DatiRow.sigla_valuta = av.c_sigla;
+                            pdf.DatiRow.sigla_valuta = av?.c_sigla ?? "";
                             pdf.Update();
                         }
                     }
