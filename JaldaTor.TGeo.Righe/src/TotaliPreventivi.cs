@@ -225,14 +225,14 @@ namespace JaldaTor.TGeo.Righe
                     decimal d = c.TotaleImpo;
                     foreach (dati s in cat)
                     { 
-                        // Only the last discount amount is kept per category, while sconti adds up
-                        // all of them.
                         c.TotaleScontoImpo = d * (s.Valore / 100);
                         sconti = sconti + c.TotaleScontoImpo;
                         ListIva.Aggiungi(c.ValoreIva, 0 - c.TotaleScontoImpo);
                         d= d - c.TotaleScontoImpo ;
              
                     }
+                    // The category shows all its discounts together: what they took from its total.
+                    c.TotaleScontoImpo = c.TotaleImpo - d;
                     c.TotaleSconto = c.TotaleScontoImpo * (1 + c.ValoreIva / 100);
                  }
 
