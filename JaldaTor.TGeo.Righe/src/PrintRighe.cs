@@ -623,17 +623,19 @@ namespace JaldaTor.TGeo.Righe
                 Flags(alle, ps);
                 Traduzioni(flags, ps);
             }
-            catch (ArgumentException ex)
+            // The error goes on to the print, design or export that asked for the data, which
+            // shows it and stops instead of going on with incomplete data.
+            catch (ArgumentException)
             {
-                XtraMessageBox.Show(ex.ToString());
+                throw;
             }
-            catch (OleDbException ex)
+            catch (OleDbException)
             {
-                XtraMessageBox.Show(ex.ToString());
+                throw;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                XtraMessageBox.Show(ex.ToString());
+                throw;
             }
             finally
             {
