@@ -40,6 +40,7 @@ namespace JaldaTor.TGeo.Righe
         protected virtual bool NomeFileLstDefault => true;
 
         private readonly bool forza = false;
+        private Bitmap logo;
         private const int LogoMaxWidht = 60;
         private const int LogoHeigth = 35;
 
@@ -860,7 +861,7 @@ namespace JaldaTor.TGeo.Righe
 
             LL.Variables.AddFromDataRow(c);
             LL.Variables.AddFromObject("rivenditore", ambiente.DatiRivenditore);
-            Bitmap logo = null;
+            logo = null;
             if (ambiente.DatiRivenditore.RivenditoreLogo != null && ambiente.DatiRivenditore.RivenditoreLogo.Length > 0)
             {
                 using (var stream = new MemoryStream(ambiente.DatiRivenditore.RivenditoreLogo))
@@ -872,7 +873,7 @@ namespace JaldaTor.TGeo.Righe
             {
                 logo = Resources.LogoIxteria_500x163;
             }
-            // The bitmap is added to LL before it is disposed at the end of this method.
+            // LL draws the bitmap when the report is printed, so it is disposed with this object.
             LL.Variables.Add("Logo", logo);
             ps.LogoDimX = (int)(35d / logo.Size.Height * logo.Size.Width);
             ps.LogoDimY = LogoHeigth;
@@ -881,7 +882,6 @@ namespace JaldaTor.TGeo.Righe
                 ps.LogoDimX = LogoMaxWidht;
                 ps.LogoDimY = (int)(60d / logo.Size.Width * logo.Size.Height);
             }
-            logo?.Dispose();
         }
 
         /// <summary>
@@ -977,6 +977,7 @@ namespace JaldaTor.TGeo.Righe
             {
                 LL.Dispose();
             }
+            logo?.Dispose();
 
             if (prev != null)
             {

@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using combit.ListLabel24;
 using RallaTec.TGeo.Objects;
 using Xunit;
 
@@ -29,6 +31,22 @@ namespace JaldaTor.TGeo.Righe.Tests
             {
                 Selected = new PrintRighe.lst { Descrizione = "Report", Lst = lst, Default = true }
             };
+        }
+
+        [Fact]
+        public void DatiRivenditore_HandsTheEngineALogoItCanStillDraw()
+        {
+            using (PrintRighe report = Report())
+            {
+                Riflessione.Chiama(report, "initLL");
+                Riflessione.Chiama(report, "DatiRivenditore", new PrintSettings());
+
+                var ll = (ListLabel)Riflessione.Leggi(report, "LL");
+                var logo = (Bitmap)ll.Variables.Items.Single(v => v.Key == "Logo").Value;
+                using (var pagina = new Bitmap(100, 100))
+                using (Graphics g = Graphics.FromImage(pagina))
+                    g.DrawImage(logo, 0, 0, 60, 19);
+            }
         }
 
         [Fact]
