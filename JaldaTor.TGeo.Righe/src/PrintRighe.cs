@@ -865,8 +865,11 @@ namespace JaldaTor.TGeo.Righe
             if (ambiente.DatiRivenditore.RivenditoreLogo != null && ambiente.DatiRivenditore.RivenditoreLogo.Length > 0)
             {
                 using (var stream = new MemoryStream(ambiente.DatiRivenditore.RivenditoreLogo))
+                using (var letto = new Bitmap(stream))
                 {
-                    logo = new Bitmap(stream);
+                    // A bitmap read from a stream needs it for as long as it lives, so the logo is
+                    // a copy that does not.
+                    logo = new Bitmap(letto);
                 }
             }
             else
