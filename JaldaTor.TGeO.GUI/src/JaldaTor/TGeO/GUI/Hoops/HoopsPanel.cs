@@ -656,9 +656,10 @@ namespace JaldaTor.TGeO.GUI.Hoops
             bool ret = false;
             string debFile = string.Empty;
             // Crash guard. While the provider state is still IGNOTO, a marker file is written
-            // before the load and deleted only after a successful one. If the marker is still
-            // there on the next call, the previous load never got that far, so the provider is
-            // switched to NONATTIVO and every later call returns false at the check above.
+            // before the load and deleted once the load returns, whether or not it read the file.
+            // If the marker is still there on the next call, the previous load never got that far,
+            // so the provider is switched to NONATTIVO and every later call returns false at the
+            // check above.
             if (provider.m_StatoProvider == HoopsProvider.StatoProvider.IGNOTO)
             {
                 debFile = GetNomeFileDebug();
@@ -749,14 +750,13 @@ namespace JaldaTor.TGeO.GUI.Hoops
                 ret = false;
             }
 
-            // The marker is removed and the provider promoted to ATTIVO only on success. A load
-            // that returns false or throws leaves the marker behind, so the next call disables the
-            // renderer.
-            if ((ret) && (debFile != string.Empty) && (File.Exists(debFile)))
+            // The marker is removed after every load that got this far, so an unreadable file does
+            // not disable the renderer; the provider is promoted to ATTIVO only on success.
+            if ((debFile != string.Empty) && (File.Exists(debFile)))
             {
                 File.Delete(debFile);
-                provider.m_StatoProvider = HoopsProvider.StatoProvider.ATTIVO;
-                return true;
+                if (ret)
+                    provider.m_StatoProvider = HoopsProvider.StatoProvider.ATTIVO;
             }
 
             return ret;
