@@ -15,7 +15,7 @@ using RallaTec.TGeo.Objects;
 namespace RallaTec.TGeo.DataLibrary.DataAccess
 {
     /// <summary>
-    /// Read-only stream over the blob column of one "oggetti" row, opened on its own SQL Server
+    /// Stream over the blob column of one "oggetti" row, opened on its own SQL Server
     /// connection. The row may live in the main database or in an auxiliary database named from the
     /// main catalog.
     /// </summary>
@@ -152,9 +152,21 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
             return Convert.ToInt32(retval);
         }
         //---
+        /// <summary>
+        /// Writes into the table the blob is read from. The first piece replaces the blob, the
+        /// next ones are appended at its end. The reader is closed first, since it holds the
+        /// connection.
+        /// </summary>
         public override void Write(byte[] buffer, int offset, int count)
         {
-            throw new NotSupportedException("OggettoBlobStreamDapper");
+            byte[] dati = new byte[count];
+            Array.Copy(buffer, offset, dati, 0, count);
+            string tabella = Obj.IdDatabaseAux is null ? "oggetti" : GetPrefissoNomeDBAux((int)Obj.IdDatabaseAux) + "oggetti_aux";
+            Reader?.Dispose();
+            Reader = null;
+            _connection.Execute(streamOffset == 0 ? "UPDATE " + tabella + " SET blob = @dati WHERE oggetto_id = @iId"
+                                                  : "UPDATE " + tabella + " SET blob.WRITE(@dati, NULL, NULL) WHERE oggetto_id = @iId", new { dati, iId = Obj.iId });
+            streamOffset += count;
         }
 
         /// <summary>
