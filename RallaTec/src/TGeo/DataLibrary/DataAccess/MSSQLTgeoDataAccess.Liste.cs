@@ -15,8 +15,8 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
             string preventivo_id, string ordine_id, string stato, bool or)
         {
             // A reference that already contains % is passed as it is. Otherwise it is wrapped to
-            // match anywhere, so "AB" becomes "%AB%". A null reference stays null and is not filtered.
-            if (riferimento != null && !riferimento.Contains("%")) riferimento = "%" + riferimento + "%";
+            // match anywhere, so "AB" becomes "%AB%". A blank reference stays as it is and is not filtered.
+            if (!string.IsNullOrWhiteSpace(riferimento) && !riferimento.Contains("%")) riferimento = "%" + riferimento + "%";
 
             const string condAND = @" ; WITH  cartelle_with_roots AS (
   SELECT cartella_id, cartella_padreid, nome, nome as root_name, cartella_id as root_id
@@ -57,8 +57,6 @@ select  c.cartella_id, c.nome, prj.riferimento RiferimentoProgetto , isnull(grp.
             // Every filter is joined with " and ". The or argument is not used to build the
             // condition.
             string condizione = and;
-            // Because of the wrapping above, a blank reference becomes "%%", which is not blank,
-            // so this filter always applies. It then matches every non-null reference.
             if (!string.IsNullOrWhiteSpace(riferimento)) x += condizione + " p.riferimento like ?riferimento? ";
             if (!string.IsNullOrWhiteSpace(contatto))
                 x += condizione + " (cli.ragione_sociale LIKE ?contatto1? or cli.cognome LIKE ?contatto2? or cli.nome LIKE ?contatto3?) ";
