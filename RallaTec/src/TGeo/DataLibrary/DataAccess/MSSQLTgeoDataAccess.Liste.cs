@@ -54,15 +54,17 @@ select  c.cartella_id, c.nome, prj.riferimento RiferimentoProgetto , isnull(grp.
 		where p.progetto = 0 ";
             string x = condAND;
             const string and = " and ";
-            // Every filter is joined with " and ". The or argument is not used to build the
-            // condition.
-            string condizione = and;
+            // The filters are joined with " or " when or is true, else with " and ", inside one
+            // bracket, so an or search with no filter finds nothing.
+            string condizione = or ? " or " : and;
+            x += and + (or ? "(1 = 0 " : "(1 = 1 ");
             if (!string.IsNullOrWhiteSpace(riferimento)) x += condizione + " p.riferimento like ?riferimento? ";
             if (!string.IsNullOrWhiteSpace(contatto))
                 x += condizione + " (cli.ragione_sociale LIKE ?contatto1? or cli.cognome LIKE ?contatto2? or cli.nome LIKE ?contatto3?) ";
             if (!string.IsNullOrWhiteSpace(preventivo_id)) x += condizione + " p.preventivo_id like ?preventivo_id? ";
             if (!string.IsNullOrWhiteSpace(ordine_id)) x += condizione + " p.ordine_id like ?ordine_id? ";
             if (!string.IsNullOrWhiteSpace(stato)) x += condizione + " p.stato like ?stato? ";
+            x += ") ";
             var r = new
             {
                 riferimento = SistemaPerc(riferimento),
