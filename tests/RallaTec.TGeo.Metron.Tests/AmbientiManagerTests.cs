@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Xml;
 using RallaTec.TGeo.Helpers.Metron;
 using Xunit;
@@ -99,6 +100,19 @@ namespace RallaTec.TGeo.Metron.Tests
             }
 
             Assert.Equal("Cucine", Assert.Single(AmbientiManager.Manager.AmbientiTutti).CodAmbiente);
+        }
+
+        [Fact]
+        public void ClientiAggiornatiIeriSonoDaAggiornareAllAvvio()
+        {
+            AmbientiManager.Manager.FillMulti(new DirectoryInfo(_multi), _root, null);
+            var ambiente = (AmbienteTGeo)AmbientiManager.Manager.AmbientiTutti.Single();
+            ambiente.Settings["EstimateSendMode"] = "WebService";
+            var sm = new JaldaTor.TGeo.NetClient.ServerManager { EnableAggiornaClienti = true, EnableAggiornaClientiAvvioUnaVolta = true };
+            typeof(AmbienteTGeo).GetField("ServerManagerPrincipale", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(ambiente, sm);
+            ambiente.DataLastAggClienti = DateTime.Today.AddDays(-1);
+
+            Assert.True(ambiente.IsClientiDaAggiornare());
         }
     }
 }

@@ -252,9 +252,9 @@ namespace RallaTec.TGeo.Helpers.Metron
             var sm = this.GetServerManager(DestinazioneConnessione.Principale);
             if (sm == null || !sm.EnableAggiornaClienti || sm.AutoImportClientiDone)
                 return false;
-            // Returns true only with the once-at-startup option on and DataLastAggClienti not
+            // Returns true only with the once-at-startup option on and DataLastAggClienti
             // earlier than today.
-            if (!sm.EnableAggiornaClientiAvvioUnaVolta || this.DataLastAggClienti < DateTime.Today)
+            if (!sm.EnableAggiornaClientiAvvioUnaVolta || this.DataLastAggClienti >= DateTime.Today)
                 return false;
             return true;
         }
