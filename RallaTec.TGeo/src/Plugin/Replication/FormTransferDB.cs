@@ -46,6 +46,11 @@ namespace RallaTec.TGeo.Plugin.Replication
         /// Set by Cancel during a transfer and checked after it ends.
         /// </summary>
         private bool _cancelled;
+
+        /// <summary>
+        /// Set when the transfer throws; Fine then closes the form with Abort.
+        /// </summary>
+        private bool _failed;
         private IContainer components;
 
         private Panel panel1;
@@ -262,6 +267,7 @@ namespace RallaTec.TGeo.Plugin.Replication
                                 Logger.Error("INNEX MSG: {0} \r\nINNEX ST: {1}", ex2.InnerException.Message,
                                              ex2.InnerException.StackTrace);
                             Logger.Error("EX MSG: {0} \r\nEX ST: {1}", ex2.Message, ex2.StackTrace);
+                            _failed = true;
                             MessageBox.Show(this,
                                             ex2.Message,
                                             "Errore nella connessione ai database".Traduci(), MessageBoxButtons.OK,
@@ -701,8 +707,8 @@ namespace RallaTec.TGeo.Plugin.Replication
         private void buttonNext_Click(object sender, EventArgs e)
         {
             // On page 2, Back and Cancel are disabled before CambiaPagina(3) starts the transfer.
-            // On page 3 the form is closed first; CambiaPagina(4) then matches no case and only
-            // updates the labels and buttons.
+            // On page 3 the form is closed first, with Abort when the transfer failed;
+            // CambiaPagina(4) then matches no case and only updates the labels and buttons.
             if (Pagina == 2)
             {
                 buttonPrev.Enabled = false;
@@ -710,7 +716,7 @@ namespace RallaTec.TGeo.Plugin.Replication
             }
             else if (Pagina == 3)
             {
-                DialogResult = DialogResult.OK;
+                DialogResult = _failed ? DialogResult.Abort : DialogResult.OK;
                 Close();
             }
             CambiaPagina(Pagina + 1);
@@ -760,7 +766,8 @@ namespace RallaTec.TGeo.Plugin.Replication
         /// <summary>
         /// Shared sequence: check both connections, prepare the destination, ask for confirmation
         /// unless skipMsgs is set, then transfer and show the result. Any step that fails or is
-        /// declined returns Abort before the form is shown.
+        /// declined returns Abort: a failed transfer once the form is closed, every other step
+        /// before the form is shown.
         /// </summary>
         private static DialogResult StartNowBase(Form owner, string connSource, string connDest, string title,
                                                  FormTransferDB fta, bool skipMsgs)
@@ -796,8 +803,8 @@ namespace RallaTec.TGeo.Plugin.Replication
             fta.CambiaPagina(3);
 
             fta.ShowDialog(owner);
-            // OK is returned whatever the dialog closes with.
-            return DialogResult.OK;
+            // OK is returned whatever the dialog closes with, unless the transfer failed.
+            return fta._failed ? DialogResult.Abort : DialogResult.OK;
         }
 
         /// <summary>
