@@ -23,8 +23,8 @@ namespace RallaTec.TGeo.Plugin.Replication
     public class FormTransferDB : Form
     {
         /// <summary>
-        /// Counts of replicated clients and quotes, reset by rm_ReplicationStarted and shown in the
-        /// summary.
+        /// Counts of replicated clients and quotes, reset by rm_ReplicationStarted, shown in the
+        /// summary and handed to PopUp's caller.
         /// </summary>
         protected int totCli;
         protected int totPrev;
@@ -836,7 +836,10 @@ namespace RallaTec.TGeo.Plugin.Replication
                     if (!fta.InitTrasf())
                         return DialogResult.Abort;
 
-                    return fta.ShowDialog(owner);
+                    var ret = fta.ShowDialog(owner);
+                    totali.TotCli = fta.totCli;
+                    totali.TotPrev = fta.totPrev;
+                    return ret;
                 }
                 catch (Exception)
                 {
