@@ -152,6 +152,8 @@ namespace RallaTec.SQLite.Tests
                 Assert.Equal("cambiato", da.GetListaPreventiviFromCartellaID(Cartella.Preventivi).Single().sRiferimento);
                 Assert.Equal("ORD-7", da.CreatePreventivoFromPrevId(pk.PreventivoId, pk.PostazioneId, null).sNumeroOrdine);
                 Assert.Single(da.GetListaPreventiviSearch("cambia", null, null, null, null, false));
+                Assert.Empty(da.GetListaPreventiviSearch("cambia", null, "nessuno", null, null, false));
+                Assert.Single(da.GetListaPreventiviSearch("cambia", null, "nessuno", null, null, true));
             }
         }
 

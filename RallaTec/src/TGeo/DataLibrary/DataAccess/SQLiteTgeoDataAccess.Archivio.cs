@@ -755,13 +755,16 @@ namespace RallaTec.TGeo.DataLibrary.DataAccess
 
         public IEnumerable<Preventivo> GetListaPreventiviSearch(string riferimento, string contatto, string preventivo_id, string ordine_id, string stato, bool @or)
         {
-            // every filter given is joined with "and"; an empty one is left out
-            string x = QueryPreventivo(", ifnull(grp.NPrevInProgetto, 0) NPrevInProgetto ") + ContaPreventiviProgetto + " where p.progetto = 0 ";
-            if (!string.IsNullOrWhiteSpace(riferimento)) x += " and p.riferimento like @riferimento ";
-            if (!string.IsNullOrWhiteSpace(contatto)) x += " and (cli.ragione_sociale like @contatto or cli.cognome like @contatto or cli.nome like @contatto) ";
-            if (!string.IsNullOrWhiteSpace(preventivo_id)) x += " and p.preventivo_id like @preventivo_id ";
-            if (!string.IsNullOrWhiteSpace(ordine_id)) x += " and p.ordine_id like @ordine_id ";
-            if (!string.IsNullOrWhiteSpace(stato)) x += " and p.stato like @stato ";
+            // every filter given is joined with "or" when @or is true, else with "and", inside one
+            // bracket; an empty one is left out, so an or search with no filter finds nothing
+            string c = @or ? " or " : " and ";
+            string x = QueryPreventivo(", ifnull(grp.NPrevInProgetto, 0) NPrevInProgetto ") + ContaPreventiviProgetto + " where p.progetto = 0 and (" + (@or ? "1 = 0 " : "1 = 1 ");
+            if (!string.IsNullOrWhiteSpace(riferimento)) x += c + "p.riferimento like @riferimento ";
+            if (!string.IsNullOrWhiteSpace(contatto)) x += c + "(cli.ragione_sociale like @contatto or cli.cognome like @contatto or cli.nome like @contatto) ";
+            if (!string.IsNullOrWhiteSpace(preventivo_id)) x += c + "p.preventivo_id like @preventivo_id ";
+            if (!string.IsNullOrWhiteSpace(ordine_id)) x += c + "p.ordine_id like @ordine_id ";
+            if (!string.IsNullOrWhiteSpace(stato)) x += c + "p.stato like @stato ";
+            x += ") ";
             var r = new
             {
                 riferimento = SistemaPerc(riferimento),
