@@ -339,7 +339,8 @@ namespace RallaTec.TGeo
         /// <summary>
         /// Creates its own replication manager when rm is null. With a null customer, it returns a
         /// fresh message. With no server manager, the result is Error. When remote validation is
-        /// off or the server is not connected, the result is Validato without any call to the server.
+        /// off or the server is not connected, the result is Validato without any call to the server;
+        /// when the server's login fails or is cancelled, it is Error, again without any call.
         /// </summary>
         internal static CustomerValidationMessage ValidazioneCliente(Cliente cliente, Library library, Ambiente ambiente, Form parentForm, DbTransaction tran, ReplicationManager rm)
         {
@@ -359,6 +360,7 @@ namespace RallaTec.TGeo
                             if (serverManager.EnablePassword && !FormWebServiceRequestPassword.ServerLogin(serverManager, parentForm, Settings.Default.WebServicePasswordTimeout))
                             {
                                 cvm.Result = ValidationMessage.ValidazioneResult.Errore;
+                                return cvm;
                             }
                             CustomerValidationMessage cfcv = serverManager.ValidateCustomer(cliente);
 

@@ -111,6 +111,20 @@ namespace JaldaTor.TGeo.NetClient.Server.Tests
             ((IFileTransferWorker)worker).doConfirmUpload();
         }
 
+        /// <summary>
+        /// The environment's server manager with the server's capabilities read once, as its
+        /// getter reads them, without the background handshake (which would run on for the
+        /// whole test run).
+        /// </summary>
+        private ServerManager Collegato(Programma programma, string idPostazione)
+        {
+            ServerManager sm = new ServerManager();
+            sm.SetConfig(programma.Ambiente, _server.Url, null, idPostazione, null, "it", false, 0, false, DestinazioneConnessione.Principale);
+            Assert.NotNull(sm.ServerCapabilities);
+            programma.Aggancia(sm);
+            return sm;
+        }
+
         [Fact]
         public void LinkReadsTheServerCapabilities()
         {
@@ -469,6 +483,48 @@ namespace JaldaTor.TGeo.NetClient.Server.Tests
                 Assert.Equal(prima + 1, TGeoMonitorHelper.QueryNoteDownload(p1, new ReplicaKnowledge()));
                 Assert.Equal(NotaChiarimento.StatoNotaChiarimento_Inserita, Assert.Single(sm.WebService.GetNoteChiarimento(p.sId, p.sPostazioneId)).StatoNota);
                 Assert.Equal(new byte[] { 1, 2, 3 }, Assert.Single(sm.WebService.GetAllegatiPreventivo(p.sId, p.sPostazioneId, null)).DataBytes);
+            }
+        }
+
+        /// <summary>
+        /// A customer's validation on a server that asks for a password ends with the cancelled
+        /// login: the server is not asked and no further dialog opens.
+        /// </summary>
+        [Fact]
+        public void CustomerValidationStopsWhenTheLoginIsCancelled()
+        {
+            using (Programma programma = new Programma(_server.Url))
+            using (Archivio archivio = new Archivio())
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                ServerManager sm = Collegato(programma, "P10");
+                sm.EnablePassword = true;
+                sm.EnableGestioneCentralizzataClienti = true;
+                programma.Ambiente.Settings["EnableRemoteCustomerValidation"] = true;
+                Library lib = archivio.Library;
+                Cliente cliente = lib.TGeoDA.GetClientePerId(lib.TGeoDA.InsertClienteDetailed(new Cliente { sRagioneSociale = "Rossi", sCodiceCliente = "CR1" }, null, true));
+                List<string> visti = new List<string>();
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        visti.Add(f.GetType().Name);
+                        f.Close();
+                    }
+                };
+                timer.Start();
+                try
+                {
+                    CustomerValidationMessage cvm = ClienteHelper.ValidazioneCliente(cliente, lib, programma.Ambiente, programma.Form, null, null);
+
+                    Assert.Equal(ValidationMessage.ValidazioneResult.Errore, cvm.Result);
+                    Assert.Equal(new[] { "FormWebServiceRequestPassword" }, visti);
+                }
+                finally
+                {
+                    timer.Stop();
+                    programma.Ambiente.Settings["EnableRemoteCustomerValidation"] = false;
+                }
             }
         }
     }
