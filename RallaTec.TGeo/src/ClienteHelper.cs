@@ -218,8 +218,9 @@ namespace RallaTec.TGeo
         }
 
         /// <summary>
-        /// Marks every customer of the environment's owner whose id is not in idDaTenere as
-        /// "Bloccato". A null list blocks nothing; an empty list blocks every customer.
+        /// When the server asks to block missing customers and the environment is an agent's with
+        /// read-only customers, marks every customer of the environment's owner whose id is not in
+        /// idDaTenere as "Bloccato". A null list blocks nothing; an empty list blocks every customer.
         /// </summary>
         public static void BloccaClientiNonScaricati(Ambiente amb, List<int> idDaTenere,Library lib)
         {
@@ -227,6 +228,7 @@ namespace RallaTec.TGeo
             if (idDaTenere == null || serverManager == null) return;
             
             bool clientiReadOnly = serverManager.BloccaClientiMancanti && amb.AmbTGeo().IsAgenteAzienda && IsReadOnlyClienti(amb);
+            if (!clientiReadOnly) return;
 
             var clienti = lib.TGeoDA.GetClienti(amb.OwnerAmbiente).Where(c => ! idDaTenere.Contains(c.iId));
             foreach (var cli in clienti)

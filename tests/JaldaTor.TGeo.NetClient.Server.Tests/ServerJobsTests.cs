@@ -487,6 +487,27 @@ namespace JaldaTor.TGeo.NetClient.Server.Tests
         }
 
         /// <summary>
+        /// After a customer download, the customers it lacks stay as they are when the server
+        /// does not ask to block them.
+        /// </summary>
+        [Fact]
+        public void MissingCustomersStayUnblockedWhenTheServerDoesNotAskIt()
+        {
+            using (Programma programma = new Programma(_server.Url))
+            using (Archivio archivio = new Archivio())
+            {
+                Collegato(programma, "P9");
+                Library lib = archivio.Library;
+                int scaricato = lib.TGeoDA.InsertClienteDetailed(new Cliente { sRagioneSociale = "Rossi", sCodiceCliente = "CR1" }, null, true);
+                int mancante = lib.TGeoDA.InsertClienteDetailed(new Cliente { sRagioneSociale = "Bianchi", sCodiceCliente = "CB1" }, null, true);
+
+                ClienteHelper.BloccaClientiNonScaricati(programma.Ambiente, new List<int> { scaricato }, lib);
+
+                Assert.NotEqual("Bloccato", lib.TGeoDA.GetClientePerId(mancante).sStatoContatto);
+            }
+        }
+
+        /// <summary>
         /// A customer's validation on a server that asks for a password ends with the cancelled
         /// login: the server is not asked and no further dialog opens.
         /// </summary>
